@@ -1,0 +1,986 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace BelraTro
+{
+    public partial class Form_Remover : Form
+    {
+        /// <summary>
+        /// Shows the localized tip for the tree item just selected, or the generic panel text when
+        /// the language file has no tip for it.
+        /// </summary>
+        private void Remover_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            // Item_Selected is a string flag: "0" means no tip matched yet and "1" means a tip was
+            // written to the panel.
+            Item_Selected = "0";
+            xmlsettings = new XmlDocument();
+            // The language file is read again on every selection, so edits to it show up at once.
+            // A missing or malformed file throws here, before any text changes.
+            xmlsettings.Load(File_Language);
+            // Tips attributes are read by position, not by name: the first is the key, the second
+            // the heading and the third the body. Reordering them in the language file swaps what
+            // is shown, and a Tips element with fewer than three attributes throws when it
+            // matches.
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // A tip matches when the node text equals its key or starts with the key followed
+                // by " (". For example, key "Hyper-V" matches "Hyper-V" and "Hyper-V (2)" but not
+                // "Hyper-V Tools". The comparison is case-sensitive.
+                if (e.Node.Text == xmlnode1.Item(loop1).Attributes.Item(0).InnerText + "" || e.Node.Text.StartsWith(xmlnode1.Item(loop1).Attributes.Item(0).InnerText + " ("))
+                {
+                    // Without this check, a tip with an empty key would match any node whose text
+                    // begins with " (", and also a node with empty text.
+                    if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText != "")
+                    {
+                        // Appending "" turns a null value into an empty string, so the label is
+                        // never given null.
+                        Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                        Item_Selected = "1"; //Tips exists
+                    }
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                // Fallback: the generic text comes from the Remover element whose first attribute
+                // is named "Informations". Every Remover element is scanned, and the last
+                // qualifying one wins.
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    // Only the name of the first attribute is checked, so "Informations" must be
+                    // written first on that element.
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        // The heading is the value of the "Informations" attribute itself. The
+                        // body comes from the third attribute, so that element needs at least
+                        // three.
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Closes the take-ownership text panel only when its text box holds something.
+        /// </summary>
+        private void Remover_Panel_Remover_TakeOwner_Panel_Text_OK_Click(object sender, EventArgs e)
+        {
+            // Only the empty string is rejected. A value made only of spaces passes and closes the
+            // panel.
+            if (Remover_Panel_Remover_TakeOwner_Panel_Text.Text != "")
+            {
+                Color backcolor1 = Color.White;
+                Remover_Panel_Remover_TakeOwner_Panel_Text.BackColor = backcolor1;
+                Remover_Panel_Remover_TakeOwner_Panel.Visible = false;
+            }
+            else
+            {
+                // Red marks the empty box. It turns white again once a non-empty value is
+                // accepted.
+                Color backcolor1 = Color.Red;
+                Remover_Panel_Remover_TakeOwner_Panel_Text.BackColor = backcolor1;
+                // The box is refilled with the default text, so a second click accepts "Take
+                // Ownership" and closes the panel.
+                Remover_Panel_Remover_TakeOwner_Panel_Text.Text = "Take Ownership";
+            }
+        }
+        /// <summary>
+        /// The preset list applies one choice to every enabled feature list at once and then clears
+        /// itself. Preset 0 sets each list to its index 0, preset 1 sets each list to its index 3,
+        /// and any other index changes nothing.
+        /// </summary>
+        private void Remover_Panel_Features_Choices_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Constant used only to compare against Enabled.
+            const bool TrueExport = true;
+            // Error_Code serves here as a temporary mode flag: "1" for preset 0, "2" for preset 1,
+            // "0" for no change. It is set back to "0" before the method returns.
+            Error_Code = "0";
+            if (Remover_Panel_Features_Choices.SelectedIndex == 0)
+            {
+                Error_Code = "1";
+            }
+            if (Remover_Panel_Features_Choices.SelectedIndex == 1)
+            {
+                Error_Code = "2";
+            }
+            //DIRECT PLAY
+            if (Remover_Panel_Features_DirectPlay_Choices.Enabled == TrueExport)
+            {
+                // Feature lists that are disabled are skipped, so they keep whatever value they
+                // had.
+                if (Error_Code == "1")
+                {
+                    // Index 0 needs each list to hold at least one item. Otherwise setting it
+                    // throws ArgumentOutOfRangeException.
+                    Remover_Panel_Features_DirectPlay_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    // Index 3 needs each feature list to hold at least four items. Otherwise
+                    // setting it throws ArgumentOutOfRangeException and the lists after this one
+                    // stay unchanged.
+                    Remover_Panel_Features_DirectPlay_Choices.SelectedIndex = 3;
+                }
+            }
+            //HYPER-V
+            if (Remover_Panel_Features_HyperV_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_HyperV_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_HyperV_Choices.SelectedIndex = 3;
+                }
+            }
+            //INTERNET EXPLORER
+            if (Remover_Panel_Features_InternetExplorer_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_InternetExplorer_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_InternetExplorer_Choices.SelectedIndex = 3;
+                }
+            }
+            //FRAMEWORK 3.5
+            if (Remover_Panel_Features_Framework35_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Framework35_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Framework35_Choices.SelectedIndex = 3;
+                }
+            }
+            //FRAMEWORK 4.5 ADVANCED SERVICES
+            if (Remover_Panel_Features_Framework45AdvServices_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Framework45AdvServices_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Framework45AdvServices_Choices.SelectedIndex = 3;
+                }
+            }
+            //PRINTING - LPR Port Monitor
+            if (Remover_Panel_Features_Printing_LPR_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Printing_LPR_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Printing_LPR_Choices.SelectedIndex = 3;
+                }
+            }
+            //PRINTING - LPD Print Service
+            if (Remover_Panel_Features_Printing_LPD_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Printing_LPD_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Printing_LPD_Choices.SelectedIndex = 3;
+                }
+            }
+            //PRINTING - Internet Printing
+            if (Remover_Panel_Features_PrintingInternet_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_PrintingInternet_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_PrintingInternet_Choices.SelectedIndex = 3;
+                }
+            }
+            //PRINTING - Fax and Scan Services
+            if (Remover_Panel_Features_PrintingFax_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_PrintingFax_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_PrintingFax_Choices.SelectedIndex = 3;
+                }
+            }
+            //REMOTE SERVER ADMINISTRATION TOOLS - Remote Access Connection
+            if (Remover_Panel_Features_RemoteAccessConnection_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_RemoteAccessConnection_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_RemoteAccessConnection_Choices.SelectedIndex = 3;
+                }
+            }
+            //REMOTE SERVER ADMINISTRATION TOOLS - Remote Differential Compression APIs
+            if (Remover_Panel_Features_RemoteDifferentialAPI_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_RemoteDifferentialAPI_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_RemoteDifferentialAPI_Choices.SelectedIndex = 3;
+                }
+            }
+            //SIMPLE TCP/IP SERVICES
+            if (Remover_Panel_Features_SimpleTCP_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_SimpleTCP_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_SimpleTCP_Choices.SelectedIndex = 3;
+                }
+            }
+            //SNMP PROTOCOL
+            if (Remover_Panel_Features_SNMP_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_SNMP_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_SNMP_Choices.SelectedIndex = 3;
+                }
+            }
+            //SMB 1.0
+            if (Remover_Panel_Features_SMB1_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_SMB1_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_SMB1_Choices.SelectedIndex = 3;
+                }
+            }
+            //TELNET CLIENT
+            if (Remover_Panel_Features_Telnet_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Telnet_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Telnet_Choices.SelectedIndex = 3;
+                }
+            }
+            //TFTP CLIENT
+            if (Remover_Panel_Features_TFTP_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_TFTP_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_TFTP_Choices.SelectedIndex = 3;
+                }
+            }
+            //TFTP CLIENT
+            if (Remover_Panel_Features_TFTP_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_TFTP_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_TFTP_Choices.SelectedIndex = 3;
+                }
+            }
+            //TIFF IFilter
+            if (Remover_Panel_Features_TIFF_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_TIFF_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_TIFF_Choices.SelectedIndex = 3;
+                }
+            }
+            //WINDOWS DEFENDER
+            if (Remover_Panel_Features_WindowsDefender_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_WindowsDefender_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_WindowsDefender_Choices.SelectedIndex = 3;
+                }
+            }
+            //WINDOWS MEDIA PLAYER
+            if (Remover_Panel_Features_WindowsMediaPlayer_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_WindowsMediaPlayer_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_WindowsMediaPlayer_Choices.SelectedIndex = 3;
+                }
+            }
+            //WINDOWS MOBILE PC CONNECTION MANAGER
+            if (Remover_Panel_Features_WindowsMobilePC_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_WindowsMobilePC_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_WindowsMobilePC_Choices.SelectedIndex = 3;
+                }
+            }
+            //WINDOWS POWERSHELL 2.0
+            if (Remover_Panel_Features_WindowsPowershell_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_WindowsPowershell_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_WindowsPowershell_Choices.SelectedIndex = 3;
+                }
+            }
+            //WINDOWS SEARCH
+            if (Remover_Panel_Features_WindowsSearch_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_WindowsSearch_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_WindowsSearch_Choices.SelectedIndex = 3;
+                }
+            }
+            //WORK FOLDER CLIENT
+            if (Remover_Panel_Features_Workfolders_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_Workfolders_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_Workfolders_Choices.SelectedIndex = 3;
+                }
+            }
+            //XPS VIEWER
+            if (Remover_Panel_Features_XPS_Choices.Enabled == TrueExport)
+            {
+                if (Error_Code == "1")
+                {
+                    Remover_Panel_Features_XPS_Choices.SelectedIndex = 0;
+                }
+                else if (Error_Code == "2")
+                {
+                    Remover_Panel_Features_XPS_Choices.SelectedIndex = 3;
+                }
+            }
+            //Reset
+            Error_Code = "0";
+            // Clearing the selection raises SelectedIndexChanged again. On that pass the index is
+            // -1, so Error_Code stays "0" and no list changes. The second assignment of -1 changes
+            // nothing and raises no further event.
+            Remover_Panel_Features_Choices.SelectedIndex = -1;
+        }
+        /// <summary>
+        /// Shows the Direct Play tip while the pointer rests on its control. Unlike tree selection,
+        /// the key must equal the literal exactly, and there is no " (" prefix match.
+        /// </summary>
+        private void Remover_Panel_Features_DirectPlay_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            // "0" means no tip found yet and "1" means one was shown.
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            // The file is reloaded on every hover, so a missing file throws each time the pointer
+            // rests here.
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // The key must match the Tips entry in the language file character for character,
+                // including case and spaces.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Direct Play")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    // The loop keeps going, so if the file holds duplicate keys, the last entry's
+                    // text stays on screen.
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                // Same fallback as tree selection: the generic text comes from the Remover element
+                // whose first attribute is "Informations", with the body taken from its third
+                // attribute.
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Direct Play control.
+        /// </summary>
+        private void Remover_Panel_Features_DirectPlay_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            // The file is read again here instead of keeping the text from the hover, so a file
+            // changed in between is picked up.
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                // Only the Remover element whose first attribute is named "Informations"
+                // qualifies, and the last such element wins.
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    // On leave, the body is taken from the second attribute of that element.
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the Hyper-V tip on hover, with the same lookup and fallback as the Direct Play
+        /// hover.
+        /// </summary>
+        private void Remover_Panel_Features_HyperV_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // The exact key is "Hyper-V", with the hyphen and case as written.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Hyper-V")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Hyper-V control.
+        /// </summary>
+        private void Remover_Panel_Features_HyperV_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the Internet Explorer tip on hover, with the same lookup and fallback as the other
+        /// feature hovers.
+        /// </summary>
+        private void Remover_Panel_Features_InternetExplorer_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // The version number is part of the key, so the Tips entry must read "Internet
+                // Explorer 11" exactly.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Internet Explorer 11")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Internet Explorer control.
+        /// </summary>
+        private void Remover_Panel_Features_InternetExplorer_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the .NET Framework 3.5 tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_Framework35_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // The key has no leading dot: "Net Framework 3.5".
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Net Framework 3.5")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Framework 3.5 control.
+        /// </summary>
+        private void Remover_Panel_Features_Framework35_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the .NET Framework 4.5 advanced services tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_Framework45AdvServices_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // This key is longer than the preset comment label in this form. The language file
+                // must use the full text given here.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Net Framework 4.5 Network Advanced Services")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Framework 4.5 control.
+        /// </summary>
+        private void Remover_Panel_Features_Framework45AdvServices_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the LPR Port Monitor tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_Printing_LPR_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // Printing keys share the "Printing - " prefix with a single space on each side of
+                // the hyphen.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - LPR Port Monitor")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the LPR control.
+        /// </summary>
+        private void Remover_Panel_Features_Printing_LPR_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the LPD Print Service tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_Printing_LPD_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // Exact key, prefix included, as in the other printing entries.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - LPD Print Service")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the LPD control.
+        /// </summary>
+        private void Remover_Panel_Features_Printing_LPD_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the Internet Printing tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_PrintingInternet_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // Exact key, prefix included, as in the other printing entries.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - Internet Printing")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Restores the generic panel text when the pointer leaves the Internet Printing control.
+        /// </summary>
+        private void Remover_Panel_Features_PrintingInternet_MouseLeave(object sender, EventArgs e)
+        {
+            int loop1;
+            //Get XML
+            XmlDocument xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            XmlNodeList xmllang1;
+            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
+            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            {
+                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+        /// <summary>
+        /// Shows the Fax and Scan Services tip on hover.
+        /// </summary>
+        private void Remover_Panel_Features_PrintingFax_MouseHover(object sender, EventArgs e)
+        {
+            string Item_Selected = null;
+            XmlDocument xmlsettings;
+            XmlNodeList xmlnode1;
+            int loop1;
+            int loop2;
+            Item_Selected = "0";
+            //Get XML
+            xmlsettings = new XmlDocument();
+            xmlsettings.Load(File_Language);
+            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            //Search Tips
+            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            {
+                // Exact key, prefix included. "and" is lower case in the key.
+                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - Fax and Scan Services")
+                {
+                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Item_Selected = "1";
+                }
+            }
+            //If Tips not exists
+            //Assign al descriptives
+            if (Item_Selected == "0")
+            {
+                // If no tip matches, the panel falls back to the generic Remover text, as in the
+                // other hover handlers.
+                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
+                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                {
+                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+    }
+}

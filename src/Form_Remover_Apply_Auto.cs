@@ -1,0 +1,410 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace BelraTro
+{
+    public partial class Form_Remover_Apply : Form
+    {
+        /// <summary>
+        /// Folder holding SetACL.exe. It is joined into the command lines without quotes, so every
+        /// file and registry step depends on the tool being present there.
+        /// </summary>
+        private string Folder_Apps;
+        /// <summary>
+        /// One Process object serves every step. Each step overwrites StartInfo.Arguments and calls
+        /// Start again, so only the command set just before a Start is the one run.
+        /// </summary>
+        private Process Remove_Process;
+        /// <summary>
+        /// Passed as-is to ReportProgress after each driver method. These methods never change it.
+        /// </summary>
+        private int totalCompo;
+        /// <summary>
+        /// Root of the mounted image. File steps append "\" and a path relative to it, so it should
+        /// not end in a backslash. Registry steps do not use it.
+        /// </summary>
+        private string WR8_MountFolder;
+        /// <summary>
+        /// Scratch value that each step overwrites. The methods here first set it to a name with a
+        /// leading underscore for winsxs and the registry, then to the bare name for DriverStore
+        /// and Inf.
+        /// </summary>
+        private string component_Removed;
+        /// <summary>
+        /// Despite its name, this holds a registry key path in the REG QUERY steps, not only
+        /// folders under the image.
+        /// </summary>
+        private string folder_Removed;
+        /// <summary>
+        /// Must have WorkerReportsProgress enabled, or ReportProgress throws
+        /// InvalidOperationException.
+        /// </summary>
+        private BackgroundWorker bGW_RemoverApply;
+
+        /// <summary>
+        /// Removes the "prnsacl" printer package from the image in four kinds of step: folders,
+        /// then files, under winsxs; keys under SideBySide\Winners and DriverDatabase; then folders
+        /// and files under DriverStore and Inf. Every step takes ownership first, then grants full
+        /// control, then deletes, so it must run elevated. If a query finds nothing, the FOR body
+        /// never runs and that step deletes nothing without raising an error.
+        /// </summary>
+        private void RemoveDrivers_PrinterSamsung()
+        {
+            string text = null;
+            Exception ex = null;
+            try
+            {
+                // Component to Remove from Windows Installation
+                component_Removed = "_prnsacl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                // These arguments are for cmd with /C, so the FOR variable is written %X, not %%X
+                // as in a batch file. "tokens=* delims= " keeps each output line whole, so paths
+                // with spaces stay one value. The pipe is escaped as ^| so that it runs inside the
+                // FOR's own command. DIR /S /B lists full paths, and findstr /C does a literal,
+                // case-sensitive substring match on the whole path. The leading underscore means
+                // only names where the component follows an underscore are matched. Ownership goes
+                // to the well-known Administrators group SID S-1-5-32-544 before the ACE is added:
+                // as owner, that group can rewrite the DACL even when the existing one denies
+                // access. The same order is kept in every step below.
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                // WHERE /r walks the tree for files whose names match *name*, and prints full
+                // paths. DEL /A:A only selects files that have the archive attribute set.
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                // This path points into the image's SOFTWARE hive, which must already be loaded
+                // under HKLM\WR8_Software. Without that, REG QUERY returns nothing and no key is
+                // removed. /K /F limits the search to key names, and /S searches every subkey.
+                // SetACL uses -ot reg here, because %X is a key path, not a file.
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                // Same key search and deletion against the image's SYSTEM hive, which must already
+                // be loaded as HKLM\WR8_System.
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                // Component to Remove from Windows Installation
+                component_Removed = "prnsacl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+                // From here on, the name without the underscore is used, to match the package
+                // folders under FileRepository.
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\Inf";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore";
+                // This search starts at DriverStore itself, so it also covers files below
+                // FileRepository.
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                // Releases the process resources. The next driver method sets new arguments on the
+                // same object and calls Start again.
+                this.Remove_Process.Close();
+            }
+            catch (Exception ex2)
+            {
+                // Any failure stops this package's remaining steps and goes to RemoverApply_Error.
+                // Progress is still reported afterwards, so the bar advances whether or not the
+                // package was removed.
+                ex = ex2;
+                text = text + "" + ex.Message + "";
+                RemoverApply_Error();
+            }
+            // Update ProgressBar
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        /// <summary>
+        /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "wiasa00"
+        /// scanner package: "_wiasa00" for winsxs and the registry, "wiasa00" for DriverStore and
+        /// Inf.
+        /// </summary>
+        private void RemoveDrivers_ScannerSamsung()
+        {
+            string text = null;
+            Exception ex = null;
+            try
+            {
+                // Component to Remove from Windows Installation
+                component_Removed = "_wiasa00";
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                // Component to Remove from Windows Installation
+                component_Removed = "wiasa00";
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\Inf";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                this.Remove_Process.Close();
+            }
+            catch (Exception ex2)
+            {
+                ex = ex2;
+                text = text + "" + ex.Message + "";
+                RemoverApply_Error();
+            }
+            // Update ProgressBar
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        /// <summary>
+        /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "prntscl"
+        /// printer package: "_prntscl" for winsxs and the registry, "prntscl" for DriverStore and
+        /// Inf.
+        /// </summary>
+        private void RemoveDrivers_PrinterToshiba()
+        {
+            string text = null;
+            Exception ex = null;
+            try
+            {
+                // Component to Remove from Windows Installation
+                component_Removed = "_prntscl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                // Component to Remove from Windows Installation
+                component_Removed = "prntscl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\Inf";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                this.Remove_Process.Close();
+            }
+            catch (Exception ex2)
+            {
+                ex = ex2;
+                text = text + "" + ex.Message + "";
+                RemoverApply_Error();
+            }
+            // Update ProgressBar
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        /// <summary>
+        /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "prnxxcl"
+        /// printer package: "_prnxxcl" for winsxs and the registry, "prnxxcl" for DriverStore and
+        /// Inf.
+        /// </summary>
+        private void RemoveDrivers_PrinterXerox()
+        {
+            string text = null;
+            Exception ex = null;
+            try
+            {
+                // Component to Remove from Windows Installation
+                component_Removed = "_prnxxcl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\winsxs";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
+                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                // Component to Remove from Windows Installation
+                component_Removed = "prnxxcl";
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
+                folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\Inf";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                // Executing query into the target component
+                folder_Removed = @"Windows\System32\DriverStore";
+                this.Remove_Process.StartInfo.Arguments =
+                "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" +
+                folder_Removed + @""" ""*" + component_Removed + "*\"') DO " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit(); // Wait For Execute Query
+                this.Remove_Process.Close();
+            }
+            catch (Exception ex2)
+            {
+                ex = ex2;
+                text = text + "" + ex.Message + "";
+                RemoverApply_Error();
+            }
+            // Update ProgressBar
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+    }
+}
