@@ -9,38 +9,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        /// <summary>
-        /// Directory that holds SetACL.exe; every command runs the tool as Folder_Apps\SetACL.exe.
-        /// </summary>
-        private string Folder_Apps;
-        /// <summary>
-        /// This one instance is reused for every command below. Each step replaces only
-        /// StartInfo.Arguments and calls Start again, so any other StartInfo settings must be in
-        /// place before these methods run.
-        /// </summary>
-        private Process Remove_Process;
-        /// <summary>
-        /// Value passed to ReportProgress at the end of each removal method; none of these methods
-        /// change it.
-        /// </summary>
-        private int totalCompo;
-        /// <summary>
-        /// Root of the mounted image. Image paths are built as WR8_MountFolder + "\" + a relative
-        /// folder, so a root of C:\Mount gives C:\Mount\Windows\WinSxS.
-        /// </summary>
-        private string WR8_MountFolder;
-        /// <summary>
-        /// Scratch values overwritten before each command. component_Removed is the name fragment
-        /// to match. folder_Removed is either a path relative to the mount root or a full registry
-        /// key path under HKLM.
-        /// </summary>
-        private string component_Removed, folder_Removed;
-
-        /// <summary>
-        /// The worker these methods report to. ReportProgress throws InvalidOperationException
-        /// unless its WorkerReportsProgress is true.
-        /// </summary>
-        private BackgroundWorker bGW_RemoverApply;
 
         #region Printer Konica Minolta
 

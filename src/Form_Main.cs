@@ -1427,7 +1427,7 @@ namespace BelraTro
             // closes, so the editor does not open again the next time Tools is closed.
             if (File.Exists("" + this.Folder_Apps + "\\PresetEditor") || File.Exists("PresetEditor"))
             {
-                Module1.ComposantsForEditor();
+                WinReducer.Module1.ComposantsForEditor();
                 remover = new Form_Remover();
                 // This dialog is shown without an owner, unlike the others started from the
                 // launcher.

@@ -3,7 +3,6 @@
     using System.Media;
     using Microsoft.Win32;
     using System.Windows.Forms;
-    using BelraTro.Properties;
     using System.ComponentModel;
 
 #endregion

@@ -8,40 +8,6 @@ namespace BelraTro
     public partial class Form_Remover : Form
     {
 
-        /// <summary>
-        /// Path of the language XML file that every tip handler reloads. It has to hold a readable
-        /// path before any MouseHover or MouseLeave event is raised.
-        /// </summary>
-        private string File_Language;
-
-        private TreeView Remover;
-
-        /// <summary>
-        /// Group box whose caption receives the tip title, or the default title from the Remover
-        /// element.
-        /// </summary>
-        private GroupBox Informations;
-
-        private TextBox Remover_Panel_Appearance_MouseWorking_Text;
-
-        private TextBox Remover_Panel_Appearance_MouseUp_Text;
-
-        private TextBox Remover_Panel_Appearance_MouseUnavailable_Text;
-
-        private TextBox Remover_Panel_Appearance_MouseText_Text;
-
-        private TextBox Remover_Panel_Appearance_WindowsTheme_Text;
-
-        private TextBox Remover_Panel_Appearance_FileReplacer_Shell32_Text;
-
-        /// <summary>
-        /// Receives the tip body, or the default body text when no tip applies.
-        /// </summary>
-        private TextBox Informations_Text;
-
-        private TextBox Remover_Panel_Appearance_FileReplacer_Imageres_Text;
-
-        private Panel Logo;
 
         /// <summary>
         /// Lets the user pick the text cursor file and copies its full path into the matching text

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Media;
-using WindowsSecurity.Details;
 using System.Resources;
 using BelraTro;
 using System.Xml;

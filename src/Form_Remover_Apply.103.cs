@@ -1,7 +1,6 @@
 using System;
 using System.DirectoryServices;
 using System.Windows.Forms;
-using BelraTro.Properties;
 namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form

@@ -8,23 +8,14 @@ namespace BelraTro
     public partial class Form_Remover_Apply : Form
     {
         // Create private string type Folder_Apps variable
-        private string Folder_Apps;
         // Create private Process type Remove_Process variable
-        private Process Remove_Process;
         // Create private integer type totalCompo variable
-        private int totalCompo;
         // Create private string type WR8_MountFolder variable
-        private string WR8_MountFolder;
         // Create private string type WR8_MountBootFolder variable
-        private string WR8_MountBootFolder;
         // Create private string type component_Removed variable
-        private string component_Removed;
         // Create private string type folder_Removed variable
-        private string folder_Removed;
         // Create private BackgroundWorker type bGW_RemoverApply variable
-        private BackgroundWorker bGW_RemoverApply;
         // Create private CheckBox type ActivateBootMount variable
-        private CheckBox ActivateBootMount;
 
         #region "Drivers - StoragePromise SuperTrak SAS and SATA RAID Controller"
         // Start of the sub-procedure for the process of removing StoragePromise SuperTrak SAS and SATA RAID Controller from the installation and boot images

@@ -13,34 +13,27 @@ namespace BelraTro
         /// Folder holding SetACL.exe. It is spliced into every command line without quotes, so it
         /// must contain no spaces.
         /// </summary>
-        private string Folder_Apps;
 
         /// <summary>
         /// One Process object is reused for every command. Each Start makes it track the new
         /// process only.
         /// </summary>
-        private Process Remove_Process;
 
         /// <summary>
         /// Passed unchanged as the progress value when each font method finishes.
         /// </summary>
-        private int totalCompo;
 
         /// <summary>
         /// Root of the mounted image, given without a trailing backslash. "\\" and folder_Removed
         /// are appended to it, so "C:\Mount" gives "C:\Mount\Windows\winsxs".
         /// </summary>
-        private string WR8_MountFolder;
 
         /// <summary>
         /// Shared by every step. Each command line reads the value assigned just before it, so the
         /// order of the assignments matters.
         /// </summary>
-        private string component_Removed;
 
-        private string folder_Removed;
 
-        private BackgroundWorker bGW_RemoverApply;
 
         //JhengHei-Start
         private void RemoveFonts_MicrosoftJhengHei()

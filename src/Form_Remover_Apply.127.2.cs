@@ -11,29 +11,22 @@ namespace BelraTro
         /// Directory that holds SetACL.exe. It is spliced into each command without quotes, so it
         /// has to be a path with no spaces.
         /// </summary>
-        private string Folder_Apps;
         /// <summary>
         /// Root of the mounted offline image. Relative paths such as Windows\winsxs are appended to
         /// it after a backslash.
         /// </summary>
-        private string WR8_MountFolder;
         /// <summary>
         /// One Process object is reused for every shell step. Each Start() launches a fresh cmd.exe
         /// with whatever Arguments were set just before it, so StartInfo must already be set up to
         /// run cmd.exe before these methods are called.
         /// </summary>
-        private System.Diagnostics.Process Remove_Process;
         /// <summary>
         /// Reported unchanged at the end of each removal method, whatever happened inside it.
         /// </summary>
-        private int totalCompo;
-        private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
         /// <summary>
         /// Search text or registry value name for the step being built. It is overwritten before
         /// nearly every step, so it means something only until the next assignment.
         /// </summary>
-        private string component_Removed;
-        private string folder_Removed;
 
         /// <summary>
         /// Removes MingLiU in this order: component store folders, manifests and SideBySide winners

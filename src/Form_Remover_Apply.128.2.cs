@@ -8,25 +8,18 @@ namespace BelraTro
         /// <summary>
         /// Folder holding SetACL.exe; every file and registry step calls the tool from here.
         /// </summary>
-        private string Folder_Apps;
-        private System.Diagnostics.Process Remove_Process;
         /// <summary>
         /// Passed to ReportProgress as the percentage after each font is handled, whether or not it
         /// failed.
         /// </summary>
-        private int totalCompo;
         /// <summary>
         /// Root of the mounted image; the relative folder_Removed paths are appended after a
         /// backslash.
         /// </summary>
-        private string WR8_MountFolder;
         /// <summary>
         /// component_Removed and folder_Removed are overwritten before every step, so each argument
         /// string must be built right after the pair it uses is set.
         /// </summary>
-        private string component_Removed;
-        private string folder_Removed;
-        private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes MS Serif and MS Sans Serif. For each, it removes the component store folders,

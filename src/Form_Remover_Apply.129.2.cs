@@ -12,25 +12,18 @@ namespace BelraTro
         /// Folder that holds SetACL.exe; every ownership and permission change below runs that
         /// executable from here.
         /// </summary>
-        private string Folder_Apps;
         /// <summary>
         /// Each argument string starts with /C, so StartInfo must already name cmd.exe. One
         /// instance is reused for every step, and each Start replaces the process it tracks.
         /// </summary>
-        private Process Remove_Process;
-        private int totalCompo;
         /// <summary>
         /// Root of the mounted image. The file steps add a path relative to the image root to this,
         /// and the registry steps do not use it.
         /// </summary>
-        private string WR8_MountFolder;
         /// <summary>
         /// Reassigned between steps: it holds the winsxs component name for the first three steps,
         /// then a file-name substring, then exact registry value names.
         /// </summary>
-        private string component_Removed;
-        private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes Narkisim: its winsxs folders, manifests and SideBySide winner keys, then its

@@ -8,15 +8,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private String Folder_Apps;
-        private Process Remove_Process;
-        private Int32 totalCompo;
-        private String WR8_MountFolder;
-        private String component_Removed;
-        private String folder_Removed;
-        private XmlNodeList Xml_Temp_BelraTro_List;
-        private Int32 i;
-        private BackgroundWorker bGW_RemoverApply;
         /// <summary>
         /// Removes the Yumin font family from the mounted image: its winsxs package folders, their
         /// manifests, the SideBySide package keys, the font files and three font mapping values.

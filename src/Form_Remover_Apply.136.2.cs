@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using config = BelraTro.Properties.Settings;
 
 namespace BelraTro
 {

@@ -8,13 +8,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
 
         #region "MEDIA CENTER"
         /// <summary>

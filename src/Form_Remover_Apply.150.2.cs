@@ -8,26 +8,19 @@ namespace BelraTro
 {
 	public partial class Form_Remover_Apply : Form
 	{
-		private string Folder_Apps;
 		/// <summary>
 		/// One Process object is reused for every step. Each Start launches a new cmd.exe and
 		/// rebinds this object to it, so WaitForExit only waits for the most recently started
 		/// instance.
 		/// </summary>
-		private Process Remove_Process;
-		private int totalCompo;
 		/// <summary>
 		/// Root of the mounted image. Paths are built as this value + "\\" + subfolder, so it
 		/// should have no trailing backslash.
 		/// </summary>
-		private string WR8_MountFolder;
 		/// <summary>
 		/// Search token shared by consecutive steps. Each group must set it before building its
 		/// command lines.
 		/// </summary>
-		private string component_Removed;
-		private string folder_Removed;
-		private BackgroundWorker bGW_RemoverApply;
 		
 		/// <summary>
 		/// Strips Japanese keyboard files and registry entries from the mounted image. Every target

@@ -11,15 +11,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Error_Code;
-        private string Folder_Apps;
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
-
 
         /// <summary>
         /// Strips the network sharing shell extension from the mounted image by running a sequence

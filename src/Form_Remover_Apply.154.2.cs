@@ -9,9 +9,6 @@ namespace BelraTro
         /// <summary>
         /// Folder that holds SetACL.exe. Each command line joins it to the exe name.
         /// </summary>
-        private string Folder_Apps;
-        private Process Remove_Process;
-        int totalCompo;
 
         /// <summary>
         /// Strips the matching folders, manifests, DLLs, registry keys and values from the mounted
@@ -192,13 +189,9 @@ namespace BelraTro
         /// Root of the mounted image. File steps build their paths as
         /// WR8_MountFolder\folder_Removed.
         /// </summary>
-        private string WR8_MountFolder;
         /// <summary>
         /// Shared with folder_Removed across all steps. Each command line reads the current value
         /// when it is built, so every assignment has to come before the line that uses it.
         /// </summary>
-        private string component_Removed;
-        private string folder_Removed;
-        private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
     }
 }

@@ -7,13 +7,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes the 040a_ side-by-side folders, manifests and keys, KBDSP.DLL and KBDES.DLL, and

@@ -8,20 +8,13 @@ namespace BelraTro
     //Apply ELEMENTS
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
         /// <summary>
         /// One Process instance runs every step, and only Arguments changes between starts. Each
         /// argument string begins with /C, so the configured program has to be cmd.exe.
         /// </summary>
-        private Process Remove_Process;
 
-        private int totalCompo;
-        private string WR8_MountFolder;
 
-        private string component_Removed;
-        private string folder_Removed;
 
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes the 'uk-UA' keyboard parts from the mounted image. It deletes the component

@@ -8,12 +8,10 @@ namespace BelraTro
         /// <summary>
         /// Each entry in this list is routed by the label in its second attribute.
         /// </summary>
-        private XmlNodeList Xml_Temp_BelraTro_List;
         /// <summary>
         /// Shared cursor into the list, and it must point at the current entry before
         /// Element_RemoveLanguages is called.
         /// </summary>
-        int i;
 
         /// <summary>
         /// Handles only the entry at index i, which the caller must set to a valid index first,

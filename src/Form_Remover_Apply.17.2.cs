@@ -16,20 +16,13 @@ namespace BelraTro
         /// Folder_Apps goes into the commands without quotes, so it must be a path without spaces;
         /// WR8_MountFolder and every matched path are quoted.
         /// </summary>
-        String Folder_Apps;
         /// <summary>
         /// One Process is reused for every shell command. Close is called at the end of each method
         /// that finishes without an exception, and the next method calls Start on it again.
         /// </summary>
-        Process Remove_Process;
         /// <summary>
         /// This value is sent unchanged as the progress value after each removal method.
         /// </summary>
-        int totalCompo;
-        String WR8_MountFolder;
-        String component_Removed;
-        String folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
 
         //Remove Accessories App Experience Compat "Program Compatibility Wizard"
         void RemoveAccessories_ApplicationExperienceCompatibilityTab()

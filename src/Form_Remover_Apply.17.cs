@@ -8,23 +8,14 @@ namespace BelraTro
     public partial class Form_Remover_Apply : Form
     {
         /// <summary>
-        /// Subfolder name spliced into resource paths such as
-        /// Windows\System32\&lt;Language_Extract&gt;\LocationNotifications.exe.mui. It must be set
-        /// before either cleanup method runs.
-        /// </summary>
-        private string Language_Extract;
-        /// <summary>
         /// Shared argument for every cleanup helper, which reads whatever was assigned last. Assign
         /// it before each call, because a value left over from an earlier step is reused silently.
         /// </summary>
-        private string component_Removed;
         /// <summary>
         /// Second shared argument. Depending on the helper it is either the full path of one item
         /// or the root that a recursive search starts from. Registry_Cleanup_Value reads it as the
         /// key that holds the named value.
         /// </summary>
-        private string folder_Removed;
-        private int i;
 
         /// <summary>
         /// Removes the mobile PC location feature from the image in this order: manifests, files,

@@ -8,23 +8,6 @@ namespace BelraTro
 {
 	public partial class Form_Remover_Apply : global::System.Windows.Forms.Form
 	{
-		private string Folder_Apps;
-
-		private global::System.Diagnostics.Process Remove_Process;
-
-		private int totalCompo;
-
-		private string WR8_MountFolder;
-
-		private string WR8_MountBootFolder;
-
-		private string component_Removed;
-
-		private string folder_Removed;
-
-		private global::System.ComponentModel.BackgroundWorker bGW_RemoverApply;
-
-		private global::System.Windows.Forms.CheckBox ActivateBootMount;
 
 		/// <summary>
 		/// Takes ownership of the Finnish folders, files and registry entries in the mounted image

@@ -260,34 +260,25 @@ namespace BelraTro
 		/// <summary>
 		/// Folder that must hold SetACL.exe. It is inserted into the command line without quotes.
 		/// </summary>
-		private string Folder_Apps;
 		
 		/// <summary>
 		/// Every argument string starts with /C, the cmd switch that runs one command line and then
 		/// exits, so StartInfo must start that shell.
 		/// </summary>
-		private Process Remove_Process;
 		
-		private int totalCompo;
 		
-		private string WR8_MountFolder;
 		
-		private string WR8_MountBootFolder;
 		
 		/// <summary>
 		/// Text that each command matches against folder paths, file names or key names. For the
 		/// Rfc1766 step it is the exact value name instead.
 		/// </summary>
-		private string component_Removed;
 		
 		/// <summary>
 		/// Either a folder relative to a mount folder or an absolute registry key, depending on the
 		/// step that set it.
 		/// </summary>
-		private string folder_Removed;
 		
-		private BackgroundWorker bGW_RemoverApply;
 		
-		private CheckBox ActivateBootMount;
 	}
 }

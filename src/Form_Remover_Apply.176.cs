@@ -7,22 +7,13 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
         /// <summary>
         /// Reused for every shell step; only Arguments changes, so its StartInfo must already run
         /// cmd.exe, because each argument string starts with /C and uses FOR and REG.
         /// </summary>
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private XmlNodeList Xml_Temp_BelraTro_List;
         /// <summary>
         /// Index of the current entry in Xml_Temp_BelraTro_List; read here, never advanced.
         /// </summary>
-        private int i;
-        private BackgroundWorker bGW_RemoverApply;
         /// <summary>
         /// Applies one list entry to the mounted image: attribute 3 set to "1" to "4" picks the
         /// service start mode, "5" removes the service. Any other value changes nothing, but

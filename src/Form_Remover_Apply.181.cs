@@ -10,14 +10,6 @@ namespace BelraTro
     public partial class Form_Remover_Apply : Form
     {
 
-		string Folder_Apps;
-		Process Remove_Process;
-		int totalCompo;
-		string WR8_MountFolder ;
-		string component_Removed;
-		string folder_Removed;
-		XmlNodeList Xml_Temp_BelraTro_List; int i; BackgroundWorker bGW_RemoverApply;
-
 		/// <summary>
 		/// Applies the qWAVE option picked for the current entry, then reports progress. It runs
 		/// once per list entry i, and the mounted image's hives are expected to be loaded under

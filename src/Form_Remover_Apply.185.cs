@@ -7,20 +7,11 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
         /// <summary>
         /// Attribute position 3 of entry i holds the chosen action "1" to "5". Attribute order in
         /// the XML therefore matters, and both this list and i must be set before either method
         /// runs.
         /// </summary>
-        private System.Xml.XmlNodeList Xml_Temp_BelraTro_List;
-        private Int32 i;
-        private BackgroundWorker bGW_RemoverApply;
 
         #region Services
 

@@ -7,10 +7,6 @@ namespace BelraTro {
     using System.Windows.Forms;
 
     public partial class Form_Remover_Apply : Form {
-        private string Folder_Apps, WR8_MountFolder, component_Removed, folder_Removed;
-        private Process Remove_Process;
-        private int totalCompo;
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Strips Character Map from the mounted image: its winsxs payload, manifests and

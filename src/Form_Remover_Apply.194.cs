@@ -4,8 +4,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using BelraTro.My;
-using BelraTro.My.Resources;
 
 namespace BelraTro
 {

@@ -10,13 +10,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : System.Windows.Forms.Form
     {
-        private string Folder_Apps;
-        private System.Diagnostics.Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Deletes the cursor files of one scheme from the mounted image, then removes that

@@ -9,15 +9,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
-        private Process Remove_Process;
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private XmlNodeList Xml_Temp_BelraTro_List;
-        private int i;
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Applies the option for the AxInstSV service held in the XML node at index i. Values 1 to

@@ -7,7 +7,6 @@ using System.Security.Principal;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using BelraTro.Properties;
 using Microsoft.Win32;
 using Timer = System.Timers.Timer;
 

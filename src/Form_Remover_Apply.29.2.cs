@@ -11,21 +11,14 @@ namespace BelraTro
 		/// All paths in the commands below are built by joining these fields, so the fields must be
 		/// set before any removal method runs.
 		/// </summary>
-		private string Folder_Apps;
-		private Process Remove_Process;
-		private int totalCompo;
 		/// <summary>
 		/// WR8_MountFolder is joined with a backslash, so it should carry no trailing separator.
 		/// For example, "C:\Mount" plus "Windows\winsxs" gives "C:\Mount\Windows\winsxs".
 		/// </summary>
-		private string WR8_MountFolder;
 		/// <summary>
 		/// These two fields are shared by every step. A step that sets only folder_Removed reuses
 		/// the component_Removed left by the step before it.
 		/// </summary>
-		private string component_Removed;
-		private string folder_Removed;
-		private BackgroundWorker bGW_RemoverApply;
 		/// <summary>
 		/// Paint is removed in this order: component store folders, manifests and winners, then
 		/// program files, shortcuts, class registrations, single registry values and event

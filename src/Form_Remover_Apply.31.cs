@@ -19,31 +19,17 @@ namespace BelraTro
 		/// should not end with a backslash, and a path containing spaces is not quoted in the
 		/// command line.
 		/// </summary>
-		string Folder_Apps;
 
 		/// <summary>
 		/// Only StartInfo.Arguments is set in this file. The executable and the other start
 		/// settings must already be configured before any removal step calls Start().
 		/// </summary>
-		System.Diagnostics.Process Remove_Process;
-
-		int totalCompo;
-		string component_Removed, folder_Removed;
 
 		/// <summary>
 		/// Every node must carry at least two attributes. Element_RemoveCPL reads
 		/// Attributes.Item(1), which returns null when the node has fewer, and then throws on
 		/// .InnerText.
 		/// </summary>
-		XmlNodeList Xml_Temp_BelraTro_List;
-
-		/// <summary>
-		/// Index of the node currently being processed. The caller must set it before calling
-		/// Element_RemoveCPL, which reads it in every comparison.
-		/// </summary>
-		int i;
-		private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
-		private System.Windows.Forms.CheckBox ProtectWindowsActivationGUI;
 
 		/// <summary>
 		/// Dispatches the current node to its removal step by exact, case-sensitive comparison of

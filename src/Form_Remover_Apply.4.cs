@@ -8,21 +8,8 @@ using System.Xml;
 
 namespace BelraTro
 {
-    public class Form_Remover_Apply : Form
+    public partial class Form_Remover_Apply : Form
 	{
-        string Folder_Apps;
-        string Folder_Mount;
-        string Language_Extract;
-        Process Remove_Process;
-        string WR8_MountFolder;
-        string component_Removed;
-        string folder_Removed;
-        XmlNodeList Xml_Temp_BelraTro_List;
-        int i;
-
-        private RadioButton Speed_Default;
-        private RadioButton Speed_Good;
-        private CheckBox DEBUG;
 
         void Manifests_Cleanup_System()
         {

@@ -7,14 +7,7 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string Folder_Apps;
-        private Process Remove_Process;
 
-        private int totalCompo;
-        private string WR8_MountFolder;
-        private string component_Removed;
-        private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes the Windows Features dialog component from the mounted image: its winsxs folders

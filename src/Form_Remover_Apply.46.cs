@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using BelraTro.Properties;
 using System.DirectoryServices;
 
 namespace BelraTro

@@ -5,15 +5,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        string Folder_Apps;
-        System.Diagnostics.Process Remove_Process;
-        int totalCompo;
-        string WR8_MountFolder;
-        string WR8_MountBootFolder;
-        string component_Removed;
-        string folder_Removed;
-        BackgroundWorker bGW_RemoverApply;
-        CheckBox ActivateBootMount;
 
         /// <summary>
         /// Strips the two Hyper-V network driver packages from the offline image mounted at

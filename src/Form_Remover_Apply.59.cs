@@ -7,15 +7,8 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        string Folder_Apps;
-        Process Remove_Process = new Process();
          
-        int totalCompo;
  
-        string WR8_MountFolder, WR8_MountBootFolder;
-        string component_Removed, folder_Removed;
-        private BackgroundWorker bGW_RemoverApply;
-        private CheckBox ActivateBootMount;
 
         /// <summary>
         /// Removes the netelx driver from the mounted image, and from the mounted boot image when

@@ -8,37 +8,28 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        private string     Folder_Apps;
         /// <summary>
         /// Directory that must contain SetACL.exe; every command below runs it from this path.
         /// </summary>
-        private Process    Remove_Process;
         /// <summary>
         /// Value passed to ReportProgress when each removal method ends.
         /// </summary>
-        private int        totalCompo;
         /// <summary>
         /// Root of the mounted install image; the file folders searched below are relative to it.
         /// </summary>
-        private string     WR8_MountFolder;
         /// <summary>
         /// Root of the mounted boot image, used only when ActivateBootMount is checked.
         /// </summary>
-        private string     WR8_MountBootFolder;
         /// <summary>
         /// Name text to search for; it is matched as a substring, so every name containing it is
         /// hit.
         /// </summary>
-        private string     component_Removed;
         /// <summary>
         /// Relative folder or full registry key searched by the next command.
         /// </summary>
-        private string     folder_Removed;
         /// <summary>
         /// ReportProgress throws InvalidOperationException unless WorkerReportsProgress is true.
         /// </summary>
-        private BackgroundWorker bGW_RemoverApply;
-        private CheckBox   ActivateBootMount;
 
 
         // -------------------------------------------------------------

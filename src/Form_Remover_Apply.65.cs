@@ -5,7 +5,6 @@ using System;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
-using BelraTro.Properties;
 #endregion Libraries
 
 namespace BelraTro

@@ -8,19 +8,6 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
-        /// <summary>
-        /// Every step reuses Remove_Process and only swaps StartInfo.Arguments. The arguments begin
-        /// with /C, so StartInfo must already point at cmd.exe, and Folder_Apps must be the folder
-        /// that holds SetACL.exe.
-        /// </summary>
-        private string Folder_Apps; private Process Remove_Process; private int totalCompo;
-        /// <summary>
-        /// Both mount folders are joined to relative paths with a backslash, so they are expected
-        /// without a trailing one.
-        /// </summary>
-        private string WR8_MountFolder; private string WR8_MountBootFolder;
-        private string component_Removed; private string folder_Removed;
-        private BackgroundWorker bGW_RemoverApply; private CheckBox ActivateBootMount;
 
         /// <summary>
         /// Removes the files, folders and registry keys whose names contain mwlu97 from the mounted

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using ExtensionMethods;
 using Microsoft.Win32;
 using System.ServiceProcess;
 using ADO = System.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BelraTro.Tools;
 
 namespace BelraTro
 {

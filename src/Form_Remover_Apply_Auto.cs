@@ -11,37 +11,30 @@ namespace BelraTro
         /// Folder holding SetACL.exe. It is joined into the command lines without quotes, so every
         /// file and registry step depends on the tool being present there.
         /// </summary>
-        private string Folder_Apps;
         /// <summary>
         /// One Process object serves every step. Each step overwrites StartInfo.Arguments and calls
         /// Start again, so only the command set just before a Start is the one run.
         /// </summary>
-        private Process Remove_Process;
         /// <summary>
         /// Passed as-is to ReportProgress after each driver method. These methods never change it.
         /// </summary>
-        private int totalCompo;
         /// <summary>
         /// Root of the mounted image. File steps append "\" and a path relative to it, so it should
         /// not end in a backslash. Registry steps do not use it.
         /// </summary>
-        private string WR8_MountFolder;
         /// <summary>
         /// Scratch value that each step overwrites. The methods here first set it to a name with a
         /// leading underscore for winsxs and the registry, then to the bare name for DriverStore
         /// and Inf.
         /// </summary>
-        private string component_Removed;
         /// <summary>
         /// Despite its name, this holds a registry key path in the REG QUERY steps, not only
         /// folders under the image.
         /// </summary>
-        private string folder_Removed;
         /// <summary>
         /// Must have WorkerReportsProgress enabled, or ReportProgress throws
         /// InvalidOperationException.
         /// </summary>
-        private BackgroundWorker bGW_RemoverApply;
 
         /// <summary>
         /// Removes the "prnsacl" printer package from the image in four kinds of step: folders,

@@ -17,26 +17,19 @@ namespace BelraTro
         /// into the command unquoted, unlike WR8_MountFolder, so it must be a path without spaces
         /// for the command interpreter to resolve it.
         /// </summary>
-        private string Folder_Apps;
         /// <summary>
         /// One process object serves every command in these methods. Each command is prepared by
         /// replacing StartInfo.Arguments and calling Start again.
         /// </summary>
-        System.Diagnostics.Process Remove_Process = new System.Diagnostics.Process();
-        private int totalCompo;
-        private string WR8_MountFolder;
         /// <summary>
         /// component_Removed and folder_Removed are scratch values shared by all the methods. Each
         /// is assigned just before the Arguments string that reads it is built, so that order must
         /// stay.
         /// </summary>
-        private string component_Removed;
-        private string folder_Removed;
         /// <summary>
         /// ReportProgress throws InvalidOperationException unless WorkerReportsProgress is true on
         /// this worker.
         /// </summary>
-        private System.ComponentModel.BackgroundWorker bGW_RemoverApply;
 
         #endregion
 

@@ -7,9 +7,18 @@ using System.Security;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Xml;
-using b;
 
 internal partial class Module1 {
+    internal struct _EXCEPTION_POINTERS { }
+    internal static class Progress { internal enum State { } }
+
+    [STAThread]
+    static void Main()
+    {
+        WinReducer_FilesCleanup();
+        Application.Run(new BelraTro.Form_Main());
+    }
+
     [DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SuppressUnmanagedCodeSecurity]
@@ -45,8 +54,8 @@ internal partial class Module1 {
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
     /// <summary>
-    /// Removes leftovers of earlier runs from the work folder named in WinReducer.xml and from the
-    /// current directory. If WinReducer.xml is missing from the current directory, nothing is
+    /// Removes leftovers of earlier runs from the work folder named in BelraTro.xml and from the
+    /// current directory. If BelraTro.xml is missing from the current directory, nothing is
     /// deleted at all, not even the markers in the current directory.
     /// </summary>
     internal static void WinReducer_FilesCleanup()
@@ -57,12 +66,12 @@ internal partial class Module1 {
         XmlDocument xmlDocument = null;
         xmlNodeList = null;
         text = null;
-        if (System.IO.File.Exists("WinReducer.xml"))
+        if (System.IO.File.Exists("BelraTro.xml"))
         {
             xmlDocument = new XmlDocument();
             // Load throws on a malformed settings file, and nothing here catches it, so the caller
             // receives the exception before any file is removed.
-            xmlDocument.Load("WinReducer.xml");
+            xmlDocument.Load("BelraTro.xml");
             xmlNodeList = xmlDocument.GetElementsByTagName("Software");
             // Only the last "Software" element counts, because each pass overwrites text. With no
             // such element, text stays null and the concatenation below yields "\OpenFolder" and

@@ -9,10 +9,10 @@ namespace WinReducer
     {
         /// <summary>
         /// Builds a blank settings template. It reads a folder (Software) and a Version from
-        /// WinReducer.xml, then writes &lt;folder&gt;\Temp.xml. The output has a Packages root,
+        /// BelraTro.xml, then writes &lt;folder&gt;\Temp.xml. The output has a Packages root,
         /// three header elements and one Components list of 819 Element entries in 18 categories,
         /// all with Selected="false". The method returns nothing and reports nothing, and when
-        /// WinReducer.xml is missing it does no work at all.
+        /// BelraTro.xml is missing it does no work at all.
         /// </summary>
         internal static void ComposantsForEditor()
         {
@@ -27,14 +27,14 @@ namespace WinReducer
             // The relative name resolves against the process's current directory, not the folder
             // of the executable. If the working directory has changed, this check fails and the
             // whole template is skipped.
-            if (File.Exists("WinReducer.xml"))
+            if (File.Exists("BelraTro.xml"))
             {
                 // The whole settings file is loaded into memory; only two element names are read
                 // from it.
                 document = new XmlDocument();
                 // A settings file that is not well-formed XML throws here, before Temp.xml is
                 // created, so nothing is written.
-                document.Load("WinReducer.xml");
+                document.Load("BelraTro.xml");
                 // GetElementsByTagName searches the whole tree at any depth and matches the name
                 // case-sensitively, so an element spelled "software" is not found.
                 elementsByTagName = document.GetElementsByTagName("Software");
