@@ -85,6 +85,31 @@ namespace BelraTro
 			}
 		}
 
+        ///<summary>
+/// Reference Panel_Appearance.ModernUIBackground.MouseMove
+        ///</summary>
+        private void Remover_Panel_Appearance_ModernUIBackground_MouseMove(Object sender, MouseEventArgs e)
+        {
+            // MouseMove fires repeatedly while the pointer moves over the control, so each
+            // movement reloads and parses the whole language file.
+            XmlDocument Language;
+            int i;
+            Language = new XmlDocument();
+            Language.XmlResolver = null;
+            Language.Load(@"" + File_Language + "");
+            XmlNodeList List_XML = Language.GetElementsByTagName("Remover");
+            for (i = 0; i < List_XML.Count; i++)
+            {
+                if (List_XML.Item(i).Attributes.Item(0).Name == "Informations")
+                {
+                    // The heading comes from the first attribute and the body from the second, the
+                    // same as in the leave handlers.
+                    Informations.Text = @"" + List_XML.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = @"" + List_XML.Item(i).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
 		/// <summary>
 		/// Same lookup as the background hover, keyed on "Modern UI Color (Background)". It falls
 		/// back to the Remover heading with the third attribute as body.

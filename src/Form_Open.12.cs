@@ -401,7 +401,7 @@ namespace BelraTro
 		}
 
 		/// <summary>
-		/// With disposing true, ec runs before the base disposal. On the finalizer path it is
+		/// With disposing true, DisposeComponents runs before the base disposal. On the finalizer path it is
 		/// skipped, so it is never called from there.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
@@ -412,11 +412,11 @@ namespace BelraTro
 			if (disposing)
 			{
 				// The finally block makes sure the base form releases its handle and components
-				// even when ec throws. The exception still propagates once base.Dispose(true)
+				// even when DisposeComponents throws. The exception still propagates once base.Dispose(true)
 				// returns.
 				try
 				{
-					this.ec();
+					this.DisposeComponents();
 				}
 				finally
 				{
@@ -428,7 +428,7 @@ namespace BelraTro
 			else
 			{
 				// The base class is still called on the finalizer path, so its own cleanup is not
-				// skipped when ec is.
+				// skipped when DisposeComponents is.
 				base.Dispose(false);
 			}
 		}

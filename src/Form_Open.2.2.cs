@@ -349,6 +349,7 @@ namespace BelraTro
             if (File.Exists(@"OpenFolder"))
             {
                 File.Delete(@"OpenFolder");
+                Mount_Detect.Text = "Folder";
             }
 
             if (File.Exists(@"" + Folder_Apps + @"\OpenISO"))

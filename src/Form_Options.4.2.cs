@@ -686,5 +686,134 @@ namespace BelraTro
                 }
             }
         }
+
+        /// <summary>
+        /// Process.Start with a web address hands it to the shell, which opens the default browser.
+        /// </summary>
+        private void Options_ExternalSoft_Zip_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            try
+            {
+                Process.Start("http://www.7-zip.org/");
+            }
+            catch (Exception eMSG)
+            {
+                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+
+                // The error text comes from the first attribute named Error on "Update" elements
+                // in the language file, shown with an empty caption. If none matches, no message
+                // appears. If the language file cannot be loaded, that exception leaves the
+                // handler.
+                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
+                for (int i = 0; i < _xNL.Count; i++)
+                {
+                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    {
+                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same handling as the 7-Zip link.
+        /// </summary>
+        private void Options_ExternalSoft_ImageX_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            try
+            {
+                Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-downloading-the-huge-isos/");
+            }
+            catch (Exception eMSG)
+            {
+                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+
+                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
+                for (int i = 0; i < _xNL.Count; i++)
+                {
+                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    {
+                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same handling as the 7-Zip link; ImageX and oscdimg open the same page.
+        /// </summary>
+        private void Options_ExternalSoft_oscdimg_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            try
+            {
+                Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-downloading-the-huge-isos/");
+            }
+            catch (Exception eMSG)
+            {
+                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+
+                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
+                for (int i = 0; i < _xNL.Count; i++)
+                {
+                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    {
+                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same handling as the 7-Zip link.
+        /// </summary>
+        private void Options_ExternalSoft_Setacl_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            try
+            {
+                Process.Start("http://helgeklein.com/download/");
+            }
+            catch (Exception eMSG)
+            {
+                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+
+                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
+                for (int i = 0; i < _xNL.Count; i++)
+                {
+                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    {
+                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same handling as the 7-Zip link.
+        /// </summary>
+        private void Options_ExternalSoft_Reshacker_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            try
+            {
+                Process.Start("http://www.angusj.com/resourcehacker/");
+            }
+            catch (Exception eMSG)
+            {
+                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+
+                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
+                for (int i = 0; i < _xNL.Count; i++)
+                {
+                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    {
+                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
     }
 }

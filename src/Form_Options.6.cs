@@ -728,32 +728,5 @@ namespace BelraTro
         {
             MessageBox.Show("Donators, Lifetime VIP, Moderators or Translators ...\n\nWithout you the WinReducer Project couldn't be what it is !\n\nSo a BIG THANK YOU for everything you bring to this project, no matter if it's time or money, the most important for me is what it has been created :\n\nA WONDERFUL LITTLE PIECE OF PEACE !\n\nBest Regards\n\nprojectlead01", "Lifetime VIP Edition");
         }
-
-        /// <summary>
-        /// When disposing is true, the finally block makes base.Dispose run even if
-        /// DisposeResources throws. When it is false, only the base class is called and
-        /// DisposeResources never runs.
-        /// </summary>
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing)
-            {
-                try
-                {
-                    this.DisposeResources();
-                }
-
-                finally
-                {
-                    base.Dispose(true);
-                }
-            }
-
-            else
-            {
-                base.Dispose(false);
-            }
-        }
     }
 }

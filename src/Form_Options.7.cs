@@ -134,6 +134,11 @@ namespace BelraTro {
         private Label Options_Themes_ActivateThemes_IconsBorders_Text;
         private CheckBox Options_Themes_ActivateThemes_IconsBorders_Check;
         private LinkLabel Options_Themes_Download;
+        private LinkLabel Options_ExternalSoft_Zip_Website;
+        private LinkLabel Options_ExternalSoft_ImageX_Website;
+        private LinkLabel Options_ExternalSoft_oscdimg_Website;
+        private LinkLabel Options_ExternalSoft_Setacl_Website;
+        private LinkLabel Options_ExternalSoft_Reshacker_Website;
         private Label Options_Folders_Integrate_Text;
         private CheckBox Options_Folders_Integrate_Check;
         /// <summary>
@@ -169,6 +174,33 @@ namespace BelraTro {
         /// </summary>
         private void dz() {
             if (components != null) components.Dispose();
+        }
+
+        /// <summary>
+        /// When disposing is true, the finally block makes base.Dispose run even if
+        /// dz throws. When it is false, only the base class is called and
+        /// dz never runs.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.dz();
+                }
+
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+
+            else
+            {
+                base.Dispose(false);
+            }
         }
     }
 }

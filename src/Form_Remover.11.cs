@@ -275,6 +275,66 @@ namespace BelraTro
             }
         }
 
+    /// <summary>
+    /// Looks up the Tips entry labelled "WinReducer Theme Pack". The label must match the language
+    /// file exactly, including case and spacing.
+    /// </summary>
+    private void Remover_Panel_Appearance_WinReducerThemePack_MouseHover(object sender, EventArgs e)
+    {
+      XmlDocument Document = null;
+      XmlNodeList Language_Tip = null;
+      string LanguageFound = null;
+      LanguageFound = "0";
+      Document = new XmlDocument();
+      Document.XmlResolver = null;
+      Document.Load("" + File_Language + "");
+      Language_Tip = Document.GetElementsByTagName("Tips");
+      for (int i = 0; i < Language_Tip.Count; i++)
+      {
+        // Equality here is ordinal and case-sensitive, so a translated file has to keep this label
+        // in English even when the heading and body are translated.
+        if (Language_Tip.Item(i).Attributes.Item(0).InnerText == "WinReducer Theme Pack")
+        {
+          Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(1).InnerText + "";
+          Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(2).InnerText + "";
+          LanguageFound = "1";
+        }
+      }
+      if (LanguageFound == "0")
+      {
+        Language_Tip = Document.GetElementsByTagName("Remover");
+        for (int i = 0; i < Language_Tip.Count; i++)
+        {
+          if (Language_Tip.Item(i).Attributes.Item(0).Name == "Informations")
+          {
+            Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(0).InnerText + "";
+            Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(2).InnerText + "";
+          }
+        }
+      }
+    }
+
+    /// <summary>
+    /// Restores the default Informations text after the theme pack option.
+    /// </summary>
+    private void Remover_Panel_Appearance_WinReducerThemePack_MouseLeave(object sender, EventArgs e)
+    {
+      XmlDocument Document = null;
+      XmlNodeList Language_Tip = null;
+      Document = new XmlDocument();
+      Document.XmlResolver = null;
+      Document.Load("" + File_Language + "");
+      Language_Tip = Document.GetElementsByTagName("Remover");
+      for (int i = 0; i < Language_Tip.Count; i++)
+      {
+        if (Language_Tip.Item(i).Attributes.Item(0).Name == "Informations")
+        {
+          Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(0).InnerText + "";
+          Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(1).InnerText + "";
+        }
+      }
+    }
+
         /// <summary>
         /// Tip for the setup screen background. The key "Background - Setup Screen" is a prefix of
         /// the window variant's key, but the comparison is whole-string, so the two never match

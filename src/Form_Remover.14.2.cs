@@ -23,10 +23,10 @@ namespace BelraTro {
             // while loading.
             xmlDoc.XmlResolver = null;
             // The file is read from disk on every hover, so a change to File_Language takes effect
-            // on the next event. For example, File_Language "English" loads
-            // Path_Programm\Language\English.xml. If the file is missing or malformed, Load
-            // throws, and nothing in this handler catches it.
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            // on the next event. File_Language holds the full path of the file, for example
+            // Folder_Languages\English.xml. If the file is missing or malformed, Load throws, and
+            // nothing in this handler catches it.
+            xmlDoc.Load(File_Language);
             // GetElementsByTagName finds Tips elements at any depth, in document order.
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
@@ -39,8 +39,8 @@ namespace BelraTro {
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Touch Keyboard and Handwriting Panel Service") {
                     // A matching element needs at least three attributes. A missing second or
                     // third one reads as null and throws.
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     // The loop does not stop at a match. If several Tips elements share this key,
                     // the last one in the file decides what stays on screen.
                     Update_Test = "1";
@@ -60,8 +60,8 @@ namespace BelraTro {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
                         // Every qualifying Remover element overwrites the labels, so the last one
                         // in document order wins.
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -81,7 +81,7 @@ namespace BelraTro {
             xmlDoc.XmlResolver = null;
             // A missing or malformed language file throws here on every leave as well as every
             // hover.
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             // Tips elements are not consulted here, so leaving always aims at the general text.
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
@@ -89,8 +89,8 @@ namespace BelraTro {
                 // The first attribute must be named Informations and stand first in the element.
                 // With no qualifying element, the labels keep the tip that the hover put there.
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -107,15 +107,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // An exact, case-sensitive match on the first attribute. Whitespace or case
                 // differences in the file mean no tip and a fallback to the general text.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "UPnP Device Host Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -126,8 +126,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -142,13 +142,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -163,15 +163,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // The last matching Tips element wins, because the loop keeps scanning after a
                 // match.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Volume Shadow Copy Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -182,8 +182,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -198,13 +198,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -220,14 +220,14 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // A Tips element with fewer than three attributes throws once this key matches.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Connect Now Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -237,8 +237,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -253,13 +253,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -274,15 +274,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // The key is compared as a whole string. A partial or prefixed value in the file
                 // does not match.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Biometric Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -292,8 +292,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -308,13 +308,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -329,13 +329,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Defender Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -347,8 +347,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -363,13 +363,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -384,15 +384,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // Attribute position, not name, picks the key, so reordering attributes in the
                 // language file changes what is compared.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Error Reporting Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -402,8 +402,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -418,13 +418,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -439,13 +439,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Firewall Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -456,8 +456,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -472,13 +472,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -495,15 +495,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // This is the only key that differs from the handler's name. A translator adding a
                 // Search tip must use this text.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Indexing Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -513,8 +513,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -529,13 +529,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -550,14 +550,14 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // An element with no attributes throws here before any comparison is made.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Store Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -567,8 +567,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -583,13 +583,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -604,15 +604,15 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             // Each hover parses the whole language file again, so a large file costs a full read
             // per event.
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Time Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -622,8 +622,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -638,13 +638,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -659,14 +659,14 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 // An exact, case-sensitive comparison, like the other handlers.
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Update Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -676,8 +676,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -692,13 +692,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -714,13 +714,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Tips");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).InnerText == "WLAN AutoConfig Service") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     Update_Test = "1";
                 }
             }
@@ -732,8 +732,8 @@ namespace BelraTro {
 
                 for (int i = 0; i < xmlNode.Count; i++) {
                     if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -748,13 +748,13 @@ namespace BelraTro {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + File_Language + ".xml");
+            xmlDoc.Load(File_Language);
             xmlNode = xmlDoc.GetElementsByTagName("Remover");
 
             for (int i = 0; i < xmlNode.Count; i++) {
                 if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = Main.Path_Programm + Path.DirectorySeparatorChar + @"Language" + Path.DirectorySeparatorChar + xmlNode.Item(i).Attributes.Item(1).InnerText;
+                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }

@@ -35,6 +35,51 @@ namespace BelraTro
 				i++;
 			}
 		}
+
+        //********************************************************************************//
+        //Label - Activate Auto Activation.
+        //********************************************************************************//
+        // If a user hover with the mouse over the Label then a Informations/Tips will be shown.
+        private void Remover_Panel_Unattended_ActivateAutoActivation_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                // The Tips key is "Activate Auto Activation". This hover tip works even while the
+                // label is disabled, as it is when no serial is entered.
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Activate Auto Activation")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
 		/// <summary>
 		/// Shows the "System Language" tip once the pointer rests on the option. If the language
 		/// file has no such tip, it shows the default header instead.

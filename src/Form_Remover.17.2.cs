@@ -702,5 +702,349 @@ namespace BelraTro
 				}
 			}
 		}
+
+        // If the CheckBox is checked then the Registry Integrator controls are enabled, otherwise they are disabled.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_CheckedChanged(object sender, EventArgs e)
+        {
+            bool Checked = true;
+
+            // The else branch below runs exactly when the box is unchecked. Every call therefore
+            // leaves Add, Check, Save and the text box enabled exactly when Activate is checked.
+            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked == Checked)
+            {
+                Remover_Panel_System_Tab_RegistryIntegrator_Add.Enabled = true;
+                Remover_Panel_System_Tab_RegistryIntegrator_Check.Enabled = true;
+                Remover_Panel_System_Tab_RegistryIntegrator_Save.Enabled = true;
+                Remover_Panel_System_Tab_RegistryIntegrator_Text.Enabled = true;
+            }
+            else
+                if (!Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked)
+                {
+                    Remover_Panel_System_Tab_RegistryIntegrator_Add.Enabled = false;
+                    Remover_Panel_System_Tab_RegistryIntegrator_Check.Enabled = false;
+                    Remover_Panel_System_Tab_RegistryIntegrator_Save.Enabled = false;
+                    Remover_Panel_System_Tab_RegistryIntegrator_Text.Enabled = false;
+                }
+        }
+
+        // Check if a file exists and use it as part of the source for the CheckBox.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_Paint(object sender, PaintEventArgs e)
+        {
+            bool Checked = true;
+
+            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked == Checked)
+            {
+                // When the box is checked but the ON image file is missing, nothing is drawn on
+                // top. The OFF image is not tried as a fallback, because this branch already took
+                // the checked case.
+                if (File.Exists("" + Options_Folders_ON.Text + ""))
+                {
+                    // The using block disposes the image after each paint, which releases the file
+                    // that Image.FromFile holds open. The file is read again on every repaint. A
+                    // file that exists but is not a valid image makes FromFile throw inside the
+                    // paint handler.
+                    using (Image Picture = Image.FromFile("" + Options_Folders_ON.Text + ""))
+                    {
+                        // The image is scaled into a fixed 50 by 35 box at the control's top-left
+                        // corner, whatever its own size. For example, a 100 by 70 picture is drawn
+                        // at half size.
+                        e.Graphics.DrawImage(Picture, 0, 0, 50, 35);
+                    }
+                }
+            }
+            else if
+            (
+                !Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked &&
+                File.Exists("" + Options_Folders_OFF.Text + "")
+            )
+            {
+                using (Image Picture = Image.FromFile("" + Options_Folders_OFF.Text + ""))
+                {
+                    e.Graphics.DrawImage(Picture, 0, 0, 50, 35);
+                }
+            }
+        }
+
+        // If a user hover with the mouse over the CheckBox then a Informations/Tips will be shown.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            // Found is a string flag: "0" until a matching Tips entry is seen, then "1". It only
+            // decides whether the fallback below runs.
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                // The lookup key is the value of the first attribute, compared exactly and
+                // case-sensitively, so language files must keep this key as written. The loop does
+                // not stop at a match, so if several Tips elements share the key, the last one
+                // wins. The Add, Check and Save handlers share this key.
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                {
+                    
+                    // Attribute 1 of the matching Tips element is the title shown for every
+                    // control that shares this key.
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    // Each control reads its own text position from the shared Tips element. The
+                    // checkbox uses 2, Add 3, Check 4 and Save 5, so that element needs at least
+                    // six attributes. If one is missing, Item returns null and this line throws.
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            // The fallback runs only when no Tips element had the key. A Tips element that matches
+            // but is short of attributes throws instead of falling back.
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    // The default-layout element is the Remover element whose first attribute is
+                    // named Informations. Attribute 0 holds the title, attribute 1 the idle text,
+                    // and attribute 2 the text shown when a control has no tip.
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        // Hover fallbacks read attribute 2, while the MouseLeave handlers read
+                        // attribute 1. Swapping attribute order in the language file swaps these
+                        // two texts.
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                // Leaving a control always restores the title from attribute 0 and the idle text
+                // from attribute 1, whether or not a tip was shown.
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
+        //********************************************************************************//
+        //Button - Add.
+        //********************************************************************************//
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Add_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    // Position 3 of the shared Registry Integrator tip is the Add button's text.
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(3).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        // Button - Add.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Add_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
+        //********************************************************************************//
+        //Button - Check.
+        //********************************************************************************//
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Check_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    // Position 4 of the shared Registry Integrator tip is the Check button's text.
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(4).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        // Button - Check.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Check_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
+        //********************************************************************************//
+        //Button - Save.
+        //********************************************************************************//
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Save_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    // Position 5 of the shared Registry Integrator tip is the Save button's text.
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(5).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        // Button - Save.
+        private void Remover_Panel_System_Tab_RegistryIntegrator_Save_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
 	}
 }

@@ -369,6 +369,347 @@ namespace BelraTro
             }
         }
 
+        //********************************************************************************//
+        //CheckBox - Activated.
+        //********************************************************************************//
+        // If the CheckBox is checked then a notice is shown and the Unattended controls are enabled, otherwise they are disabled.
+        private void Remover_Panel_Unattended_Activated_Check_CheckedChanged(object sender, EventArgs e)
+        {
+            bool Checked = true;
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            // If CheckBox is Checked.
+            if (Remover_Panel_Unattended_Activated_Check.Checked == Checked)
+            {
+                // The language file is loaded only on the checked path, so unchecking never
+                // touches the disk and cannot fail on a bad file. On the checked path, a load
+                // error throws before any control is enabled.
+                File = new XmlDocument();
+                File.Load("" + File_Language + "");
+                List = File.GetElementsByTagName("Remover");
+
+                for (index = 0; index < List.Count; index++)
+                {
+                // One notice is shown for each Remover element whose first attribute is named
+                // Activate. Its attribute 1 is the message and its attribute 0 is the caption.
+                // CheckedChanged also fires when Checked is set from code, so setting the box to
+                // true from code shows the notice too.
+                if (List.Item(index).Attributes.Item(0).Name == "Activate")
+                {
+                    MessageBox.Show("" + List.Item(index).Attributes.Item(1).InnerText + "", "" + List.Item(index).Attributes.Item(0).InnerText + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                }
+
+                // MessageBox.Show is modal, so the controls below are enabled only after the user
+                // dismisses every notice.
+                Remover_Panel_Unattended_AcceptEULA_Check.Enabled = true;
+                Remover_Panel_Unattended_AcceptEULA.Enabled = true;
+                Remover_Panel_Unattended_ComputerName_Text.Enabled = true;
+                Remover_Panel_Unattended_ComputerName.Enabled = true;
+                Remover_Panel_Unattended_HideBootImageSelection_Check.Enabled = true;
+                Remover_Panel_Unattended_HideBootImageSelection.Enabled = true;
+                Remover_Panel_Unattended_HideLocalAccount_Check.Enabled = true;
+                Remover_Panel_Unattended_HideLocalAccount.Enabled = true;
+                Remover_Panel_Unattended_HideOnlineAccount_Check.Enabled = true;
+                Remover_Panel_Unattended_HideOnlineAccount.Enabled = true;
+                Remover_Panel_Unattended_HideWirelessSetup_Check.Enabled = true;
+                Remover_Panel_Unattended_HideWirelessSetup.Enabled = true;
+                Remover_Panel_Unattended_HideNetworkLocation_Check.Enabled = true;
+                Remover_Panel_Unattended_HideNetworkLocation.Enabled = true;
+                Remover_Panel_Unattended_PowerScheme_Check.Enabled = true;
+                Remover_Panel_Unattended_PowerScheme.Enabled = true;
+                Remover_Panel_Unattended_ProtectyourPC_Check.Enabled = true;
+                Remover_Panel_Unattended_ProtectyourPC.Enabled = true;
+                Remover_Panel_Unattended_ScreenResolution_H.Enabled = true;
+                Remover_Panel_Unattended_ScreenResolution_V.Enabled = true;
+                Remover_Panel_Unattended_ScreenResolution_B.Enabled = true;
+                Remover_Panel_Unattended_ScreenResolution_Hz.Enabled = true;
+                Remover_Panel_Unattended_ScreenResolution.Enabled = true;
+                Remover_Panel_Unattended_SerialNumber_Text.Enabled = true;
+                Remover_Panel_Unattended_SerialNumber.Enabled = true;
+                // If a Serial Number exist.
+                if(Remover_Panel_Unattended_SerialNumber_Text.Text != "")
+                {
+                    // These two are enabled only when the serial text is not empty. The comparison
+                    // is exact, so a single space counts as a serial. When the text is empty they
+                    // are not touched, so they keep their previous state, such as the disabled
+                    // state set by the unchecked branch.
+                    Remover_Panel_Unattended_ActivateAutoActivation_Check.Enabled = true;
+                    Remover_Panel_Unattended_ActivateAutoActivation.Enabled = true;
+                }
+                Remover_Panel_Unattended_Language_Check.Enabled = true;
+                Remover_Panel_Unattended_Language.Enabled = true;
+                Remover_Panel_Unattended_Keyboard_Check.Enabled = true;
+                Remover_Panel_Unattended_Keyboard.Enabled = true;
+                Remover_Panel_Unattended_DPI_Check.Enabled = true;
+                Remover_Panel_Unattended_DPI.Enabled = true;
+                Remover_Panel_Unattended_TimeZone_Check.Enabled = true;
+                Remover_Panel_Unattended_TimeZone.Enabled = true;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Enabled = true;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Enabled = true;
+                Remover_Panel_Unattended_TurnOffComputerSleep_Check.Enabled = true;
+                Remover_Panel_Unattended_TurnOffComputerSleep.Enabled = true;
+                Remover_Panel_Unattended_TurnOffDisplay_Check.Enabled = true;
+                Remover_Panel_Unattended_TurnOffDisplay.Enabled = true;
+                Remover_Panel_Unattended_TurnOffHDD_Check.Enabled = true;
+                Remover_Panel_Unattended_TurnOffHDD.Enabled = true;
+                Remover_Panel_Unattended_WinsxsDismCleanup_Check.Enabled = true;
+                Remover_Panel_Unattended_WinsxsDismCleanup.Enabled = true;
+                // If CheckBox is Checked.
+                if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked == Checked)
+                {
+                    // ResetBase follows the cleanup checkbox as it stands at this moment. If the
+                    // cleanup box is unchecked, ResetBase keeps its previous state.
+                    Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Enabled = true;
+                    Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase.Enabled = true;
+                }
+                Remover_Panel_Unattended_WorkGroup_Text.Enabled = true;
+                Remover_Panel_Unattended_WorkGroup.Enabled = true;
+                Remover_Panel_Unattended_AdministratorAccount_Check.Enabled = true;
+                Remover_Panel_Unattended_AdministratorAccount.Enabled = true;
+                // If CheckBox is Checked.
+                if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked == Checked)
+                {
+                    // The Autologon and password controls are enabled only when the administrator
+                    // account box is already checked. Otherwise they keep their previous state.
+                    Remover_Panel_Unattended_Administrator_Autologon_Check.Enabled = true;
+                    Remover_Panel_Unattended_Administrator_Autologon.Enabled = true;
+                    Remover_Panel_Unattended_AdministratorPassword_Text.Enabled = true;
+                    Remover_Panel_Unattended_AdministratorPassword.Enabled = true;
+                }
+                Remover_Panel_Unattended_UserAccount_Text.Enabled = true;
+                Remover_Panel_Unattended_UserAccount.Enabled = true;
+                // If a User exist.
+                if(Remover_Panel_Unattended_UserAccount_Text.Text != "")
+                {
+                    // The group, password and autologon controls for the user account are enabled
+                    // only when a user name has been typed, again using an exact empty-string
+                    // test.
+                    Remover_Panel_Unattended_UserAccount_Group.Enabled = true;
+                    Remover_Panel_Unattended_UserPassword_Text.Enabled = true;
+                    Remover_Panel_Unattended_UserPassword.Enabled = true;
+                    Remover_Panel_Unattended_User_Autologon_Check.Enabled = true;
+                    Remover_Panel_Unattended_User_Autologon.Enabled = true;
+                }
+                Remover_Panel_Unattended_TurnOffPasswordExpiration.Enabled = true;
+                Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Enabled = true;
+                Remover_Panel_Unattended_eDrive_Provisionning.Enabled = true;
+                Remover_Panel_Unattended_eDrive_Provisionning_Check.Enabled = true;
+                Remover_Panel_Unattended_eDrive_TCG.Enabled = true;
+                Remover_Panel_Unattended_eDrive_TCG_Check.Enabled = true;
+            }
+            else if(!Remover_Panel_Unattended_Activated_Check.Checked)
+            {
+                // Unchecking disables every control without conditions, including the dependent
+                // ones above. Checking again re-evaluates each dependency from the current serial,
+                // user name and checkbox values.
+                Remover_Panel_Unattended_AcceptEULA_Check.Enabled = false;
+                Remover_Panel_Unattended_AcceptEULA.Enabled = false;
+                Remover_Panel_Unattended_ComputerName_Text.Enabled = false;
+                Remover_Panel_Unattended_ComputerName.Enabled = false;
+                Remover_Panel_Unattended_HideBootImageSelection_Check.Enabled = false;
+                Remover_Panel_Unattended_HideBootImageSelection.Enabled = false;
+                Remover_Panel_Unattended_HideLocalAccount_Check.Enabled = false;
+                Remover_Panel_Unattended_HideLocalAccount.Enabled = false;
+                Remover_Panel_Unattended_HideOnlineAccount_Check.Enabled = false;
+                Remover_Panel_Unattended_HideOnlineAccount.Enabled = false;
+                Remover_Panel_Unattended_HideWirelessSetup_Check.Enabled = false;
+                Remover_Panel_Unattended_HideWirelessSetup.Enabled = false;
+                Remover_Panel_Unattended_HideNetworkLocation_Check.Enabled = false;
+                Remover_Panel_Unattended_HideNetworkLocation.Enabled = false;
+                Remover_Panel_Unattended_PowerScheme_Check.Enabled = false;
+                Remover_Panel_Unattended_PowerScheme.Enabled = false;
+                Remover_Panel_Unattended_ProtectyourPC_Check.Enabled = false;
+                Remover_Panel_Unattended_ProtectyourPC.Enabled = false;
+                Remover_Panel_Unattended_ScreenResolution_H.Enabled = false;
+                Remover_Panel_Unattended_ScreenResolution_V.Enabled = false;
+                Remover_Panel_Unattended_ScreenResolution_B.Enabled = false;
+                Remover_Panel_Unattended_ScreenResolution_Hz.Enabled = false;
+                Remover_Panel_Unattended_ScreenResolution.Enabled = false;
+                Remover_Panel_Unattended_SerialNumber_Text.Enabled = false;
+                Remover_Panel_Unattended_SerialNumber.Enabled = false;
+                // Auto Activation is always disabled here, even though the checked branch enables
+                // it only when a serial is present.
+                Remover_Panel_Unattended_ActivateAutoActivation.Enabled = false;
+                Remover_Panel_Unattended_ActivateAutoActivation_Check.Enabled = false;
+                Remover_Panel_Unattended_Language_Check.Enabled = false;
+                Remover_Panel_Unattended_Language.Enabled = false;
+                Remover_Panel_Unattended_Keyboard_Check.Enabled = false;
+                Remover_Panel_Unattended_Keyboard.Enabled = false;
+                Remover_Panel_Unattended_DPI_Check.Enabled = false;
+                Remover_Panel_Unattended_DPI.Enabled = false;
+                Remover_Panel_Unattended_TimeZone_Check.Enabled = false;
+                Remover_Panel_Unattended_TimeZone.Enabled = false;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Enabled = false;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Enabled = false;
+                Remover_Panel_Unattended_TurnOffComputerSleep_Check.Enabled = false;
+                Remover_Panel_Unattended_TurnOffComputerSleep.Enabled = false;
+                Remover_Panel_Unattended_TurnOffDisplay_Check.Enabled = false;
+                Remover_Panel_Unattended_TurnOffDisplay.Enabled = false;
+                Remover_Panel_Unattended_TurnOffHDD_Check.Enabled = false;
+                Remover_Panel_Unattended_TurnOffHDD.Enabled = false;
+                Remover_Panel_Unattended_WinsxsDismCleanup_Check.Enabled = false;
+                Remover_Panel_Unattended_WinsxsDismCleanup.Enabled = false;
+                Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Enabled = false;
+                Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase.Enabled = false;
+                Remover_Panel_Unattended_WorkGroup_Text.Enabled = false;
+                Remover_Panel_Unattended_WorkGroup.Enabled = false;
+                Remover_Panel_Unattended_AdministratorAccount_Check.Enabled = false;
+                Remover_Panel_Unattended_AdministratorAccount.Enabled = false;
+                Remover_Panel_Unattended_AdministratorPassword_Text.Enabled = false;
+                Remover_Panel_Unattended_AdministratorPassword.Enabled = false;
+                Remover_Panel_Unattended_Administrator_Autologon_Check.Enabled = false;
+                Remover_Panel_Unattended_Administrator_Autologon.Enabled = false;
+                Remover_Panel_Unattended_UserAccount_Text.Enabled = false;
+                Remover_Panel_Unattended_UserAccount.Enabled = false;
+                Remover_Panel_Unattended_UserAccount_Group.Enabled = false;
+                Remover_Panel_Unattended_UserPassword_Text.Enabled = false;
+                Remover_Panel_Unattended_UserPassword.Enabled = false;
+                Remover_Panel_Unattended_User_Autologon_Check.Enabled = false;
+                Remover_Panel_Unattended_User_Autologon.Enabled = false;
+                Remover_Panel_Unattended_TurnOffPasswordExpiration.Enabled = false;
+                Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Enabled = false;
+                Remover_Panel_Unattended_eDrive_Provisionning.Enabled = false;
+                Remover_Panel_Unattended_eDrive_Provisionning_Check.Enabled = false;
+                Remover_Panel_Unattended_eDrive_TCG.Enabled = false;
+                Remover_Panel_Unattended_eDrive_TCG_Check.Enabled = false;
+            }
+        }
+
+        // If a user hover with the mouse over the Label then a Informations/Tips will be shown.
+        private void Remover_Panel_Unattended_Activated_Text_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                // The Tips key for this label is "Unattended". Attribute 1 is the title and
+                // attribute 2 the text. When several elements share the key, the last match wins.
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Unattended")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        private void Remover_Panel_Unattended_Activated_Text_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
+        //********************************************************************************//
+        //Textbox - Serial Number.
+        //********************************************************************************//
+        // If a user hover with the mouse over the Textbox then a Informations/Tips will be shown.
+        private void Remover_Panel_Unattended_SerialNumber_MouseHover(object sender, EventArgs e)
+        {
+            int indexAttribute, indexRemover;
+            string Found;
+            XmlNodeList List;
+            XmlDocument File = null;
+            Found = null;
+            List = null;
+
+            Found = "0";
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Tips");
+
+            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            {
+                // The Tips key is "Serial Number", matched exactly and case-sensitively. When it
+                // is absent, the fallback below shows the default title and the no-tip text.
+                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Serial Number")
+                {
+                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Found = "1";
+                }
+            }
+
+            if (Found == "0")
+            {
+                List = File.GetElementsByTagName("Remover");
+
+                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                {
+                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    {
+                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                    }
+                }
+            }
+        }
+
+        // If a user move the mouse away from this place then return to the first layout.
+        private void Remover_Panel_Unattended_SerialNumber_MouseLeave(object sender, EventArgs e)
+        {
+            int index;
+            XmlNodeList List;
+            XmlDocument File = null;
+            List = null;
+
+            File = new XmlDocument();
+            File.Load("" + File_Language + "");
+            List = File.GetElementsByTagName("Remover");
+
+            for (index = 0; index < List.Count; index++)
+            {
+                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                {
+                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                }
+            }
+        }
+
         #region Remover - Unattended - Activated_Check
 
         /// <summary>

@@ -377,6 +377,60 @@ namespace BelraTro
 				}
 			}
 		}
+
+        private void Remover_Panel_Presets_AutomaticRemovingProcess_Check_CheckedChanged(Object sender, EventArgs e)
+		{
+			// Master switch for the automatic process. The ISO option is enabled only while this
+			// box is both enabled and checked. Unchecking it disables and clears both ISO and
+			// EXPERT, so no dependent option stays selected without it. If the box is checked but
+			// disabled, neither branch runs and the dependents keep their state.
+			bool StatusTrue = true;
+			
+			// A - Enable ...
+			if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Enabled == StatusTrue && Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == StatusTrue)
+			{
+				Remover_Panel_Presets_AutomaticRemovingProcess_ISO.Enabled = true;
+				Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled = true;
+			}
+			// B - .. or disable
+			else if(!Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked)
+			{
+				Remover_Panel_Presets_AutomaticRemovingProcess_ISO.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Checked = false;
+			}
+		}
+
+	    // Events
+        /// <summary>
+        /// EXPERT depends on ISO, and ISO on the master box. EXPERT is enabled only when ISO is
+        /// enabled and checked and the master box is checked too. Unchecking ISO disables and
+        /// clears EXPERT, while a checked ISO with the master box off changes nothing.
+        /// </summary>
+        void Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check_CheckedChanged(Object sender, EventArgs e)
+		{
+			bool StatusTrue = true;
+			
+			// A - Enable ...
+			if(Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled == StatusTrue && Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked == StatusTrue)
+			{
+				if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == StatusTrue)
+				{
+					Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT.Enabled = true;
+					Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Enabled = true;
+				}
+			}
+			// B - .. or disable
+			else if(!Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked)
+			{
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Enabled = false;
+				Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Checked = false;
+			}
+		}
 		private void Remover_Presets_ProtectImportantFiles_Check_Paint(object sender, PaintEventArgs e)
 		{
 			Boolean value = true;

@@ -73,6 +73,77 @@ namespace BelraTro
                 }
             }
         }
+
+        void Remover_AfterCheck(Object sender, TreeViewEventArgs e)
+        {
+            // Copies a category's check state to its direct children, and shows or hides the
+            // take-ownership panel.
+            Int32 Info, AfterCheck;  XmlNodeList Nodel; XmlDocument XD;
+            Nodel = null; Exception t;
+            String TextInfo;
+            t = null;
+            try
+            {
+                // Only nodes whose text starts with one of these category prefixes cascade. The
+                // match is case-sensitive and by prefix, so any node whose text begins with
+                // "Tweaks" or "Optimizations" cascades too.
+                if (e.Node.Text.StartsWith("Remove - ") || e.Node.Text.StartsWith("Tweaks") || e.Node.Text.StartsWith("Optimizations"))
+                {
+                    // Each child's Checked assignment raises AfterCheck again for that child.
+                    // Nested categories therefore cascade recursively, and a cascaded "Context
+                    // Menu - Add Take Ownership" child opens the panel as if it had been clicked.
+                    // With no children the loop does nothing.
+                    AfterCheck = e.Node.Nodes.Count;
+                    for (Info = 0; Info <= AfterCheck - 1; Info += 1)
+                    {
+                        if (e.Node.Checked == true)
+                            e.Node.Nodes[Info].Checked = true;
+                        if (e.Node.Checked == false)
+                            e.Node.Nodes[Info].Checked = false;
+                    }
+                }
+                // Prefix match, so node text with a suffix after this label still triggers the
+                // panel.
+                if (e.Node.Text.StartsWith("Context Menu - Add Take Ownership"))
+                {
+                    if (e.Node.Checked == true)
+                    {
+                        // The default text is loaded only while the box is empty, so anything
+                        // typed there survives unchecking and rechecking.
+                        if (Remover_Panel_Remover_TakeOwner_Panel_Text.Text == "")
+                        {
+                            // Temp.xml is read from Folder_Apps. On each Element the first
+                            // attribute is the category, the second the item name and the fourth
+                            // the text to preload. If several elements match, the last wins. If
+                            // none match, the box stays empty and the file is read again on the
+                            // next check.
+                            XD = null; XD = new XmlDocument(); XD.XmlResolver = null; XD.Load(@"" + Folder_Apps + @"" + @"\Temp.xml" + @"");
+                            Nodel = XD.GetElementsByTagName("Element");
+                            for (Info = 0; Info < Nodel.Count; Info += 1)
+                                if (Nodel.Item(Info).Attributes.Item(0).InnerText == "Tweaks")
+                                    if (Nodel.Item(Info).Attributes.Item(1).InnerText == "Context Menu - Add Take Ownership")
+                                        Remover_Panel_Remover_TakeOwner_Panel_Text.Text = "" + Nodel.Item(Info).Attributes.Item(3).InnerText + "";
+                        }
+                        // The panel is shown even when Temp.xml held no match, leaving the box
+                        // empty for manual entry.
+                        Remover_Panel_Remover_TakeOwner_Panel.Visible = true;
+                    }
+                    // Unchecking only hides the panel; its text is kept for the next time it is
+                    // shown.
+                    if (e.Node.Checked == false)
+                        Remover_Panel_Remover_TakeOwner_Panel.Visible = false;
+                }
+            }
+            catch (Exception x)
+            {
+                // Any failure here is caught, and the event returns normally. A missing Temp.xml
+                // stops the handler before the panel is made visible, so it stays hidden. A
+                // failure partway through a cascade leaves the earlier children changed and the
+                // rest untouched.
+                t = x;
+                TextInfo = "" + t.Message + "";
+            }
+        }
         /// <summary>
         /// Closes the take-ownership text panel only when its text box holds something.
         /// </summary>

@@ -136,7 +136,7 @@ namespace BelraTro
                     {
                         Remover_Panel_Appearance_Tab_ThemeSupport.Text = xmlnode.Item(i).Attributes.Item(0).InnerText + "";
                         Remover_Panel_Appearance_Tab_ThemeSupport_ActivateThemeSupport.Text = xmlnode.Item(i).Attributes.Item(1).InnerText + "";
-                        Remover_Panel_Appearance_Tab_ThemeSupport_LorreTecThemePack.Text = xmlnode.Item(i).Attributes.Item(2).InnerText + "";
+                        Remover_Panel_Appearance_Tab_ThemeSupport_WinReducerThemePack.Text = xmlnode.Item(i).Attributes.Item(2).InnerText + "";
                         Remover_Panel_Appearance_Tab_ThemeSupport_Backgrounds.Text = xmlnode.Item(i).Attributes.Item(3).InnerText + "";
                         Remover_Panel_Appearance_Tab_ThemeSupport_Cursors.Text = xmlnode.Item(i).Attributes.Item(4).InnerText + "";
                         Remover_Panel_Appearance_Tab_ThemeSupport_FileReplacer.Text = xmlnode.Item(i).Attributes.Item(5).InnerText + "";
@@ -986,7 +986,7 @@ namespace BelraTro
                         }
                         if (xmlnode.Item(t).Attributes.Item(0).InnerText == "LorreTec Theme Pack")
                         {
-                            Remover_Panel_Appearance_LorreTecThemePack.Text = xmlnode.Item(t).Attributes.Item(1).InnerText + "";
+                            Remover_Panel_Appearance_WinReducerThemePack.Text = xmlnode.Item(t).Attributes.Item(1).InnerText + "";
                         }
                         // "Background - Boot" and "Background - Boot Window" are distinct names;
                         // the shorter one does not match the longer.

@@ -39,6 +39,28 @@ namespace BelraTro
         private string Lifetime_VIP;
         
         /// <summary>
+        /// File_Language already holds the full path of the language file, so the folder put in
+        /// front of it by Language() stays empty.
+        /// </summary>
+        private string Path_Language = "";
+        
+        /// <summary>
+        /// Prefixes that Language() puts in front of the button and heading texts.
+        /// </summary>
+        private string Character_LeftArrow = "";
+        private string Character_Brush = "";
+        private string Character_Table_Plus = "";
+        private string Character_Delete = "";
+        private string Character_Cog_Update = "";
+        private string Character_Settings = "";
+        private string Character_Computer = "";
+        private string Character_List = "";
+        private string Character_Ok = "";
+        private string Character_Information = "";
+        private string Character_Left = "";
+        private string Character_Next = "";
+        
+        /// <summary>
         /// Every control field below stays null until the form's initialisation creates it, so code
         /// that runs before then sees null.
         /// </summary>

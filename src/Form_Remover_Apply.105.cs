@@ -56,6 +56,233 @@ namespace BelraTro
         }
 
         #endregion
+
+        private void RemoveFonts_BootFonts()
+        {
+            string resultText = null;
+
+            try
+            {
+                // The boot fonts end in "_boot.ttf" or "_slboot.ttf", so "boot.ttf" matches both.
+                component_Removed = "boot.ttf";
+                folder_Removed = "Windows\\Boot\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                folder_Removed = "Windows\\WinSxS";
+
+                Files_Cleanup_Recursive();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_AharoniBold()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-font-truetype-aharoni";
+
+                Manifests_Cleanup();
+
+                component_Removed = "ahronbd";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                component_Removed = "Aharoni Bold (TrueType)";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_Aldhabi()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-font-truetype-aldhabi";
+
+                Manifests_Cleanup();
+
+                component_Removed = "aldhabi";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                component_Removed = "Aldhabi (TrueType)";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_Andalus()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-font-truetype-andalus";
+
+                Manifests_Cleanup();
+
+                component_Removed = "andlso";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                component_Removed = "Andalus (TrueType)";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_Angsana()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-font-truetype-angsana";
+
+                Manifests_Cleanup();
+
+                component_Removed = "angsa";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                // One value per style of "Angsana New" and "AngsanaUPC", as for Browallia.
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                component_Removed = "Angsana New (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Angsana New Italic (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Angsana New Bold (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Angsana New Bold Italic (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "AngsanaUPC (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "AngsanaUPC Italic (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "AngsanaUPC Bold (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "AngsanaUPC Bold Italic (TrueType)";
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_Aparajita()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-f..-truetype-aparajita";
+
+                Manifests_Cleanup();
+
+                component_Removed = "aparaj";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                component_Removed = "Aparajita (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Aparajita Italic (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Aparajita Bold (TrueType)";
+                Registry_Cleanup_Value();
+                component_Removed = "Aparajita Bold Italic (TrueType)";
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        private void RemoveFonts_ArabicTypesetting()
+        {
+            string resultText = null;
+
+            try
+            {
+                component_Removed = "windows-f..e-arabictypesetting";
+
+                Manifests_Cleanup();
+
+                component_Removed = "arabtype";
+                folder_Removed = "Windows\\Fonts";
+
+                Files_Cleanup_Recursive();
+
+                component_Removed = "Arabic Typesetting (TrueType)";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
+
+                Registry_Cleanup_Value();
+
+            }
+            catch (Exception exp)
+            {
+                resultText = "" + exp.Message + "";
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
         
         #endregion
 

@@ -690,5 +690,40 @@ namespace BelraTro
             }
         }
 
+        /// <summary>
+        /// This removes what the Windows-Defender-Default-Definitions feature leaves behind: its
+        /// manifests, the package files and the servicing entries.
+        /// </summary>
+        private void FeaturesCleanup_WindowsDefender()
+        {
+            Exception exception = null;
+            String error = "";
+
+            try
+            {
+                this.component_Removed = "default-definitions";
+                Manifests_Cleanup();
+
+
+                this.component_Removed = "Windows-Defender-Default-Definitions";
+                this.folder_Removed = "Windows\\servicing\\Packages";
+                Files_Cleanup_Recursive();
+                this.folder_Removed = "Windows\\System32\\catroot";
+                Files_Cleanup_Recursive();
+
+
+                this.component_Removed = "Windows-Defender-Default-Definitions";
+                this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing";
+                Registry_Cleanup_Recursive();
+                Registry_Cleanup_Recursive_Features();
+            }
+            catch (Exception caughtException)
+            {
+                exception = caughtException;
+                error = "" + exception.Message + "";
+                RemoverApply_Error();
+            }
+        }
+
     }
 }

@@ -266,5 +266,37 @@ namespace BelraTro
             // totalCompo for this component.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
+
+        /// <summary>
+        /// Removes SmartScreen: its component, the smartscreen files in System32 and SysWOW64, and
+        /// the SmartScreenEnabled value.
+        /// </summary>
+        private void RemoveNetwork_SmartScreen()
+        {
+            Exception exception;
+            string str;
+            try
+            {
+                component_Removed = "windows-smartscreen";
+                Manifests_Cleanup();
+
+                component_Removed = "smartscreen";
+                folder_Removed = @"Windows\System32";
+                Files_Cleanup_Recursive();
+                folder_Removed = @"Windows\SysWOW64";
+                Files_Cleanup_Recursive();
+
+                component_Removed = "SmartScreenEnabled";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer";
+                Registry_Cleanup_Value();
+            }
+            catch (Exception exception1)
+            {
+                exception = exception1;
+                str = "" + exception.Message + "";
+                RemoverApply_Error();
+            }
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
     }
 }

@@ -477,5 +477,46 @@ namespace BelraTro {
             // caller moves past this component in both cases.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
+
+        /// <summary>
+        /// Removes Chinese (Hong Kong) from the image and, when ActivateBootMount is checked, from
+        /// the mounted boot image, in the same steps as the other languages.
+        /// </summary>
+        private void RemoveLanguages_zhHK() {
+            bool bootmount = true;
+            Exception exc = null;
+            string st = null;
+            try {
+                component_Removed = @"zh-HK"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
+                Folders_Cleanup();
+                folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Folders_Cleanup();
+                folder_Removed = @"Windows\Boot\PCAT\" + component_Removed + ""; Folders_Cleanup();
+                folder_Removed = @"Windows\System32\" + component_Removed + ""; Folders_Cleanup();
+                folder_Removed = @"Windows\SysWOW64\" + component_Removed + ""; Folders_Cleanup();
+
+                component_Removed = @"zh-hk"; Manifests_Cleanup();
+
+                component_Removed = @"zh-hk"; folder_Removed = @"Windows\winsxs\FileMaps"; Files_Cleanup_Recursive();
+                component_Removed = @"zh-hk"; folder_Removed = @"Windows\BitLockerDiscoveryVolumeContents"; Files_Cleanup_Recursive();
+
+                component_Removed = @"0C04"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
+                Registry_Cleanup_Value();
+
+                if (ActivateBootMount.Checked == bootmount) {
+                    component_Removed = @"zh-HK"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
+                    folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
+                    folder_Removed = @"Windows\System32\" + component_Removed + ""; Boot_Folders_Cleanup();
+
+                    component_Removed = @"zh-hk"; Boot_Manifests_Cleanup();
+
+                    component_Removed = @"zh-hk"; folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
+
+                    component_Removed = @"0C04"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Classes\MIME\Database\Rfc1766";
+                    Boot_Registry_Cleanup_Value();
+                }
+            }
+            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
     }
 }

@@ -589,5 +589,65 @@ namespace BelraTro
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
 
+        private void Services_WindowsFirewallService()
+        {
+            try
+            {
+                component_Removed = "MpsSvc";
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "1")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"2", Microsoft.Win32.RegistryValueKind.DWord);
+
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"DelayedAutostart", @"1", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "2")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"2", Microsoft.Win32.RegistryValueKind.DWord);
+
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"DelayedAutostart", @"0", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "3")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"3", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "4")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"4", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "5")
+                {
+                    component_Removed = "mpssvc.dll";
+                    folder_Removed = @"Windows\System32\" + component_Removed + @"";
+                    Files_Cleanup();
+
+                    component_Removed = @"" + component_Removed + @".mui";
+                    folder_Removed = @"Windows\System32\" + Language_Extract + @"\" + component_Removed + @"";
+                    Files_Cleanup();
+
+                    component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + @"MpsSvc";
+                    Registry_Cleanup();
+                }
+            }
+            catch (System.Exception e)
+            {
+                string text_Try_Catch_main = @"" + e.Message + @"";
+
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
     }
 }

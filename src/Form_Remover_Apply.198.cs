@@ -87,9 +87,9 @@ namespace BelraTro
 			{
 				System_FoldersOOBEConfiguration();
 			}
-			if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "LorreTec Registry Integrator")
+			if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "WinReducer Registry Integrator")
 			{
-				System_FoldersLorreTecRegistryIntegrator();
+				System_FoldersWinReducerRegistryIntegrator();
 			}
         }
 

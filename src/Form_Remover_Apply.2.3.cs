@@ -42,6 +42,11 @@ namespace BelraTro
             Features_Cleanup_Text = new TextBox();
             ProtectWindowsFeaturesandNetFramework = new CheckBox();
             Removed_StickyNotes = new CheckBox();
+            Speed = new Label();
+            Speed_Default = new RadioButton();
+            Speed_Good = new RadioButton();
+            Speed_Optimal = new RadioButton();
+            DEBUG = new CheckBox();
             ((System.ComponentModel.ISupportInitialize)Options_UpDown).BeginInit();
             SuspendLayout();
             // 
@@ -494,12 +499,80 @@ namespace BelraTro
             Removed_StickyNotes.UseVisualStyleBackColor = false;
             Removed_StickyNotes.Visible = false;
             // 
+            // Speed
+            // 
+            Speed.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed.AutoSize = true;
+            Speed.BackColor = Color.Transparent;
+            Speed.Location = new Point(190, 162);
+            Speed.Name = "Speed";
+            Speed.Size = new Size(50, 19);
+            Speed.TabIndex = 143;
+            Speed.Text = "Speed";
+            // 
+            // Speed_Default
+            // 
+            Speed_Default.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Default.AutoSize = true;
+            Speed_Default.BackColor = Color.Transparent;
+            Speed_Default.Cursor = Cursors.Hand;
+            Speed_Default.Location = new Point(250, 160);
+            Speed_Default.Name = "Speed_Default";
+            Speed_Default.Size = new Size(78, 23);
+            Speed_Default.TabIndex = 144;
+            Speed_Default.Text = "Default";
+            Speed_Default.UseVisualStyleBackColor = false;
+            Speed_Default.MouseEnter += new EventHandler(Speed_Default_MouseEnter);
+            // 
+            // Speed_Good
+            // 
+            Speed_Good.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Good.AutoSize = true;
+            Speed_Good.BackColor = Color.Transparent;
+            Speed_Good.Cursor = Cursors.Hand;
+            Speed_Good.Location = new Point(335, 160);
+            Speed_Good.Name = "Speed_Good";
+            Speed_Good.Size = new Size(62, 23);
+            Speed_Good.TabIndex = 145;
+            Speed_Good.Text = "Good";
+            Speed_Good.UseVisualStyleBackColor = false;
+            Speed_Good.MouseEnter += new EventHandler(Speed_Good_MouseEnter);
+            // 
+            // Speed_Optimal
+            // 
+            Speed_Optimal.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Optimal.AutoSize = true;
+            Speed_Optimal.BackColor = Color.Transparent;
+            Speed_Optimal.Cursor = Cursors.Hand;
+            Speed_Optimal.Location = new Point(405, 160);
+            Speed_Optimal.Name = "Speed_Optimal";
+            Speed_Optimal.Size = new Size(80, 23);
+            Speed_Optimal.TabIndex = 146;
+            Speed_Optimal.Text = "Optimal";
+            Speed_Optimal.UseVisualStyleBackColor = false;
+            Speed_Optimal.MouseEnter += new EventHandler(Speed_Optimal_MouseEnter);
+            // 
+            // DEBUG
+            // 
+            DEBUG.AutoSize = true;
+            DEBUG.Location = new Point(450, 58);
+            DEBUG.Name = "DEBUG";
+            DEBUG.Size = new Size(76, 23);
+            DEBUG.TabIndex = 147;
+            DEBUG.Text = "DEBUG";
+            DEBUG.Visible = false;
+            // 
             // Form_Remover_Apply
             // 
             AutoScaleDimensions = new SizeF(9.0f, 19.0f);
             AutoScaleMode = AutoScaleMode.Font;
             BackgroundImageLayout = ImageLayout.None;
             ClientSize = new Size(628, 199);
+            Controls.Add(DEBUG);
+            Controls.Add(Speed_Optimal);
+            Controls.Add(Speed_Good);
+            Controls.Add(Speed_Default);
+            Controls.Add(Speed);
             Controls.Add(Removed_StickyNotes);
             Controls.Add(ProtectWindowsFeaturesandNetFramework);
             Controls.Add(Features_Cleanup_Text);

@@ -103,6 +103,102 @@ namespace BelraTro
             this.bGW_RemoverApply.ReportProgress(this.totalCompo);
         }
 
+        private void Element_RemoveThemes()
+        {
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Black")
+            {
+                this.RemoveThemes_CursorsBlack();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Black (L)")
+            {
+                this.RemoveThemes_CursorsBlackL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Black (XL)")
+            {
+                this.RemoveThemes_CursorsBlackXL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Inverted")
+            {
+                this.RemoveThemes_CursorsInverted();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Inverted (L)")
+            {
+                this.RemoveThemes_CursorsInvertedL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Inverted (XL)")
+            {
+                this.RemoveThemes_CursorsInvertedXL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Magnified")
+            {
+                this.RemoveThemes_CursorsMagnified();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Standard (L)")
+            {
+                this.RemoveThemes_CursorsStandardL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Cursors – Standard (XL)")
+            {
+                this.RemoveThemes_CursorsStandardXL();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Icons - More Icons")
+            {
+                this.RemoveThemes_IconsMoreIcons();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Lockscreen - Pictures")
+            {
+                this.RemoveThemes_LockscreenPictures();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Blank")
+            {
+                this.RemoveThemes_ScreensaversBlank();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Bubbles")
+            {
+                this.RemoveThemes_ScreensaversBubbles();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Mystify")
+            {
+                this.RemoveThemes_ScreensaversMystify();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Photo")
+            {
+                this.RemoveThemes_ScreensaversPhoto();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Ribbons")
+            {
+                this.RemoveThemes_ScreensaversRibbons();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Screensavers - Text 3D")
+            {
+                this.RemoveThemes_ScreensaversText3D();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Sounds")
+            {
+                this.RemoveThemes_Sounds();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Themes – Ease of Access")
+            {
+                this.RemoveThemes_ThemesEaseofAccess();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Themes – Flowers")
+            {
+                this.RemoveThemes_ThemesFlowers();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Themes – Lines and Colors")
+            {
+                this.RemoveThemes_ThemesLinesandColors();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Wallpapers – Flowers")
+            {
+                this.RemoveThemes_WallpapersFlowers();
+            }
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Wallpapers – Lines and Colors")
+            {
+                this.RemoveThemes_WallpapersLinesandColors();
+            }
+        }
+
         /// <summary>
         /// Applies the tweak whose display name is attribute index 1 of list entry this.i. The name
         /// must match one of the literals below exactly. The comparison is ordinal and
@@ -174,11 +270,9 @@ namespace BelraTro
             }
             
 
-            // The display name is in the Explorer group, but the call goes to the Tweaks_Desktop_
-            // method. Renaming either side must keep this pairing.
             if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Explorer - Disable Files and Folders Descriptions")
             {
-                this.Tweaks_Desktop_DisableFilesandFoldersDescriptions();
+                this.Tweaks_Explorer_DisableFilesandFoldersDescriptions();
             }
             
 
@@ -226,7 +320,7 @@ namespace BelraTro
 
             if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Explorer - Enable Preview Pane")
             {
-                this.Tweaks_Explorer_EnablePreviewPane();
+                this.Tweaks_Explorer_PreviewPaneShow();
             }
             
 

@@ -215,5 +215,57 @@ namespace BelraTro
             // matched.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
+
+        private void Services_WindowsDefenderService()
+        {
+            try
+            {
+                component_Removed = "WinDefend";
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "1")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"2", Microsoft.Win32.RegistryValueKind.DWord);
+
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"DelayedAutostart", @"1", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "2")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"2", Microsoft.Win32.RegistryValueKind.DWord);
+
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"DelayedAutostart", @"0", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "3")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"3", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "4")
+                {
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed
+                        + @"", @"Start", @"4", Microsoft.Win32.RegistryValueKind.DWord);
+                }
+
+                if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "5")
+                {
+                    component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + @"WinDefend";
+                    Registry_Cleanup();
+                }
+            }
+            catch (System.Exception e)
+            {
+                string text_Try_Catch_main = @"" + e.Message + @"";
+
+                RemoverApply_Error();
+            }
+
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
     }
 }

@@ -154,6 +154,130 @@ namespace BelraTro
 			// WorkerReportsProgress enabled.
 			bGW_RemoverApply.ReportProgress(totalCompo);
 		}
+
+        /// <summary>
+        /// Removes Previous Versions: three manifest groups, the twext.dll files and resources, its
+        /// policy template, and the handler GUID under every class that lists it.
+        /// </summary>
+        private void RemoveAccessories_PreviousVersions()
+        {
+            Exception exception1;
+            string Print_NotificationMessage = null;
+            exception1 = null;
+            try
+            {
+                this.component_Removed = "windows-twext";
+                Manifests_Cleanup();
+
+                // The manifest name is used as written, including the "..".
+                this.component_Removed = "windows-p..sions-adm.resources";
+                Manifests_Cleanup();
+
+                this.component_Removed = "windows-previousversions";
+                Manifests_Cleanup();
+
+
+                this.component_Removed = "twext.dll";
+                this.folder_Removed = "Windows\\System32\\" + this.component_Removed + "";
+                Files_Cleanup();
+
+                this.folder_Removed = "Windows\\SysWOW64\\" + this.component_Removed + "";
+                Files_Cleanup();
+
+
+                this.component_Removed = "" + this.component_Removed + ".mui";
+
+                this.folder_Removed = "Windows\\System32\\" + Language_Extract + "\\" + this.component_Removed + "";
+                Files_Cleanup();
+
+                this.folder_Removed = "Windows\\SysWOW64\\" + Language_Extract + "\\" + this.component_Removed + "";
+                Files_Cleanup();
+
+
+                // Here component_Removed is a base name without an extension, so the two steps
+                // below can add ".admx" and ".adml". That gives
+                // "Windows\PolicyDefinitions\PreviousVersions.admx" and
+                // "Windows\PolicyDefinitions\" + Language_Extract + "\PreviousVersions.adml".
+                this.component_Removed = "PreviousVersions";
+                this.folder_Removed = "Windows\\PolicyDefinitions\\" + this.component_Removed + ".admx";
+                Files_Cleanup();
+
+                this.folder_Removed = "Windows\\PolicyDefinitions\\" + Language_Extract + "\\" + this.component_Removed + ".adml";
+                Files_Cleanup();
+
+
+                // The {596AB062-...} handler is removed as both a context menu handler and a
+                // property sheet handler, under each class that lists it, in native and
+                // Wow6432Node views. Its own CLSID registration comes further down.
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\AllFilesystemObjects\\shellex\\ContextMenuHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\AllFilesystemObjects\\shellex\\PropertySheetHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{450D8FBA-AD25-11D0-98A8-0800361B1103}\\shellex\\ContextMenuHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{450D8FBA-AD25-11D0-98A8-0800361B1103}\\shellex\\PropertySheetHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Directory\\shellex\\ContextMenuHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Directory\\shellex\\PropertySheetHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Drive\\shellex\\ContextMenuHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Drive\\shellex\\PropertySheetHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{450D8FBA-AD25-11D0-98A8-0800361B1103}\\shellex\\ContextMenuHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{450D8FBA-AD25-11D0-98A8-0800361B1103}\\shellex\\PropertySheetHandlers\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{596AB062-B4D2-4215-9F74-E9109B0A8153}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{9DB7A13C-F208-4981-8353-73CC61AE2783}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{9DB7A13C-F208-4981-8353-73CC61AE2783}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{a3c3d402-e56c-4033-95f7-4885e80b0111}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{a3c3d402-e56c-4033-95f7-4885e80b0111}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{f8c2ab3b-17bc-41da-9758-339d7dbf2d88}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{f8c2ab3b-17bc-41da-9758-339d7dbf2d88}";
+                Registry_Cleanup();
+
+                this.component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Previous.Versions";
+                Registry_Cleanup();
+            }
+
+            catch (Exception exception1Temp)
+            {
+                exception1 = exception1Temp;
+                Print_NotificationMessage = "" + exception1.Message + "";
+                RemoverApply_Error();
+            }
+
+
+            this.bGW_RemoverApply.ReportProgress(this.totalCompo);
+        }
+
 		private void RemoveAccessories_PrivateCharacterEditor()
 		{
 			Exception ex = null;
@@ -242,6 +366,41 @@ namespace BelraTro
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 				Remove_Process.Close();
+			}
+			catch (Exception ex2)
+			{
+				ex = ex2;
+				log = "" + ex.Message + "";
+				RemoverApply_Error();
+			}
+			bGW_RemoverApply.ReportProgress(totalCompo);
+		}
+		/// <summary>
+		/// Removes System Restore: its component, then the restore wizard and its engine with their
+		/// language files.
+		/// </summary>
+		private void RemoveAccessories_SystemRestore()
+		{
+			Exception ex = null;
+			string log = null;
+			try
+			{
+				component_Removed = "windows-systemrestore-main";
+				Manifests_Cleanup();
+
+				component_Removed = "rstrui.exe";
+				folder_Removed = "Windows\\System32\\" + component_Removed + "";
+				Files_Cleanup();
+				component_Removed = "" + component_Removed + ".mui";
+				folder_Removed = "Windows\\System32\\" + Language_Extract + "\\" + component_Removed + "";
+				Files_Cleanup();
+
+				component_Removed = "srcore.dll";
+				folder_Removed = "Windows\\System32\\" + component_Removed + "";
+				Files_Cleanup();
+				component_Removed = "" + component_Removed + ".mui";
+				folder_Removed = "Windows\\System32\\" + Language_Extract + "\\" + component_Removed + "";
+				Files_Cleanup();
 			}
 			catch (Exception ex2)
 			{

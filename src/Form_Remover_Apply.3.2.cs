@@ -154,6 +154,92 @@ namespace BelraTro
 
 		}
 		
+        // Speed Default
+
+        private void Speed_Default_MouseEnter(object sender, EventArgs e)
+
+        {
+            ToolTip toolTip1 = null;
+            XmlNodeList tags = null;
+            XmlDocument xmlDoc = null;
+            tags = null;
+            toolTip1 = new ToolTip();
+            // The tip stays visible for 10 s and appears after 0.5 s.
+            toolTip1.AutoPopDelay = 10000;
+            toolTip1.InitialDelay = 500;
+            toolTip1.ReshowDelay = 500;
+            xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            // Loaded again on every hover with no existence check, so Load throws if the file is
+            // missing. A new ToolTip is also made on each hover.
+            xmlDoc.Load("" + File_Language + "");
+            tags = xmlDoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < tags.Count; i++)
+            {
+                if ((tags.Item(i).Attributes.Item(0).Name == "DefaultTips"))
+                {
+                    toolTip1.SetToolTip(Speed_Default, "" + tags.Item(i).Attributes.Item(0).InnerText + "");
+                }
+            }
+        }
+        
+        // Speed Good
+
+        private void Speed_Good_MouseEnter(object sender, EventArgs e)
+
+        {
+            ToolTip toolTip2 = null;
+            XmlNodeList tags = null;
+            XmlDocument xmlDoc = null;
+            tags = null;
+            toolTip2 = new ToolTip();
+            toolTip2.AutoPopDelay = 10000;
+            toolTip2.InitialDelay = 500;
+            toolTip2.ReshowDelay = 500;
+            xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.Load("" + File_Language + "");
+            tags = xmlDoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < tags.Count; i++)
+            {
+                if ((tags.Item(i).Attributes.Item(0).Name == "DefaultTips"))
+                {
+                    // Built from attributes 1 to 5 of the DefaultTips row. With values A, B, C, D,
+                    // E the tip reads "A = B : 1 -> 4 C // D : 1E -> 4E". Attribute 5 is used
+                    // twice as a suffix.
+                    toolTip2.SetToolTip(Speed_Good, "" + tags.Item(i).Attributes.Item(1).InnerText + " = " + tags.Item(i).Attributes.Item(2).InnerText + " : 1 -> 4 " + tags.Item(i).Attributes.Item(3).InnerText + " // " + tags.Item(i).Attributes.Item(4).InnerText + " : 1" + tags.Item(i).Attributes.Item(5).InnerText + " -> 4" + tags.Item(i).Attributes.Item(5).InnerText + "");
+                }
+            }
+        }
+                
+        // Speed Optimal
+
+        private void Speed_Optimal_MouseEnter(object sender, EventArgs e)
+
+        {
+            ToolTip toolTip3 = null;
+            XmlNodeList tags = null;
+            XmlDocument xmlDoc = null;
+            tags = null;
+            toolTip3 = new ToolTip();
+            toolTip3.AutoPopDelay = 10000;
+            toolTip3.InitialDelay = 500;
+            toolTip3.ReshowDelay = 500;
+            xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.Load("" + File_Language + "");
+            tags = xmlDoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < tags.Count; i++)
+            {
+                if ((tags.Item(i).Attributes.Item(0).Name == "DefaultTips"))
+                {
+                    // Same layout as the Good tip with other numbers: "A = B : 4 -> 8 C // D : 4E
+                    // -> 32E".
+                    toolTip3.SetToolTip(Speed_Optimal, "" + tags.Item(i).Attributes.Item(1).InnerText + " = " + tags.Item(i).Attributes.Item(2).InnerText + " : 4 -> 8 " + tags.Item(i).Attributes.Item(3).InnerText + " // " + tags.Item(i).Attributes.Item(4).InnerText + " : 4" + tags.Item(i).Attributes.Item(5).InnerText + " -> 32" + tags.Item(i).Attributes.Item(5).InnerText + "");
+                }
+            }
+        }
+     
 		void Form_Remover_Apply_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			FileStream Delete_ToolsISO = null;				

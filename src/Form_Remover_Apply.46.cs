@@ -417,7 +417,7 @@ namespace BelraTro
                 // The three boot labels are independent. Removing support for one boot method here
                 // does not touch the others, and nothing in this method stops a list from naming
                 // all three.
-                RemoveDrivers_BootEFIandUEFISupport();
+                RemoveDrivers_EFIandUEFISupport();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Support - Boot - PCAT")
             {

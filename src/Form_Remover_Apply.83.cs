@@ -43,15 +43,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
                     "\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 // Start is called without waiting, so this process can still be running when the
@@ -61,15 +61,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
                     "\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -88,15 +88,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -104,15 +104,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -120,15 +120,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -136,15 +136,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -162,9 +162,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -176,9 +176,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -192,9 +192,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -206,9 +206,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -224,15 +224,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
                     "\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -240,15 +240,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
                     "\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -257,15 +257,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -273,15 +273,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -289,15 +289,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -305,15 +305,15 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
                     "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                    Form_Remover_Apply.WR8_MountFolder,
+                    this.WR8_MountFolder,
                     "\\",
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
@@ -326,9 +326,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -340,9 +340,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -354,9 +354,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -368,9 +368,9 @@ namespace BelraTro
                     "\" /S /K /F \"*",
                     component_Removed,
                     "*\"') DO ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                    Form_Remover_Apply.Folder_Apps,
+                    this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
@@ -391,15 +391,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
                         "\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -407,15 +407,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
                         "\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -424,15 +424,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -443,15 +443,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -459,15 +459,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -483,9 +483,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -497,9 +497,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -511,9 +511,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -528,9 +528,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -542,15 +542,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
                         "\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -558,15 +558,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
                         "\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -575,15 +575,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -591,15 +591,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -607,15 +607,15 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"",
-                        Form_Remover_Apply.WR8_MountBootFolder,
+                        this.WR8_MountBootFolder,
                         "\\",
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
@@ -628,9 +628,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -642,9 +642,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -656,9 +656,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
@@ -670,9 +670,9 @@ namespace BelraTro
                         "\" /S /K /F \"*",
                         component_Removed,
                         "*\"') DO ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-                        Form_Remover_Apply.Folder_Apps,
+                        this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();

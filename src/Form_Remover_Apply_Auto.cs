@@ -399,5 +399,180 @@ namespace BelraTro
             // Update ProgressBar
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
+
+        /// <summary>
+        /// Same sequence as RemoveDrivers_PrinterXerox, for the "prnms001" package of the Microsoft
+        /// XPS Document Writer, followed by its printer entry.
+        /// </summary>
+        private void RemoveDrivers_PrinterXPS()
+        {
+            string text = null;
+            Exception ex = null;
+            try
+            {
+                component_Removed = "_prnms001";
+                folder_Removed = @"Windows\winsxs";
+                Folders_Cleanup_Recursive();
+                Files_Cleanup_Recursive();
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                Registry_Cleanup_Recursive();
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+                Registry_Cleanup_Recursive();
+                component_Removed = "prnms001";
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+                Folders_Cleanup_Recursive();
+                folder_Removed = @"Windows\Inf";
+                Files_Cleanup_Recursive();
+                folder_Removed = @"Windows\System32\DriverStore";
+                Files_Cleanup_Recursive();
+                component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Print\Printers\Microsoft XPS Document Writer";
+                Registry_Cleanup();
+            }
+            catch (Exception ex2)
+            {
+                ex = ex2;
+                text = text + "" + ex.Message + "";
+                RemoverApply_Error();
+            }
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
+
+        /// <summary>
+        /// Strips the wiaxx00 scanner component from the mounted image: winsxs folders and files,
+        /// the Winners and DriverDatabase registry keys, then DriverStore and Inf files. Progress
+        /// is reported whether or not an exception occurred.
+        /// </summary>
+        private void RemoveDrivers_ScannerXerox()
+        {
+            #region Try
+
+            try
+            {
+                // Delete Components
+
+                #region Folder_winsxs
+
+                /// Winners branch
+
+                // Delete folder files from Windows\winsxs
+                // Component wiaxx00
+
+                component_Removed = "_wiaxx00";
+                folder_Removed = @"Windows\winsxs";
+
+                // Each directory whose full path contains "_wiaxx00" gets an owner and ACE change
+                // and is then removed. The owner is set first because the owner may always rewrite
+                // the ACL, so the full-control ACE for S-1-5-32-544 (BUILTIN\Administrators) can
+                // then be granted and RD is allowed to delete. "^|" escapes the pipe so it runs
+                // inside the FOR's command instead of splitting the outer cmd line. "tokens=*
+                // delims=" keeps paths with spaces whole. The single "%X" works only because this
+                // runs through cmd /C and not from a batch file.
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
+
+                Remove_Process.Start();
+
+                // *system32* files + Manifest
+
+                folder_Removed = @"Windows\winsxs";
+
+                // WHERE /r matches file names against a wildcard pattern. For example,
+                // WR8_MountFolder "D:\Mount" gives WHERE /r "D:\Mount\Windows\winsxs"
+                // "*_wiaxx00*". DEL /A:A selects only files that carry the archive attribute.
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+
+                Remove_Process.Start();
+
+                #endregion Folder_winsxs
+
+                #region Registry_Component
+
+                /// Winners branch
+
+                // Delete registry keys from registry hive
+                // Component wiaxx00
+
+                // Winners branch on WR81 Software key
+
+                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+
+                // REG QUERY /S /K /F searches key names only, recursively, and prints full key
+                // paths that feed %X. These paths exist only while the image's SOFTWARE hive is
+                // loaded as HKLM\WR8_Software. With nothing loaded or no match, the loop body
+                // never runs.
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+
+                Remove_Process.Start();
+
+                // DriverDatabase branch on WR81 System broken key
+
+                folder_Removed = @"HKLM\WR8_System\DriverDatabase";
+
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+
+                Remove_Process.Start();
+                // WaitForExit applies to the process started most recently on Remove_Process. The
+                // groups above are started one after another without waiting in between.
+                Remove_Process.WaitForExit();
+
+                #endregion Registry_Component
+
+                #region Driver_Files
+
+                /// DriverStore\FileRepository branch
+
+                // Delete folder files from Windows\System32\DriverStore\FileRepository folder
+                // Component wiaxx00
+
+                component_Removed = "wiaxx00";
+                folder_Removed = @"Windows\System32\DriverStore\FileRepository";
+
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
+
+                Remove_Process.Start();
+
+                /// Inf branch
+
+                // Delete inf files from Windows\Inf folder
+                // Component wiaxx00
+
+                folder_Removed = @"Windows\Inf";
+
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+
+                Remove_Process.Start();
+
+                /// DriversStore branch
+
+                // Delete driver files of the component from Windows\System32\DriverStore folder
+
+                folder_Removed = @"Windows\System32\DriverStore";
+
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+
+                Remove_Process.Start();
+                Remove_Process.WaitForExit();
+                Remove_Process.Close();
+
+                #endregion Driver_Files
+            #endregion Try
+            #region Catch
+
+            }
+            catch (Exception e)
+            {
+                // Only failures to launch or drive cmd reach this catch. Errors inside the cmd
+                // commands are silenced by -silent and by unchecked exit codes, so they never
+                // throw.
+                string message = @"" + e.Message + @"";
+
+                RemoverApply_Error();
+            }
+
+            #endregion Catch
+
+            // This runs after both the success path and the catch, so the progress count always
+            // advances by totalCompo.
+            bGW_RemoverApply.ReportProgress(totalCompo);
+        }
     }
 }

@@ -692,5 +692,125 @@ namespace BelraTro
                 base.Close();
             }
         }
+
+	private void Tools_Iso_Panel_Group_USB_CheckedChanged(object sender, EventArgs e)
+	{
+		if (this.Tools_Iso_Panel_Group_USB.Checked == true)
+		{
+			System.Xml.XmlDocument xml_Error = new System.Xml.XmlDocument();
+			xml_Error.XmlResolver = null;
+			xml_Error.Load(String.Concat(String.Concat("", File_Language), ""));
+			// This warning appears whenever USB is checked before a drive is chosen, which
+			// includes every first check.
+			if (this.Tools_Iso_Panel_Group_USB_Choices.Text == "")
+			{
+				System.Xml.XmlNodeList ifError = xml_Error.GetElementsByTagName("ISO");
+				for (int errorUsb = 0; errorUsb < ifError.Count; errorUsb++)
+				{
+					if ( ifError.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+					{
+						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat(string.Concat(string.Concat("", ifError.Item(errorUsb).Attributes.Item(2).InnerText), "\n\n"), ifError.Item(errorUsb).Attributes.Item(3).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					}
+				}
+			}
+	
+			// Error_Code is reused here as a "drive found" flag: it becomes "1" when at least one
+			// drive qualifies.
+			Error_Code = "0";
+			this.Tools_Iso_Panel_Group_USB_Choices.Items.Clear();
+			foreach (System.IO.DriveInfo foundUsb in System.IO.DriveInfo.GetDrives())
+			{
+				// IsReady is tested first, and && short-circuits. DriveFormat throws on a drive
+				// that is not ready, such as an empty card reader.
+				if (foundUsb.IsReady == true && foundUsb.DriveType == System.IO.DriveType.Removable && foundUsb.DriveFormat == "FAT32")
+				{
+					// Drive names already end with a backslash, for example "E:\".
+					this.Tools_Iso_Panel_Group_USB_Choices.Items.Add(string.Concat(string.Concat("", foundUsb.Name), ""));
+					Error_Code = "1";
+				}
+			}
+			if (Error_Code == "0")
+			{
+				System.Xml.XmlDocument xml_Error02 = new System.Xml.XmlDocument();
+				xml_Error02.XmlResolver = null;
+				xml_Error02.Load(String.Concat(String.Concat("", File_Language), ""));
+				System.Xml.XmlNodeList ifError02 = xml_Error02.GetElementsByTagName("ISO");
+				for (int errorUsb = 0; errorUsb < ifError02.Count; errorUsb++)
+				{
+					if ( ifError02.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+					{
+						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifError02.Item(errorUsb).Attributes.Item(4).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					}
+				}
+				// Unchecking raises this handler again, and the else branch then clears the
+				// selection.
+				this.Tools_Iso_Panel_Group_USB.Checked = false;
+				this.Tools_Iso_Panel_Group_USB_Choices.Enabled = false;
+			}
+			else
+			{
+				// Selecting index 0 raises SelectedIndexChanged, so the first drive is checked for
+				// an existing install.wim at once.
+				this.Tools_Iso_Panel_Group_USB_Choices.SelectedIndex = 0;
+				this.Tools_Iso_Panel_Group_USB_Choices.Enabled = true;
+			}
+			// The flag is reset so that later handlers testing Error_Code do not see "1".
+			Error_Code = "0";
+		}
+		else if (this.Tools_Iso_Panel_Group_USB.Checked != true)
+		{
+			this.Tools_Iso_Panel_Group_USB_Choices.SelectedIndex = -1;
+			this.Tools_Iso_Panel_Group_USB_Choices.Enabled = false;
+		}
+	}
+
+	private void Tools_Iso_Panel_Group_USB_Choices_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		System.Xml.XmlDocument xml_Error = new System.Xml.XmlDocument();
+		xml_Error.XmlResolver = null;
+		xml_Error.Load(String.Concat(String.Concat("", File_Language), ""));
+		// No leading backslash is added because the drive name supplies it. For example, "E:\"
+		// becomes "E:\sources\install.wim". This only warns; the drive stays selected.
+		if (System.IO.File.Exists(String.Concat(String.Concat("", Tools_Iso_Panel_Group_USB_Choices.Text), @"sources\install.wim")))
+		{
+			System.Xml.XmlNodeList ifError = xml_Error.GetElementsByTagName("ISO");
+			for (int errorUsb = 0; errorUsb < ifError.Count; errorUsb++)
+			{
+				if ( ifError.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+				{
+					System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifError.Item(errorUsb).Attributes.Item(1).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				}
+			}
+		}
+	}
+
+	private void Tools_Iso_Panel_Group_USB_Choices_MouseMove(object sender, MouseEventArgs e)
+	{
+	}
+
+	private void Tools_Iso_Panel_UEFI_CheckedChanged(object sender, EventArgs e)
+	{
+		if (Tools_Iso_Panel_UEFI.Checked == true)
+		{
+			// The split field is filled when UEFI is checked. Save in image mode refuses UEFI with
+			// an empty split field.
+			this.Tools_Iso_Panel_Group_SplitWim_Text.Text = "4000";
+			// The suffix is added only once, so toggling UEFI on repeatedly does not stack it.
+			if (!Tools_Iso_Panel_Group_Name_Text.Text.Contains("_UEFI"))
+			{
+				Tools_Iso_Panel_Group_Name_Text.Text = string.Concat(string.Concat("", Tools_Iso_Panel_Group_Name_Text.Text), "_UEFI");
+			}
+		}
+		else if (Tools_Iso_Panel_UEFI.Checked != true)
+		{
+			this.Tools_Iso_Panel_Group_SplitWim_Text.Text = "";
+			if (Tools_Iso_Panel_Group_Name_Text.Text.Contains("_UEFI"))
+			{
+				// Replace removes every occurrence of "_UEFI", not just the trailing one. For
+				// example, "Win_UEFI" becomes "Win".
+				Tools_Iso_Panel_Group_Name_Text.Text = string.Concat(string.Concat("", Tools_Iso_Panel_Group_Name_Text.Text.Replace("_UEFI", "")), "");
+			}
+		}
+	}
     }
 }

@@ -15,10 +15,10 @@ namespace BelraTro
         {
             if (disposing)
             {
-                // The finally block makes base.Dispose run even if ReleaseComponents throws.
+                // The finally block makes base.Dispose run even if DisposeComponents throws.
                 try
                 {
-                    ReleaseComponents();
+                    DisposeComponents();
                 }
                 finally
                 {
