@@ -13,16 +13,20 @@ namespace BelraTro.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "..", ".."));
+        /// <summary>The folder of BelraTro.exe, which holds the shipped data beside it.</summary>
+        public static readonly string Bin = Path.GetDirectoryName(typeof(Form_Main).Assembly.Location);
+
+        /// <summary>stubs/, the folder that is first on PATH.</summary>
+        public static readonly string Stubs = Environment.GetEnvironmentVariable("PATH").Split(':').First(p => File.Exists(Path.Combine(p, "cmd.exe")));
 
         /// <summary>A fresh working folder holding the program's shipped data, made the current directory.</summary>
         public static string NewWorkdir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "belratro_" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
-            foreach (string file in Directory.GetFiles(Path.Combine(Root, "data"), "*", SearchOption.AllDirectories))
+            foreach (string file in Directory.GetFiles(Path.Combine(Bin, "HOME"), "*", SearchOption.AllDirectories).Concat(new[] { Path.Combine(Bin, "English.xml") }))
             {
-                string target = Path.Combine(dir, file.Substring(Path.Combine(Root, "data").Length + 1));
+                string target = Path.Combine(dir, file.Substring(Bin.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(file, target);
             }
@@ -40,9 +44,10 @@ namespace BelraTro.Tests
             foreach (string tool in new[] { "_7zip:7z.exe", "ImageX:ImageX.exe", "oscdimg:oscdimg.exe", "SetACL:SetACL.exe", "ResHacker:ResHacker.exe" })
             {
                 string name = tool.Split(':')[1];
-                File.Copy(Path.Combine(Root, "stubs", name), Path.Combine(dir, "HOME", "SOFTWARE", name), true);
+                File.Copy(Path.Combine(Stubs, name), Path.Combine(dir, "HOME", "SOFTWARE", name), true);
                 document.GetElementsByTagName(tool.Split(':')[0]).Item(0).InnerText = dir + "\\HOME\\SOFTWARE\\" + name;
             }
+            File.Copy(Path.Combine(Stubs, "7z.dll"), Path.Combine(dir, "HOME", "SOFTWARE", "7z.dll"), true);
             document.Save("BelraTro.xml");
             return dir;
         }
