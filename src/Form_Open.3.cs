@@ -32,13 +32,11 @@ namespace BelraTro
                 if (FolderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
                     Folder_Extract = "" + FolderBrowserDialog.SelectedPath + "";
-                    // Windows paths are case-insensitive, so "sources" and "Sources" name the same
-                    // file.
                     if (File.Exists("" + Folder_Extract + "\\sources\\install.wim"))
                     {
                         // A read-only install.wim is refused with the Error01 message, because
                         // editing writes back into the image.
-                        if ((File.GetAttributes("" + Folder_Extract + "\\Sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+                        if ((File.GetAttributes("" + Folder_Extract + "\\sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         {
                             XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
                             for (Int32 u = 0; u < XML_Data.Count; u++)
@@ -256,7 +254,7 @@ namespace BelraTro
                     Folder_Extract = "" + FolderBrowserDialog.SelectedPath + "";
                     if (File.Exists("" + Folder_Extract + "\\sources\\install.wim"))
                     {
-                        if ((File.GetAttributes("" + Folder_Extract + "\\Sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+                        if ((File.GetAttributes("" + Folder_Extract + "\\sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         {
                             XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
                             for (Int32 u = 0; u < XML_Data.Count; u++)

@@ -36,7 +36,7 @@ namespace BelraTro
             Remover.Nodes.Add("Tweaks");
             Remover.Nodes.Add("Optimizations");
             // Nodes_Now counts the entries added to all twelve categories together and is not
-            // reset between categories. It is used as the insert position for every category.
+            // reset between categories. Each entry is appended at the end of its category.
             Nodes_Now = 0;
             
             // Only the file's presence is checked. Without it the tree has twelve empty categories
@@ -1223,7 +1223,7 @@ namespace BelraTro
                             // unattended keyboard and language lists, "DEFAULT" entries are not
                             // added here. Entries appear in the order of the file, and a
                             // duplicated element adds a duplicate node.
-                            Remover.Nodes[0].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[0].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1231,7 +1231,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[1].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[1].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1239,7 +1239,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[2].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[2].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1247,7 +1247,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[3].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[3].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1255,7 +1255,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[4].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[4].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1263,7 +1263,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[5].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[5].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1271,7 +1271,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[6].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[6].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1279,7 +1279,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[7].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[7].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1287,7 +1287,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[8].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[8].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1295,7 +1295,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[9].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[9].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1303,7 +1303,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[10].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[10].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
@@ -1311,7 +1311,7 @@ namespace BelraTro
                     {
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[11].Nodes.Insert(Nodes_Now, "" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[11].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }

@@ -900,6 +900,7 @@ namespace BelraTro
             this.Remover_Panel_Features_Printing_LPR.Text = "Printing LPR";
             this.Remover_Panel_Features_Printing_LPR.MouseHover += new System.EventHandler(this.Remover_Panel_Features_Printing_LPR_MouseHover);
             this.Remover_Panel_Features_Printing_LPR.MouseLeave += new System.EventHandler(this.Remover_Panel_Features_Printing_LPR_MouseLeave);
+            this.Remover_Panel_Features_Framework35_Choices.Items.AddRange(new object[] { "", "Enable", "Disable", "Remove" });
             this.Remover_Panel_Features_Framework35_Choices.Location = new Point(216, 334);
             this.Remover_Panel_Features_Framework35_Choices.Name = "Remover_Panel_Features_Framework35_Choices";
             this.Remover_Panel_Features_Framework35_Choices.Size = new Size(180, 21);

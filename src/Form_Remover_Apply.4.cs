@@ -219,15 +219,19 @@ namespace BelraTro
                 }
                 else
                 {
-                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
-                    Remove_Process.Start();
-                    if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                    // DEL on the FileMaps folder itself would empty it: only the files of the component go, below.
+                    if (!folder_Removed.ToLower().Contains("windows\\winsxs\\filemaps"))
                     {
-                        Remove_Process.WaitForExit();
-                        Remove_Process.Close();
+                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
+                        Remove_Process.Start();
+                        if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                        {
+                            Remove_Process.WaitForExit();
+                            Remove_Process.Close();
+                        }
                     }
 
-                    if (folder_Removed.Contains("Windows\\WinSxS\\FileMaps"))
+                    if (folder_Removed.ToLower().Contains("windows\\winsxs\\filemaps"))
                     {
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\Windows\\WinSxS\\FileMaps\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();

@@ -105,18 +105,16 @@ namespace BelraTro
                         Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(5, Var_Nodes2.Item(NodeCount).Attributes.Item(7).InnerText).ToolTipText = "Sound Card";
                         Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(6, Var_Nodes2.Item(NodeCount).Attributes.Item(8).InnerText).ToolTipText = "USB 3.0";
                         Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(10).InnerText).ToolTipText = "Audio";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(11).InnerText).ToolTipText = "File Archiver";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(12).InnerText).ToolTipText = "Internet Browser";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(13).InnerText).ToolTipText = "Text Editor";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(14).InnerText).ToolTipText = "Video";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(1, Var_Nodes2.Item(NodeCount).Attributes.Item(11).InnerText).ToolTipText = "File Archiver";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(2, Var_Nodes2.Item(NodeCount).Attributes.Item(12).InnerText).ToolTipText = "Internet Browser";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(3, Var_Nodes2.Item(NodeCount).Attributes.Item(13).InnerText).ToolTipText = "Text Editor";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(4, Var_Nodes2.Item(NodeCount).Attributes.Item(14).InnerText).ToolTipText = "Video";
                     }
                 }
                 ((IDisposable)Var_Nodes2).Dispose();
 
-                // Insert position for the catalog entries. It is not reset between the category
-                // loops that follow, so it soon exceeds a category's child count.
-                // TreeNodeCollection.Insert clamps an index past the end to the end, so each entry
-                // is appended and keeps catalog order.
+                // Count of the catalog entries added. It is not reset between the category loops
+                // that follow; each entry is appended to its category and keeps catalog order.
                 NodeNumber = 0;
                 Var_XMLdoc2 = new XmlDocument();
                 // Same loading setting as the language file: no external resolution.
@@ -148,7 +146,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Update 1")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -168,7 +166,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Update 1")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -196,7 +194,7 @@ namespace BelraTro
                                     // categories is never shown.
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Important")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -213,7 +211,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Important")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -234,7 +232,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Optional")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -251,7 +249,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Optional")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -272,7 +270,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Rollup")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -289,7 +287,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Rollup")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -310,7 +308,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Adobe Flash Player")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -327,7 +325,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Adobe Flash Player")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -348,7 +346,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Explorer 11")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -365,7 +363,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Explorer 11")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -386,7 +384,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 3.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -403,7 +401,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 3.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -424,7 +422,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 4.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -441,7 +439,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 4.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -465,7 +463,7 @@ namespace BelraTro
                                     {
                                         // "Various" entries go under root 1, not under a category
                                         // of root 0, and so are left out of root 0's total.
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -482,7 +480,7 @@ namespace BelraTro
                                 {
                                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Various")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -521,8 +519,7 @@ namespace BelraTro
                 // Ends the redraw suspension begun before the language labels were added.
                 Tools_Updates_Panel_Groupbox_Updates.EndUpdate();
                 Tools_Updates_Panel_Groupbox_Links.BeginUpdate();
-                // Reset so the driver entries start at position 0. The same clamping keeps them in
-                // catalog order.
+                // Reset for the driver entries, which are appended in catalog order too.
                 NodeNumber = 0;
                 // Each "Drivers" element needs attribute 0 as its category and attribute 1 as its
                 // text. Unknown categories are skipped, and no file-existence or architecture
@@ -534,37 +531,37 @@ namespace BelraTro
                     // in at most one category.
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Graphic Card")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[0].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Motherboard (Chipset)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Motherboard (Storage)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[2].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Network (Ethernet)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[3].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Network (Wireless)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[4].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Sound Card")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[5].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "USB 3.0")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[6].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                 }
@@ -575,27 +572,27 @@ namespace BelraTro
                 {
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Audio")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[0].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "File Archiver")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[1].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Browser")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[2].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Text Editor")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[3].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                     if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Video")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[4].Nodes.Insert(NodeNumber, Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                 }

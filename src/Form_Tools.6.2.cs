@@ -227,11 +227,9 @@ namespace BelraTro
                 }
                 else
                 {
-                    // Windows paths are case-insensitive, so "sources" and "Sources" name the same
-                    // file.
                     if (File.Exists($"{OpenFolderISOFileDialog.SelectedPath}\\sources\\install.wim"))
                     {
-                        if ((File.GetAttributes($@"{OpenFolderISOFileDialog.SelectedPath}\Sources\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+                        if ((File.GetAttributes($@"{OpenFolderISOFileDialog.SelectedPath}\sources\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         {
                             xmlNodeList = xmlDocument.GetElementsByTagName("OpenFolderISO");
                             for (int i = 0; i < xmlNodeList.Count; i++)

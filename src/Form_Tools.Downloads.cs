@@ -8,7 +8,7 @@ namespace BelraTro {
     using System.Windows.Forms;
     public partial class Form_Tools : Form {
         private static string UpdateFilePath(string folder, string fileName) {
-            string folderPath = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string folderPath = Path.GetFullPath(folder + "\\");
             string filePath = Path.GetFullPath(folder + "\\" + fileName);
             if (!filePath.StartsWith(folderPath, StringComparison.OrdinalIgnoreCase)) {
                 throw new IOException("Update file \"" + fileName + "\" is outside \"" + folder + "\".");

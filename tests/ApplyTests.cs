@@ -1,0 +1,164 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace BelraTro.Tests
+{
+    /// <summary>Form_Remover_Apply: Temp.xml's selection applied to the image mounted at WORK\MOUNT\TEMP_Windows.</summary>
+    public class ApplyTests
+    {
+        // Files of the image (relative to its root) that the selected components name.
+        static readonly string[] Gone =
+        {
+            "Windows/Fonts/gabriola.ttf",
+            "Windows/WinSxS/amd64_microsoft-windows-font-truetype-gabriola_31bf3856ad364e35_6.3.9600.16384_none_1/gabriola.ttf",
+            "Windows/WinSxS/Manifests/amd64_microsoft-windows-font-truetype-gabriola_31bf3856ad364e35_6.3.9600.16384_none_1.manifest",
+            "Windows/System32/drivers/beep.sys",
+            "Windows/WinSxS/amd64_microsoft-windows-beepsys_31bf3856ad364e35_6.3.9600.16384_none_2/beep.sys",
+            "Windows/Camera/Camera.exe",
+            "ProgramData/Microsoft/Windows/Start Menu/Programs/Camera.lnk",
+            "Windows/WinSxS/amd64_microsoft-windows-camera.appxmain_31bf3856ad364e35_6.3.9600.16384_none_3/Camera.dll",
+            "Windows/WinSxS/Manifests/amd64_microsoft-windows-camera.appxmain_31bf3856ad364e35_6.3.9600.16384_none_3.manifest",
+            "Windows/System32/lv-LV/shell32.dll.mui",
+            "Windows/WinSxS/FileMaps/windows_system32_lv-lv_1.cdf-ms",
+        };
+
+        // Files no selected component names.
+        static readonly string[] Kept =
+        {
+            "Windows/Fonts/georgia.ttf",
+            "Windows/WinSxS/FileMaps/windows_system32_de-de_1.cdf-ms",
+            "Windows/System32/de-DE/shell32.dll.mui",
+        };
+
+        static string El(string category, string name, string selected, string value = "")
+        {
+            return "<Element Category=\"" + category + "\" Name=\"" + name + "\" Selected=\"" + selected + "\" Value=\"" + value + "\" />";
+        }
+
+        static void Run(string file, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        /// <summary>A configured working folder whose image (the given files) is in WORK\MOUNT\TEMP_Windows, and Temp.xml.</summary>
+        static string Setup(string[] files, string elements)
+        {
+            string dir = Ui.Configured();
+            var settings = new XmlDocument();
+            settings.Load("BelraTro.xml");
+            ((XmlElement)settings.GetElementsByTagName("Open").Item(0)).SetAttribute("Extract", dir + "\\WORK\\EXTRACT");
+            settings.Save("BelraTro.xml");
+            File.Copy("English.xml", Path.Combine(dir, "HOME", "LANGUAGES", "English.xml"));
+            foreach (string file in files)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, "image", file)));
+                File.WriteAllText(Path.Combine(dir, "image", file), file);
+            }
+            Directory.CreateDirectory(Path.Combine(dir, "WORK", "MOUNT"));
+            File.WriteAllText(Path.Combine(dir, "HOME", "SOFTWARE", "Temp.xml"), "<Packages><Components>" + elements + "</Components></Packages>");
+            return dir;
+        }
+
+        /// <summary>Runs Form_Remover_Apply to its end, answering Form_Tools (closed at once) and its question; true when Form_Tools showed its ISO panel.</summary>
+        static bool Apply(Action open, out Form_Remover_Apply apply)
+        {
+            Form_Remover_Apply shown = null;
+            bool tools = false;
+            using (Ui.OnWindow(form =>
+            {
+                if (form is Form_Remover_Apply) shown = (Form_Remover_Apply)form;
+                else if (form is Form_Tools)
+                {
+                    tools = Ui.Get<Panel>(form, "Tools_Iso_Panel").Visible;
+                    form.BeginInvoke(new Action(form.Close));
+                }
+                else form.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick();
+                return true;
+            }))
+            {
+                open();
+            }
+            apply = shown;
+            return tools;
+        }
+
+        [Fact]
+        public void ApplyRemovesTheSelectedComponentsCommitsTheBootImageAndHandsOverToTheIsoPanel()
+        {
+            string dir = Setup(Gone.Concat(Kept).ToArray(),
+                El("Remove - Fonts", "Gabriola", "true") + El("Remove - Fonts", "Impact", "true")
+                + El("Services", "Beep Service", "true", "5") + El("Tweaks", "Desktop - Hide Charms Bar", "true")
+                + El("Remove - Modern UI Apps", "Camera", "true") + El("Remove - Languages", "Latvia", "true")
+                + El("Optimizations", "ISO - Boot - Clean Boot Wim", "true") + El("Remove - Fonts", "Georgia", "false"));
+            // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
+            Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV"));
+            File.WriteAllText(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV", "winload.exe.mui"), "x");
+            Directory.CreateDirectory(Path.Combine(dir, "WORK", "EXTRACT", "Sources"));
+            Run("wimlib-imagex", "capture image install.wim \"Windows 8.1 Pro\"");
+            Run("wimlib-imagex", "capture boot WORK/EXTRACT/Sources/boot.wim \"Microsoft Windows Setup (x64)\"");
+            Run(Path.Combine(Ui.Stubs, "ImageX.exe"), "/MOUNTRW install.wim 1 WORK/MOUNT/TEMP_Windows");
+            File.Create(Path.Combine(dir, "HOME", "SOFTWARE", "Remover_Apply")).Close();
+            var main = new Form_Main();
+            Ui.Call(main, "Variables");
+
+            Assert.True(Apply(() => Ui.Call(main, "Remover_Process"), out Form_Remover_Apply apply), "Form_Tools opened on its ISO panel");
+            main.Dispose();
+
+            string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
+            Assert.Empty(Gone.Where(file => File.Exists(Path.Combine(mount, file))));
+            Assert.Empty(Kept.Where(file => !File.Exists(Path.Combine(mount, file))));
+            string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
+            Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts\" /F /V \"Gabriola (TrueType)\"", log);
+            Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\Beep /F", log);
+            Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\MIME\\Database\\Rfc1766 /F /V 0426", log);
+            // The tweak is written while the image's hives are loaded.
+            int tweak = Array.IndexOf(log, "REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\ImmersiveShell\\EdgeUI /F /V DisableCharmsHint /T REG_DWORD /D 00000001");
+            int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
+            Assert.True(0 <= load && load < tweak && tweak < Array.LastIndexOf(log, "REG UNLOAD HKLM\\WR8_Default"), "REG LOAD, the tweak's REG ADD, REG UNLOAD");
+            Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.EndsWith("/Get-ProvisionedAppxPackages /English"));
+            Assert.Equal("9 / 9", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
+            Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
+            // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
+            Assert.DoesNotContain("TEMP_Boot", File.ReadAllText(Path.Combine(dir, "imagex_stub_mounts.txt")));
+            var listing = Process.Start(new ProcessStartInfo("wimlib-imagex", "dir WORK/EXTRACT/Sources/boot.wim 1") { UseShellExecute = false, RedirectStandardOutput = true });
+            string files = listing.StandardOutput.ReadToEnd();
+            listing.WaitForExit();
+            Assert.Contains("/Windows/System32", files);
+            Assert.DoesNotContain("lv-LV", files);
+            apply.Dispose();
+        }
+
+        [Fact]
+        public void TrueAndOkEntriesRunUnselectedOnesAreSkippedAndAFailingOneIsLogged()
+        {
+            string dir = Setup(new[] { Gone[0], Kept[0], Gone[3], "Windows/WinSxS/Backup/backup.manifest" },
+                El("System", "Integrate - Updates", "true", "WORK\\UPDATES") + El("Remove - Fonts", "Gabriola", "true")
+                + El("Remove - Fonts", "Georgia", "false") + El("Services", "Beep Service", "OK", "5")
+                + El("Optimizations", "Windows - WinSXS Backup Folder Cleanup", "OK"));
+            string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
+            Directory.Move(Path.Combine(dir, "image"), mount);
+
+            Apply(() => new Form_Remover_Apply().ShowDialog(), out Form_Remover_Apply apply);
+            apply.Dispose();
+
+            Assert.False(File.Exists(Path.Combine(mount, Gone[0])), "true: removed");
+            Assert.True(File.Exists(Path.Combine(mount, Kept[0])), "false: skipped");
+            Assert.True(File.Exists(Path.Combine(mount, Gone[3])), "OK service (already removed when the image was opened): skipped");
+            Assert.False(File.Exists(Path.Combine(mount, "Windows/WinSxS/Backup/backup.manifest")), "OK optimization: run");
+            // The updates folder lacks Update_1: the entry is named in the log and the passes after it still ran.
+            Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
+            Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
+        }
+    }
+}
