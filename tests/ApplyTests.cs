@@ -58,7 +58,6 @@ namespace BelraTro.Tests
             settings.Load("BelraTro.xml");
             ((XmlElement)settings.GetElementsByTagName("Open").Item(0)).SetAttribute("Extract", dir + "\\WORK\\EXTRACT");
             settings.Save("BelraTro.xml");
-            File.Copy("English.xml", Path.Combine(dir, "HOME", "LANGUAGES", "English.xml"));
             foreach (string file in files)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, "image", file)));

@@ -22,13 +22,12 @@ namespace BelraTro.Tests
         }
 
         /// <summary>
-        /// A configured working folder as a second start finds it (English.xml in HOME\LANGUAGES, where the
-        /// first start moves it) with the given startup update setting, and Form_Main shown in it.
+        /// A configured working folder as a second start finds it, with the given startup update setting, and
+        /// Form_Main shown in it.
         /// </summary>
         private static Form_Main Main(out string dir, string update = "false")
         {
             dir = Ui.Configured();
-            File.Move("English.xml", Path.Combine("HOME", "LANGUAGES", "English.xml"));
             var settings = new XmlDocument();
             settings.Load("BelraTro.xml");
             settings.GetElementsByTagName("Update").Item(0).InnerText = update;

@@ -43,7 +43,6 @@ namespace BelraTro.Tests
         {
             dir = Ui.Configured();
             apps = dir + "\\HOME\\SOFTWARE";
-            File.Move("English.xml", dir + "\\HOME\\LANGUAGES\\English.xml");
             var settings = new XmlDocument();
             settings.Load("BelraTro.xml");
             var open = (XmlElement)settings.GetElementsByTagName("Open").Item(0);

@@ -17,13 +17,12 @@ namespace BelraTro.Tests
         private readonly List<string> shown = new List<string>();
 
         /// <summary>
-        /// A working folder as a first start and the tools setting leave it (English.xml moved into
-        /// HOME\LANGUAGES), without the online version check, and Form_Main for it.
+        /// A working folder as a first start and the tools setting leave it, without the online version
+        /// check, and Form_Main for it.
         /// </summary>
         private static Form_Main Main(out string dir)
         {
             dir = Ui.Configured();
-            File.Move("English.xml", "HOME/LANGUAGES/English.xml");
             var settings = new XmlDocument();
             settings.Load("BelraTro.xml");
             settings.GetElementsByTagName("Update").Item(0).InnerText = "false";

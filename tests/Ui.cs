@@ -34,11 +34,15 @@ namespace BelraTro.Tests
             return dir;
         }
 
-        /// <summary>The default BelraTro.xml of Form_Main, with the five tools of stubs/ copied into HOME\SOFTWARE and set.</summary>
+        /// <summary>
+        /// The default BelraTro.xml of Form_Main, with the five tools of stubs/ copied into HOME\SOFTWARE and set,
+        /// and English.xml in HOME\LANGUAGES, where the first start moves it.
+        /// </summary>
         public static string Configured()
         {
             string dir = NewWorkdir();
             Call(new Form_Main(), "Config_Xml");
+            File.Move("English.xml", Path.Combine(dir, "HOME", "LANGUAGES", "English.xml"));
             var document = new XmlDocument();
             document.Load("BelraTro.xml");
             foreach (string tool in new[] { "_7zip:7z.exe", "ImageX:ImageX.exe", "oscdimg:oscdimg.exe", "SetACL:SetACL.exe", "ResHacker:ResHacker.exe" })
