@@ -240,7 +240,7 @@ namespace BelraTro
                     // Folder_Apps and grants that group full control, so the protected file can be
                     // moved. The steps are joined with &, so MOVE is still tried when a SetACL
                     // step fails.
-                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_2.dll";
+                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_2.dll\"";
                     Remove_Process.Start();
                     // WaitForExit keeps the commands in sequence. Without it, the RD further down
                     // could start before the file has left the folder. Only a failure to start the
@@ -256,7 +256,7 @@ namespace BelraTro
                 {
                     component_Removed = "InkObj.dll";
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
-                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_3.dll";
+                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_3.dll\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -267,7 +267,7 @@ namespace BelraTro
                     {
                         component_Removed = "tpcps.dll";
                         folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
-                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_4.dll";
+                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_4.dll\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                     }
@@ -278,13 +278,13 @@ namespace BelraTro
                     {
                         component_Removed = "mshwgst.dll";
                         folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
-                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_5.dll";
+                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_5.dll\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
 
                         component_Removed = "rtscom.dll";
                         folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
-                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_6.dll";
+                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp_6.dll\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                     }
@@ -295,7 +295,7 @@ namespace BelraTro
                 {
                     component_Removed = "IpsMigrationPlugin.dll";
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
-                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp.dll";
+                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & MOVE \"" + WR8_MountFolder + "\\" + folder_Removed + "\\" + component_Removed + "\" \"" + WR8_MountFolder + "\\temp.dll\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
