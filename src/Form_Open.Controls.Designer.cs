@@ -69,7 +69,7 @@ namespace BelraTro
             this.Updates_Download_Progress.Location = new System.Drawing.Point(100, 46);
             this.Updates_Download_Progress.Name = "Updates_Download_Progress";
             this.Updates_Download_Progress.Size = new System.Drawing.Size(368, 23);
-            this.Updates_Download_Progress.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
+            this.Updates_Download_Progress.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
             this.Updates_Download_Progress.TabIndex = 2;
             this.Updates_Download_Progress.Visible = false;
             // 
@@ -95,6 +95,9 @@ namespace BelraTro
             this.Open.Controls.Add(this.Edition_RB_3);
             this.Open.Controls.Add(this.Edition_RB_2);
             this.Open.Controls.Add(this.Edition_RB_1);
+            this.Open.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.Open.Location = new System.Drawing.Point(12, 100);
             this.Open.Name = "Open";
             this.Open.Size = new System.Drawing.Size(456, 486);
@@ -192,96 +195,98 @@ namespace BelraTro
             // 
             // Edition_RB_11
             // 
-            this.Edition_RB_11.Location = new System.Drawing.Point(3, 243);
+            this.Edition_RB_11.Location = new System.Drawing.Point(303, 3);
             this.Edition_RB_11.Name = "Edition_RB_11";
-            this.Edition_RB_11.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_11.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_11.TabIndex = 10;
             this.Edition_RB_11.Text = "Edition_RB_11";
             this.Edition_RB_11.Visible = false;
             // 
             // Edition_RB_12
             // 
-            this.Edition_RB_12.Location = new System.Drawing.Point(3, 267);
+            this.Edition_RB_12.Location = new System.Drawing.Point(303, 27);
             this.Edition_RB_12.Name = "Edition_RB_12";
-            this.Edition_RB_12.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_12.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_12.TabIndex = 11;
             this.Edition_RB_12.Text = "Edition_RB_12";
             this.Edition_RB_12.Visible = false;
             // 
             // Edition_RB_13
             // 
-            this.Edition_RB_13.Location = new System.Drawing.Point(3, 291);
+            this.Edition_RB_13.Location = new System.Drawing.Point(303, 51);
             this.Edition_RB_13.Name = "Edition_RB_13";
-            this.Edition_RB_13.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_13.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_13.TabIndex = 12;
             this.Edition_RB_13.Text = "Edition_RB_13";
             this.Edition_RB_13.Visible = false;
             // 
             // Edition_RB_14
             // 
-            this.Edition_RB_14.Location = new System.Drawing.Point(3, 315);
+            this.Edition_RB_14.Location = new System.Drawing.Point(303, 75);
             this.Edition_RB_14.Name = "Edition_RB_14";
-            this.Edition_RB_14.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_14.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_14.TabIndex = 13;
             this.Edition_RB_14.Text = "Edition_RB_14";
             this.Edition_RB_14.Visible = false;
             // 
             // Edition_RB_15
             // 
-            this.Edition_RB_15.Location = new System.Drawing.Point(3, 339);
+            this.Edition_RB_15.Location = new System.Drawing.Point(303, 99);
             this.Edition_RB_15.Name = "Edition_RB_15";
-            this.Edition_RB_15.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_15.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_15.TabIndex = 14;
             this.Edition_RB_15.Text = "Edition_RB_15";
             this.Edition_RB_15.Visible = false;
             // 
             // Edition_RB_16
             // 
-            this.Edition_RB_16.Location = new System.Drawing.Point(3, 363);
+            this.Edition_RB_16.Location = new System.Drawing.Point(303, 123);
             this.Edition_RB_16.Name = "Edition_RB_16";
-            this.Edition_RB_16.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_16.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_16.TabIndex = 15;
             this.Edition_RB_16.Text = "Edition_RB_16";
             this.Edition_RB_16.Visible = false;
             // 
             // Edition_RB_17
             // 
-            this.Edition_RB_17.Location = new System.Drawing.Point(3, 387);
+            this.Edition_RB_17.Location = new System.Drawing.Point(303, 147);
             this.Edition_RB_17.Name = "Edition_RB_17";
-            this.Edition_RB_17.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_17.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_17.TabIndex = 16;
             this.Edition_RB_17.Text = "Edition_RB_17";
             this.Edition_RB_17.Visible = false;
             // 
             // Edition_RB_18
             // 
-            this.Edition_RB_18.Location = new System.Drawing.Point(3, 411);
+            this.Edition_RB_18.Location = new System.Drawing.Point(303, 171);
             this.Edition_RB_18.Name = "Edition_RB_18";
-            this.Edition_RB_18.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_18.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_18.TabIndex = 17;
             this.Edition_RB_18.Text = "Edition_RB_18";
             this.Edition_RB_18.Visible = false;
             // 
             // Edition_RB_19
             // 
-            this.Edition_RB_19.Location = new System.Drawing.Point(3, 435);
+            this.Edition_RB_19.Location = new System.Drawing.Point(303, 195);
             this.Edition_RB_19.Name = "Edition_RB_19";
-            this.Edition_RB_19.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_19.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_19.TabIndex = 18;
             this.Edition_RB_19.Text = "Edition_RB_19";
             this.Edition_RB_19.Visible = false;
             // 
             // Edition_RB_20
             // 
-            this.Edition_RB_20.Location = new System.Drawing.Point(3, 459);
+            this.Edition_RB_20.Location = new System.Drawing.Point(303, 219);
             this.Edition_RB_20.Name = "Edition_RB_20";
-            this.Edition_RB_20.Size = new System.Drawing.Size(450, 24);
+            this.Edition_RB_20.Size = new System.Drawing.Size(297, 24);
             this.Edition_RB_20.TabIndex = 19;
             this.Edition_RB_20.Text = "Edition_RB_20";
             this.Edition_RB_20.Visible = false;
             // 
             // Open_Mount
             // 
+            this.Open_Mount.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.Open_Mount.Location = new System.Drawing.Point(12, 594);
             this.Open_Mount.Name = "Open_Mount";
             this.Open_Mount.Size = new System.Drawing.Size(456, 34);
