@@ -3301,6 +3301,10 @@ namespace BelraTro
                                 {
                                     Remover_Panel_Unattended_SerialNumber_Text.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "";
                                 }
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Activate Auto Activation")
+                                {
+                                    Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked = true;
+                                }
                                 if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "System Language")
                                 {
                                     // Language and keyboard each store a display text at position
@@ -3313,6 +3317,10 @@ namespace BelraTro
                                 {
                                     Remover_Panel_Unattended_Keyboard_Check.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "";
                                     Remover_Panel_Unattended_Keyboard_Id.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(4).InnerText + "";
+                                }
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
+                                {
+                                    Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked = true;
                                 }
                                 // Text size, sleep and display timeouts are written into the list
                                 // text rather than selected by index.
@@ -3327,6 +3335,10 @@ namespace BelraTro
                                 if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Turn Off Display")
                                 {
                                     Remover_Panel_Unattended_TurnOffDisplay_Check.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "";
+                                }
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Turn Off Hard Disk Drive")
+                                {
+                                    Remover_Panel_Unattended_TurnOffHDD_Check.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "";
                                 }
                                 // The two WinSXS cleanup options are separate elements and may
                                 // both be switched on.
@@ -3381,6 +3393,14 @@ namespace BelraTro
                                 if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Turn Off Password Expiration")
                                 {
                                     Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked = true;
+                                }
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Disable Encrypted Disk Provisioning")
+                                {
+                                    Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked = true;
+                                }
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Disable TCG Security Activation")
+                                {
+                                    Remover_Panel_Unattended_eDrive_TCG_Check.Checked = true;
                                 }
                             }
                         }

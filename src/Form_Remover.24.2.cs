@@ -3786,6 +3786,19 @@ namespace BelraTro
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
 							}
 						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Activate Auto Activation")
+						{
+							if (Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked == true)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (!Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
 						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "System Language")
 						{
 							if (Remover_Panel_Unattended_Language_Check.Text != "")
@@ -3842,6 +3855,19 @@ namespace BelraTro
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
 							}
 						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
+						{
+							if (Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked == true)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (!Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
 						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Turn Off Computer Sleep")
 						{
 							if (Remover_Panel_Unattended_TurnOffComputerSleep_Check.Text != "")
@@ -3866,6 +3892,21 @@ namespace BelraTro
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
 							}
 							else if (Remover_Panel_Unattended_TurnOffDisplay_Check.Text == "")
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(3).InnerText = "";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Turn Off Hard Disk Drive")
+						{
+							if (Remover_Panel_Unattended_TurnOffHDD_Check.Text != "")
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(3).InnerText = Remover_Panel_Unattended_TurnOffHDD_Check.Text + "";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (Remover_Panel_Unattended_TurnOffHDD_Check.Text == "")
 							{
 								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
 								elementsByTagName.Item(unattendedIndex).Attributes.Item(3).InnerText = "";
@@ -4029,6 +4070,32 @@ namespace BelraTro
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
 							}
 							else if (!Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Disable Encrypted Disk Provisioning")
+						{
+							if (Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked == true)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (!Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Disable TCG Security Activation")
+						{
+							if (Remover_Panel_Unattended_eDrive_TCG_Check.Checked == true)
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (!Remover_Panel_Unattended_eDrive_TCG_Check.Checked)
 							{
 								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");

@@ -3517,6 +3517,14 @@ namespace BelraTro
                                 Remover_Panel_Unattended_SerialNumber_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
+                        // activate auto activation
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Auto Activation")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked = true;
+                            }
+                        }
                         // system language
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Language")
                         {
@@ -3543,6 +3551,14 @@ namespace BelraTro
                             if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_DPI_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                            }
+                        }
+                        // time zone disable auto daylight
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked = true;
                             }
                         }
                         // turn off computer sleep
@@ -3576,6 +3592,21 @@ namespace BelraTro
                                 else
                                 {
                                     Remover_Panel_Unattended_TurnOffDisplay_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                }
+                            }
+                        }
+                        // turn off hard disk drive
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Hard Disk Drive")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                {
+                                    Remover_Panel_Unattended_TurnOffHDD_Check.SelectedIndex = 0;
+                                }
+                                else
+                                {
+                                    Remover_Panel_Unattended_TurnOffHDD_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
@@ -3665,6 +3696,22 @@ namespace BelraTro
                             if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked = true;
+                            }
+                        }
+                        // disable encrypted disk provisioning
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable Encrypted Disk Provisioning")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked = true;
+                            }
+                        }
+                        // disable tcg security activation
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable TCG Security Activation")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                Remover_Panel_Unattended_eDrive_TCG_Check.Checked = true;
                             }
                         }
                     }

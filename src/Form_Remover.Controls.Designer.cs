@@ -1266,7 +1266,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_Activated_Group.Name = "Remover_Panel_Unattended_Activated_Group";
             this.Remover_Panel_Unattended_Activated_Group.Size = new Size(226, 112);
             this.Remover_Panel_Unattended_Activated_Group.TabIndex = 0;
-            this.Remover_Panel_Unattended_Activated_Group.Text = "Activated Group";
+            this.Remover_Panel_Unattended_Activated_Group.Text = "Activate";
             this.Remover_Panel_Unattended_ScreenResolution.Location = new Point(10, 492);
             this.Remover_Panel_Unattended_ScreenResolution.Name = "Remover_Panel_Unattended_ScreenResolution";
             this.Remover_Panel_Unattended_ScreenResolution.Size = new Size(200, 20);
@@ -2299,7 +2299,7 @@ namespace BelraTro
             this.Presets_Button_CCFLoader.Name = "Presets_Button_CCFLoader";
             this.Presets_Button_CCFLoader.Size = new Size(220, 24);
             this.Presets_Button_CCFLoader.TabIndex = 19;
-            this.Presets_Button_CCFLoader.Text = "Presets Button CCFLoader";
+            this.Presets_Button_CCFLoader.Text = "Preset Loader";
             this.bGW_ThemePack.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bGW_ThemePack_DoWork);
             this.bGW_ThemePack.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bGW_ThemePack_RunWorkerCompleted);
             this.Remover_Panel_Appearance_Tab_ThemeSupport_Values.Controls.Add(this.Remover_Panel_Appearance_Tab_ThemeSupport_ActivateThemeSupport);
@@ -2325,7 +2325,7 @@ namespace BelraTro
             this.Remover_Panel_Appearance_ActivateThemeSupport_Value.Name = "Remover_Panel_Appearance_ActivateThemeSupport_Value";
             this.Remover_Panel_Appearance_ActivateThemeSupport_Value.Size = new Size(304, 86);
             this.Remover_Panel_Appearance_ActivateThemeSupport_Value.TabIndex = 0;
-            this.Remover_Panel_Appearance_ActivateThemeSupport_Value.Text = "Activate Theme Support Value";
+            this.Remover_Panel_Appearance_ActivateThemeSupport_Value.Text = "Theme Support";
             this.Remover_Panel_Appearance_ActivateThemeSupport_Check.Location = new Point(216, 20);
             this.Remover_Panel_Appearance_ActivateThemeSupport_Check.Name = "Remover_Panel_Appearance_ActivateThemeSupport_Check";
             this.Remover_Panel_Appearance_ActivateThemeSupport_Check.Size = new Size(72, 50);
@@ -2932,7 +2932,7 @@ namespace BelraTro
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Value.Name = "Remover_Panel_Appearance_ActivateDesktopContextMenu_Value";
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Value.Size = new Size(304, 86);
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Value.TabIndex = 12;
-            this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Value.Text = "Activate Desktop Context Menu Value";
+            this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Value.Text = "Desktop Context Menu";
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Check.Location = new Point(216, 20);
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Check.Name = "Remover_Panel_Appearance_ActivateDesktopContextMenu_Check";
             this.Remover_Panel_Appearance_ActivateDesktopContextMenu_Check.Size = new Size(72, 50);
@@ -3026,7 +3026,7 @@ namespace BelraTro
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Value.Name = "Remover_Panel_Appearance_ActivateVariousCustomizations_Value";
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Value.Size = new Size(304, 86);
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Value.TabIndex = 8;
-            this.Remover_Panel_Appearance_ActivateVariousCustomizations_Value.Text = "Activate Various Customizations Value";
+            this.Remover_Panel_Appearance_ActivateVariousCustomizations_Value.Text = "Various Customizations";
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Location = new Point(216, 20);
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Name = "Remover_Panel_Appearance_ActivateVariousCustomizations_Check";
             this.Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Size = new Size(72, 50);
@@ -3663,7 +3663,7 @@ namespace BelraTro
             this.Remover_Panel_Presets_ProtectStart.Name = "Remover_Panel_Presets_ProtectStart";
             this.Remover_Panel_Presets_ProtectStart.Size = new Size(220, 24);
             this.Remover_Panel_Presets_ProtectStart.TabIndex = 22;
-            this.Remover_Panel_Presets_ProtectStart.Text = "Protect Start";
+            this.Remover_Panel_Presets_ProtectStart.Text = "Activate Protection";
             this.Remover_Panel_Services_AppReadiness_Check.Location = new Point(216, 1344);
             this.Remover_Panel_Services_AppReadiness_Check.Name = "Remover_Panel_Services_AppReadiness_Check";
             this.Remover_Panel_Services_AppReadiness_Check.Size = new Size(180, 21);
@@ -3835,7 +3835,7 @@ namespace BelraTro
             this.Remover_Panel_Remover_TakeOwner_Panel.Name = "Remover_Panel_Remover_TakeOwner_Panel";
             this.Remover_Panel_Remover_TakeOwner_Panel.Size = new Size(352, 61);
             this.Remover_Panel_Remover_TakeOwner_Panel.TabIndex = 1;
-            this.Remover_Panel_Remover_TakeOwner_Panel.Text = "Take Owner Panel";
+            this.Remover_Panel_Remover_TakeOwner_Panel.Text = "Take Ownership";
             this.Remover_Panel_Remover_TakeOwner_Panel.Visible = false;
             this.Remover_Panel_Remover_TakeOwner_Panel_Text.Location = new Point(10, 20);
             this.Remover_Panel_Remover_TakeOwner_Panel_Text.Name = "Remover_Panel_Remover_TakeOwner_Panel_Text";
@@ -3950,7 +3950,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_Admin_User.Name = "Remover_Panel_Unattended_Admin_User";
             this.Remover_Panel_Unattended_Admin_User.Size = new Size(638, 284);
             this.Remover_Panel_Unattended_Admin_User.TabIndex = 45;
-            this.Remover_Panel_Unattended_Admin_User.Text = "Admin User";
+            this.Remover_Panel_Unattended_Admin_User.Text = "Accounts";
             this.Remover_Panel_Unattended_Admin_User_Separate.Location = new Point(10, 114);
             this.Remover_Panel_Unattended_Admin_User_Separate.Name = "Remover_Panel_Unattended_Admin_User_Separate";
             this.Remover_Panel_Unattended_Admin_User_Separate.Size = new Size(200, 20);
@@ -3960,7 +3960,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_AdministratorDisplayName.Name = "Remover_Panel_Unattended_AdministratorDisplayName";
             this.Remover_Panel_Unattended_AdministratorDisplayName.Size = new Size(200, 20);
             this.Remover_Panel_Unattended_AdministratorDisplayName.TabIndex = 8;
-            this.Remover_Panel_Unattended_AdministratorDisplayName.Text = "Administrator Display Name";
+            this.Remover_Panel_Unattended_AdministratorDisplayName.Text = "Administrator Name";
             this.Remover_Panel_Unattended_AdministratorDisplayName_Text.Location = new Point(216, 140);
             this.Remover_Panel_Unattended_AdministratorDisplayName_Text.Name = "Remover_Panel_Unattended_AdministratorDisplayName_Text";
             this.Remover_Panel_Unattended_AdministratorDisplayName_Text.Size = new Size(220, 20);
@@ -4056,7 +4056,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Name = "Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight";
             this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Size = new Size(200, 20);
             this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.TabIndex = 51;
-            this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Text = "Time Zone Disabel Auto Daylight";
+            this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Text = "Disable Auto Daylight";
             this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.MouseHover += new System.EventHandler(this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_MouseHover);
             this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.MouseLeave += new System.EventHandler(this.Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_MouseLeave);
             this.Remover_Panel_Unattended_TimeZone_Check.Location = new Point(216, 1186);
@@ -4204,7 +4204,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_eDrive.Name = "Remover_Panel_Unattended_eDrive";
             this.Remover_Panel_Unattended_eDrive.Size = new Size(282, 112);
             this.Remover_Panel_Unattended_eDrive.TabIndex = 57;
-            this.Remover_Panel_Unattended_eDrive.Text = "e Drive";
+            this.Remover_Panel_Unattended_eDrive.Text = "eDrive";
             this.Remover_Panel_Unattended_eDrive_TCG_Check.Location = new Point(216, 20);
             this.Remover_Panel_Unattended_eDrive_TCG_Check.Name = "Remover_Panel_Unattended_eDrive_TCG_Check";
             this.Remover_Panel_Unattended_eDrive_TCG_Check.Size = new Size(50, 35);
@@ -4226,7 +4226,7 @@ namespace BelraTro
             this.Remover_Panel_Unattended_eDrive_Provisionning.Name = "Remover_Panel_Unattended_eDrive_Provisionning";
             this.Remover_Panel_Unattended_eDrive_Provisionning.Size = new Size(200, 20);
             this.Remover_Panel_Unattended_eDrive_Provisionning.TabIndex = 3;
-            this.Remover_Panel_Unattended_eDrive_Provisionning.Text = "Provisionning";
+            this.Remover_Panel_Unattended_eDrive_Provisionning.Text = "Provisioning";
             this.Remover_Panel_Unattended_eDrive_Provisionning.MouseHover += new System.EventHandler(this.Remover_Panel_Unattended_eDrive_Provisionning_MouseHover);
             this.Remover_Panel_Unattended_eDrive_Provisionning.MouseLeave += new System.EventHandler(this.Remover_Panel_Unattended_eDrive_Provisionning_MouseLeave);
             // Form_Remover

@@ -28,6 +28,12 @@ namespace BelraTro.Tests
     <Element Category=""Services"" Name=""ActiveX Service"" Selected=""false"" Value=""3"" />
     <Element Category=""Unattended"" Name=""Activate"" Selected=""false"" />
     <Element Category=""Unattended"" Name=""Computer Name"" Selected=""false"" Value="""" />
+    <Element Category=""Unattended"" Name=""Serial Number"" Selected=""false"" Value="""" />
+    <Element Category=""Unattended"" Name=""Activate Auto Activation"" Selected=""false"" />
+    <Element Category=""Unattended"" Name=""Time Zone Disable Auto Daylight"" Selected=""false"" Value="""" />
+    <Element Category=""Unattended"" Name=""Turn Off Hard Disk Drive"" Selected=""false"" Value="""" />
+    <Element Category=""Unattended"" Name=""Disable Encrypted Disk Provisioning"" Selected=""false"" />
+    <Element Category=""Unattended"" Name=""Disable TCG Security Activation"" Selected=""false"" />
   </Components>
 </Packages>";
 
@@ -39,7 +45,7 @@ namespace BelraTro.Tests
         string tempAtApply, unattendAtApply;
 
         /// <summary>Runs the script inside Form_Remover, opened by Form_Main's Remover_Process.</summary>
-        void Run(Action<Form_Remover> script)
+        void Run(Action<Form_Remover> script, string temp = null)
         {
             dir = Ui.Configured();
             apps = dir + "\\HOME\\SOFTWARE";
@@ -49,7 +55,7 @@ namespace BelraTro.Tests
             open.SetAttribute("Edition", "Windows 8.1 Pro");
             open.SetAttribute("Extract", dir + "\\WORK\\EXTRACT");
             settings.Save("BelraTro.xml");
-            File.WriteAllText(apps + "\\Temp.xml", string.Format(Temp, "false"));
+            File.WriteAllText(apps + "\\Temp.xml", temp ?? string.Format(Temp, "false"));
             var main = new Form_Main();
             using (Ui.OnWindow(form =>
             {
@@ -91,7 +97,8 @@ namespace BelraTro.Tests
 
         static T Get<T>(Form_Remover form, string name) { return Ui.Get<T>(form, name); }
 
-        /// <summary>Ticks Remove - Accessories and sets a Feature, a Service and the computer name.</summary>
+        /// <summary>Ticks Remove - Accessories and sets a Feature, a Service, the computer name, the serial number,
+        /// auto activation, auto daylight off, the hard disk time-out and both eDrive settings.</summary>
         static void Choose(Form_Remover form)
         {
             var accessories = Get<TreeView>(form, "Remover").Nodes[0];
@@ -101,6 +108,17 @@ namespace BelraTro.Tests
             Get<ComboBox>(form, "Remover_Panel_Services_ActiveX_Check").SelectedIndex = 4;
             Get<CheckBox>(form, "Remover_Panel_Unattended_Activated_Check").Checked = true;
             Get<TextBox>(form, "Remover_Panel_Unattended_ComputerName_Text").Text = "PC1";
+            Get<TextBox>(form, "Remover_Panel_Unattended_SerialNumber_Text").Text = "KEY";
+            Get<ComboBox>(form, "Remover_Panel_Unattended_TurnOffHDD_Check").Text = "20";
+            foreach (string box in Boxes) Get<CheckBox>(form, box).Checked = true;
+        }
+
+        static readonly string[] Boxes = { "Remover_Panel_Unattended_ActivateAutoActivation_Check", "Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check", "Remover_Panel_Unattended_eDrive_Provisionning_Check", "Remover_Panel_Unattended_eDrive_TCG_Check" };
+
+        /// <summary>The hard disk time-out and the four check boxes that Choose sets.</summary>
+        static string Unattended(Form_Remover form)
+        {
+            return Get<ComboBox>(form, "Remover_Panel_Unattended_TurnOffHDD_Check").Text + " " + string.Join(" ", Boxes.Select(box => Get<CheckBox>(form, box).Checked));
         }
 
         [Fact]
@@ -125,19 +143,28 @@ namespace BelraTro.Tests
         public void SaveWritesTheChoicesAsAPresetIntoThePresetsFolder()
         {
             names.Enqueue("Mine");
+            names.Enqueue("Mine.wccf");
+            string cleared = null, loaded = null;
             Run(form =>
             {
                 Choose(form);
                 Ui.Call(form, "Logo_Presets_Click", form, EventArgs.Empty);
                 Get<Button>(form, "Remover_Save").PerformClick();
+                Get<Button>(form, "Remover_Load_Clear").PerformClick();
+                cleared = Unattended(form);
+                Get<Button>(form, "Remover_Load").PerformClick();
+                loaded = Unattended(form);
                 form.Close();
             });
+            Assert.Equal(" False False False False", cleared);
+            Assert.Equal("20 True True True True", loaded);
             string preset = File.ReadAllText(dir + "/HOME/PRESETS/Mine.wccf");
             Assert.Contains("Name=\"Calculator\" Selected=\"true\"", preset);
             Assert.Contains("Name=\"Arial\" Selected=\"false\"", preset);
             Assert.Contains("Name=\"Windows Search\" Selected=\"true\" Value=\"remove\"", preset);
             Assert.Contains("Name=\"ActiveX Service\" Selected=\"true\" Value=\"4\"", preset);
             Assert.Contains("Name=\"Computer Name\" Selected=\"true\" Value=\"PC1\"", preset);
+            Assert.Contains("Name=\"Turn Off Hard Disk Drive\" Selected=\"true\" Value=\"20\"", preset);
             Assert.Contains("MessageBoxForm:     The file has been saved.", seen);
         }
 
@@ -160,7 +187,7 @@ namespace BelraTro.Tests
                     .Replace("Selected=\"false\" Value=\"enable\"", "Selected=\"true\" Value=\"remove\"")
                     .Replace("Selected=\"false\" Value=\"3\"", "Selected=\"true\" Value=\"4\"")
                     .Replace("\"Activate\" Selected=\"false\"", "\"Activate\" Selected=\"true\"")
-                    .Replace("Selected=\"false\" Value=\"\"", "Selected=\"true\" Value=\"PC1\""));
+                    .Replace("\"Computer Name\" Selected=\"false\" Value=\"\"", "\"Computer Name\" Selected=\"true\" Value=\"PC1\""));
                 File.WriteAllText(presets + "Old.wccf", string.Format(Temp, "true").Replace(">8.1<", ">8.0<"));
                 Ui.Call(form, "Logo_Presets_Click", form, EventArgs.Empty);
                 Get<Button>(form, "Remover_Load").PerformClick();
@@ -194,6 +221,15 @@ namespace BelraTro.Tests
             Assert.Contains("Name=\"Calculator\" Selected=\"true\"", tempAtApply);
             Assert.Contains("Name=\"ActiveX Service\" Selected=\"true\" Value=\"4\"", tempAtApply);
             Assert.Contains("<ComputerName>PC1</ComputerName>", unattendAtApply);
+            foreach (string entry in new[] { "Activate Auto Activation", "Time Zone Disable Auto Daylight", "Disable Encrypted Disk Provisioning", "Disable TCG Security Activation" })
+                Assert.Contains("Name=\"" + entry + "\" Selected=\"true\"", tempAtApply);
+            foreach (string written in new[] { "<SkipAutoActivation>false</SkipAutoActivation>", "<DisableAutoDaylightTimeSet>true</DisableAutoDaylightTimeSet>", "powercfg -change -disk-timeout-ac 20", "<DisableEncryptedDiskProvisioning>true</DisableEncryptedDiskProvisioning>", "<TCGSecurityActivationDisabled>1</TCGSecurityActivationDisabled>" })
+                Assert.Contains(written, unattendAtApply);
+
+            // the next start of Form_Remover fills the form from that Temp.xml
+            string filled = null;
+            Run(form => { filled = Unattended(form); form.Close(); }, tempAtApply);
+            Assert.Equal("20 True True True True", filled);
         }
     }
 }
