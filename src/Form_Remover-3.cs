@@ -12,7 +12,7 @@ namespace BelraTro
     /// <summary>
     /// Writes a hidden TimeZones.xml into Folder_Apps with one Zone element per entry in a fixed
     /// list of 98 Windows time zone Ids. Each element pairs the Id with the Display text read from
-    /// the registry. Nothing is written unless WinReducer.xml exists. Any exception deletes the
+    /// the registry. Nothing is written unless BelraTro.xml exists. Any exception deletes the
     /// file, shows the message and closes this form.
     /// </summary>
     private void WinReducer_TimeZones()
@@ -33,7 +33,7 @@ namespace BelraTro
       // The path is relative, so it resolves against the process's current directory, not
       // Folder_Apps. If the current directory changes, this check can fail and the whole method
       // silently does nothing.
-      if ((System.IO.File.Exists("WinReducer.xml")))
+      if ((System.IO.File.Exists("BelraTro.xml")))
       {
       	// Write Timezones lists
         if (System.IO.File.Exists(Folder_Apps + @"\TimeZones.xml"))

@@ -3318,6 +3318,20 @@ namespace BelraTro
                                     Remover_Panel_Unattended_Keyboard_Check.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "";
                                     Remover_Panel_Unattended_Keyboard_Id.Text = "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(4).InnerText + "";
                                 }
+                                // The preset stores the zone's Id, which is looked up in
+                                // TimeZones.xml to show its name; with no match the list keeps
+                                // its text.
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Time Zone")
+                                {
+                                    XmlDocument TimeZone_Doc = new XmlDocument();
+                                    TimeZone_Doc.Load("" + Folder_Apps + "\\TimeZones.xml");
+                                    XmlNodeList TimeZone_List = TimeZone_Doc.GetElementsByTagName("Zone");
+                                    for (int i = 0; i < TimeZone_List.Count; ++i)
+                                    {
+                                        if (TimeZone_List.Item(i).Attributes.Item(0).InnerText == "" + nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(3).InnerText + "")
+                                        { Remover_Panel_Unattended_TimeZone_Check.Text = "" + TimeZone_List.Item(i).Attributes.Item(1).InnerText + ""; }
+                                    }
+                                }
                                 if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
                                 {
                                     Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked = true;

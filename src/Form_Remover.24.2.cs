@@ -3855,6 +3855,23 @@ namespace BelraTro
 								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
 							}
 						}
+						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Time Zone")
+						{
+							// The list shows the zone's name; its Id, which the load and the
+							// answer file read, is stored.
+							if (Remover_Panel_Unattended_TimeZone_Check.Text != "")
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "true";
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(3).InnerText = Remover_Panel_Unattended_TimeZone_Id.Text + "";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+							else if (Remover_Panel_Unattended_TimeZone_Check.Text == "")
+							{
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(2).InnerText = "false";
+								elementsByTagName.Item(unattendedIndex).Attributes.Item(3).InnerText = "";
+								xmlDocument.Save(Folder_Apps + "\\Temp.xml");
+							}
+						}
 						if (elementsByTagName.Item(unattendedIndex).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
 						{
 							if (Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked == true)

@@ -17,6 +17,38 @@ namespace BelraTro
             // control that no element names keeps the value it held before this call.
             int Processed_Pos, Nodes_Now, All_Now;
             XmlDocument Processed_Doc = null;
+            XmlDocument TimeZone_Doc = null;
+            XmlNodeList TimeZone_List = null;
+
+            // Called before TimeZones.xml is looked for, so the check below sees the file as this
+            // call leaves it.
+            WinReducer_TimeZones();
+            if (File.Exists(Folder_Apps + "\\TimeZones.xml") == true)
+            {
+                // The empty first item stands for no time zone being chosen.
+                Remover_Panel_Unattended_TimeZone_Check.Items.Add("");
+                TimeZone_Doc = new XmlDocument();
+                TimeZone_Doc.Load(Folder_Apps + "\\TimeZones.xml");
+                TimeZone_List = TimeZone_Doc.GetElementsByTagName("Zone");
+                for (int i = 0; i < TimeZone_List.Count; i++)
+                {
+                    // Attribute 1 of each Zone is the shown name, and attribute 0 the Id matched
+                    // by the saved Time Zone entry further down.
+                    Remover_Panel_Unattended_TimeZone_Check.Items.Add(TimeZone_List.Item(i).Attributes.Item(1).InnerText + "");
+                }
+                // Sorted once all items are in; the empty item stays first, and the saved zone is
+                // later applied by text rather than by index.
+                Remover_Panel_Unattended_TimeZone_Check.Sorted = true;
+            }
+            else
+            {
+                // Without TimeZones.xml the time zone and daylight controls are all disabled, and
+                // the list stays empty.
+                Remover_Panel_Unattended_TimeZone.Enabled = false;
+                Remover_Panel_Unattended_TimeZone_Check.Enabled = false;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight.Enabled = false;
+                Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Enabled = false;
+            }
 
             // The twelve roots are created in this order and later addressed only by position:
             // Remover.Nodes[0] is Accessories and Nodes[11] is Optimizations. Reordering or
@@ -3551,6 +3583,25 @@ namespace BelraTro
                             if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_DPI_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                            }
+                        }
+                        // time zone
+                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone")
+                        {
+                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            {
+                                // The saved Id is mapped back through TimeZones.xml to the shown
+                                // name; with no match the text is left unchanged.
+                                TimeZone_Doc = new XmlDocument();
+                                TimeZone_Doc.Load(Folder_Apps + "\\TimeZones.xml");
+                                TimeZone_List = TimeZone_Doc.GetElementsByTagName("Zone");
+                                for (int i = 0; i < TimeZone_List.Count; i++)
+                                {
+                                    if (TimeZone_List.Item(i).Attributes.Item(0).InnerText == Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "")
+                                    {
+                                        Remover_Panel_Unattended_TimeZone_Check.Text = TimeZone_List.Item(i).Attributes.Item(1).InnerText + "";
+                                    }
+                                }
                             }
                         }
                         // time zone disable auto daylight

@@ -30,6 +30,7 @@ namespace BelraTro.Tests
     <Element Category=""Unattended"" Name=""Computer Name"" Selected=""false"" Value="""" />
     <Element Category=""Unattended"" Name=""Serial Number"" Selected=""false"" Value="""" />
     <Element Category=""Unattended"" Name=""Activate Auto Activation"" Selected=""false"" />
+    <Element Category=""Unattended"" Name=""Time Zone"" Selected=""false"" Value="""" />
     <Element Category=""Unattended"" Name=""Time Zone Disable Auto Daylight"" Selected=""false"" Value="""" />
     <Element Category=""Unattended"" Name=""Turn Off Hard Disk Drive"" Selected=""false"" Value="""" />
     <Element Category=""Unattended"" Name=""Disable Encrypted Disk Provisioning"" Selected=""false"" />
@@ -56,6 +57,9 @@ namespace BelraTro.Tests
             open.SetAttribute("Extract", dir + "\\WORK\\EXTRACT");
             settings.Save("BelraTro.xml");
             File.WriteAllText(apps + "\\Temp.xml", temp ?? string.Format(Temp, "false"));
+            // The zone names come from the registry (Mono's here, the image's hive on Windows).
+            foreach (string zone in new[] { "Tokyo Standard Time|(UTC+09:00) Osaka, Sapporo, Tokyo", "W. Europe Standard Time|(UTC+01:00) Amsterdam, Berlin" })
+                Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\Time Zones\" + zone.Split('|')[0], "Display", zone.Split('|')[1]);
             var main = new Form_Main();
             using (Ui.OnWindow(form =>
             {
@@ -98,7 +102,7 @@ namespace BelraTro.Tests
         static T Get<T>(Form_Remover form, string name) { return Ui.Get<T>(form, name); }
 
         /// <summary>Ticks Remove - Accessories and sets a Feature, a Service, the computer name, the serial number,
-        /// auto activation, auto daylight off, the hard disk time-out and both eDrive settings.</summary>
+        /// a time zone, auto activation, auto daylight off, the hard disk time-out and both eDrive settings.</summary>
         static void Choose(Form_Remover form)
         {
             var accessories = Get<TreeView>(form, "Remover").Nodes[0];
@@ -110,15 +114,18 @@ namespace BelraTro.Tests
             Get<TextBox>(form, "Remover_Panel_Unattended_ComputerName_Text").Text = "PC1";
             Get<TextBox>(form, "Remover_Panel_Unattended_SerialNumber_Text").Text = "KEY";
             Get<ComboBox>(form, "Remover_Panel_Unattended_TurnOffHDD_Check").Text = "20";
+            Get<ComboBox>(form, "Remover_Panel_Unattended_TimeZone_Check").SelectedItem = Tokyo;
             foreach (string box in Boxes) Get<CheckBox>(form, box).Checked = true;
         }
 
         static readonly string[] Boxes = { "Remover_Panel_Unattended_ActivateAutoActivation_Check", "Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check", "Remover_Panel_Unattended_eDrive_Provisionning_Check", "Remover_Panel_Unattended_eDrive_TCG_Check" };
 
-        /// <summary>The hard disk time-out and the four check boxes that Choose sets.</summary>
+        const string Tokyo = "(UTC+09:00) Osaka, Sapporo, Tokyo";
+
+        /// <summary>The hard disk time-out, the time zone and the four check boxes that Choose sets.</summary>
         static string Unattended(Form_Remover form)
         {
-            return Get<ComboBox>(form, "Remover_Panel_Unattended_TurnOffHDD_Check").Text + " " + string.Join(" ", Boxes.Select(box => Get<CheckBox>(form, box).Checked));
+            return Get<ComboBox>(form, "Remover_Panel_Unattended_TurnOffHDD_Check").Text + " " + Get<ComboBox>(form, "Remover_Panel_Unattended_TimeZone_Check").Text + " " + string.Join(" ", Boxes.Select(box => Get<CheckBox>(form, box).Checked));
         }
 
         [Fact]
@@ -156,8 +163,8 @@ namespace BelraTro.Tests
                 loaded = Unattended(form);
                 form.Close();
             });
-            Assert.Equal(" False False False False", cleared);
-            Assert.Equal("20 True True True True", loaded);
+            Assert.Equal("  False False False False", cleared);
+            Assert.Equal("20 " + Tokyo + " True True True True", loaded);
             string preset = File.ReadAllText(dir + "/HOME/PRESETS/Mine.wccf");
             Assert.Contains("Name=\"Calculator\" Selected=\"true\"", preset);
             Assert.Contains("Name=\"Arial\" Selected=\"false\"", preset);
@@ -221,15 +228,16 @@ namespace BelraTro.Tests
             Assert.Contains("Name=\"Calculator\" Selected=\"true\"", tempAtApply);
             Assert.Contains("Name=\"ActiveX Service\" Selected=\"true\" Value=\"4\"", tempAtApply);
             Assert.Contains("<ComputerName>PC1</ComputerName>", unattendAtApply);
+            Assert.Contains("Name=\"Time Zone\" Selected=\"true\" Value=\"Tokyo Standard Time\"", tempAtApply);
             foreach (string entry in new[] { "Activate Auto Activation", "Time Zone Disable Auto Daylight", "Disable Encrypted Disk Provisioning", "Disable TCG Security Activation" })
                 Assert.Contains("Name=\"" + entry + "\" Selected=\"true\"", tempAtApply);
-            foreach (string written in new[] { "<SkipAutoActivation>false</SkipAutoActivation>", "<DisableAutoDaylightTimeSet>true</DisableAutoDaylightTimeSet>", "powercfg -change -disk-timeout-ac 20", "<DisableEncryptedDiskProvisioning>true</DisableEncryptedDiskProvisioning>", "<TCGSecurityActivationDisabled>1</TCGSecurityActivationDisabled>" })
+            foreach (string written in new[] { "<TimeZone>Tokyo Standard Time</TimeZone>", "<SkipAutoActivation>false</SkipAutoActivation>", "<DisableAutoDaylightTimeSet>true</DisableAutoDaylightTimeSet>", "powercfg -change -disk-timeout-ac 20", "<DisableEncryptedDiskProvisioning>true</DisableEncryptedDiskProvisioning>", "<TCGSecurityActivationDisabled>1</TCGSecurityActivationDisabled>" })
                 Assert.Contains(written, unattendAtApply);
 
             // the next start of Form_Remover fills the form from that Temp.xml
             string filled = null;
             Run(form => { filled = Unattended(form); form.Close(); }, tempAtApply);
-            Assert.Equal("20 True True True True", filled);
+            Assert.Equal("20 " + Tokyo + " True True True True", filled);
         }
     }
 }
