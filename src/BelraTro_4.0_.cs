@@ -385,13 +385,19 @@ namespace BelraTro
 				// and a replaced file shows on the next repaint.
 				if (File.Exists("" + this.Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + this.Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+					using (Image image = Image.FromFile("" + this.Options_Folders_ON.Text + ""))
+					{
+						e.Graphics.DrawImage(image, 0, 0, 72, 50);
+					}
 					return;
 				}
 			}
 			else if (this.Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Checked == false && File.Exists("" + this.Options_Folders_OFF.Text + ""))
 			{
-				e.Graphics.DrawImage(Image.FromFile("" + this.Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+				using (Image image = Image.FromFile("" + this.Options_Folders_OFF.Text + ""))
+				{
+					e.Graphics.DrawImage(image, 0, 0, 72, 50);
+				}
 			}
 		}
 
