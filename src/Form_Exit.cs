@@ -122,7 +122,7 @@ namespace BelraTro
             this.Form_Color_Blue.Name = "Form_Color_Blue";
             this.Form_Color_Blue.Size = new Size(23, 12);
             this.Form_Color_Blue.TabIndex = 27;
-            this.Form_Color_Blue.Text = "Blue";
+            this.Form_Color_Blue.Text = "0";
             this.Form_Color_Blue.Visible = false;
             // 
             // Form_Color_Green
@@ -135,7 +135,7 @@ namespace BelraTro
             this.Form_Color_Green.Name = "Form_Color_Green";
             this.Form_Color_Green.Size = new Size(30, 12);
             this.Form_Color_Green.TabIndex = 26;
-            this.Form_Color_Green.Text = "Green";
+            this.Form_Color_Green.Text = "0";
             this.Form_Color_Green.Visible = false;
             // 
             // Form_Color_Red
@@ -148,7 +148,7 @@ namespace BelraTro
             this.Form_Color_Red.Name = "Form_Color_Red";
             this.Form_Color_Red.Size = new Size(22, 12);
             this.Form_Color_Red.TabIndex = 25;
-            this.Form_Color_Red.Text = "Red";
+            this.Form_Color_Red.Text = "0";
             this.Form_Color_Red.Visible = false;
             // 
             // Updates_Download_Progress
@@ -413,9 +413,9 @@ namespace BelraTro
             // Load Settings.
             if (File.Exists("" + File_Theme + "\\Theme.xml"))
             {
-                // Convert.ToInt16 throws FormatException on non-numeric text, including the
-                // designer defaults "Red", "Green" and "Blue" left when Theme.xml has no Color
-                // element. FromArgb throws ArgumentException outside 0–255.
+                // Convert.ToInt16 throws FormatException on non-numeric text. The designer
+                // default "0" is left when Theme.xml has no Color element. FromArgb throws
+                // ArgumentException outside 0–255.
                 Exit_Text.ForeColor = Color.FromArgb(Convert.ToInt16("" + Form_Color_Red.Text + ""), Convert.ToInt16("" + Form_Color_Green.Text + ""), Convert.ToInt16("" + Form_Color_Blue.Text + ""));
                 // Caption sizes are fixed here: 18 for the question, 7 for the buttons.
                 Exit_Text.Font = new Font("" + File_Font + "", 18, FontStyle.Bold);
@@ -644,13 +644,24 @@ namespace BelraTro
         // BGW_Completed.
         private void bGW_Exit_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                Updates_Download_Progress.Value = 0;
+                Updates_Download_Progress.Visible = false;
+                Exit_Text.Visible = true;
+                Exit_Yes.Visible = true;
+                Exit_No.Visible = true;
+                return;
+            }
             // XML File Variables.
             XmlDocument xml_File_Reader = null;
             // Each Open element must have at least four attributes. A value is cleared only when
             // its position matches the expected name, and the file is saved after each change.
             XmlNodeList xnl_Node = null;
             xml_File_Reader = new XmlDocument();
-            xml_File_Reader.Load("BelraTro.xml");
+            if (File.Exists("BelraTro.xml"))
+            { xml_File_Reader.Load("BelraTro.xml"); }
             xnl_Node = xml_File_Reader.GetElementsByTagName("Open");
             for (int i11 = 0; i11 < xnl_Node.Count; ++i11)
             {
