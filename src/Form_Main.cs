@@ -843,7 +843,7 @@ namespace BelraTro
             this.Form_Color_Blue.Name = "Form_Color_Blue";
             this.Form_Color_Blue.Size = new Size(0x17, 12);
             this.Form_Color_Blue.TabIndex = 0x1b;
-            this.Form_Color_Blue.Text = "Blue";
+            this.Form_Color_Blue.Text = "0";
             this.Form_Color_Blue.Visible = false;
             this.Form_Color_Green.AutoSize = true;
             this.Form_Color_Green.Enabled = false;
@@ -853,7 +853,7 @@ namespace BelraTro
             this.Form_Color_Green.Name = "Form_Color_Green";
             this.Form_Color_Green.Size = new Size(30, 12);
             this.Form_Color_Green.TabIndex = 0x1a;
-            this.Form_Color_Green.Text = "Green";
+            this.Form_Color_Green.Text = "0";
             this.Form_Color_Green.Visible = false;
             this.Form_Color_Red.AutoSize = true;
             this.Form_Color_Red.Enabled = false;
@@ -863,7 +863,7 @@ namespace BelraTro
             this.Form_Color_Red.Name = "Form_Color_Red";
             this.Form_Color_Red.Size = new Size(0x16, 12);
             this.Form_Color_Red.TabIndex = 0x19;
-            this.Form_Color_Red.Text = "Red";
+            this.Form_Color_Red.Text = "0";
             this.Form_Color_Red.Visible = false;
             this.Mounted.AutoSize = true;
             this.Mounted.BackgroundImageLayout = ImageLayout.None;
@@ -990,8 +990,8 @@ namespace BelraTro
                     {
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open);
-                            this.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             // The stream is closed as soon as the image has been created from it.
                             stream.Close();
@@ -1008,8 +1008,8 @@ namespace BelraTro
                     {
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open);
-                            this.Home.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Home.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1020,8 +1020,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + "", FileMode.Open);
-                            this.Home_Launcher_OpenFolder.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Home_Launcher_OpenFolder.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1032,8 +1032,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + "", FileMode.Open);
-                            this.Home_Launcher_OpenISO.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Home_Launcher_OpenISO.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1044,8 +1044,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + "", FileMode.Open);
-                            this.Home_Launcher_OpenTools.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Home_Launcher_OpenTools.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1059,8 +1059,8 @@ namespace BelraTro
                     {
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open);
-                            this.Options.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Options.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1071,8 +1071,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + "", FileMode.Open);
-                            this.Options_Launcher_Update.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(1).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Options_Launcher_Update.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1083,8 +1083,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + "", FileMode.Open);
-                            this.Options_Launcher_Folders.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(2).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Options_Launcher_Folders.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1095,8 +1095,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + "", FileMode.Open);
-                            this.Options_Launcher_Theme.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(3).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Options_Launcher_Theme.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1107,8 +1107,8 @@ namespace BelraTro
                         }
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(4).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(4).InnerText + "", FileMode.Open);
-                            this.Options_Launcher_Info.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(4).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Options_Launcher_Info.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1122,8 +1122,8 @@ namespace BelraTro
                     {
                         if (File.Exists("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + ""))
                         {
-                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open);
-                            this.Exit.BackgroundImage = Image.FromStream(stream);
+                            stream = new FileStream("" + this.File_Theme + "\\" + list.Item(num).Attributes.Item(0).InnerText + "", FileMode.Open, FileAccess.Read);
+                            using (Image image = Image.FromStream(stream)) this.Exit.BackgroundImage = new Bitmap(image);
                             stream.Flush();
                             stream.Close();
                             this.BackgroundImageLayout = ImageLayout.None;
@@ -1172,9 +1172,9 @@ namespace BelraTro
                 this.Home.Font = new Font("" + this.File_Font + "", 7f, FontStyle.Bold);
                 // Each colour comes from a hidden label: the text is parsed as Int16 and then cast
                 // to byte, which keeps only the low 8 bits. For example, 300 becomes 44 and -1
-                // becomes 255. Text that is not a number throws FormatException, and that includes
-                // the designer defaults "Red", "Green" and "Blue", which remain when Theme.xml has
-                // no Color element. A value above 32767 throws OverflowException.
+                // becomes 255. Text that is not a number throws FormatException. The designer
+                // default "0" for each label remains when Theme.xml has no Color element, which
+                // keeps the designer's black. A value above 32767 throws OverflowException.
                 this.Home.ForeColor = Color.FromArgb((byte)Convert.ToInt16("" + this.Form_Color_Red.Text + ""), (byte)Convert.ToInt16("" + this.Form_Color_Green.Text + ""), (byte)Convert.ToInt16("" + this.Form_Color_Blue.Text + ""));
                 this.Home_Launcher_OpenFolder.Font = new Font("" + this.File_Font + "", 5f, FontStyle.Regular);
                 this.Home_Launcher_OpenFolder.ForeColor = Color.FromArgb((byte)Convert.ToInt16("" + this.Form_Color_Red.Text + ""), (byte)Convert.ToInt16("" + this.Form_Color_Green.Text + ""), (byte)Convert.ToInt16("" + this.Form_Color_Blue.Text + ""));
