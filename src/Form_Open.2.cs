@@ -291,11 +291,11 @@ namespace BelraTro
             if (File.Exists("OpenFolder") == true)
             {
                 File.Delete("OpenFolder");
+                Mount_Detect.Text = "Folder";
             }
 
             // The ISO checks run after the Folder check, so with both markers present Mount_Detect
-            // ends as "ISO". The working-directory OpenFolder marker is deleted without setting
-            // Mount_Detect.
+            // ends as "ISO".
             if (File.Exists("" + Folder_Apps + @"\OpenISO") == true)
             {
                 Mount_Detect.Text = "ISO";
