@@ -534,6 +534,11 @@ namespace BelraTro
 
                             Updates_Download_Progress.Visible = false;
                         }
+
+                        if (Message != DialogResult.None)
+                        {
+                            break;
+                        }
                     }
                 }
             }
