@@ -439,7 +439,7 @@ namespace BelraTro
                 Processo.StartInfo.Arguments = "/C TASKKILL /F /IM regedit.exe";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // Every HKLM key whose path contains /TEMP_Windows/ is unloaded in turn, so hives
                 // loaded from the mounted image are released. This runs before the /UNMOUNT below
@@ -447,61 +447,61 @@ namespace BelraTro
                 Processo.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"HKLM\" /S /K /F \"*/TEMP_Windows/*\"') DO REG UNLOAD \"%X\"";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // The named hives are unloaded one by one. Each REG UNLOAD of a hive that is not
                 // loaded just fails inside cmd, and the sequence goes on.
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Default";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Software";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_System";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // /UNMOUNT without /COMMIT discards any changes left in the earlier mounted image.
                 Tool_Run("ImageX.exe", "/UNMOUNT \"" + Folder_Mount + "\\TEMP_Windows\"");
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // The boot image hives follow the same rule: they are unloaded before TEMP_Boot is
                 // unmounted.
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Default";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Software";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_System";
                 Processo.Start();
                 Processo.WaitForExit();
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Tool_Run("ImageX.exe", "/UNMOUNT \"" + Folder_Mount + "\\TEMP_Boot\"");
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // /CLEANUP runs after both unmounts to clear any mount state still recorded for
                 // them.
                 Tool_Run("ImageX.exe", "/CLEANUP");
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // The mount folders are deleted only after the unmounts and cleanup, so no image
                 // is still attached to them.
                 Folder_Delete("" + Folder_Mount + "\\TEMP_Windows");
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Folder_Delete("" + Folder_Mount + "\\TEMP_Boot");
-                bGW_Mount.ReportProgress(totalCompo);
+                bGW_ExtractISO.ReportProgress(totalCompo);
             }
             // Extraction runs on every path, with or without cleanup. "x" keeps the folder layout,
             // -o is joined to the path with no space, and -r recurses. The result is judged in

@@ -358,7 +358,9 @@ namespace BelraTro
             // 
             // bGW_ExtractISO
             // 
+            this.bGW_ExtractISO.WorkerReportsProgress = true;
             this.bGW_ExtractISO.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bGW_ExtractISO_DoWork);
+            this.bGW_ExtractISO.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bGW_Mount_ProgressChanged);
             this.bGW_ExtractISO.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bGW_ExtractISO_RunWorkerCompleted);
             // 
             // bGW_Mount
