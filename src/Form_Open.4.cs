@@ -58,7 +58,7 @@ namespace BelraTro
                 // The number after the quoted install.wim path is the image index asked for. The
                 // "> " redirection sends ImageX's XML into Edition.xml in Folder_Apps and
                 // overwrites whatever was there.
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 1 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 1 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 // Edition.xml is written by the cmd redirection, so it is complete only once cmd
                 // has exited. Loading before this returns could read a partial file or none at
@@ -121,8 +121,10 @@ namespace BelraTro
                                     exception = exception4;
                                     str5 = "" + exception.Message + "";
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -159,7 +161,7 @@ namespace BelraTro
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
                 // Index 2 goes through the same query, load, version check and deletion as index
                 // 1, comparing the IMAGE index with "2".
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 2 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 2 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -195,8 +197,10 @@ namespace BelraTro
                                     exception2 = exception5;
                                     str3 = "" + exception2.Message + "";
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -215,7 +219,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 3 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 3 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -251,8 +255,10 @@ namespace BelraTro
                                     exception = exception6;
                                     str4 = "" + exception.Message + "";
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -271,7 +277,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 4 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 4 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -307,8 +313,10 @@ namespace BelraTro
                                     exception2 = exception7;
                                     str2 = "" + exception2.Message + "";
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -327,7 +335,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 5 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 5 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -363,8 +371,10 @@ namespace BelraTro
                                     exception = exception8;
                                     str = "" + exception.Message + "";
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -383,7 +393,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 6 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 6 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -406,8 +416,10 @@ namespace BelraTro
                                     Edition_RB_6.Enabled = true;
                                     Edition_RB_6.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -431,7 +443,7 @@ namespace BelraTro
                 // whatever those passes found.
                 ClientSize = new Size(0x274, 380);
                 // Index 7 is the first row shown in the taller window.
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 7 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 7 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -452,8 +464,10 @@ namespace BelraTro
                                     Edition_RB_7.Enabled = true;
                                     Edition_RB_7.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -472,7 +486,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 8 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 8 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -493,8 +507,10 @@ namespace BelraTro
                                     Edition_RB_8.Enabled = true;
                                     Edition_RB_8.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -513,7 +529,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 9 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 9 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -534,8 +550,10 @@ namespace BelraTro
                                     Edition_RB_9.Enabled = true;
                                     Edition_RB_9.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -554,7 +572,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 10 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 10 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -575,8 +593,10 @@ namespace BelraTro
                                     Edition_RB_10.Enabled = true;
                                     Edition_RB_10.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -599,7 +619,7 @@ namespace BelraTro
                 // is reached only when indexes 1 to 10 all loaded without an exception.
                 ClientSize = new Size(0x274, 620);
                 // Index 11 is the first row shown after the second resize.
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 11 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 11 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -620,8 +640,10 @@ namespace BelraTro
                                     Edition_RB_11.Enabled = true;
                                     Edition_RB_11.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -640,7 +662,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 12 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 12 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -661,8 +683,10 @@ namespace BelraTro
                                     Edition_RB_12.Enabled = true;
                                     Edition_RB_12.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -681,7 +705,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 13 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 13 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -702,8 +726,10 @@ namespace BelraTro
                                     Edition_RB_13.Enabled = true;
                                     Edition_RB_13.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -722,7 +748,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 14 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 14 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -743,8 +769,10 @@ namespace BelraTro
                                     Edition_RB_14.Enabled = true;
                                     Edition_RB_14.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -763,7 +791,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 15 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 15 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -784,8 +812,10 @@ namespace BelraTro
                                     Edition_RB_15.Enabled = true;
                                     Edition_RB_15.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -804,7 +834,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 16 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 16 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -825,8 +855,10 @@ namespace BelraTro
                                     Edition_RB_16.Enabled = true;
                                     Edition_RB_16.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -845,7 +877,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 17 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 17 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -866,8 +898,10 @@ namespace BelraTro
                                     Edition_RB_17.Enabled = true;
                                     Edition_RB_17.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -886,7 +920,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 18 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 18 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -907,8 +941,10 @@ namespace BelraTro
                                     Edition_RB_18.Enabled = true;
                                     Edition_RB_18.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -927,7 +963,7 @@ namespace BelraTro
                     }
                 }
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 19 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 19 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -948,8 +984,10 @@ namespace BelraTro
                                     Edition_RB_19.Enabled = true;
                                     Edition_RB_19.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
@@ -970,7 +1008,7 @@ namespace BelraTro
                 File.Delete("" + Folder_Apps + "\\Edition.xml");
                 // Index 20 is the last one queried. An image holding more editions shows only the
                 // first twenty.
-                process.StartInfo.Arguments = ("/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 20 > """ + Folder_Apps + "\\Edition.xml\"");
+                process.StartInfo.Arguments = ("/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + @"\sources\install.wim"" 20 > """ + Folder_Apps + "\\Edition.xml\"\"");
                 process.Start();
                 process.WaitForExit();
                 document2.Load("" + Folder_Apps + "\\Edition.xml");
@@ -991,8 +1029,10 @@ namespace BelraTro
                                     Edition_RB_20.Enabled = true;
                                     Edition_RB_20.Visible = true;
                                 }
+                                break;
                             }
                         }
+                        break;
                     }
                     else
                     {
