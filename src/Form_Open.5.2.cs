@@ -33,7 +33,7 @@ namespace BelraTro
                 // and not directly. The number after the quoted image path is the image index
                 // inside install.wim, and it must match the "1" stored as Number below. The tool's
                 // XML goes to Edition.xml in Folder_Apps, not to the redirected output pipe.
-                P01.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 1 > \"" + Folder_Apps + "\\Edition.xml\"";
+                P01.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 1 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                 P01.Start();
                 // Edition.xml is complete only after cmd.exe exits, so this wait must come before
                 // any Load of it below. It has no timeout, so the click handler blocks until the
@@ -131,7 +131,7 @@ namespace BelraTro
                 P02.StartInfo.RedirectStandardOutput = true;
                 // Same steps as edition 1 with index 2. The index here and the "2" written as
                 // Number must agree.
-                P02.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 2 > \"" + Folder_Apps + "\\Edition.xml\"";
+                P02.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 2 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                 P02.Start();
                 P02.WaitForExit();
 
@@ -234,7 +234,7 @@ namespace BelraTro
                         P03.StartInfo.CreateNoWindow = true;
                         P03.StartInfo.RedirectStandardOutput = true;
                         // Index 3 must agree with the "3" written as Number above.
-                        P03.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 3 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P03.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 3 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P03.Start();
                         // The wait must finish before the Load below reads the tool's output.
                         P03.WaitForExit();
@@ -304,7 +304,7 @@ namespace BelraTro
                         P04.StartInfo.CreateNoWindow = true;
                         P04.StartInfo.RedirectStandardOutput = true;
                         // Index 4 must match the Number written above.
-                        P04.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 4 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P04.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 4 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P04.Start();
                         P04.WaitForExit();
 
@@ -367,7 +367,7 @@ namespace BelraTro
                         P05.StartInfo.CreateNoWindow = true;
                         P05.StartInfo.RedirectStandardOutput = true;
                         // Index 5 must match the "5" stored as Number.
-                        P05.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 5 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P05.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 5 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P05.Start();
                         P05.WaitForExit();
 
@@ -431,7 +431,7 @@ namespace BelraTro
                         P06.StartInfo.CreateNoWindow = true;
                         P06.StartInfo.RedirectStandardOutput = true;
                         // Index 6 must match the "6" stored as Number.
-                        P06.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 6 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P06.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 6 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P06.Start();
                         P06.WaitForExit();
 
@@ -494,7 +494,7 @@ namespace BelraTro
                         P07.StartInfo.CreateNoWindow = true;
                         P07.StartInfo.RedirectStandardOutput = true;
                         // Index 7 must match the "7" stored as Number.
-                        P07.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 7 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P07.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 7 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P07.Start();
                         P07.WaitForExit();
 
@@ -558,7 +558,7 @@ namespace BelraTro
                         P08.StartInfo.CreateNoWindow = true;
                         P08.StartInfo.RedirectStandardOutput = true;
                         // Index 8 must match the "8" stored as Number.
-                        P08.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 8 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P08.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 8 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P08.Start();
                         P08.WaitForExit();
 
@@ -621,7 +621,7 @@ namespace BelraTro
                         PRB09.StartInfo.CreateNoWindow = true;
                         PRB09.StartInfo.RedirectStandardOutput = true;
                         // Index 9 must match the "9" stored as Number.
-                        PRB09.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 9 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        PRB09.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 9 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         PRB09.Start();
                         PRB09.WaitForExit();
 
@@ -685,7 +685,7 @@ namespace BelraTro
                         P10.StartInfo.CreateNoWindow = true;
                         P10.StartInfo.RedirectStandardOutput = true;
                         // Index 10 must match the "10" stored as Number.
-                        P10.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 10 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P10.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 10 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P10.Start();
                         P10.WaitForExit();
 
@@ -748,7 +748,7 @@ namespace BelraTro
                         P11.StartInfo.CreateNoWindow = true;
                         P11.StartInfo.RedirectStandardOutput = true;
                         // Index 11 must match the "11" stored as Number.
-                        P11.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 11 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P11.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 11 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P11.Start();
                         P11.WaitForExit();
 
@@ -811,7 +811,7 @@ namespace BelraTro
                         P12.StartInfo.CreateNoWindow = true;
                         P12.StartInfo.RedirectStandardOutput = true;
                         // Index 12 must match the "12" stored as Number.
-                        P12.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 12 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P12.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 12 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P12.Start();
                         P12.WaitForExit();
 
@@ -874,7 +874,7 @@ namespace BelraTro
                         P13.StartInfo.CreateNoWindow = true;
                         P13.StartInfo.RedirectStandardOutput = true;
                         // Index 13 must match the "13" stored as Number.
-                        P13.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 13 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P13.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 13 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P13.Start();
                         P13.WaitForExit();
 
@@ -937,7 +937,7 @@ namespace BelraTro
                         P14.StartInfo.CreateNoWindow = true;
                         P14.StartInfo.RedirectStandardOutput = true;
                         // Index 14 must match the "14" stored as Number.
-                        P14.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 14 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P14.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 14 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P14.Start();
                         P14.WaitForExit();
 
@@ -1000,7 +1000,7 @@ namespace BelraTro
                         P15.StartInfo.CreateNoWindow = true;
                         P15.StartInfo.RedirectStandardOutput = true;
                         // Index 15 must match the "15" stored as Number.
-                        P15.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 15 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P15.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 15 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P15.Start();
                         P15.WaitForExit();
 
@@ -1063,7 +1063,7 @@ namespace BelraTro
                         P16.StartInfo.CreateNoWindow = true;
                         P16.StartInfo.RedirectStandardOutput = true;
                         // Index 16 must match the "16" stored as Number.
-                        P16.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 16 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P16.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 16 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P16.Start();
                         P16.WaitForExit();
 
@@ -1126,7 +1126,7 @@ namespace BelraTro
                         P17.StartInfo.CreateNoWindow = true;
                         P17.StartInfo.RedirectStandardOutput = true;
                         // Index 17 must match the "17" stored as Number.
-                        P17.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 17 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P17.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 17 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P17.Start();
                         P17.WaitForExit();
 
@@ -1189,7 +1189,7 @@ namespace BelraTro
                         P18.StartInfo.CreateNoWindow = true;
                         P18.StartInfo.RedirectStandardOutput = true;
                         // Index 18 must match the "18" stored as Number.
-                        P18.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 18 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P18.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 18 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P18.Start();
                         P18.WaitForExit();
 
@@ -1252,7 +1252,7 @@ namespace BelraTro
                         P19.StartInfo.CreateNoWindow = true;
                         P19.StartInfo.RedirectStandardOutput = true;
                         // Index 19 must match the "19" stored as Number.
-                        P19.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 19 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P19.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 19 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P19.Start();
                         P19.WaitForExit();
 
@@ -1317,7 +1317,7 @@ namespace BelraTro
                         P20.StartInfo.CreateNoWindow = true;
                         P20.StartInfo.RedirectStandardOutput = true;
                         // Index 20 must match the "20" stored as Number.
-                        P20.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 20 > \"" + Folder_Apps + "\\Edition.xml\"";
+                        P20.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 20 > \"" + Folder_Apps + "\\Edition.xml\"\"";
                         P20.Start();
                         P20.WaitForExit();
 
