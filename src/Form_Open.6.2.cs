@@ -91,7 +91,7 @@ namespace BelraTro
             process.WaitForExit();
             this.bGW_Mount.ReportProgress(this.totalCompo);
             // Unmounted without /COMMIT, so any changes left in an earlier mount are discarded.
-            process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\ImageX.exe /UNMOUNT \"" + this.Folder_Mount + "\\TEMP_Windows\"";
+            process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\ImageX.exe\" /UNMOUNT \"" + this.Folder_Mount + "\\TEMP_Windows\"\"";
             process.Start();
             process.WaitForExit();
             this.bGW_Mount.ReportProgress(this.totalCompo);
@@ -108,12 +108,12 @@ namespace BelraTro
             process.Start();
             process.WaitForExit();
             this.bGW_Mount.ReportProgress(this.totalCompo);
-            process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\ImageX.exe /UNMOUNT \"" + this.Folder_Mount + "\\TEMP_Boot\"";
+            process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\ImageX.exe\" /UNMOUNT \"" + this.Folder_Mount + "\\TEMP_Boot\"\"";
             process.Start();
             process.WaitForExit();
             this.bGW_Mount.ReportProgress(this.totalCompo);
             // Runs after both unmounts to clear whatever mount state they could not release.
-            process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\ImageX.exe /CLEANUP";
+            process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\ImageX.exe\" /CLEANUP\"";
             process.Start();
             process.WaitForExit();
             this.bGW_Mount.ReportProgress(this.totalCompo);
@@ -142,7 +142,7 @@ namespace BelraTro
             int index2 = 0;
             while (index2 < elementsByTagName.Count)
             {
-                process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\ImageX.exe /MOUNTRW \"" + this.Folder_Extract + "\\Sources\\install.wim\" " + elementsByTagName.Item(index2).Attributes.Item(0).InnerText + " \"" + this.Folder_Mount + "\\TEMP_Windows\"";
+                process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\ImageX.exe\" /MOUNTRW \"" + this.Folder_Extract + "\\Sources\\install.wim\" " + elementsByTagName.Item(index2).Attributes.Item(0).InnerText + " \"" + this.Folder_Mount + "\\TEMP_Windows\"\"";
                 process.Start();
                 process.WaitForExit();
                 process.Close();
@@ -260,7 +260,8 @@ namespace BelraTro
                     while (index1 < elementsByTagName1.Count)
                     {
                         // When several "Open" elements exist, the last one's third attribute wins.
-                        this.Mount_Language.Text = elementsByTagName1.Item(index1).Attributes.Item(2).InnerText + "";
+                        string mountLanguage = elementsByTagName1.Item(index1).Attributes.Item(2).InnerText + "";
+                        this.Invoke((MethodInvoker)delegate { this.Mount_Language.Text = mountLanguage; });
                         ++index1;
                     }
                     // XmlTextWriter creates the file or overwrites an existing Temp.xml.
@@ -342,7 +343,7 @@ namespace BelraTro
                             MessageBox.Show(elementsByTagName1.Item(index1).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         ++index1;
                     }
-                    this.Close();
+                    this.Invoke((MethodInvoker)delegate { this.Close(); });
                 }
             }
         }
