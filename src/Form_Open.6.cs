@@ -99,7 +99,7 @@ namespace BelraTro
             PR_Image.StartInfo.CreateNoWindow = true;
             bGW_Mount.ReportProgress(totalCompo);
             // Unload All Possible Locked Handles and Delete Backup TEMP_Installer (if any)
-            PR_Image.StartInfo.Arguments = "/C takeown /f \"" + Directory.GetCurrentDirectory() + "\" & icacls \"" + Directory.GetCurrentDirectory() + "\" /grant *S-1-5-32-544:F /grant *S-1-5-32-545:F /T";
+            PR_Image.StartInfo.Arguments = "/C takeown /f \"" + Directory.GetCurrentDirectory() + "\" & icacls \"" + Directory.GetCurrentDirectory() + "\" /grant *S-1-5-32-544:F /T";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
             // Ends any open Registry Editor before the unloads, so it cannot keep the loaded hives
             // open.
@@ -119,7 +119,7 @@ namespace BelraTro
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
             PR_Image.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_System";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
-            PR_Image.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /UNMOUNT \"" + Folder_Mount + "\\TEMP_Windows\"";
+            PR_Image.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /UNMOUNT \"" + Folder_Mount + "\\TEMP_Windows\"\"";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
             PR_Image.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Default";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
@@ -127,9 +127,9 @@ namespace BelraTro
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
             PR_Image.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_System";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
-            PR_Image.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /UNMOUNT \"" + Folder_Mount + "\\TEMP_Boot\"";
+            PR_Image.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /UNMOUNT \"" + Folder_Mount + "\\TEMP_Boot\"\"";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
-            PR_Image.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /CLEANUP";
+            PR_Image.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /CLEANUP\"";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
             PR_Image.StartInfo.Arguments = "/C RMDIR /S /Q \"" + Folder_Mount + "\\TEMP_Windows\"";
             PR_Image.Start(); PR_Image.WaitForExit(); bGW_Mount.ReportProgress(totalCompo);
@@ -154,7 +154,7 @@ namespace BelraTro
             for (int x = 0; x < xml_InnerWinReducer.Count; x++)
             {
                 // Mount Windows 8.1 Installer using ImageX
-                PR_Image.StartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /MOUNTRW \"" + Folder_Extract + "\\Sources\\install.wim\" " + xml_InnerWinReducer.Item(x).Attributes.Item(0).InnerText + " \"" + Folder_Mount + "\\TEMP_Windows\"";
+                PR_Image.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /MOUNTRW \"" + Folder_Extract + "\\Sources\\install.wim\" " + xml_InnerWinReducer.Item(x).Attributes.Item(0).InnerText + " \"" + Folder_Mount + "\\TEMP_Windows\"\"";
                 PR_Image.Start(); PR_Image.WaitForExit(); PR_Image.Close();
             }
             // Only one report covers the whole mount loop, however many editions it mounts, so the
@@ -209,6 +209,13 @@ namespace BelraTro
 
         private void bGW_Mount_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // The template could not be completed; its message was already shown by Composants
+            if (e.Error != null)
+            {
+                BGW = "0";
+                Close();
+                return;
+            }
             // Check if there was a Fatal Error While Mounting the Installer for Editions or No Editions to Integrate
             if (!Directory.Exists(Folder_Mount + "\\TEMP_Windows\\Windows\\WinSxS"))
             {
@@ -283,7 +290,8 @@ namespace BelraTro
                 for (int i = 0; i < xml_selectListWinReducer.Count; i++)
                 {
                     // Show Edition Language
-                    Mount_Language.Text = "" + xml_selectListWinReducer.Item(i).Attributes.Item(2).InnerText + "";
+                    string language = "" + xml_selectListWinReducer.Item(i).Attributes.Item(2).InnerText + "";
+                    Mount_Language.Invoke(new MethodInvoker(() => Mount_Language.Text = language));
                 }
                 // Create XML Storage Template with Only Editions to Integrate
                 writer_Xml = new XmlTextWriter("" + Folder_Apps + "\\Temp.xml", Encoding.UTF8);
@@ -349,8 +357,8 @@ namespace BelraTro
                         MessageBox.Show("" + xml_InnerLanguage.Item(x).Attributes.Item(0).InnerText + "", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                // Close Application
-                Close();
+                // Pass the error on; RunWorkerCompleted closes the application
+                throw;
             }
         }
          
