@@ -17,7 +17,7 @@ namespace BelraTro
         /// <summary>
         /// Lists the optional features of the image mounted under Folder_Mount\TEMP_Windows and
         /// writes one Element per feature from a fixed list into writer_Xml, in the order shown
-        /// below. writer_Xml must already be open and positioned where these elements belong; this
+        /// below, or none at all if DISM fails. writer_Xml must already be open and positioned where these elements belong; this
         /// method neither starts nor ends the document. Folder_Apps must be writable, because the
         /// DISM table is kept there as Features.wr81 while the searches run. Each feature costs one
         /// findstr process, and they run one after another with WaitForExit, so the calling thread
@@ -53,9 +53,18 @@ namespace BelraTro
             process_DISM.StartInfo.Arguments = "/C DISM /Image:\"" + Folder_Mount + @"\TEMP_Windows" + "\" /get-features /English /Format:Table > \"" + Folder_Apps + "\\Features.wr81\"";
             process_DISM.Start();
             // findstr reads Features.wr81 next, so DISM has to have finished writing it before the
-            // first search starts. The exit code is not checked; whatever DISM wrote into the file
-            // is all the searches below get to see.
+            // first search starts. If DISM reports a failure, its output is not a feature table, so
+            // no entry is written and the file is removed.
             process_DISM.WaitForExit();
+            if (process_DISM.ExitCode != 0)
+            {
+                process_DISM.Close();
+                if (File.Exists(Folder_Apps + "\\Features.wr81"))
+                {
+                    File.Delete(Folder_Apps + "\\Features.wr81");
+                }
+                return;
+            }
 
             // XmlWriter accepts attributes only between WriteStartElement and the element's first
             // child content or WriteEndElement. Every entry therefore writes Category and Name
