@@ -142,7 +142,7 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "false");
             }
-            writer_Xml.WriteAttributeString("Value", "0804");
+            writer_Xml.WriteAttributeString("Value", "0404");
             writer_Xml.WriteEndElement();
 
             writer_Xml.WriteStartElement("Element");
@@ -602,7 +602,7 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Remove - Keyboards");
             writer_Xml.WriteAttributeString("Name", "Tajik");
             writer_Xml.WriteAttributeString("Selected", "false");
-            writer_Xml.WriteAttributeString("Value", "409");
+            writer_Xml.WriteAttributeString("Value", "0428");
             writer_Xml.WriteEndElement();
 
             writer_Xml.WriteStartElement("Element");
