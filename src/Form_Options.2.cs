@@ -41,7 +41,7 @@ namespace BelraTro
                                        if (File.Exists(File_Theme +"\\" + List_Error.Item(o).Attributes[0].InnerText + "")){
                                             using (FileStream fs = new FileStream(File_Theme + "\\" + List_Error.Item(o).Attributes[0].InnerText + "", FileMode.Open))
                                                 {
-                                                    Options_Logo_Error.BackgroundImage = Image.FromStream(fs);
+                                                    using (Image img = Image.FromStream(fs)) {Options_Logo_Error.BackgroundImage = new Bitmap(img);}
                                                     fs.Flush();
                                                     fs.Close();
                                                 }
@@ -75,7 +75,7 @@ namespace BelraTro
                                         if (listNodes2.Item(i).Attributes[0].Name == "Logo")
                                            {
                                                if (File.Exists(File_Theme + "\\" + listNodes2.Item(i).Attributes[0].InnerText + "")){
-                                                    using (FileStream fs = new FileStream(File_Theme + "\\" + listNodes2.Item(i).Attributes[0].InnerText + "", FileMode.Open))
+                                                    using (FileStream fs = new FileStream(File_Theme + "\\" + listNodes2.Item(i).Attributes[0].InnerText + "", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                                                         {
                                                             Options_Logo.BackgroundImage = Image.FromStream(fs);
                                                             fs.Flush();
