@@ -421,7 +421,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 86, 60);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 86, 60);
                 }
             }
             else if (Options_Startup_Check.Checked == false)
@@ -429,7 +429,7 @@ namespace BelraTro
                 // Both operands test the same file, so this behaves as a single existence test.
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true && File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 86, 60);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 86, 60);
                 }
             }
         }
@@ -444,14 +444,14 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 86, 60);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 86, 60);
                 }
             }
             else if (Options_Language_Check.Checked == false)
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 86, 60);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 86, 60);
                 }
             }
         }
@@ -470,7 +470,7 @@ namespace BelraTro
                 {
                     if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                     {
-                        e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                        using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                     }
 
                     // Unlike the other folder switches, this test sits inside the ON-image test.
@@ -486,7 +486,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
             }
         }
@@ -498,7 +498,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
 
                 // Unticking here changes Checked during Paint, so later paints take the OFF branch
@@ -512,7 +512,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
             }
         }
@@ -524,7 +524,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
 
                 // Unticks the switch while Folder_Presets is absent, so later paints show the OFF
@@ -538,7 +538,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
             }
         }
@@ -550,7 +550,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
 
                 // This switch follows Folder_Apps, the same folder the external tool handlers look
@@ -564,7 +564,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
             }
         }
@@ -576,7 +576,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
 
                 // Unticks the switch while Folder_Themes is absent, so later paints show the OFF
@@ -590,7 +590,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (System.Drawing.Image _img = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(_img, 0, 0, 72, 50);
                 }
             }
         }
