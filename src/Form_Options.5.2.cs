@@ -827,9 +827,8 @@ namespace BelraTro
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-                    // Image.FromFile keeps the file open and the image is never disposed, so each
-                    // repaint holds another handle until collection.
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 86, 60);
+                    // The image is loaded for this paint only and released right after drawing.
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 86, 60);
 				}
 			}
             else if (Options_Startup_Check.Checked == false)
@@ -837,7 +836,7 @@ namespace BelraTro
 
                 if (File.Exists("" + Options_Folders_OFF.Text + "") && File.Exists("" + Options_Folders_OFF.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 86, 60);
 				}
 			}
 		}
@@ -858,7 +857,7 @@ namespace BelraTro
 				
                     if (File.Exists("" + Options_Folders_ON.Text + ""))
 					{
-                        e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                        using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 					}
 					
                     // A checked toggle whose Folder_Configuration is gone is switched off during
@@ -873,7 +872,7 @@ namespace BelraTro
 
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -890,7 +889,7 @@ namespace BelraTro
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 86, 60);
 				}
 			}
             else if (Options_Language_Check.Checked == false)
@@ -898,7 +897,7 @@ namespace BelraTro
 
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 86, 60);
 				}
 			}
 		}
@@ -916,7 +915,7 @@ namespace BelraTro
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				
                 // Changing Checked inside Paint raises CheckedChanged and asks for another paint,
@@ -930,7 +929,7 @@ namespace BelraTro
 
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -948,7 +947,7 @@ namespace BelraTro
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				
                 if (!Directory.Exists("" + Folder_Presets + ""))
@@ -959,7 +958,7 @@ namespace BelraTro
 
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
 				{
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
