@@ -38,7 +38,7 @@ namespace BelraTro {
 			if (Options_Folders_Work_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!Directory.Exists(@"" + Folder_Work + @""))
 				{
@@ -48,7 +48,7 @@ namespace BelraTro {
 			else if (Options_Folders_Work_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -56,7 +56,7 @@ namespace BelraTro {
 			if (Options_Folders_Extract_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!Directory.Exists(@"" + Folder_Extract + @""))
 				{
@@ -66,7 +66,7 @@ namespace BelraTro {
 			else if (Options_Folders_Extract_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -74,7 +74,7 @@ namespace BelraTro {
 			if (Options_Folders_Integrate_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!Directory.Exists(@"" + Folder_Integrate + @""))
 				{
@@ -84,7 +84,7 @@ namespace BelraTro {
 			else if (Options_Folders_Integrate_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -92,7 +92,7 @@ namespace BelraTro {
 			if (Options_Folders_ISO_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!Directory.Exists(@"" + Folder_ISO + @""))
 				{
@@ -102,7 +102,7 @@ namespace BelraTro {
 			else if (Options_Folders_ISO_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -110,7 +110,7 @@ namespace BelraTro {
 			if (Options_Folders_Mount_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!Directory.Exists(@"" + Folder_Mount + @""))
 				{
@@ -120,7 +120,7 @@ namespace BelraTro {
 			else if (Options_Folders_Mount_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -128,7 +128,7 @@ namespace BelraTro {
 			if (Options_ExternalSoft_Zip_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if ((!File.Exists(@"" + Folder_Apps + @"\7z.exe") || !File.Exists(@"" + Folder_Apps + @"\7z.dll")))
 				{
@@ -138,7 +138,7 @@ namespace BelraTro {
 			else if (Options_ExternalSoft_Zip_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -146,7 +146,7 @@ namespace BelraTro {
 			if (Options_ExternalSoft_ImageX_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!File.Exists(@"" + Folder_Apps + @"\ImageX.exe"))
 				{
@@ -156,7 +156,7 @@ namespace BelraTro {
 			else if (Options_ExternalSoft_ImageX_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -164,7 +164,7 @@ namespace BelraTro {
 			if (Options_ExternalSoft_oscdimg_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!File.Exists(@"" + Folder_Apps + @"\oscdimg.exe"))
 				{
@@ -174,7 +174,7 @@ namespace BelraTro {
 			else if (Options_ExternalSoft_oscdimg_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -182,7 +182,7 @@ namespace BelraTro {
 			if (Options_ExternalSoft_Setacl_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!File.Exists(@"" + Folder_Apps + @"\SetACL.exe"))
 				{
@@ -192,7 +192,7 @@ namespace BelraTro {
 			else if (Options_ExternalSoft_Setacl_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -200,7 +200,7 @@ namespace BelraTro {
 			if (Options_ExternalSoft_Reshacker_Check.Checked == true)
 			{
 				if (File.Exists(@"" + Options_Folders_ON.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_ON.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 				if (!File.Exists(@"" + Folder_Apps + @"\ResHacker.exe"))
 				{
@@ -210,7 +210,7 @@ namespace BelraTro {
 			else if (Options_ExternalSoft_Reshacker_Check.Checked == false)
 			{
 				if (File.Exists(@"" + Options_Folders_OFF.Text + @"")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @""), 0, 0, 72, 50);
+					using (System.Drawing.Image img = System.Drawing.Image.FromFile(@"" + Options_Folders_OFF.Text + @"")) e.Graphics.DrawImage(img, 0, 0, 72, 50);
 				}
 			}
 		}
@@ -270,10 +270,10 @@ namespace BelraTro {
 			{
 				try {
 					webclient.DownloadFile(@"http://tools-mirror.example/uploads/getwaiktools.7z", @"" + Folder_Apps + @"\Sources\getwaiktools.7z");
-					p.StartInfo.Arguments = "/C " + Folder_Apps + @"\7z.exe x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\getwaiktools.7z" + "\"" + " " + @"-o" + "\"" + Folder_Apps + @"\Sources\getwaiktools" + @""" -r";
+					p.StartInfo.Arguments = "/C \"\"" + Folder_Apps + @"\7z.exe"" x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\getwaiktools.7z" + "\"" + " " + @"-o" + "\"" + Folder_Apps + @"\Sources\getwaiktools" + @""" -r""";
 					p.Start();
 					p.WaitForExit();
-					p.StartInfo.Arguments = "/C " + Folder_Apps + @"\Sources\getwaiktools\GetWaikTools.exe -win8.1 -folder:" + @"" + Folder_Apps + @"\Sources\getwaiktools" + " -silent";
+					p.StartInfo.Arguments = "/C \"\"" + Folder_Apps + @"\Sources\getwaiktools\GetWaikTools.exe"" -win8.1 -folder:""" + @"" + Folder_Apps + @"\Sources\getwaiktools" + "\" -silent\"";
 					p.Start();
 					p.WaitForExit();
 					p.Close();
@@ -311,10 +311,10 @@ namespace BelraTro {
 			{
 				try {
 					webclient.DownloadFile(@"http://tools-mirror.example/uploads/getwaiktools.7z", @"" + Folder_Apps + @"\Sources\getwaiktools.7z");
-					p.StartInfo.Arguments = "/C " + Folder_Apps + @"\7z.exe x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\getwaiktools.7z" + "\"" + " " + @"-o" + "\"" + Folder_Apps + @"\Sources\getwaiktools" + @""" -r";
+					p.StartInfo.Arguments = "/C \"\"" + Folder_Apps + @"\7z.exe"" x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\getwaiktools.7z" + "\"" + " " + @"-o" + "\"" + Folder_Apps + @"\Sources\getwaiktools" + @""" -r""";
 					p.Start();
 					p.WaitForExit();
-					p.StartInfo.Arguments = "/C " + Folder_Apps + @"\Sources\getwaiktools\GetWaikTools.exe -win8.1 -folder:" + @"" + Folder_Apps + @"\Sources\getwaiktools" + " -silent";
+					p.StartInfo.Arguments = "/C \"\"" + Folder_Apps + @"\Sources\getwaiktools\GetWaikTools.exe"" -win8.1 -folder:""" + @"" + Folder_Apps + @"\Sources\getwaiktools" + "\" -silent\"";
 					p.Start();
 					p.WaitForExit();
 					p.Close();
@@ -379,7 +379,7 @@ namespace BelraTro {
 			{
 				try {
 					webclient.DownloadFile(@"http://setacl-host.example/downloads/SetACL/current/SetACL%20(executable%20version).zip", @"" + Folder_Apps + @"\Sources\SetACL (executable version).zip");
-					p.StartInfo.Arguments = "/C " + Folder_Apps + @"\7z.exe x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\SetACL (executable version).zip"" -o" + "\"" + Folder_Apps + @"\Sources" + @""" -r";
+					p.StartInfo.Arguments = "/C \"\"" + Folder_Apps + @"\7z.exe"" x" + " " + "\"" + @"" + Folder_Apps + @"\Sources\SetACL (executable version).zip"" -o" + "\"" + Folder_Apps + @"\Sources" + @""" -r""";
 					p.Start();
 					p.WaitForExit();
 					p.Close();
