@@ -498,7 +498,7 @@ namespace BelraTro
                     {
                     // Image.FromFile runs on every repaint, so the picture is read from disk each
                     // time the control paints.
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##
             }
@@ -507,7 +507,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##            
             }
@@ -532,7 +532,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##
             }
@@ -541,7 +541,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##            
             }
@@ -559,7 +559,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##
             }
@@ -568,7 +568,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##            
             }
@@ -589,7 +589,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##
             }
@@ -598,7 +598,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##            
             }
@@ -616,7 +616,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##
             }
@@ -625,7 +625,7 @@ namespace BelraTro
                 #region [Options / Themes / Activate Themes] ##
                 if (File.Exists("" + Options_Themes_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Picture = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Picture, 0, 0, 86, 60);
                 }
                 #endregion [Options / Themes / Activate Themes] ##            
             }
