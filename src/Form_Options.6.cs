@@ -512,7 +512,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
 
@@ -520,7 +520,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
         }
@@ -534,7 +534,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
 
@@ -542,7 +542,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
         }
@@ -556,7 +556,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
 
@@ -564,7 +564,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
         }
@@ -578,7 +578,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
 
@@ -586,7 +586,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
         }
@@ -600,7 +600,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_ON.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_ON.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_ON.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
 
@@ -608,7 +608,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Themes_OFF.Text + "") == true)
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Themes_OFF.Text + ""), 0, 0, 86, 60);
+                    using (Image Theme_Image = Image.FromFile("" + Options_Themes_OFF.Text + "")) e.Graphics.DrawImage(Theme_Image, 0, 0, 86, 60);
                 }
             }
         }
