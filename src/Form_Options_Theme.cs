@@ -35,8 +35,10 @@ namespace BelraTro {
 					if (Error.Item (i).Attributes.Item (0).Name == "Logo") {
 						if (File.Exists (File_Theme + "\\" + Error.Item (i).Attributes.Item (0).InnerText + "")) {
 							FileStream File_Stream;
-							File_Stream = new FileStream (File_Theme + "\\" + Error.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open);
-							Options_Logo_Error.BackgroundImage = Image.FromStream (File_Stream);
+							File_Stream = new FileStream (File_Theme + "\\" + Error.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+							using (Image Loaded_Image = Image.FromStream (File_Stream)) {
+								Options_Logo_Error.BackgroundImage = new Bitmap (Loaded_Image);
+							}
 							File_Stream.Flush ();
 							File_Stream.Close ();
 							File_Stream.Dispose ();
@@ -72,8 +74,10 @@ namespace BelraTro {
 						if (Options_Folders_XML.Item (i).Attributes.Item (0).Name == "Logo") {
 							if (File.Exists(File_Theme + "\\" + Options_Folders_XML.Item (i).Attributes.Item (0).InnerText + "")) {
 								FileStream File_Stream;
-								File_Stream = new FileStream (File_Theme + "\\" + Options_Folders_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open);
-								Options_Logo.BackgroundImage = Image.FromStream (File_Stream);
+								File_Stream = new FileStream (File_Theme + "\\" + Options_Folders_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+								using (Image Loaded_Image = Image.FromStream (File_Stream)) {
+									Options_Logo.BackgroundImage = new Bitmap (Loaded_Image);
+								}
 								File_Stream.Flush ();
 								File_Stream.Close ();
 								File_Stream.Dispose ();
@@ -126,8 +130,10 @@ namespace BelraTro {
 						if (Options_Infos_XML.Item (i).Attributes.Item (0).Name == "Logo") {
 							if (File.Exists(File_Theme + "\\" + Options_Infos_XML.Item (i).Attributes.Item (0).InnerText + "")) {
 								FileStream File_Stream;
-								File_Stream = new FileStream (File_Theme + "\\" + Options_Infos_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open);
-								Options_Logo.BackgroundImage = Image.FromStream (File_Stream);
+								File_Stream = new FileStream (File_Theme + "\\" + Options_Infos_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+								using (Image Loaded_Image = Image.FromStream (File_Stream)) {
+									Options_Logo.BackgroundImage = new Bitmap (Loaded_Image);
+								}
 								File_Stream.Flush ();
 								File_Stream.Close ();
 								File_Stream.Dispose ();
@@ -203,8 +209,10 @@ namespace BelraTro {
 						if (Options_Themes_XML.Item (i).Attributes.Item (0).Name == "Logo") {
 							if (File.Exists(File_Theme + "\\" + Options_Themes_XML.Item (i).Attributes.Item (0).InnerText + "")) {
 								FileStream File_Stream;
-								File_Stream = new FileStream (File_Theme + "\\" + Options_Themes_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open);
-								Options_Logo.BackgroundImage = Image.FromStream (File_Stream);
+								File_Stream = new FileStream (File_Theme + "\\" + Options_Themes_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+								using (Image Loaded_Image = Image.FromStream (File_Stream)) {
+									Options_Logo.BackgroundImage = new Bitmap (Loaded_Image);
+								}
 								File_Stream.Flush ();
 								File_Stream.Close ();
 								File_Stream.Dispose ();
@@ -266,8 +274,10 @@ namespace BelraTro {
 						if (Options_Update_XML.Item (i).Attributes.Item (0).Name == "Logo") {
 							if (File.Exists(File_Theme + "\\" + Options_Update_XML.Item (i).Attributes.Item (0).InnerText + "")) {
 								FileStream File_Stream;
-								File_Stream = new FileStream (File_Theme + "\\" + Options_Update_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open);
-								Options_Logo.BackgroundImage = Image.FromStream (File_Stream);
+								File_Stream = new FileStream (File_Theme + "\\" + Options_Update_XML.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+								using (Image Loaded_Image = Image.FromStream (File_Stream)) {
+									Options_Logo.BackgroundImage = new Bitmap (Loaded_Image);
+								}
 								File_Stream.Flush ();
 								File_Stream.Close ();
 								File_Stream.Dispose ();
