@@ -18,7 +18,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Apps + ""))
@@ -30,7 +30,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -41,7 +41,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Themes + ""))
@@ -53,7 +53,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Work + ""))
@@ -76,7 +76,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -87,7 +87,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Extract + ""))
@@ -99,7 +99,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -110,7 +110,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Integrate + ""))
@@ -122,7 +122,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_ISO + ""))
@@ -145,7 +145,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -156,7 +156,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!Directory.Exists("" + Folder_Mount + ""))
@@ -168,7 +168,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -182,7 +182,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!File.Exists("" + Folder_Apps + "\\7z.exe") || !File.Exists("" + Folder_Apps + "\\7z.dll"))
@@ -194,7 +194,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!File.Exists("" + Folder_Apps + "\\ImageX.exe") )
@@ -217,7 +217,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -228,7 +228,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!File.Exists("" + Folder_Apps + "\\oscdimg.exe"))
@@ -240,7 +240,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!File.Exists("" + Folder_Apps + "\\SetACL.exe"))
@@ -263,7 +263,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
@@ -274,7 +274,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
 
                 if (!File.Exists("" + Folder_Apps + "\\ResHacker.exe"))
@@ -286,7 +286,7 @@ namespace BelraTro
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) { e.Graphics.DrawImage(img, 0, 0, 72, 50); }
                 }
             }
         }
