@@ -823,6 +823,10 @@ namespace BelraTro
           // rather than kept partly written.
           tEx = excep;
           sException = "" + tEx.Message + "";
+          if (oWriter != null)
+          {
+            oWriter.Close();
+          }
           if (System.IO.File.Exists(Folder_Apps + @"\TimeZones.xml"))
           {
             // The partly written file is removed so that no truncated document lacking its end
