@@ -23,7 +23,7 @@ namespace BelraTro
             FileDialog = new OpenFileDialog();
             FileDialog.InitialDirectory = @"" + Folder_Integrate + "\\THEMES";
             FileDialog.Filter = "Theme Pack|*.wr8";
-            if (FileDialog.ShowDialog() == DialogResult.OK)
+            if (!bGW_ThemePack.IsBusy && FileDialog.ShowDialog() == DialogResult.OK)
             {
                 // Shows the chosen archive path. The same text is then copied into BGW for the
                 // worker.
@@ -88,8 +88,11 @@ namespace BelraTro
             if (File.Exists(@""+Folder_Apps+"\\ThemePack\\Preview.jpg"))
             {
                 FileStream Stream;
-                Stream = new FileStream( @"" + Folder_Apps + "\\ThemePack\\Preview.jpg", FileMode.Open);
-                Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = Image.FromStream(Stream);
+                Stream = new FileStream( @"" + Folder_Apps + "\\ThemePack\\Preview.jpg", FileMode.Open, FileAccess.Read);
+                using (Image Loaded = Image.FromStream(Stream))
+                {
+                    Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = new Bitmap(Loaded);
+                }
                 Stream.Close(); // make sure to close the stream to avoid locking files.
                 Remover_Panel_Appearance_WinReducerThemePack_Preview.BackgroundImageLayout = ImageLayout.Zoom;
             }
@@ -414,7 +417,7 @@ namespace BelraTro
             OpenFileDialog FileDialog;
             FileDialog = new OpenFileDialog();
             FileDialog.InitialDirectory = Directory.GetCurrentDirectory();
-            FileDialog.Filter = "JPG|*.jpg";
+            FileDialog.Filter = "PNG|*.png|JPG|*.jpg";
             if (FileDialog.ShowDialog() == DialogResult.OK)
             {
                 Remover_Panel_Appearance_BackgroundLockscreen_Text.Text = @"" + FileDialog.FileName + "";
