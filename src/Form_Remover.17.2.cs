@@ -229,12 +229,16 @@ namespace BelraTro
 			if ((Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate.Checked == true)) {
 				
 				if (System.IO.File.Exists("" + Convert.ToString(Options_Folders_ON.Text) + "")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_ON.Text) + ""), 0, 0, 50, 35);
+					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_ON.Text) + "")) {
+						e.Graphics.DrawImage(image, 0, 0, 50, 35);
+					}
 				}
 			} else {
 				
 				if (System.IO.File.Exists("" + Convert.ToString(Options_Folders_OFF.Text) + "")) {
-					e.Graphics.DrawImage(System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_OFF.Text) + ""), 0, 0, 50, 35);
+					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_OFF.Text) + "")) {
+						e.Graphics.DrawImage(image, 0, 0, 50, 35);
+					}
 				}
 			}
 		}
