@@ -727,13 +727,19 @@ namespace BelraTro
                 // from disk on each paint.
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image Image_ON = Image.FromFile(@"" + Options_Folders_ON.Text + ""))
+                    {
+                        e.Graphics.DrawImage(Image_ON, 0, 0, 72, 50);
+                    }
                 }
 
             }
             else if (Remover_Panel_Unattended_Activated_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                using (Image Image_OFF = Image.FromFile(@"" + Options_Folders_OFF.Text + ""))
+                {
+                    e.Graphics.DrawImage(Image_OFF, 0, 0, 72, 50);
+                }
             }
         }
 
@@ -753,13 +759,13 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
 
             }
             else if (Remover_Panel_Unattended_AcceptEULA_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -774,13 +780,13 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
 
             }
             else if (Remover_Panel_Unattended_HideBootImageSelection_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -795,13 +801,13 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
 
             }
             else if (Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -816,12 +822,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_HideLocalAccount_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -836,13 +842,13 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
 
             }
             else if (Remover_Panel_Unattended_HideOnlineAccount_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -857,12 +863,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_HideWirelessSetup_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -877,12 +883,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -897,12 +903,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -917,12 +923,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -937,12 +943,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_User_Autologon_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -957,12 +963,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -977,12 +983,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -997,12 +1003,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -1017,12 +1023,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
@@ -1037,12 +1043,12 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_eDrive_TCG_Check.Checked != true && File.Exists(@"" + Options_Folders_OFF.Text + ""))
             {
-                e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
             }
         }
 
