@@ -502,14 +502,14 @@ public partial class Form_Remover : Form
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 72, 50);
+                    using (Image Img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 72, 50);
                 }
             }
             else if (Remover_Panel_Unattended_Activated_Check.Checked == false)
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 72, 50);
+                    using (Image Img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 72, 50);
                 }
             }
         }
@@ -522,14 +522,14 @@ public partial class Form_Remover : Form
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_AcceptEULA_Check.Checked == false)
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
         }
@@ -622,14 +622,14 @@ public partial class Form_Remover : Form
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked == false)
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
         }
@@ -682,14 +682,14 @@ public partial class Form_Remover : Form
             {
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Unattended_User_Autologon_Check.Checked == false)
             {
                 if (File.Exists("" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image Img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(Img, 0, 0, 50, 35);
                 }
             }
         }
