@@ -23,14 +23,20 @@ namespace BelraTro
                 {
                     // The file is read again from disk on every paint, so replacing it changes the
                     // look at the next repaint.
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile(("" + this.Options_Folders_ON.Text) + ""), 0, 0, 50, 35);
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(("" + this.Options_Folders_ON.Text) + ""))
+                    {
+                        e.Graphics.DrawImage(image, 0, 0, 50, 35);
+                    }
                 }
             }
             else if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked == false)
             {
                 if (File.Exists(("" + this.Options_Folders_OFF.Text) + ""))
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile(("" + this.Options_Folders_OFF.Text) + ""), 0, 0, 50, 35);
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(("" + this.Options_Folders_OFF.Text) + ""))
+                    {
+                        e.Graphics.DrawImage(image, 0, 0, 50, 35);
+                    }
                 }
             }
         } 
@@ -41,14 +47,20 @@ namespace BelraTro
             {
                 if (File.Exists(("" + this.Options_Folders_ON.Text) + ""))
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile(("" + this.Options_Folders_ON.Text) + ""), 0, 0, 50, 35);
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(("" + this.Options_Folders_ON.Text) + ""))
+                    {
+                        e.Graphics.DrawImage(image, 0, 0, 50, 35);
+                    }
                 }
             }
             else if (Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked == false)
             {
                 if (File.Exists(("" + this.Options_Folders_OFF.Text) + ""))
                 {
-                    e.Graphics.DrawImage(System.Drawing.Image.FromFile(("" + this.Options_Folders_OFF.Text) + ""), 0, 0, 50, 35);
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(("" + this.Options_Folders_OFF.Text) + ""))
+                    {
+                        e.Graphics.DrawImage(image, 0, 0, 50, 35);
+                    }
                 }
             }
         } 
