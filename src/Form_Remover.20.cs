@@ -315,7 +315,7 @@ namespace BelraTro
 				{
 					// The image is read from disk on every paint, so changing the path in
 					// Options_Folders_ON shows up on the next repaint.
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -324,7 +324,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -339,7 +339,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -348,7 +348,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -363,7 +363,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -372,7 +372,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -438,7 +438,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -447,7 +447,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -459,7 +459,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -468,7 +468,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -480,7 +480,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -489,7 +489,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -501,7 +501,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -510,7 +510,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -522,7 +522,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -531,7 +531,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -543,7 +543,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -552,7 +552,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -564,7 +564,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -573,7 +573,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -585,7 +585,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -594,7 +594,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -606,7 +606,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -615,7 +615,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -627,7 +627,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -636,7 +636,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -648,7 +648,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -657,7 +657,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -669,7 +669,7 @@ namespace BelraTro
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image image = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 				}
 			}
 			else
@@ -678,7 +678,7 @@ namespace BelraTro
 				{
 					if (File.Exists("" + Options_Folders_OFF.Text + ""))
 					{
-						e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+						using (Image image = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			}
@@ -776,7 +776,15 @@ namespace BelraTro
 				// With no resolver, external DTDs and entities referenced by the chosen file are
 				// not fetched while it is parsed.
 				testxml.XmlResolver = null;
+				try
+				{
 					testxml.Load(("" + Open.FileName) + "");
+				}
+				catch (XmlException ex)
+				{
+					MessageBox.Show(@"" + "    " + ex.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					return;
+				}
 				testworld = testxml.GetElementsByTagName("WinReducer");
 				// Every WinReducer element is checked on its own. With none, nothing is loaded and
 				// no message appears. With several, each one shows its own success or rejection.
