@@ -52,14 +52,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0,50,35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0,50,35);
                 }
             }
             else if (Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -75,14 +75,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectImportantFiles_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -97,14 +97,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -119,14 +119,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectMSOffice_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -141,14 +141,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectSysprep_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -163,14 +163,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectVirtualBox_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -185,14 +185,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -207,14 +207,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -229,14 +229,14 @@ namespace BelraTro
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
             else if (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == !bolResult)
             {
                 if (File.Exists(@"" + Options_Folders_OFF.Text + ""))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(@"" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+                    using (Image img = Image.FromFile(@"" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
                 }
             }
         }
@@ -311,7 +311,15 @@ namespace BelraTro
                 // With no resolver, loading the preset does not fetch external DTDs or entities
                 // named in the file.
                 myXml.XmlResolver = null;
-                myXml.Load(@"" + dlg.FileName + "");
+                try
+                {
+                    myXml.Load(@"" + dlg.FileName + "");
+                }
+                catch (XmlException ex)
+                {
+                    MessageBox.Show(@"" + "    " + ex.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
+                }
                 // The version check runs once per "WinReducer" element. If the file has none, the
                 // load ends silently with no message and no settings change.
                 Nodes0 = myXml.GetElementsByTagName("WinReducer");
