@@ -26,11 +26,14 @@ namespace BelraTro
                 // The text box shows the chosen path and is also the source copied into BGW.
                 Remover_Panel_Appearance_WinReducerThemePack_Text.Text = "" + PathOpenWR8File.FileName + "";
 
-                // Get the path for use in BackgroundWorker
-                BGW = "" + Remover_Panel_Appearance_WinReducerThemePack_Text.Text + "";
+                if (!bGW_ThemePack.IsBusy)
+                {
+                    // Get the path for use in BackgroundWorker
+                    BGW = "" + Remover_Panel_Appearance_WinReducerThemePack_Text.Text + "";
 
-                // Start BackgroundWorker
-                bGW_ThemePack.RunWorkerAsync();
+                    // Start BackgroundWorker
+                    bGW_ThemePack.RunWorkerAsync();
+                }
             }
         }
 
@@ -90,10 +93,14 @@ namespace BelraTro
             if (File.Exists("" + Folder_Apps + "\\ThemePack\\Preview.jpg"))
             {
                 // The preview is read through a FileStream rather than by file name, which would
-                // keep the JPEG locked. The stream is closed straight after Image.FromStream.
+                // keep the JPEG locked. The picture is copied into a new bitmap, so the stream can be
+                // closed straight after.
                 fs = new FileStream("" + Folder_Apps + "\\ThemePack\\Preview.jpg", FileMode.Open);
                 Remover_Panel_Appearance_WinReducerThemePack_Preview.BackgroundImageLayout = ImageLayout.Tile;
-                Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = System.Drawing.Image.FromStream(fs);
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                {
+                    Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = new System.Drawing.Bitmap(img);
+                }
                 fs.Close();
             }
 
