@@ -2760,7 +2760,7 @@ namespace BelraTro {
 						}
 					}
 					if (nodesTemp.Item(j).Attributes.Item(1).InnerText == "Time Zone") {
-						if (nodesTemp.Item(j).Attributes.Item(2).InnerText == "true" | nodesTemp.Item(j).Attributes.Item(2).InnerText == "OK") {
+						if ((nodesTemp.Item(j).Attributes.Item(2).InnerText == "true" | nodesTemp.Item(j).Attributes.Item(2).InnerText == "OK") && File.Exists(Folder_Apps + "\\TimeZones.xml") == true) {
 							// The time zone document and node list are reused here and loaded
 							// again from the same file. The items added at the top are not
 							// touched; only the list's text changes.
