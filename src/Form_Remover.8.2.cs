@@ -254,10 +254,12 @@ namespace BelraTro
             // drawn.
             if(Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Checked == true)
                 if(File.Exists(@""+ Options_Folders_ON.Text +@""))
-                    e.Graphics.DrawImage(Image.FromFile(@""+ Options_Folders_ON.Text +@""), 0, 0, 72, 50);
+                    using (Image Img = Image.FromFile(@""+ Options_Folders_ON.Text +@""))
+                        e.Graphics.DrawImage(Img, 0, 0, 72, 50);
             if(Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Checked == false)
                 if(File.Exists(@""+ Options_Folders_OFF.Text +@""))
-                    e.Graphics.DrawImage(Image.FromFile(@""+ Options_Folders_OFF.Text +@""), 0, 0, 72, 50);
+                    using (Image Img = Image.FromFile(@""+ Options_Folders_OFF.Text +@""))
+                        e.Graphics.DrawImage(Img, 0, 0, 72, 50);
         }
         //==========================================================
         void Remover_Panel_Appearance_ActivateVariousCustomizations_MouseHover(Object sender, EventArgs e)
