@@ -100,14 +100,14 @@ namespace BelraTro
 				
 					// The image is scaled to 50×35 at the origin. If the file is missing, nothing
 					// is drawn.
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_ON.Text + ""), 0, 0, 50, 35);
+					using (Image img = Image.FromFile("" + Options_Folders_ON.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
 				}
 				
 			} else if ( Options_AlwaysOnTop_Check.Checked == false ) {
 				
 				if ( File.Exists("" + Options_Folders_OFF.Text + "" ) ) {
 				
-					e.Graphics.DrawImage(Image.FromFile("" + Options_Folders_OFF.Text + ""), 0, 0, 50, 35);
+					using (Image img = Image.FromFile("" + Options_Folders_OFF.Text + "")) e.Graphics.DrawImage(img, 0, 0, 50, 35);
 				}
 			}
 		}
