@@ -463,7 +463,7 @@ namespace BelraTro
                 bGW_ISO.ReportProgress(totalCompo);
                 // Writes the changes in the mounted TEMP_Windows folder back into the image and
                 // unmounts it. This must come before the export reads install.wim.
-                processStartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /UNMOUNT /COMMIT \"" + Folder_Mount + "\\TEMP_Windows\"";
+                processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /UNMOUNT /COMMIT \"" + Folder_Mount + "\\TEMP_Windows\"\"";
                 process.StartInfo = processStartInfo;
                 process.Start();
                 process.WaitForExit();
@@ -496,7 +496,7 @@ namespace BelraTro
                         // Only the image named by the first attribute of each Open entry is
                         // exported, so the other editions are dropped. Maximum compression is
                         // applied.
-                        processStartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /EXPORT \"" + Folder_Extract + "\\sources\\install.wim\" " + StripCommandChars(xmlNodeList2.Item(i).Attributes.Item(0).InnerText) + " \"" + Folder_Extract + "\\sources\\TEMP_install.wim\" /COMPRESS maximum";
+                        processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /EXPORT \"" + Folder_Extract + "\\sources\\install.wim\" " + StripCommandChars(xmlNodeList2.Item(i).Attributes.Item(0).InnerText) + " \"" + Folder_Extract + "\\sources\\TEMP_install.wim\" /COMPRESS maximum\"";
                         process.StartInfo = processStartInfo;
                         process.Start();
                         process.WaitForExit();
@@ -510,7 +510,7 @@ namespace BelraTro
                     for (int i = 0; i < xmlNodeList3.Count; i++)
                     {
                         // Without the option, "*" exports every image in the source file.
-                        processStartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /EXPORT \"" + Folder_Extract + "\\sources\\install.wim\" * \"" + Folder_Extract + "\\sources\\TEMP_install.wim\" /COMPRESS maximum";
+                        processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /EXPORT \"" + Folder_Extract + "\\sources\\install.wim\" * \"" + Folder_Extract + "\\sources\\TEMP_install.wim\" /COMPRESS maximum\"";
                         process.StartInfo = processStartInfo;
                         process.Start();
                         process.WaitForExit();
@@ -545,7 +545,7 @@ namespace BelraTro
                 process.WaitForExit();
                 // The split size is taken from the text box. Only the characters StripCommandChars
                 // removes are filtered out.
-                processStartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /SPLIT \"" + Folder_Extract + "\\install.wim\" \"" + Folder_Extract + "\\sources\\install.swm\" " + StripCommandChars(Tools_Iso_Panel_Group_SplitWim_Text.Text) + "";
+                processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /SPLIT \"" + Folder_Extract + "\\install.wim\" \"" + Folder_Extract + "\\sources\\install.swm\" " + StripCommandChars(Tools_Iso_Panel_Group_SplitWim_Text.Text) + "\"";
                 process.StartInfo = processStartInfo;
                 process.Start();
                 process.WaitForExit();
@@ -560,7 +560,7 @@ namespace BelraTro
                 process.StartInfo = processStartInfo;
                 process.Start();
                 process.WaitForExit();
-                processStartInfo.Arguments = "/C " + Folder_Apps + "\\ImageX.exe /SPLIT \"" + Folder_Extract + "\\install.wim\" \"" + Folder_Extract + "\\sources\\install.swm\" " + StripCommandChars(Tools_Iso_Panel_Group_SplitWim_Text.Text) + "";
+                processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /SPLIT \"" + Folder_Extract + "\\install.wim\" \"" + Folder_Extract + "\\sources\\install.swm\" " + StripCommandChars(Tools_Iso_Panel_Group_SplitWim_Text.Text) + "\"";
                 process.StartInfo = processStartInfo;
                 process.Start();
                 process.WaitForExit();
@@ -595,7 +595,7 @@ namespace BelraTro
                 // sector, a UDF file system (-u2), includes hidden files (-h), ignores the size
                 // limit (-m) and sets the label (-l). Label and name pass through
                 // StripCommandChars because they are typed by the user.
-                processStartInfo.Arguments = "/C " + Folder_Apps + "\\oscdimg.exe -b\"" + Folder_Extract + "\\boot\\etfsboot.com\" -u2 -h -m -l\"" + StripCommandChars(Tools_Iso_Panel_Group_Label_Text.Text) + "\" \"" + Folder_Extract + "\" \"" + Folder_ISO + "\\" + StripCommandChars(Tools_Iso_Panel_Group_Name_Text.Text) + ".iso\"";
+                processStartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\oscdimg.exe\" -b\"" + Folder_Extract + "\\boot\\etfsboot.com\" -u2 -h -m -l\"" + StripCommandChars(Tools_Iso_Panel_Group_Label_Text.Text) + "\" \"" + Folder_Extract + "\" \"" + Folder_ISO + "\\" + StripCommandChars(Tools_Iso_Panel_Group_Name_Text.Text) + ".iso\"\"";
                 process.StartInfo = processStartInfo;
                 process.Start();
                 process.WaitForExit();
