@@ -119,7 +119,7 @@ namespace BelraTro
                 oProcess.StartInfo.RedirectStandardOutput       = true;
                 // The XML reaches the file through cmd's ">" redirection; the redirected output
                 // stream is never read.
-                oProcess.StartInfo.Arguments                    = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > " + Folder_Apps + "\\Boot_Edition.xml";
+                oProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
                 oProcess.Start();
                 oProcess.WaitForExit();
                 oProcess.Close();
@@ -162,7 +162,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // --------------------------------------------------
-                    Remove_Process.StartInfo.Arguments          = "/C " + Folder_Apps + "\\ImageX.exe /MOUNTRW \"" + Folder_Extract + "\\sources\\boot.wim\" " + component_Removed + " \"" + WR8_MountBootFolder + "\"";
+                    Remove_Process.StartInfo.Arguments          = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /MOUNTRW \"" + Folder_Extract + "\\sources\\boot.wim\" " + component_Removed + " \"" + WR8_MountBootFolder + "\"\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // --------------------------------------------------
@@ -229,12 +229,12 @@ namespace BelraTro
                 oProcess.StartInfo.RedirectStandardOutput       = true;
                 // The info is read before the commit because the index lookup below depends on it.
                 // This file is deleted again only in the non-empty branch or in the catch.
-                oProcess.StartInfo.Arguments                    = "/C " + Folder_Apps + "\\ImageX.exe /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > " + Folder_Apps + "\\Boot_Edition.xml";
+                oProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
                 oProcess.Start();
                 oProcess.WaitForExit();
                 oProcess.Close();
                 //
-                Remove_Process.StartInfo.Arguments              = "/C " + Folder_Apps + "\\ImageX.exe /unmount /commit \"" + WR8_MountBootFolder + "\"";
+                Remove_Process.StartInfo.Arguments              = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /unmount /commit \"" + WR8_MountBootFolder + "\"\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 //
@@ -283,13 +283,13 @@ namespace BelraTro
                         // other images in boot.wim are dropped. Otherwise "*" exports all of them.
                         // Either way the archive is rebuilt into a new file with maximum
                         // compression.
-                        Remove_Process.StartInfo.Arguments      = "/C " + Folder_Apps + "\\ImageX.exe /EXPORT \"" + Folder_Extract + "\\Sources\\boot.wim\" " + component_Removed + " \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" /COMPRESS maximum";
+                        Remove_Process.StartInfo.Arguments      = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /EXPORT \"" + Folder_Extract + "\\Sources\\boot.wim\" " + component_Removed + " \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" /COMPRESS maximum\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                     }
                     else
                     {
-                        Remove_Process.StartInfo.Arguments      = "/C " + Folder_Apps + "\\ImageX.exe /EXPORT \"" + Folder_Extract + "\\Sources\\boot.wim\" * \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" /COMPRESS maximum";
+                        Remove_Process.StartInfo.Arguments      = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /EXPORT \"" + Folder_Extract + "\\Sources\\boot.wim\" * \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" /COMPRESS maximum\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                     }
