@@ -174,7 +174,7 @@ namespace BelraTro
             this.Form_Color_Red.Name = "Form_Color_Red";
             this.Form_Color_Red.Size = new System.Drawing.Size(30, 12);
             this.Form_Color_Red.TabIndex = 3;
-            this.Form_Color_Red.Text = "Red";
+            this.Form_Color_Red.Text = "0";
             this.Form_Color_Red.Visible = false;
             // 
             // Form_Color_Green
@@ -183,7 +183,7 @@ namespace BelraTro
             this.Form_Color_Green.Name = "Form_Color_Green";
             this.Form_Color_Green.Size = new System.Drawing.Size(30, 12);
             this.Form_Color_Green.TabIndex = 4;
-            this.Form_Color_Green.Text = "Green";
+            this.Form_Color_Green.Text = "0";
             this.Form_Color_Green.Visible = false;
             // 
             // Form_Color_Blue
@@ -192,7 +192,7 @@ namespace BelraTro
             this.Form_Color_Blue.Name = "Form_Color_Blue";
             this.Form_Color_Blue.Size = new System.Drawing.Size(30, 12);
             this.Form_Color_Blue.TabIndex = 5;
-            this.Form_Color_Blue.Text = "Blue";
+            this.Form_Color_Blue.Text = "0";
             this.Form_Color_Blue.Visible = false;
             // 
             // Options_Folders
