@@ -84,7 +84,7 @@ namespace BelraTro
             Form_Color_Blue.Name = "Form_Color_Blue";
             Form_Color_Blue.Size = new Size(23, 12);
             Form_Color_Blue.TabIndex = 40;
-            Form_Color_Blue.Text = "Blue";
+            Form_Color_Blue.Text = "0";
             Form_Color_Blue.Visible = false;
             // 
             // Form_Color_Green
@@ -98,7 +98,7 @@ namespace BelraTro
             Form_Color_Green.Name = "Form_Color_Green";
             Form_Color_Green.Size = new Size(30, 12);
             Form_Color_Green.TabIndex = 39;
-            Form_Color_Green.Text = "Green";
+            Form_Color_Green.Text = "0";
             Form_Color_Green.Visible = false;
             // 
             // Form_Color_Red
@@ -112,7 +112,7 @@ namespace BelraTro
             Form_Color_Red.Name = "Form_Color_Red";
             Form_Color_Red.Size = new Size(22, 12);
             Form_Color_Red.TabIndex = 38;
-            Form_Color_Red.Text = "Red";
+            Form_Color_Red.Text = "0";
             Form_Color_Red.Visible = false;
             // 
             // bGW_RemoverApply
