@@ -3588,7 +3588,7 @@ namespace BelraTro
                         // time zone
                         if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if ((Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK") && File.Exists(Folder_Apps + "\\TimeZones.xml") == true)
                             {
                                 // The saved Id is mapped back through TimeZones.xml to the shown
                                 // name; with no match the text is left unchanged.
