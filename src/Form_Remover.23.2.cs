@@ -3321,7 +3321,7 @@ namespace BelraTro
                                 // The preset stores the zone's Id, which is looked up in
                                 // TimeZones.xml to show its name; with no match the list keeps
                                 // its text.
-                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Time Zone")
+                                if (nodes.Item(Convert.ToInt32(c_1)).Attributes.Item(1).InnerText == "Time Zone" && File.Exists("" + Folder_Apps + "\\TimeZones.xml"))
                                 {
                                     XmlDocument TimeZone_Doc = new XmlDocument();
                                     TimeZone_Doc.Load("" + Folder_Apps + "\\TimeZones.xml");
