@@ -75,9 +75,9 @@ namespace BelraTro
                     {
                         if (File.Exists(File_Theme + "\\" + list.Item(i).Attributes.Item(0).InnerText))
                         {
-                            FileStream Stream = new FileStream(File_Theme + "\\" + list.Item(i).Attributes.Item(0).InnerText, FileMode.Open);
+                            FileStream Stream = new FileStream(File_Theme + "\\" + list.Item(i).Attributes.Item(0).InnerText, FileMode.Open, FileAccess.Read);
                             Remover_Panel_Appearance_WinReducerThemePack_Preview.BackgroundImageLayout = ImageLayout.Tile;
-                            Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = Image.FromStream(Stream);
+                            using (Image image = Image.FromStream(Stream)) Remover_Panel_Appearance_WinReducerThemePack_Preview.Image = new Bitmap(image);
                             Stream.Close();
                         }
                         else
