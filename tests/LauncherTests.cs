@@ -163,6 +163,14 @@ namespace BelraTro.Tests
             // Back on the launcher, the theme's Icons Text="false" leaves the buttons without captions.
             Assert.Equal("", Ui.Get<Button>(main, "Home").Text);
             main.Dispose();
+
+            // A theme without a Color element: the launcher and Form_Options keep the designer's black.
+            File.WriteAllText(Path.Combine("HOME", "THEMES", "Default", "Theme.xml"), System.Text.RegularExpressions.Regex.Replace(theme, "<Color [^>]*/>", ""));
+            main = new Form_Main();
+            Run(main, null, options => options.Dispose());
+            Run(main, "Options_Launcher_Theme_Click", Close);
+            Assert.Equal(System.Drawing.Color.FromArgb(0, 0, 0).ToArgb(), Ui.Get<Button>(main, "Home").ForeColor.ToArgb());
+            main.Dispose();
         }
 
         [Theory]

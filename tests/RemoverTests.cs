@@ -180,13 +180,14 @@ namespace BelraTro.Tests
         {
             names.Enqueue("Mine.wccf");
             names.Enqueue("Old.wccf");
+            names.Enqueue("Broken.wccf");
             Func<Form_Remover, string> state = form => string.Join(" ",
                 Get<TreeView>(form, "Remover").Nodes[0].Nodes[0].Checked,
                 Get<ComboBox>(form, "Remover_Panel_Features_WindowsSearch_Choices").Text,
                 Get<ComboBox>(form, "Remover_Panel_Services_ActiveX_Check").Text,
                 Get<CheckBox>(form, "Remover_Panel_Unattended_Activated_Check").Checked,
                 Get<TextBox>(form, "Remover_Panel_Unattended_ComputerName_Text").Text);
-            string loaded = null, cleared = null, refused = null, label = null;
+            string loaded = null, cleared = null, refused = null, broken = null, label = null;
             Run(form =>
             {
                 string presets = dir + "/HOME/PRESETS/";
@@ -204,12 +205,17 @@ namespace BelraTro.Tests
                 cleared = state(form);
                 Get<Button>(form, "Remover_Load").PerformClick();
                 refused = state(form);
+                File.WriteAllText(presets + "Broken.wccf", "not a preset");
+                Get<Button>(form, "Remover_Load").PerformClick();
+                broken = state(form);
                 form.Close();
             });
             Assert.Equal("True Remove Disabled True PC1", loaded);
             Assert.Equal("Mine", label);
             Assert.Equal("False   False ", cleared);
             Assert.Equal(cleared, refused);
+            Assert.Equal(cleared, broken);
+            Assert.Contains("MessageBoxForm:     Data at the root level is invalid. Line 1, position 1.", seen);
             Assert.Contains("MessageBoxForm:     The preset has been loaded.", seen);
             Assert.Contains("MessageBoxForm:     This preset was not made for this version.", seen);
         }
