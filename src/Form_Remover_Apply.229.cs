@@ -42,6 +42,7 @@ namespace BelraTro
                 // depends on this. The steps are joined with &, so each one runs even if the one
                 // before it failed.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests are single files, not folders, so this pass lists them with WHERE and
                 // removes them with DEL instead of RD.
@@ -55,6 +56,7 @@ namespace BelraTro
                     @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The target is a registry key, so SetACL is run with -ot reg and REG DELETE
                 // replaces RD. The owner and ACL change must come first, or the delete can be
@@ -80,6 +82,7 @@ namespace BelraTro
                     @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same prefix search in the 32-bit system folder of the image. If the folder has
                 // no match, WHERE prints nothing and nothing is deleted.
@@ -102,6 +105,7 @@ namespace BelraTro
                     @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\oobe";
 
