@@ -91,16 +91,15 @@ namespace BelraTro
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                // findstr matches this text anywhere in the full path that DIR /S prints, and that
-                // path includes Folder_Extract itself.
+                // DIR /S matches this text as a wildcard against each directory name under sources,
+                // so Folder_Extract itself is never part of the match.
                 component_Removed = "-";
                 // For each matching directory under sources, the owner becomes S-1-5-32-544 (the
                 // built-in Administrators group) and that group gets full control recursively
                 // before RD runs. The single %X works because this runs through cmd /C; a batch
-                // file would need %%X. ^| keeps the pipe inside the FOR's quoted command instead
-                // of splitting the outer command line. "tokens=* delims= " keeps paths with spaces
-                // as one item.
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.Folder_Extract + "\\sources\" ^| findstr /C:\"" + component_Removed + "\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                // file would need %%X. The wildcard sits inside the FOR's quoted command.
+                // "tokens=* delims= " keeps paths with spaces as one item.
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.Folder_Extract + "\\sources\\*" + component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -246,7 +245,7 @@ namespace BelraTro
                 // Ownership and the ACE are applied recursively to containers and objects. DEL
                 // with \*.* and no /S removes only the files directly inside Backup, and only
                 // those carrying the archive attribute; subfolders stay.
-                Remove_Process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\\*.*\"";
+                Remove_Process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\\*.*\"\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -255,7 +254,7 @@ namespace BelraTro
                 if (ActivateBootMount.Checked == AlwaysCleanBackupFolder)
                 {
                     folder_Removed = "" + WR8_MountBootFolder + "\\Windows\\WinSxS\\Backup";
-                    Remove_Process.StartInfo.Arguments = "/C " + this.Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\\*.*\"";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\\*.*\"\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
