@@ -49,17 +49,20 @@ namespace BelraTro
 	                folder_Removed=@"Windows\winsxs";
 	                //1.1.Remove Beep Driver - Winsxs Folders
 	                Remove_Process.StartInfo.Arguments="/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-	                // No wait follows, so this command and the next two run alongside each other.
+	                // Each command is awaited before the next one starts.
 	                Remove_Process.Start();
+	                Remove_Process.WaitForExit();
 	                //1.2.Remove Beep Driver - Winsxs Manifest
 	                folder_Removed=@"Windows\winsxs\Manifests";
 	                Remove_Process.StartInfo.Arguments="/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 	                Remove_Process.Start();
+	                Remove_Process.WaitForExit();
 	                // C. Registry cleanup
 	                //1.5. Remove beep Driver - SideBySide Software Hive Winners
 	                folder_Removed=@"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 	                Remove_Process.StartInfo.Arguments="/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 	                Remove_Process.Start();
+	                Remove_Process.WaitForExit();
 	                // 2. Components Entries
 	                ////2.1.Files drivers - Windows\System32\Drivers
 	                component_Removed="beep";
@@ -73,10 +76,12 @@ namespace BelraTro
 	                folder_Removed=@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\Beep";
 	                Remove_Process.StartInfo.Arguments="/C "+Folder_Apps+@"\SetACL.exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+"\" /F";
 	                Remove_Process.Start();
+	                Remove_Process.WaitForExit();
 	                ////2.3.Registry component services - HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\Beep
 	                folder_Removed=@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\beep";
 	                Remove_Process.StartInfo.Arguments="/C "+Folder_Apps+@"\SetACL.exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+"\" /F";
 	                Remove_Process.Start();
+	                Remove_Process.WaitForExit();
 	                //3.1.Registry Software Settings - Beep Sound - HKEY_LOCAL_MACHINE\WR8_Default\Control Panel\Sound
 	                folder_Removed=@"HKEY_LOCAL_MACHINE\WR8_Default\Control Panel\Sound";
 	                // Only the Beep value is deleted; the Sound key and its other values stay.
