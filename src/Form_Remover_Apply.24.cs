@@ -253,7 +253,8 @@ namespace BelraTro
                     Files_Cleanup();
                 }
 
-                // From here on, every removal runs whatever the Windows Search setting is. Each
+                // From here on, every removal except the 0009 pair runs whatever the Windows
+                // Search setting is. Each
                 // suffix is handled as an NlsData and NlsLexicons pair, each in both system
                 // folders. The suffixes are used as they stand.
                 component_Removed = "NlsData0000.dll";
@@ -515,19 +516,22 @@ namespace BelraTro
                 folder_Removed = "Windows\\SysWOW64\\" + component_Removed + "";
                 Files_Cleanup();
 
-                component_Removed = "NlsData0009.dll";
-                folder_Removed = "Windows\\System32\\" + component_Removed + "";
-                Files_Cleanup();
+                if (Error_Code == "1")
+                {
+                    component_Removed = "NlsData0009.dll";
+                    folder_Removed = "Windows\\System32\\" + component_Removed + "";
+                    Files_Cleanup();
 
-                folder_Removed = "Windows\\SysWOW64\\" + component_Removed + "";
-                Files_Cleanup();
+                    folder_Removed = "Windows\\SysWOW64\\" + component_Removed + "";
+                    Files_Cleanup();
 
-                component_Removed = "NlsLexicons0009.dll";
-                folder_Removed = "Windows\\System32\\" + component_Removed + "";
-                Files_Cleanup();
+                    component_Removed = "NlsLexicons0009.dll";
+                    folder_Removed = "Windows\\System32\\" + component_Removed + "";
+                    Files_Cleanup();
 
-                folder_Removed = "Windows\\SysWOW64\\" + component_Removed + "";
-                Files_Cleanup();
+                    folder_Removed = "Windows\\SysWOW64\\" + component_Removed + "";
+                    Files_Cleanup();
+                }
 
                 component_Removed = "NlsData0010.dll";
                 folder_Removed = "Windows\\System32\\" + component_Removed + "";
