@@ -117,6 +117,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -133,6 +134,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -366,6 +368,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -382,6 +385,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
