@@ -79,11 +79,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" ^| findstr /C:\"",
 						component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "Windows\\winsxs\\Manifests";
@@ -98,11 +98,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -115,11 +115,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" /S /K /F \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					Remove_Process.Start();
 					// Each name fragment gets the same three passes, in order: winsxs folders,
@@ -134,11 +134,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" ^| findstr /C:\"",
 						component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "Windows\\winsxs\\Manifests";
@@ -150,11 +150,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -164,11 +164,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" /S /K /F \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					Remove_Process.Start();
 					// Process.Start on this reused Process object starts a new process each time,
@@ -185,11 +185,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" ^| findstr /C:\"",
 						component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "Windows\\winsxs\\Manifests";
@@ -201,11 +201,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -215,11 +215,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" /S /K /F \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					Remove_Process.Start();
 					component_Removed = "windows-d..re-client.resources";
@@ -232,11 +232,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" ^| findstr /C:\"",
 						component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "Windows\\winsxs\\Manifests";
@@ -248,11 +248,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -262,11 +262,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" /S /K /F \"*",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
@@ -276,38 +276,38 @@ namespace BelraTro
 					folder_Removed = ("" + WR8_MountFolder) + "\\Windows\\System32\\wdi";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
-						"\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
 						"\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"",
 						folder_Removed,
 						"\" & RD /S /Q \"",
 						folder_Removed,
-						"\""
+						"\"\""
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 					folder_Removed = ("" + WR8_MountFolder) + "\\Windows\\SysWOW64\\wdi";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
-						"\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
 						"\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"",
 						folder_Removed,
 						"\" & RD /S /Q \"",
 						folder_Removed,
-						"\""
+						"\"\""
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
@@ -324,11 +324,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					Remove_Process.Start();
 					folder_Removed = "Windows\\SysWOW64";
@@ -340,11 +340,11 @@ namespace BelraTro
 						folder_Removed,
 						"\" \"",
 						component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					// The System32 search started just before is not waited on. This wait covers
 					// only the SysWOW64 search.
@@ -355,51 +355,51 @@ namespace BelraTro
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\DPS";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\WdiSystemHost";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\WdiServiceHost";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
