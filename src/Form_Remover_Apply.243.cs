@@ -15,7 +15,7 @@ namespace BelraTro {
             Exception exception = null;
             // Only exceptions raised in this process reach the catch: reading the list, the
             // registry writes, or launching a command. Failures inside the shell commands never
-            // do, because Start returns once the shell is launched and no exit code is read.
+            // do, because no exit code is read.
             try
             {
                 // The service key name is set first because options 1 to 4 build their registry
@@ -96,6 +96,7 @@ namespace BelraTro {
                     // case-sensitively unless /I is given, so the name must match the case used in
                     // the store's folder names.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
@@ -107,6 +108,7 @@ namespace BelraTro {
                     // matching manifest without it stays. /F also removes read-only files and /Q
                     // suppresses the prompt.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -118,6 +120,7 @@ namespace BelraTro {
                     // without asking. Winners lives in the hive mounted at HKLM\WR8_Software, so
                     // that hive must be loaded as well as WR8_System.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Windows 10+
                     component_Removed = "windows-parentalcontrolssync";
                     // Folder_Apps goes in without quotes before \SetACL.exe, so these commands
@@ -131,6 +134,7 @@ namespace BelraTro {
                     // only reports a missing path. DIR /S also lists folders nested inside a
                     // matched one, and those are already gone when their own lines come round.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
@@ -140,6 +144,7 @@ namespace BelraTro {
                     // from the store's folder names would still lose its manifests but keep its
                     // folders.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -148,10 +153,9 @@ namespace BelraTro {
                     // after its parent is already gone when its own delete runs, and REG only
                     // reports it missing.
                     Remove_Process.Start();
-                    // WaitForExit blocks only until the process this object started last has
-                    // exited. Each Start launches a new shell and ties the object to it, so the
-                    // commands started since the previous wait run on as separate processes that
-                    // this call does not track.
+                    // WaitForExit blocks until the process this object started last has exited.
+                    // Each Start launches a new shell and ties the object to it, so every Start is
+                    // followed by its own wait.
                     Remove_Process.WaitForExit();
                     // The ".." in the middle is part of the search text and must appear in the
                     // store's names exactly as written here, with the same case, for the findstr
@@ -162,16 +166,19 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Every component below gets the same three passes: winsxs folders, then
                     // manifest files, then Winners keys. component_Removed and folder_Removed are
                     // read when each Arguments string is built, so both must be set before that
@@ -181,11 +188,13 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -200,16 +209,19 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Full-length names like this one contain "windows-parentalcontrols", so the
                     // first pass has already matched their folders, manifests and Winners keys.
                     // This pass removes only what remains and finds nothing for items already
@@ -219,11 +231,13 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -237,16 +251,19 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Shortened names like this one carry neither the full prefix nor a shared
                     // tail with the names above, so only this pass reaches them.
                     component_Removed = "windows-p..olsratingsystem-web";
@@ -254,11 +271,13 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -273,27 +292,32 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Only the resources form of this name is searched in this list.
                     component_Removed = "windows-p..trols-adm.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -308,26 +332,31 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "windows-p..ssettings.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -342,26 +371,31 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "windows-p..lsservice.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -375,26 +409,31 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "windows-p..lsmonitor.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -408,26 +447,31 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "windows-p..gssystems.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
@@ -441,16 +485,19 @@ namespace BelraTro {
                     // Take Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Windows 8.1+ Files
                     component_Removed = "ParentalControls";
                     // WHERE /r also walks language subfolders, so "*ParentalControls*" catches a
@@ -460,6 +507,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The full name with its .lnk extension is the pattern, so only files whose
                     // names contain that whole text match, for example the same name with a prefix
                     // in front.
@@ -481,11 +529,13 @@ namespace BelraTro {
                     // WHERE /r walks System32 and all its subfolders, so a matching file anywhere
                     // below it is deleted, not just one at the top level.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // "*WpcWebSync*" also matches any longer name that contains it, such as the
                     // same base with a .dll or .mui ending.
                     component_Removed = "WpcWebSync";
@@ -494,6 +544,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -508,11 +559,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // WHERE ignores case, so this lowercase pattern also finds the same name
                     // spelled with capitals.
                     component_Removed = "wpccpl";
@@ -521,6 +574,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -535,11 +589,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // In WHERE patterns the dot is literal, so a match needs the exact text
                     // "WEB.rs" somewhere in the file name.
                     component_Removed = "WEB.rs";
@@ -548,6 +604,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -562,17 +619,20 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "WpcMigration";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -587,11 +647,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // As with Wpc.dll, the extension keeps this pattern from catching other
                     // wpc-prefixed files.
                     component_Removed = "wpc.mof";
@@ -600,6 +662,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -612,11 +675,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // This pattern also matches files spelled WPCSvc, because WHERE ignores case.
                     // The service's own registry key is deleted later.
                     component_Removed = "wpcsvc";
@@ -625,6 +690,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -639,17 +705,20 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "WpcNBModel";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -663,11 +732,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Each of the .rs names below gets a System32 pass and a SysWOW64 pass like
                     // the files above. The dot and extension keep each pattern to names with that
                     // exact text.
@@ -677,6 +748,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -691,17 +763,20 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "djctq.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -714,17 +789,20 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "fpb.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -737,11 +815,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The hyphenated name is matched as written.
                     component_Removed = "oflc-nz.rs";
                     // Full Permissions And Remove The Folder
@@ -749,6 +829,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -763,17 +844,20 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "pegi-pt.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
@@ -786,22 +870,26 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "usk.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Last standalone file name. After its SysWOW64 pass the registry section
                     // begins.
                     component_Removed = "csrr.rs";
@@ -810,13 +898,14 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     // The registry section starts only after this wait returns; the file deletions
-                    // started before the last one are not waited on here.
+                    // before the last one were each waited on already.
                     Remove_Process.WaitForExit();
                     // Windows 8.1+ Registries
                     component_Removed = "4D0471B859942316_Microsoft_Windows_ParentalControls_lnk_x86.lnk";
@@ -829,6 +918,7 @@ namespace BelraTro {
                     // With /F, REG DELETE /V removes the value without asking. If the value is
                     // absent, REG reports an error and nothing changes.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The two value names differ only in their suffix. Both deletes run; on an
                     // image that holds only one of them, the other just fails.
                     component_Removed = "4D0471B859942316_Microsoft_Windows_ParentalControls_lnk_amd64.lnk";
@@ -845,6 +935,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The 32-bit registry view is a separate Wow6432Node subkey in the image's
                     // hive, so it is queried on its own. Both queries use the same GUID still held
                     // in component_Removed.
@@ -852,6 +943,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // These paths are exact, so there is no FOR loop: SetACL and REG DELETE act on
                     // one known key each. If the key is absent, both report an error and the next
                     // command still runs.
@@ -859,12 +951,14 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The event-log source key lives under the same services tree and is removed
                     // the same way.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\wpcfltr";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // This deletes the same service key that options 1 to 4 only reconfigure. Once
                     // it is gone, a later run with one of those options would recreate it with
                     // nothing but Start (and DelayedAutostart), because Registry.SetValue creates
@@ -873,6 +967,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Same single-key deletion as the source above.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\WPC";
                     // Full Permissions And Remove The Folder
@@ -885,6 +980,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // This GUID was searched under NameSpace above; here the root is Classes, so
                     // the two searches cover different keys.
                     component_Removed = "96AE8D84-A250-4520-95A5-A47A7E3C548B";
@@ -895,11 +991,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "97B35842-B010-4910-99AF-EED43B123BF4";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Lowercase hex digits in this GUID do not matter, because REG QUERY /F
                     // compares without case unless /C is given.
                     component_Removed = "EBF00FCB-0769-4b81-9BEC-6C05514111AA";
@@ -913,16 +1011,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "A167B942-CD17-4d00-BDD9-8FDC2DC158F2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "A2D8CFE7-7BA4-4bad-B86B-851376B59134";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "E77CC89B-7401-4c04-8CED-149DB35ADD04";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -934,16 +1035,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "D5307D61-F9BC-4de1-94EA-1DEF24DF4BB2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "5323BCB5-0431-42be-A482-5EE76F243A28";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "355DFFAA-3B9F-435c-B428-5D44290BC5F2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -955,16 +1059,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "BB18C7A0-2186-4be0-97D8-04847B628E02";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "D2ED260C-38F1-4ABE-8B2B-D4A088C54416";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "017B23D5-86A1-4D9C-9E60-B0C30B45F731";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -976,16 +1083,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "AF88D8F5-96F2-461b-809F-A37CB8780430";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "58DE8078-B831-4e01-B2C6-9E3AE36A469D";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "2CC8FDB1-BC5E-4fbd-8012-E09CEA6C8050";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -997,16 +1107,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "180A36C6-967F-4DE0-870F-321CCE0657D8";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "1C752F94-24F7-4B3E-AAA7-FE498C78CD32";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "2818DF95-3B08-4D8B-A063-0ECFBF3F6220";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1018,16 +1131,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "4FF40A0F-3F3B-4d7c-A41B-4F39D7B44D05";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "41EBA572-23ED-4779-BEC1-8DF96206C44C";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "BEF54196-2D02-4a26-B6E5-D65AF295D0F1";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1039,6 +1155,7 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The all-lowercase spelling still matches keys written in capitals, for the
                     // same reason.
                     component_Removed = "5e1d24c6-7887-410f-af47-363c0fdd1203";
@@ -1046,11 +1163,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "62b5ac20-fb8b-492f-a72a-5a260c27bb90";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "D4C428B7-7120-4dc4-A595-208696109381";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1062,16 +1181,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "5598F93F-5C86-4CAB-987D-4F9058E0FDCE";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "585D32D1-4E9E-482A-A5DC-E2481B01E9A9";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "7EE96F36-7F3B-4EDA-AE49-C4866429673C";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1083,16 +1205,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "8A456287-C88B-4BFC-8404-A15902C9A174";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "8FDF6CA1-0189-47E4-B670-1A8A4636E340";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "91203EEA-0EEF-4B90-BBE8-7C7CD14D6EE5";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1104,16 +1229,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "B396AB03-6441-4262-A733-63652D0652A3";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "FFCCBDB8-0992-4c30-B0F1-1CBB09C240AA";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "C8784A2E-402B-4EF0-9CB7-8275CF051899";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1128,16 +1256,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "D983ED46-CD91-4A9D-9C98-416F45F9FC31";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "665F6EC6-3057-4cfc-843F-F549556E67E5";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "AE0A3B80-9E96-4732-8256-8E7861AE98F3";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1149,16 +1280,19 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "AD4DBED4-4CC8-4880-B996-BF39E3960C8B";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "15F125DF-C67F-4bbd-B084-093600179F0A";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "C2A44A3D-F7A6-44B5-8D38-E90069CE4A4D";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
@@ -1170,16 +1304,17 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "C0A34EA9-E6CF-4c61-B370-6DF519A018FB";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
-                    // This wait covers only the last command started. It runs before Close, and
-                    // Close does not stop commands that are still running.
+                    // This wait covers the last command started; each earlier one was waited on
+                    // after its own Start. It runs before Close.
                     Remove_Process.WaitForExit();
-                    // Close releases this object's handle to the last shell it started. It does
-                    // not end any command that is still running. Only option 5 reaches it.
+                    // Close releases this object's handle to the last shell it started, which has
+                    // already exited. Only option 5 reaches it.
                     Remove_Process.Close();
                 }
             }
