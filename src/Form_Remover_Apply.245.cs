@@ -98,10 +98,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					// This pass starts without waiting for the folder removal above. It works in a
@@ -111,7 +111,7 @@ namespace BelraTro
 					// place of RD. The *name* pattern is tested against file names only, not the
 					// full path. DEL /F also removes read-only files, /Q skips prompts, and /A:A
 					// limits the delete to files that carry the archive attribute.
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					// REG QUERY /S /K /F lists every key below Winners whose name contains the
@@ -128,10 +128,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// WaitForExit waits only for the cmd started last. Every Start since the
@@ -157,14 +157,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -177,10 +177,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -198,14 +198,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -218,10 +218,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -239,14 +239,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -259,10 +259,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -280,14 +280,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -300,10 +300,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -323,14 +323,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -343,10 +343,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -364,14 +364,14 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
-					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + this.Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+					this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					this.Remove_Process.Start();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -384,10 +384,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -408,10 +408,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					// No wait here, so the PolicyDefinitions passes below run alongside the
 					// task-folder removal.
@@ -432,10 +432,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					// Here FileHistory must begin the file name, unlike the DIR pass on Tasks,
@@ -454,10 +454,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					// component_Removed still holds FileHistory from the step above; only the
@@ -476,10 +476,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					// Each fh name below is a prefix. Any file in System32 or its subfolders whose
@@ -498,10 +498,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					// Each of these passes reads the whole System32 tree. The waits cap how many
 					// such walks run side by side.
@@ -521,10 +521,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhcat";
@@ -541,10 +541,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhsrchapi";
@@ -561,10 +561,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhsrchph";
@@ -581,10 +581,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhcfg";
@@ -601,10 +601,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -622,10 +622,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhmanagew";
@@ -642,10 +642,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					// fhsvc again, this time as a file-name prefix in System32 rather than as the
@@ -664,10 +664,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhtask";
@@ -684,10 +684,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhcleanup";
@@ -704,10 +704,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -725,10 +725,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhshl";
@@ -745,10 +745,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhcpl";
@@ -765,10 +765,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhuxadapter";
@@ -785,10 +785,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhuxapi";
@@ -805,10 +805,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -826,10 +826,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhuxpresentation";
@@ -846,10 +846,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "fhuxgraphics";
@@ -866,10 +866,10 @@ namespace BelraTro
 						}),
 						this.component_Removed,
 						"*\"') DO ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					// A fixed path, so there is no FOR search; the three commands act on the fhsvc
@@ -887,21 +887,21 @@ namespace BelraTro
 								{
 									string.Concat(new string[]
 									{
-										"/C ",
-										this.Folder_Apps,
-										"\\SetACL.exe -on \""
+										"/C \"",
+										"\"" + this.Folder_Apps,
+										"\\SetACL.exe\" -on \""
 									}),
 									this.folder_Removed,
 									"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 								}),
-								this.Folder_Apps,
-								"\\SetACL.exe -on \""
+								"\"" + this.Folder_Apps,
+								"\\SetACL.exe\" -on \""
 							}),
 							this.folder_Removed,
 							"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""
 						}),
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -918,21 +918,21 @@ namespace BelraTro
 								{
 									string.Concat(new string[]
 									{
-										"/C ",
-										this.Folder_Apps,
-										"\\SetACL.exe -on \""
+										"/C \"",
+										"\"" + this.Folder_Apps,
+										"\\SetACL.exe\" -on \""
 									}),
 									this.folder_Removed,
 									"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 								}),
-								this.Folder_Apps,
-								"\\SetACL.exe -on \""
+								"\"" + this.Folder_Apps,
+								"\\SetACL.exe\" -on \""
 							}),
 							this.folder_Removed,
 							"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""
 						}),
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -949,21 +949,21 @@ namespace BelraTro
 								{
 									string.Concat(new string[]
 									{
-										"/C ",
-										this.Folder_Apps,
-										"\\SetACL.exe -on \""
+										"/C \"",
+										"\"" + this.Folder_Apps,
+										"\\SetACL.exe\" -on \""
 									}),
 									this.folder_Removed,
 									"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 								}),
-								this.Folder_Apps,
-								"\\SetACL.exe -on \""
+								"\"" + this.Folder_Apps,
+								"\\SetACL.exe\" -on \""
 							}),
 							this.folder_Removed,
 							"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""
 						}),
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -981,10 +981,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// The string is set again to the same value; only the search root moves, to
@@ -1001,10 +1001,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// From here a run of identifiers is looked up across the whole Classes tree.
@@ -1024,10 +1024,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "BBD5AFE4-1417-40f7-94B3-A10719535CB4";
@@ -1042,10 +1042,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "C5F63621-9D4D-42DE-8003-4991231168FC";
@@ -1060,10 +1060,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1079,10 +1079,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "FA1E716F-0897-47D0-BB3C-51012844DF49";
@@ -1097,10 +1097,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "90511715-D0AD-4DAA-A18B-254BD3AE1CF2";
@@ -1115,10 +1115,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "A7AA4814-7479-4047-BC99-32E757C8B850";
@@ -1133,10 +1133,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "168F4281-EC0D-46D3-951D-FBCB2F7C9079";
@@ -1151,10 +1151,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1170,10 +1170,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "B5A123C0-3893-4F1C-8599-00F4B82F2C99";
@@ -1188,10 +1188,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "6A5FEA5B-BF8F-4EE5-B8C3-44D8A0D7331C";
@@ -1206,10 +1206,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "ED43BB3C-09E9-498a-9DF6-2177244C6DB4";
@@ -1224,10 +1224,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "4D728E35-16FA-4320-9E8B-BFD7100A8846";
@@ -1242,10 +1242,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1261,10 +1261,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "B164BCEE-41B3-4F70-A53C-2ACA322DCCCB";
@@ -1279,10 +1279,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "A4F2A5C9-979A-4EC6-851F-341F15D3F67D";
@@ -1297,10 +1297,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "3197ABCE-532A-44C6-8615-F3666566A720";
@@ -1315,10 +1315,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// This identifier and two below differ in a single character. Each pattern is
@@ -1336,10 +1336,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1355,10 +1355,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "D87965FD-2BAD-4657-BD3B-9567EB300CED";
@@ -1373,10 +1373,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "16D085CC-5BF2-11E0-8680-18A90531A85A";
@@ -1391,10 +1391,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "6544A28A-F68D-47ac-91EF-16B2B36AA3EE";
@@ -1409,10 +1409,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "16D085CE-5BF2-11E0-8680-18A90531A85A";
@@ -1427,10 +1427,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1446,10 +1446,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "7740E7D6-68F9-49A0-82F3-9335B9D34C46";
@@ -1464,10 +1464,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "B458EB8F-B827-411C-A8EB-D984E2308869";
@@ -1482,10 +1482,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "125B0F61-0EC3-4f07-9A49-AFB340D9E57F";
@@ -1500,10 +1500,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// component_Removed is not reassigned here. This searches the
@@ -1520,10 +1520,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "E49F7E50-C070-11DF-AC23-18A90531A85A";
@@ -1538,10 +1538,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1559,10 +1559,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "7AA809F7-C072-11DF-AC23-18A90531A85A";
@@ -1577,10 +1577,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "7AA809F8-C072-11DF-AC23-18A90531A85A";
@@ -1595,10 +1595,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "E49F7E51-C070-11DF-AC23-18A90531A85A";
@@ -1613,10 +1613,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "E49F7E52-C070-11DF-AC23-18A90531A85A";
@@ -1631,10 +1631,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1650,10 +1650,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "0F563B5F-8EE2-4516-BA0A-544DE058C75B";
@@ -1668,10 +1668,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "89917B7C-A1A6-11DF-8BF6-18A90531A85A";
@@ -1686,10 +1686,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "7b95d5bd-aac9-4f91-aff2-a2000aa5f42f";
@@ -1704,10 +1704,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "C5388469-F816-40D2-9E6B-D6C68986996E";
@@ -1722,10 +1722,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1741,10 +1741,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "2F6CE85C-F9EE-43CA-90C7-8A9BD53A2467";
@@ -1759,10 +1759,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// Again no new identifier: the one just searched in Classes is also looked up
@@ -1778,10 +1778,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "F6B6E965-E9B2-444B-9286-10C9152EDBC5";
@@ -1796,10 +1796,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// Same pairing for this identifier: Classes first, then the desktop NameSpace
@@ -1815,10 +1815,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// REG QUERY /F treats only * and ? as wildcards, so the dot in this name
@@ -1835,10 +1835,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "FHConfig.AutoPlayHandler";
@@ -1853,10 +1853,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1874,10 +1874,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.component_Removed = "MSFhConfigBackup";
@@ -1897,15 +1897,15 @@ namespace BelraTro
 								{
 									string.Concat(new string[]
 									{
-										"/C ",
-										this.Folder_Apps,
-										"\\SetACL.exe -on \""
+										"/C \"",
+										"\"" + this.Folder_Apps,
+										"\\SetACL.exe\" -on \""
 									}),
 									this.folder_Removed,
 									"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 								}),
-								this.Folder_Apps,
-								"\\SetACL.exe -on \""
+								"\"" + this.Folder_Apps,
+								"\\SetACL.exe\" -on \""
 							}),
 							this.folder_Removed,
 							"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""
@@ -1913,7 +1913,7 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /F /V ",
 						this.component_Removed,
-						""
+						"\""
 					});
 					this.Remove_Process.Start();
 					// The search string contains spaces. It stays inside quotes on the REG QUERY
@@ -1930,10 +1930,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// *DP* matches every key below PHSearchConnectors whose name contains those
@@ -1950,10 +1950,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					// Same two-letter match, now below ProtocolHandlers.
@@ -1969,10 +1969,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1989,10 +1989,10 @@ namespace BelraTro
 							this.component_Removed,
 							"*\"') DO "
 						}),
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
-						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\"" + this.Folder_Apps,
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
