@@ -357,7 +357,7 @@ namespace BelraTro
 
                     Remove_Process.WaitForExit();
 
-                    component_Removed = "windows-peertopeergraphing";
+                    component_Removed = "windows-peertopeerpnrp";
                     folder_Removed = "Windows\\winsxs";
 
                     // Take Ownership of "Windows\winsxs" Folders
@@ -375,7 +375,7 @@ namespace BelraTro
                     Remove_Process.Start();
 
                     // Take Ownership of "Windows\winsxs" Folders
-                    component_Removed = "windows-p..peeradmin.resources";
+                    component_Removed = "windows-p..opeerpnrp.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
