@@ -122,6 +122,7 @@ using Microsoft.Win32;
 					Remove_Process.Start();
 					//Windows-AppLocker-PCAServiceAssitantUI-Package
 					component_Removed = "windows-a..bility-assistant-ui";
+					folder_Removed = @"Windows\winsxs\Manifests";//File.
 					Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 					Remove_Process.Start();
 					folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";//Registry.
@@ -130,6 +131,7 @@ using Microsoft.Win32;
 					Remove_Process.WaitForExit();
 					//Windows-AppLocker-PCAServiceAssitantUI-Package-Resources
 					component_Removed = "windows-a..istant-ui.resources";
+					folder_Removed = @"Windows\winsxs\Manifests";//File.
 					Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 					Remove_Process.Start();
 					folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";//Registry.
@@ -137,6 +139,7 @@ using Microsoft.Win32;
 					Remove_Process.Start();
 					//Windows-AppLocker-PCAServiceAssitantDB-Package
 					component_Removed = "windows-a..bility-assistant-db";
+					folder_Removed = @"Windows\winsxs\Manifests";//File.
 					Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 					Remove_Process.Start();
 					folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";//Registry.
@@ -145,6 +148,7 @@ using Microsoft.Win32;
 					Remove_Process.WaitForExit();
 					//Windows-AppLocker-PCAServiceAssitantADM-Package
 					component_Removed = "windows-a..ility-assistant-adm";
+					folder_Removed = @"Windows\winsxs\Manifests";//File.
 					Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 					Remove_Process.Start();
 					folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";//Registry.
@@ -152,6 +156,7 @@ using Microsoft.Win32;
 					Remove_Process.Start();
 					//Windows-AppLocker-PCAServiceAssitantADM-Package-Resources
 					component_Removed = "windows-a..stant-adm.resources";
+					folder_Removed = @"Windows\winsxs\Manifests";//File.
 					Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 					Remove_Process.Start();
 					folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";//Registry.
