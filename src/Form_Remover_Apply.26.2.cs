@@ -34,8 +34,9 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 // Start does not block. The next Arguments assignment only affects the next Start,
-                // so this search may still be running when the SysWOW64 search begins.
+                // so this search is awaited before the SysWOW64 search begins.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // If this folder does not exist in the image, WHERE writes its error to stderr,
                 // FOR receives no lines, and nothing is run.
@@ -43,6 +44,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The dots in this name are literal characters in all three passes. findstr /C:
                 // takes a literal string, the WHERE pattern treats "." literally, and REG /F uses
@@ -58,12 +60,14 @@ namespace BelraTro
                 // first did.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This pass targets loose files in Manifests rather than folders, so it uses WHERE
                 // with *name* and deletes files with DEL instead of RD.
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This is a registry path, not a folder below the mount root, so WR8_MountFolder
                 // is not added to it. A hive must already be loaded at HKLM\WR8_Software. If it is
@@ -77,7 +81,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
                 Remove_Process.Start();
                 // WaitForExit waits for the process most recently started by Remove_Process, which
-                // is this registry pass. The winsxs and Manifests passes above are not awaited
+                // is this registry pass. The winsxs and Manifests passes above are awaited
                 // individually.
                 Remove_Process.WaitForExit();
 
@@ -88,10 +92,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -104,10 +110,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -120,10 +128,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -135,10 +145,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -150,10 +162,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -165,10 +179,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -180,10 +196,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -196,10 +214,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -212,10 +232,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & REG DELETE " + '\u0022' + "%X" + '\u0022' + " /F";
@@ -231,9 +253,10 @@ namespace BelraTro
                 // by SID ("n:" with a SID string) does not depend on the localized group name.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + "  & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
-                // This wait covers only the System32\IME removal. The Windows\IME removal started
-                // just before it is not awaited.
+                // This wait covers the System32\IME removal. The Windows\IME removal started
+                // just before it is awaited separately.
                 folder_Removed = @"Windows\System32\IME";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + "  & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022';
                 Remove_Process.Start();
@@ -244,6 +267,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\Tasks\Microsoft\Windows\IME";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + "  & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // If the image has no SysWOW64 folder, every command in this line fails, and the
                 // method continues with the next step.
@@ -257,6 +281,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\InputMethod";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + "  & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\InputMethod";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & RD /S /Q " + '\u0022' + "%X" + '\u0022' + " & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + "  & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022';
@@ -276,12 +301,13 @@ namespace BelraTro
                 // the archive attribute.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
-                // Each perftrack name waits only on its SysWOW64 search. The System32 search for
-                // the same name is started just before it and not awaited.
+                // Each perftrack name waits here on its SysWOW64 search. The System32 search for
+                // the same name is awaited right after it starts.
                 Remove_Process.WaitForExit();
                 
                 // The same System32 and SysWOW64 perftrack pair is used for each of the following
@@ -290,6 +316,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
@@ -300,6 +327,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
@@ -310,6 +338,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
@@ -322,6 +351,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64\perftrack";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + " -rec cont_obj -silent" + " & " + Folder_Apps + @"\SetACL.exe" + " -on " + '\u0022' + "%X" + '\u0022' + " -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544;p:full" + '\u0022' + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + '\u0022' + "%X" + '\u0022';
