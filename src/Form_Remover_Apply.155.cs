@@ -272,9 +272,10 @@ namespace BelraTro
                 // REG DELETE on folder\GUID removes the whole subkey with everything under it, not
                 // just a value. /F skips the confirmation prompt.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
-                // This step is not waited for. The next command works on the Wow6432Node key, a
-                // different key, and only that second process is waited on before the next GUID.
+                // This step is waited for. The next command works on the Wow6432Node key, a
+                // different key, and that second process is also waited on before the next GUID.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC
@@ -296,10 +297,11 @@ namespace BelraTro
                 component_Removed = "{374DE290-123F-4565-9164-39C4925E467B}";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\MyComputer\NameSpace";
 
-                // The pattern is the same as the first GUID: native key first, unwaited, then the
+                // The pattern is the same as the first GUID: native key first, waited, then the
                 // Wow6432Node copy with the same GUID, waited.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC
@@ -318,6 +320,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC
@@ -336,6 +339,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC
@@ -354,6 +358,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC
@@ -372,6 +377,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"" + folder_Removed + "\\" + component_Removed + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // APPLY TWEAK -- Remove RemoveLibrariesfromNavigationPane featureEnabled -- 
                 // Eliminar Bibliotecas del Panel de Navegación del explorador de mi PC

@@ -73,8 +73,9 @@ namespace BelraTro
                         this.Folder_Apps,
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
-                    // Not awaited, so this command can still be running while the next one starts.
+                    // Awaited, so this command has finished before the next one starts.
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\WinSxS\\Manifests";
                     // WHERE /r searches file names recursively for "*name*", so every file whose
                     // name contains the component name matches, each reported with its full path.
@@ -93,6 +94,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     // REG QUERY /S /K /F matches key names only, under the Winners key of the
                     // WR8_Software hive; no mount folder is involved for registry paths. REG
@@ -111,8 +113,8 @@ namespace BelraTro
                     });
                     this.Remove_Process.Start();
                     // A Process object tracks one process at a time, so this waits only for the
-                    // registry command; the two file commands started before it are not awaited
-                    // here.
+                    // registry command; the two file commands started before it were already
+                    // awaited.
                     this.Remove_Process.WaitForExit();
                     // Same three steps again for the resources component.
                     this.component_Removed = "windows-c..mplus.res.resources";
@@ -132,6 +134,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\WinSxS\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -148,6 +151,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -216,6 +220,7 @@ namespace BelraTro
                             "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                         });
                         this.Remove_Process.Start();
+                        this.Remove_Process.WaitForExit();
                         // SysWOW64 holds the 32-bit copy on 64-bit images. On a 32-bit image the
                         // folder does not exist and nothing is deleted.
                         this.folder_Removed = "Windows\\SysWOW64";
@@ -321,6 +326,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\WinSxS\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -337,6 +343,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -351,8 +358,8 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
-                    // Waits only for the registry command; the file commands started before it may
-                    // still run.
+                    // Waits only for the registry command; the file commands started before it were
+                    // already awaited.
                     this.Remove_Process.WaitForExit();
                     this.component_Removed = "windows-c..mplus.res.resources";
                     this.folder_Removed = "Windows\\WinSxS";
@@ -371,6 +378,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\WinSxS\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -387,6 +395,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -449,6 +458,7 @@ namespace BelraTro
                             "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                         });
                         this.Remove_Process.Start();
+                        this.Remove_Process.WaitForExit();
                         this.folder_Removed = "Windows\\SysWOW64";
                         this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                         {

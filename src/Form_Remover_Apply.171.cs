@@ -178,6 +178,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // Registry targets carry no mount folder. The image's software hive is
                     // addressed directly as HKEY_LOCAL_MACHINE\WR8_Software. REG QUERY /S /K /F
                     // "*name*" searches key names only, recursively, and prints full key paths,
@@ -218,6 +219,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -253,6 +255,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -287,6 +290,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -321,6 +325,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -355,6 +360,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -389,6 +395,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -423,6 +430,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -459,6 +467,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -493,6 +502,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -529,6 +539,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -686,6 +697,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "087798c4-3c0a-48d4-abc9-ed60912fa139";
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
