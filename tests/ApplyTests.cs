@@ -51,12 +51,12 @@ namespace BelraTro.Tests
         }
 
         /// <summary>A configured working folder whose image (the given files) is in WORK\MOUNT\TEMP_Windows, and Temp.xml.</summary>
-        static string Setup(string[] files, string elements)
+        static string Setup(string[] files, string elements, string extract = "EXTRACT")
         {
             string dir = Ui.Configured();
             var settings = new XmlDocument();
             settings.Load("BelraTro.xml");
-            ((XmlElement)settings.GetElementsByTagName("Open").Item(0)).SetAttribute("Extract", dir + "\\WORK\\EXTRACT");
+            ((XmlElement)settings.GetElementsByTagName("Open").Item(0)).SetAttribute("Extract", dir + "\\WORK\\" + extract);
             settings.Save("BelraTro.xml");
             foreach (string file in files)
             {
@@ -144,7 +144,12 @@ namespace BelraTro.Tests
             string dir = Setup(new[] { Gone[0], Kept[0], Gone[3], "Windows/WinSxS/Backup/backup.manifest" },
                 El("System", "Integrate - Updates", "true", "WORK\\UPDATES") + El("Remove - Fonts", "Gabriola", "true")
                 + El("Remove - Fonts", "Georgia", "false") + El("Services", "Beep Service", "OK", "5")
-                + El("Optimizations", "Windows - WinSXS Backup Folder Cleanup", "OK"));
+                + El("Optimizations", "Windows - WinSXS Backup Folder Cleanup", "OK")
+                + El("Optimizations", "ISO - Windows - Unneeded Files Cleanup", "true"), "EX-TRACT");
+            // The extracted ISO's folder has a dash in its name: of the folders in sources only those with a dash in their own name go.
+            string sources = Path.Combine(dir, "WORK", "EX-TRACT", "sources");
+            Directory.CreateDirectory(Path.Combine(sources, "en-us"));
+            Directory.CreateDirectory(Path.Combine(sources, "uup"));
             string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
             Directory.Move(Path.Combine(dir, "image"), mount);
 
@@ -155,6 +160,8 @@ namespace BelraTro.Tests
             Assert.True(File.Exists(Path.Combine(mount, Kept[0])), "false: skipped");
             Assert.True(File.Exists(Path.Combine(mount, Gone[3])), "OK service (already removed when the image was opened): skipped");
             Assert.False(File.Exists(Path.Combine(mount, "Windows/WinSxS/Backup/backup.manifest")), "OK optimization: run");
+            Assert.False(Directory.Exists(Path.Combine(sources, "en-us")), "ISO cleanup: language folder removed");
+            Assert.True(Directory.Exists(Path.Combine(sources, "uup")), "ISO cleanup: other folders kept");
             // The updates folder lacks Update_1: the entry is named in the log and the passes after it still ran.
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
             Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
