@@ -123,10 +123,11 @@ namespace BelraTro {
           // not contain spaces, while the mount path is quoted.
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
-          // Not awaited. Calling Start again on this same object lets go of the process it ran
-          // before without stopping it. So this winsxs folder deletion keeps running alongside the
-          // manifest and Winners steps started right after it.
+          // Awaited here, so this winsxs folder deletion finishes before the manifest and Winners
+          // steps start.
           Remove_Process.Start();
+
+          Remove_Process.WaitForExit();
 
           // Manifests (Winsxs)
 
@@ -139,6 +140,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // SideBySide Winners
 
@@ -151,14 +153,10 @@ namespace BelraTro {
           // than a file path.
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
-          // Not awaited before the wait that follows; the two deletions started above still run
-          // independently of it.
           Remove_Process.Start();
 
-          // WaitForExit waits only for the process most recently started from Remove_Process, here
-          // the Winners key deletion. The two commands started before it may still be running.
-          // Each later group follows the same pattern: commands started back to back, with only
-          // the last one awaited.
+          // WaitForExit waits for the Winners key deletion to finish. Every later command is
+          // likewise awaited before the next one starts.
           Remove_Process.WaitForExit();
 
           // TAPI Store
@@ -212,12 +210,11 @@ namespace BelraTro {
 
           // The wildcards on both sides mean *tapisrv.dll* also matches a resource file such as
           // tapisrv.dll.mui. /r reaches every subfolder of System32, language folders included.
-          // Not awaited, so the SysWOW64 search below overlaps it.
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
-          // The SysWOW64 search for the same name starts immediately, so both trees are scanned at
-          // once.
+          // The SysWOW64 search for the same name starts only after this one has finished.
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -226,6 +223,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -235,6 +233,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -244,9 +243,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits only for the SysWOW64 tapi3.dll search. The System32 tapi3.dll search and both
-          // tapisrv.dll searches started before it may still be running when the wavemsp.dll pair
-          // starts.
+          // Waits for the SysWOW64 tapi3.dll search before the wavemsp.dll pair starts.
           Remove_Process.WaitForExit();
 
           // Windows\\System32
@@ -257,6 +254,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -265,6 +263,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -274,6 +273,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -283,8 +283,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits for the SysWOW64 g711codc.ax search only; the wavemsp.dll pair and the System32
-          // g711codc.ax search may still be running.
+          // Waits for the SysWOW64 g711codc.ax search before the tapi32.dll pair starts.
           Remove_Process.WaitForExit();
 
           // Windows\\System32
@@ -297,6 +296,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -305,6 +305,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -314,6 +315,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -333,6 +335,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -341,6 +344,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -350,6 +354,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -358,6 +363,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -367,6 +373,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -376,8 +383,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits for the SysWOW64 tapilua.dll search only; earlier unawaited file searches can
-          // still be finishing.
+          // Waits for the SysWOW64 tapilua.dll search before the tapisysprep.dll pair starts.
           Remove_Process.WaitForExit();
 
           // Windows\\System32
@@ -388,6 +394,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -396,6 +403,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\System32
 
@@ -405,6 +413,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -424,6 +433,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\SysWOW64
 
@@ -432,6 +442,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Windows\\winsxs
 
@@ -444,8 +455,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits for the winsxs search for the manifest file; the TapiUnattend.exe searches
-          // started before it are not awaited.
+          // Waits for the winsxs search for the manifest file before the service key is deleted.
           Remove_Process.WaitForExit();
 
           // SERVICE
@@ -486,6 +496,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // A substring match, so a key named TAPI.TAPI.1 would be deleted as well as TAPI.TAPI.
           component_Removed = "TAPI.TAPI";
@@ -495,8 +506,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits only for the TAPI.TAPI search; the GUID search started just before it may still
-          // be running.
+          // Waits for the TAPI.TAPI search before the MSP.MSP search starts.
           Remove_Process.WaitForExit();
 
           // Matches every key name containing MSP.MSP, wherever it sits under Classes.
@@ -506,6 +516,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "4DDB6D36-3BC1-11d2-86F2-006008B0E5D2";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -522,6 +533,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "DispatchMapper.DispatchMapper";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -538,6 +550,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "AC48FFE0-F8C4-11d1-A030-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -554,6 +567,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "350F85D1-1227-11D3-83D4-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -570,6 +584,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "407E0FAF-D047-4753-B0C6-8E060373FECD";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -586,6 +601,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "6D54E42C-4625-4359-A6F7-631999107E05";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -602,6 +618,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "E6F56009-611F-4945-BBD2-2D0CE5612056";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -618,6 +635,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "EE3BD605-3868-11D2-A045-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -634,6 +652,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "EE3BD608-3868-11D2-A045-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -650,6 +669,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // A GUID fragment covering only the last three groups, so every key whose name contains
           // it matches. For example {21D6D48E-A88B-11D0-83DD-00AA003CCABD}, already searched
@@ -672,6 +692,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "0E269CD0-10D4-4121-9C22-9C85D625650D";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -688,6 +709,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "1EE1AF0E-6159-4A61-B79B-6A4BA3FC9DFC";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -704,6 +726,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Covers only the last four groups of a GUID, so every key whose name ends with them
           // matches.
@@ -722,6 +745,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "357AD764-B3C6-4B2A-8FA5-0722827A9254";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -738,6 +762,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "41757F4A-CF09-4B34-BC96-0A79D2390076";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -754,6 +779,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "54FBDC8C-D90F-4DAD-9695-B373097F094B";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -770,6 +796,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "5EC5ACF2-9C02-11D0-8362-00AA003CCABD";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -786,6 +813,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "627E8AE6-AE4C-4A69-BB63-2AD625404B77";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -802,6 +830,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "63FFB2A6-872B-4CD3-A501-326E8FB40AF7";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -818,6 +847,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "80D3BFAD-57D9-11D2-A04A-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -834,6 +864,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "895801DF-3DD6-11D1-8F30-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -850,6 +881,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "8F942DD8-64ED-4AAF-A77D-B23DB0837EAD";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -866,6 +898,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "961F79BD-3097-49DF-A1D6-909B77E89CA0";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -882,6 +915,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "A3C1544E-5B92-11D1-8F4E-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -898,6 +932,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // Another four-group fragment, matched the same way as the full GUIDs around it.
           component_Removed = "4BCC-11D1-BF80-00805FC147D3";
@@ -915,6 +950,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "A86B7871-D14C-48E6-922E-A8D15F984800";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -931,6 +967,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "AC48FFDF-F8C4-11D1-A030-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -947,6 +984,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "B0AE5D9B-BE51-46C9-B0F7-DFA8A22A8BC4";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -963,6 +1001,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "C445DDE8-5199-4BC7-9807-5FFB92E42E09";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -979,6 +1018,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "D624582F-CC23-4436-B8A5-47C625C8045D";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -995,6 +1035,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "E52EC4C1-CBA3-441A-9E6A-93CB909E9724";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1011,6 +1052,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "EDDB9426-3B91-11D1-8F30-00C04FB6809F";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1027,6 +1069,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "F3EB39BC-1B1F-4E99-A0C0-56305C4DD591";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1043,6 +1086,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "F5DD4592-5476-4CC1-9D4D-FAD3EEFE7DB2";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1059,6 +1103,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // A name pattern rather than a GUID, matched as a substring of key names like the
           // others.
@@ -1079,6 +1124,7 @@ namespace BelraTro {
           Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "b020b123-89b9-46c6-8509-a8bf70447fea";
           folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1087,8 +1133,7 @@ namespace BelraTro {
 
           Remove_Process.Start();
 
-          // Waits only for the last class search; the one started just before it may still be
-          // running when Close is called.
+          // Waits for the last class search before Close is called.
           Remove_Process.WaitForExit();
 
 
@@ -1104,8 +1149,7 @@ namespace BelraTro {
 
         // Only exceptions raised in this process land here, for example from Registry.SetValue or
         // Process.Start. A command that fails inside a child process never reaches this block,
-        // because no exit code is read. An exception skips every remaining step, while processes
-        // already started keep running.
+        // because no exit code is read. An exception skips every remaining step.
         _errorInfo = error;
         _errorMSG = "" + _errorInfo.Message + "";
 
