@@ -149,6 +149,7 @@ namespace BelraTro
                         this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // Only the target path changes. The registry query still uses the component
                     // string set for the folder stage above.
                     this.folder_Removed =
@@ -162,6 +163,7 @@ namespace BelraTro
                         "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "windows-t..et-server.resources";
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -170,6 +172,7 @@ namespace BelraTro
                         this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -189,6 +192,7 @@ namespace BelraTro
                         this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -197,6 +201,7 @@ namespace BelraTro
                         "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "windows-t..et-client.resources";
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -205,6 +210,7 @@ namespace BelraTro
                         this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -222,6 +228,7 @@ namespace BelraTro
                         this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -242,6 +249,7 @@ namespace BelraTro
                         this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -249,6 +257,7 @@ namespace BelraTro
                         this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -269,6 +278,7 @@ namespace BelraTro
                         this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\SysWOW64";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -289,6 +299,7 @@ namespace BelraTro
                         this.folder_Removed, "\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // The event log source registration for the service is removed separately
                     // because it lives under the EventLog key, not under the service key.
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\TlntSvr";
@@ -300,6 +311,7 @@ namespace BelraTro
                         this.folder_Removed, "\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // Each firewall rule is a named value under the shared Static\System key. /V
                     // deletes only that value and leaves the other rules in place. Ownership and
                     // full control are still applied recursively to the whole key each time.
@@ -314,6 +326,7 @@ namespace BelraTro
                         this.folder_Removed, "\" /F /V \"", this.component_Removed, "\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "telnetServer-OthersIn";
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
@@ -325,6 +338,7 @@ namespace BelraTro
                         this.folder_Removed, "\" /F /V \"", this.component_Removed, "\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "telnetServer-OthersOut";
                     this.folder_Removed =
                         "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
@@ -349,6 +363,7 @@ namespace BelraTro
                         "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // Finds class keys whose names contain the executable name.
                     this.component_Removed = "TlntSvr.Exe";
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -358,6 +373,7 @@ namespace BelraTro
                         "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "034634FD-BA3F-11D1-856A-00A0C944138C";
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
