@@ -102,8 +102,8 @@ namespace BelraTro
 					// space keeps each output line whole, so paths containing spaces reach %X
 					// intact. %X takes a single percent sign because this is a command line, not a
 					// batch file. If nothing matches, the FOR body never runs and the step does
-					// nothing. Folder_Apps is inserted without quotes, so it must be a path
-					// without spaces for SetACL.exe to be found.
+					// nothing. The SetACL.exe path is inserted in quotes, so Folder_Apps may
+					// contain spaces.
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
 						"/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"",
@@ -112,18 +112,17 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 						// Start on a Process instance that already ran a command releases the old
-						// handle and attaches to the new process. The commands started between two
-						// WaitForExit calls therefore run at the same time, and WaitForExit waits
-						// only for the last one started. A step that needs an earlier one to have
-						// finished must have its own WaitForExit between them.
+						// handle and attaches to the new process. Each Start is followed by its own
+						// WaitForExit, so every command finishes before the next one starts.
 						this.Remove_Process.Start();
+						this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					// WHERE /r lists every file under Manifests whose name contains the component
 					// name, because the pattern has a * on both sides. DEL /A:A deletes only files
@@ -139,13 +138,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					// REG QUERY /S /K /F "*name*" walks Winners recursively and prints the full
 					// path of every key whose name contains the component name, ignoring case. REG
@@ -158,13 +158,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// The resources component is searched for in this shortened form, with the
 					// '..' as part of the text. It has to agree character for character with the
 					// directory, manifest and key names it is meant to reach.
@@ -178,13 +179,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -194,13 +196,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -208,16 +211,16 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
-					// This is the first wait of the removal branch, and it covers only the Winners
-					// search for the resources component. The five commands started before it for
-					// the device host components are not waited for.
+					// This wait covers the Winners search for the resources component. The five
+					// commands started before it for the device host components were each waited
+					// for already.
 					this.Remove_Process.WaitForExit();
 
 					//windows-upnpcontrolpoint
@@ -231,13 +234,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -247,13 +251,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -261,13 +266,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "windows-u..trolpoint.resources";
 					this.folder_Removed = "Windows\\winsxs";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -278,13 +284,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -294,13 +301,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -308,11 +316,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -328,13 +336,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -344,13 +353,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -358,11 +368,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -382,13 +392,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// The same directory search is run for the 32-bit folder. On an image without
 					// SysWOW64, DIR prints nothing and the loop body never runs.
 					this.folder_Removed = "Windows\\SysWOW64";
@@ -400,11 +411,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" ^| findstr /C:\"",
 						this.component_Removed,
-						"\"') DO ",
+						"\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -425,13 +436,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -441,11 +453,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -461,13 +473,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -477,15 +490,15 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
-					// No WaitForExit follows, so these commands overlap with the udhisapi searches
-					// started next. The wait after those covers only the last one.
+					// Each of these commands is waited for before the udhisapi searches start.
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					//udhisapi
 					this.component_Removed = "udhisapi";
@@ -498,13 +511,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -514,11 +528,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -534,13 +548,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -550,13 +565,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					//dpnhupnp
 					this.component_Removed = "dpnhupnp";
@@ -569,13 +585,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -585,13 +602,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// This search runs over the whole winsxs tree, not only Manifests. Every file
 					// in the store whose name starts with dpnhupnp is deleted, in whichever
 					// component folder it sits.
@@ -604,11 +622,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -624,13 +642,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -640,13 +659,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// As with dpnhupnp, the winsxs pass takes matching files from every folder of
 					// the store.
 					this.folder_Removed = "Windows\\winsxs";
@@ -658,13 +678,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					//UPnPControlPoint
 					this.component_Removed = "UPnPControlPoint";
@@ -677,13 +698,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -693,13 +715,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -709,11 +732,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -729,13 +752,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\SysWOW64";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -745,15 +769,16 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" \"",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+						"\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
-					// No wait follows, so the dafupnp deletions overlap with the two service key
-					// deletions started next.
+					// A wait follows, so the dafupnp deletions finish before the two service key
+					// deletions start.
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					// Fixed keys are deleted directly, without a FOR loop. SetACL takes ownership
 					// and grants full control over the key and every subkey, then REG DELETE /F
@@ -763,36 +788,37 @@ namespace BelraTro
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\upnphost";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					// The service's event log source under EventLog\System is removed along with
 					// the service key.
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\upnphost";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -802,17 +828,17 @@ namespace BelraTro
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\UPnP Device Host";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
-						"/C ",
+						"/C \"\"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
-						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"",
+						"\\SetACL.exe\" -on \"",
 						this.folder_Removed,
 						"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
 						this.folder_Removed,
-						"\" /F"
+						"\" /F\""
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -826,11 +852,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -844,13 +870,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "C67C5F62-6864-4955-B679-C0040EF9D77D";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -859,13 +886,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "2e5e84e9-4049-4244-b728-2d24227157c7";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -874,13 +902,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "0fb40f0d-1021-4022-8da0-aab0588dfc8b";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -889,11 +918,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -906,13 +935,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "C92EB863-0269-4AFF-9C72-75321BBA2952";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -921,13 +951,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "C4AB1FEA-D0DD-44FD-96CB-41B41B5F718A";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -936,13 +967,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "F5B63656-069D-4E80-B4FD-9E0DB16604D8";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -951,11 +983,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -968,13 +1000,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "4F0AC159-5804-4aa7-AE91-117D6E67BB9B";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -983,13 +1016,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// This GUID was already searched in the upnpcont service group, which has
 					// finished by now. This pass removes only keys the first one left, and none if
 					// it removed them all.
@@ -1001,13 +1035,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 
 					// "*UPnP.*" matches any key name containing "upnp." in any case, so dotted
 					// names that contain UPnP. are removed. Without the dot, this search would
@@ -1020,11 +1055,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1039,13 +1074,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "1d8a9b47-3a28-4ce2-8a4b-bd34e45bceeb";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1054,13 +1090,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "AD194525-6E01-4BCA-929C-23C7383336AF";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1069,13 +1106,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "FDBC0C73-BDA3-4C66-AC4F-F2D96FDAD68C";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1084,16 +1122,15 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
-					// The registry searches below are waited on in batches of four. Only the
-					// fourth search of each batch is awaited, so up to four REG QUERY loops run
-					// over the whole Classes tree at once.
+					// The registry searches below are each waited for in turn, so only one REG
+					// QUERY loop runs over the whole Classes tree at a time.
 					this.Remove_Process.WaitForExit();
 					this.component_Removed = "B9E84FFD-AD3C-40A4-B835-0882EBCBAAA8";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1103,13 +1140,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "8DCC8327-DBE9-48E6-846C-33725865D50C";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1118,13 +1156,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "11D1C1B2-7DAA-4C9E-9595-7F82ED206D1E";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1133,13 +1172,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "983DFC0B-1796-44DF-8975-CA545B620EE5";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1148,11 +1188,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1164,13 +1204,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "E7772804-3287-418E-9072-CF2B47238981";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1179,13 +1220,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "C4BC4050-6178-4BD1-A4B8-6398321F3247";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1194,13 +1236,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "3FFC5AE5-A66B-499C-A180-C7393DB6BA8D";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1209,11 +1252,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1227,13 +1270,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "3F8C8E9E-9A7A-4DC8-BC41-FF31FA374956";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1242,13 +1286,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "C0BC4B4A-A406-4EFC-932F-B8546B8100CC";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1257,13 +1302,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "E2085F28-FEB7-404A-B8E7-E659BDEAAA02";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1272,11 +1318,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1290,13 +1336,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "24EA2515-F612-4528-BA82-7BD3DBBAD303";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1305,13 +1352,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "DB3442A7-A2E9-4A59-9CB5-F5C1A5D901E5";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1320,13 +1368,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "31FADCA9-AB73-464B-B67D-5C1D0F83C8B8";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1335,11 +1384,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1351,13 +1400,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "098BDAF5-5EC1-49e7-A260-B3A11DD8680C";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1366,13 +1416,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "4D65FD08-D13E-4274-9C8B-DD8D028C8644";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1381,13 +1432,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "77394C69-5486-40D6-9BC3-4991983E02DA";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1396,11 +1448,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1412,13 +1464,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "AA2072A2-F5A7-4DB0-9075-3AF1414F91DF";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1427,13 +1480,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "0405AF4F-8B5C-447C-80F2-B75984A31F3C";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1442,13 +1496,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "797A9BB1-9E49-4e63-AFE1-1B45B9DC8162";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1457,11 +1512,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1475,13 +1530,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "3D44D0D1-98C9-4889-ACD1-F9D674BF2221";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1490,13 +1546,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "19432A8E-4A32-4860-B8FB-95B1117CD4E5";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1505,13 +1562,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "340F4076-6856-48F9-B3C4-97B91B68D77E";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1520,11 +1578,11 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -1538,13 +1596,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "181b54fc-380b-4a75-b3f1-4ac45e9605b0";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1553,13 +1612,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "33fd0563-d81a-4393-83cc-0195b1da2f91";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1568,13 +1628,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "38873B37-91BB-49f4-B249-2E8EFBB8A816";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1583,13 +1644,14 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.component_Removed = "21905529-0A5E-4589-825D-7E6D87EA6998";
 					this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1598,16 +1660,15 @@ namespace BelraTro
 						this.folder_Removed,
 						"\" /S /K /F \"*",
 						this.component_Removed,
-						"*\"') DO ",
+						"*\"') DO \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
 						this.Folder_Apps,
-						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+						"\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
-					// This last batch holds five searches, and the wait covers only the final one.
-					// The four before it may still be running when the method reports progress.
-					// The same is true of any earlier command that no wait followed.
+					// Like every command before it, this last search is waited for, so no command
+					// is still running when the method reports progress.
 					this.Remove_Process.WaitForExit();
 					// Close releases the handle of the last command started. It is reached only at
 					// the end of the removal branch, after the final wait. The startup branches
@@ -1621,7 +1682,7 @@ namespace BelraTro
 				text = e.Message;
 				// Any exception ends the removal here: a registry write, a missing node, or a
 				// process that cannot be started. Steps after the failing one are not run, and
-				// commands already started keep running.
+				// the commands started before it have already finished.
 				this.RemoverApply_Error();
 			}
 			// This runs after success and after a caught failure alike, so each call of this

@@ -166,5 +166,27 @@ namespace BelraTro.Tests
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
             Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
         }
+
+        [Fact]
+        public void ASoftwareFolderWithASpaceInItsNameStillHandsEachMatchToSetACL()
+        {
+            string upnp = "Windows/WinSxS/amd64_microsoft-windows-upnpdevicehost_31bf3856ad364e35_6.3.9600.16384_none_4/upnphost.dll";
+            string dir = Setup(new[] { upnp }, El("Services", "UPnP Device Host Service", "true", "5"));
+            string software = Path.Combine(dir, "HOME", "SOFT WARE");
+            Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
+            var settings = new XmlDocument();
+            settings.Load("BelraTro.xml");
+            settings.GetElementsByTagName("Software").Item(0).InnerText = dir + "\\HOME\\SOFT WARE";
+            settings.Save("BelraTro.xml");
+            string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
+            Directory.Move(Path.Combine(dir, "image"), mount);
+
+            Apply(() => new Form_Remover_Apply().ShowDialog(), out Form_Remover_Apply apply);
+            apply.Dispose();
+
+            Assert.False(File.Exists(Path.Combine(mount, upnp)));
+            // cmd reads the quoted path as one command, so SetACL.exe takes ownership of the matched folder first.
+            Assert.Contains(File.ReadAllLines(Path.Combine(dir, "cmd_stub.log")), line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains("windows-upnpdevicehost"));
+        }
     }
 }
