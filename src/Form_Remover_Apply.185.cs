@@ -85,9 +85,10 @@ namespace BelraTro
                     // through cmd /C rather than a batch file. ^| keeps the pipe inside the FOR
                     // subcommand, and & runs each step whatever the previous one returned.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
-                    // Start returns at once. The next Start on the same object runs alongside this
-                    // one rather than after it.
+                    // Start returns at once. WaitForExit then holds the next Start on the same
+                    // object until this one has finished.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // SetACL in manifest
                     folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -97,6 +98,7 @@ namespace BelraTro
                     // files, and /A:A selects only files with the archive attribute.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // registry
 
@@ -108,6 +110,7 @@ namespace BelraTro
                     // DELETE /F removes it without a prompt.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544" + "\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544" + ";p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // folders
@@ -120,12 +123,14 @@ namespace BelraTro
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // SetACL in manifest
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // registry
 
@@ -135,8 +140,8 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544" + "\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544" + ";p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
 
-                    // WaitForExit waits only for the process most recently started from
-                    // Remove_Process, here the Winners cleanup.
+                    // WaitForExit waits for the process most recently started from Remove_Process,
+                    // here the Winners cleanup.
                     Remove_Process.WaitForExit();
 
 
@@ -149,6 +154,7 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // folder syswow64
@@ -172,6 +178,7 @@ namespace BelraTro
                     // recursively first so that REG DELETE can reach protected subkeys.
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // EventLog
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\SNMPTRAP";
@@ -193,6 +200,7 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Each rule value is removed by its own process; three values are listed for
                     // this service.
@@ -202,6 +210,7 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "SNMPTRAP-3";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
@@ -294,12 +303,14 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Set Permissions
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // registry
 
@@ -309,8 +320,8 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544" + "\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544" + ";p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
 
-                    // This waits only for the Winners cleanup; the WinSxS and manifest passes are
-                    // not waited on directly.
+                    // This waits for the Winners cleanup; the WinSxS and manifest passes were
+                    // already waited on above.
                     Remove_Process.WaitForExit();
 
 
@@ -325,6 +336,7 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Set Permissions
@@ -332,6 +344,7 @@ namespace BelraTro
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Set Permissions
@@ -341,6 +354,7 @@ namespace BelraTro
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // syswow64
@@ -363,12 +377,14 @@ namespace BelraTro
                     // Set Permissions
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Set Permissions
                     folder_Removed = "Windows\\SysWOW64";
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // winsxs
                     // Set Permissions
@@ -378,6 +394,7 @@ namespace BelraTro
                     // the System32 ones.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "'" + ") DO " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
 
@@ -391,6 +408,7 @@ namespace BelraTro
                     // set recursively.
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544" + ";p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // EventLogs
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\EventLog\\System\\SSDPSRV";
