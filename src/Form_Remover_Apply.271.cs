@@ -79,8 +79,8 @@ namespace BelraTro
                         this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                                   WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" +
                                                                   component_Removed + "*\"') DO " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                                   "DEL /F /Q /A:A \"%X\"";
                         this.Remove_Process.Start();
                         this.Remove_Process.WaitForExit();
@@ -92,8 +92,8 @@ namespace BelraTro
                         this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                                   WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" +
                                                                   component_Removed + "*\"') DO " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                                   "DEL /F /Q /A:A \"%X\"";
                         this.Remove_Process.Start();
                         this.Remove_Process.WaitForExit();
@@ -104,8 +104,8 @@ namespace BelraTro
                         this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                                   WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" +
                                                                   component_Removed + "*\"') DO " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                                  Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                                  "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                                   "DEL /F /Q /A:A \"%X\"";
                         this.Remove_Process.Start();
                         this.Remove_Process.WaitForExit();
@@ -119,10 +119,11 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" +
                                                               WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" +
                                                               component_Removed + "\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // This reuses component_Removed from the folder step above, so the two steps
                     // must stay in this order. /K limits the search to key names and /S makes it
@@ -131,10 +132,11 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                               this.folder_Removed + "\" /S /K /F \"*" +
                                                               component_Removed + "*\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Folder and SideBySide passes repeat for the hyphenated spelling.
                     this.component_Removed = "windows-search";
@@ -142,17 +144,18 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" +
                                                               WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" +
                                                               component_Removed + "\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                               this.folder_Removed + "\" /S /K /F \"*" +
                                                               component_Removed + "*\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
@@ -163,17 +166,18 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" +
                                                               WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" +
                                                               component_Removed + "\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                               this.folder_Removed + "\" /S /K /F \"*" +
                                                               component_Removed + "*\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
@@ -185,19 +189,20 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                               WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" +
                                                               component_Removed + "*\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // The entire WSearch service key is deleted, not just its values. Ownership
                     // and full control are applied recursively first.
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\WSearch";
-                    this.Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + this.folder_Removed +
+                    this.Remove_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\SetACL.exe\" -on \"" + this.folder_Removed +
                                                               "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"" + this.folder_Removed +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"" + this.folder_Removed +
                                                               "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-                                                              "REG DELETE \"" + this.folder_Removed + "\" /F";
+                                                              "REG DELETE \"" + this.folder_Removed + "\" /F\"";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
 
@@ -207,8 +212,8 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                               this.folder_Removed + "\" /S /K /F \"*" +
                                                               component_Removed + "*\"') DO " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                              Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
+                                                              "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                               "REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
