@@ -541,10 +541,10 @@ namespace BelraTro
                     Reg_WindowsMount();
                     // TEMP and TMP are both set in the default user's Environment key and always
                     // receive the same path.
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Environment\" /F /V \"TEMP\" /T REG_SZ /D \"" + Command_Value(Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText) + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Environment\" /F /V \"TEMP\" /T REG_EXPAND_SZ /D \"" + Command_Value(Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText) + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Environment\" /F /V \"TMP\" /T REG_SZ /D \"" + Command_Value(Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText) + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Environment\" /F /V \"TMP\" /T REG_EXPAND_SZ /D \"" + Command_Value(Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText) + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
