@@ -27,9 +27,10 @@ namespace BelraTro
 							  + (folder_Removed + ("\" ^| findstr /C:\""
 							  + (component_Removed + ("\"') DO " + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 							  + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"")))))))))));
-				// There is no wait here, so the Manifests and SideBySide passes can start while
+				// Waiting here keeps the Manifests and SideBySide passes from starting while
 				// this folder pass is still running.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				folder_Removed = @"Windows\winsxs\Manifests";
 				// WHERE /r lists, recursively, every file whose name contains the component name
@@ -40,6 +41,7 @@ namespace BelraTro
 							  + (component_Removed + ("*\"') DO " + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 							  + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"")))))))))));
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				// /K /F searches key names only, under the whole Winners subtree. Values and data
@@ -49,7 +51,7 @@ namespace BelraTro
 							  + (component_Removed + ("*\"') DO " + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 							  + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F")))))))));
 				Remove_Process.Start();
-				// This waits only for the last process started. The two earlier passes are not
+				// This waits for the SideBySide pass. The two earlier passes were already
 				// waited on.
 				Remove_Process.WaitForExit();
 
@@ -62,6 +64,7 @@ namespace BelraTro
 							  + (component_Removed + ("*\"') DO " + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 							  + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"")))))))))));
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				folder_Removed = @"Windows\System32";
 				Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
@@ -70,6 +73,7 @@ namespace BelraTro
 							  + (component_Removed + ("*\"') DO " + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
 							  + (Folder_Apps + ("\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"")))))))))));
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				folder_Removed = @"Windows\SysWOW64";
 				Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
@@ -164,6 +168,7 @@ namespace BelraTro
 							  + (folder_Removed + ("\" /F /V \""
 							  + (component_Removed + "\""))))))))))));
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				component_Removed = "4D0471B859942316_Windows_SystemToast_OpenWith_lnk_amd64.lnk";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\ShellCompatibility\InboxApp";
