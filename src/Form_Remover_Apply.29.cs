@@ -326,7 +326,7 @@ namespace BelraTro
                 // REG ADD with /F overwrites an existing HideClock value without prompting, and /D
                 // 00000001 stores the DWORD 1. Neither the exit code nor the output is read, so a
                 // failed REG ADD does not reach the catch block.
-                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer \" /F /V \"HideClock\" /T REG_DWORD /D 00000001";
+                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer\" /F /V \"HideClock\" /T REG_DWORD /D 00000001";
                 Remove_Process.Start();
                 // Waits for the write to finish before the handle is released and the routine
                 // reports progress.
