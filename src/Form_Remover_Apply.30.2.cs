@@ -50,6 +50,7 @@ namespace BelraTro
                 // refused. The steps are joined with &, so the delete is still tried if SetACL
                 // fails.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Update folder
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -65,6 +66,7 @@ namespace BelraTro
                 // splitting the outer command. If nothing is listed the loop body never runs, so a
                 // component that is already gone is a no-op.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Update folder
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -102,6 +104,7 @@ namespace BelraTro
                 " & " +
                 "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Update folder
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -113,6 +116,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Update folder
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -143,6 +147,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
 
@@ -228,6 +233,7 @@ namespace BelraTro
                 " & " +
                 "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
 
@@ -238,6 +244,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 
@@ -263,6 +270,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\SysWOW64";
 
                 //Take ownership of file
@@ -287,6 +295,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu\\Programs\\Accessibility";
 
@@ -316,9 +325,10 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " +
                     Folder_Apps + "\\SetACL.exe" + " -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V \"" + component_Removed + "\"";
-                // No WaitForExit follows this Start, so the amd64 value command is started without
-                // waiting for this one to finish.
+                // WaitForExit follows this Start, so the amd64 value command is started only after
+                // this one finishes.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Each shortcut has two value names, one for x86 and one for amd64. If a name is
                 // absent from the image, REG DELETE fails for that value alone.
@@ -373,6 +383,7 @@ namespace BelraTro
                 " & " +
                 "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
 
@@ -383,6 +394,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 
@@ -407,6 +419,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\SysWOW64";
 
                 //Take ownership of file
@@ -428,6 +441,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu\\Programs\\Accessibility";
 
@@ -456,6 +470,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe" + " -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " +
                 "REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0E5082C2B412155B_Narrator_lnk_amd64.lnk";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
