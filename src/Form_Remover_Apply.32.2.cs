@@ -118,18 +118,18 @@ namespace BelraTro
 
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
-                " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                " IN ('DIR /A:-D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
                 " & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
-                " & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                " & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\ServiceProfiles";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
-                " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                " IN ('DIR /A:-D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
                 " & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
-                " & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                " & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -349,18 +349,18 @@ namespace BelraTro
 
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
-                " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                " IN ('DIR /A:-D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
                 " & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
-                " & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                " & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\ServiceProfiles";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
-                " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
+                " IN ('DIR /A:-D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
                 " & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
-                " & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                " & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
