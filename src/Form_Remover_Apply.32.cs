@@ -595,19 +595,22 @@ namespace BelraTro
 
 
                 //ControlPanel
-                component_Removed = "BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6";
-                folder_Removed = "HKLM\\WR8_Software\\Classes";
+                if (ProtectWindowsActivationGUI.Checked == false)
+                {
+                    component_Removed = "BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6";
+                    folder_Removed = "HKLM\\WR8_Software\\Classes";
 
-                Remove_Process.StartInfo.Arguments =
-                    "/C FOR /F \"tokens=* delims= \" %X" +
-                    " IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
-                    Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
-                    " & " +
-                    Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
-                    " & " +
-                    "REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments =
+                        "/C FOR /F \"tokens=* delims= \" %X" +
+                        " IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                        Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" +
+                        " & " +
+                        Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" +
+                        " & " +
+                        "REG DELETE \"%X\" /F";
 
-                Remove_Process.Start();
+                    Remove_Process.Start();
+                }
                 // From here on, several Classes searches are each followed by their own wait.
                 // Those steps therefore run one after another, not side by side.
                 Remove_Process.WaitForExit();
