@@ -39,6 +39,7 @@ namespace BelraTro
                 // keys. "&" runs each step even if the previous one fails. Folder_Apps is inserted
                 // unquoted, so its path must not contain spaces.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The values are read while the argument string is built, so changing
                 // folder_Removed here does not affect the command already started.
@@ -47,6 +48,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This is the 32-bit view on a 64-bit image. On an image without Wow6432Node the
                 // query matches nothing, and nothing is deleted.
@@ -91,12 +93,14 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -136,6 +140,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -180,12 +185,14 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('WHERE /r ""{WR8_MountFolder}\{folder_Removed}"" ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C" +
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('WHERE /r ""{WR8_MountFolder}\{folder_Removed}"" ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Searching WinSxS recursively reaches the component-store copies as well as the
                 // copies in the system folders.
@@ -235,6 +242,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -281,6 +289,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('DIR /A:D /B /S ""{WR8_MountFolder}\{folder_Removed}"" ^| findstr /C:""{component_Removed}""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 // Manifests are files, so this step uses WHERE and DEL rather than the folder
@@ -289,6 +298,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('WHERE /r ""{WR8_MountFolder}\{folder_Removed}"" ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The Winners keys are matched by name fragment, so every version and architecture
                 // entry containing the string is removed.
@@ -297,6 +307,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The resource component is removed from the same three places as the main
                 // component.
@@ -306,12 +317,14 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('DIR /A:D /B /S ""{WR8_MountFolder}\{folder_Removed}"" ^| findstr /C:""{component_Removed}""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C" +
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('WHERE /r ""{WR8_MountFolder}\{folder_Removed}"" ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -329,6 +342,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('WHERE /r ""{WR8_MountFolder}\{folder_Removed}"" ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -349,14 +363,14 @@ namespace BelraTro
 
                 Remove_Process.WaitForExit();
 
-                // This command and the next one start back to back. Only the process started last
-                // is waited on before Close.
+                // Each of these two commands is waited on before the next step.
                 component_Removed = "525C410E-B007-4F15-81DD-49DF9B17139B";
                 folder_Removed = "HKLM\\WR8_Software\\Classes";
                 Remove_Process.StartInfo.Arguments = "/C" +
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "2968B3C3-CC07-40BE-B78F-094B7C310479";
                 folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -396,12 +410,14 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
@@ -441,6 +457,7 @@ namespace BelraTro
                                        (" FOR /F " + $@"""tokens=* delims= "" %X IN ('REG QUERY ""{folder_Removed}"" /S /K /F ""*{component_Removed}*""') DO ") +
                                        ($@"{Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & {Folder_Apps}\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C" +
