@@ -413,23 +413,21 @@ namespace BelraTro
                 //Windows Journal.lnk, File Users\Default\AppData\Roaming\Microsoft\Windows\Start Menu\ (X86 & X64)
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu";
                 Remove_Process.StartInfo.Arguments =
-                    "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed +
-                    "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                    "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
+                    "\" \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                    + "RD /S /Q \"%X\" & "
-                    + "RD /S /Q \"%X\"";
+                    + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
                 //ServiceProfiles, Folders in Windows\ (X86 & X64)
                 folder_Removed = "Windows\\ServiceProfiles";
                 Remove_Process.StartInfo.Arguments =
-                    "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed +
-                    "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                    "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
+                    "\" \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                    + "RD /S /Q \"%X\" & "
-                    + "RD /S /Q \"%X\"";
+                    + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
