@@ -565,7 +565,7 @@ namespace BelraTro
 				this.Remove_Process.WaitForExit();
 				// This folder is handled by path, with no search. folder_Removed goes into every
 				// place the FOR loop would otherwise put %X.
-				this.folder_Removed = "Windows\\SKB";
+				this.folder_Removed = this.WR8_MountFolder + "\\Windows\\SKB";
 				// RD /S /Q runs twice on the same path. If the first run already removed it, the
 				// second one fails without stopping the line.
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
