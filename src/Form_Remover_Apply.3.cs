@@ -294,13 +294,16 @@ namespace BelraTro
                         Remove_Process.WaitForExit();
                     }
                     // --------------------------------------------------
-                    Remove_Process.StartInfo.Arguments          = "/C DEL /F \"" + Folder_Extract + "\\Sources\\boot.wim\"";
-                    Remove_Process.Start();
-                    Remove_Process.WaitForExit();
-                    //
-                    Remove_Process.StartInfo.Arguments          = "/C REN \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" boot.wim";
-                    Remove_Process.Start();
-                    Remove_Process.WaitForExit();
+                    if (Remove_Process.ExitCode == 0)
+                    {
+                        Remove_Process.StartInfo.Arguments      = "/C DEL /F \"" + Folder_Extract + "\\Sources\\boot.wim\"";
+                        Remove_Process.Start();
+                        Remove_Process.WaitForExit();
+                        //
+                        Remove_Process.StartInfo.Arguments      = "/C REN \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" boot.wim";
+                        Remove_Process.Start();
+                        Remove_Process.WaitForExit();
+                    }
                     // --------------------------------------------------
                     Remove_Process.StartInfo.Arguments          = "/C DEL /F \"" + Folder_Apps + "\\Boot_Edition.xml\"";
                     Remove_Process.Start();
@@ -368,6 +371,7 @@ namespace BelraTro
                     // being deleted.
                     Remove_Process.StartInfo.Arguments      = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & MOVE /Y \"%X\" \"" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "\\" + component_Removed + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // --------------------------------------------------
                     Remove_Process.StartInfo.Arguments      = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & MOVE /Y \"%X\" \"" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "\"";
                     Remove_Process.Start();
@@ -412,10 +416,12 @@ namespace BelraTro
                                     // are joined with "&", so RD still runs when SetACL fails.
                                     Remove_Process.StartInfo.Arguments          = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & RD /S /Q \"" + folder_Removed + "\"";
                                     Remove_Process.Start();
+                                    Remove_Process.WaitForExit();
                                     // --------------------------------------------------
                                     folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\" + WinSxSStr + ".manifest";
                                     Remove_Process.StartInfo.Arguments          = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\"";
                                     Remove_Process.Start();
+                                    Remove_Process.WaitForExit();
                                     // --------------------------------------------------
                                     if (Directory.Exists(WR8_MountFolder + "\\Windows\\WinSxS\\Backup") == true)
                                     {
@@ -438,6 +444,7 @@ namespace BelraTro
                             // /F, without a prompt.
                             Remove_Process.StartInfo.Arguments          = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
                             // --------------------------------------------------
                             folder_Removed                              = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                             // Same pass over SideBySide\Winners.
