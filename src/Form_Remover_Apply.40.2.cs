@@ -195,7 +195,7 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = "/C " +
 					"REG ADD \"" +
 					@"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Policies\Explorer" +
-					" \" /F /V \"HideClock\" /T REG_DWORD /D 00000001";  //--- Relógio Removido
+					"\" /F /V \"HideClock\" /T REG_DWORD /D 00000001";  //--- Relógio Removido
 				// Writes HideClock = 1 as a REG_DWORD under the Explorer policies key, which hides
 				// the taskbar clock. /F overwrites any existing value without asking.
 				Remove_Process.Start();
