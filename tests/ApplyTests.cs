@@ -25,6 +25,8 @@ namespace BelraTro.Tests
             "Windows/WinSxS/Manifests/amd64_microsoft-windows-camera.appxmain_31bf3856ad364e35_6.3.9600.16384_none_3.manifest",
             "Windows/System32/lv-LV/shell32.dll.mui",
             "Windows/WinSxS/FileMaps/windows_system32_lv-lv_1.cdf-ms",
+            "Windows/SKB/LanguageModels/en-US.lm",
+            "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/Snipping Tool.lnk",
         };
 
         // Files no selected component names.
@@ -98,7 +100,8 @@ namespace BelraTro.Tests
                 El("Remove - Fonts", "Gabriola", "true") + El("Remove - Fonts", "Impact", "true")
                 + El("Services", "Beep Service", "true", "5") + El("Tweaks", "Desktop - Hide Charms Bar", "true")
                 + El("Remove - Modern UI Apps", "Camera", "true") + El("Remove - Languages", "Latvia", "true")
-                + El("Optimizations", "ISO - Boot - Clean Boot Wim", "true") + El("Remove - Fonts", "Georgia", "false"));
+                + El("Optimizations", "ISO - Boot - Clean Boot Wim", "true") + El("Remove - Fonts", "Georgia", "false")
+                + El("Remove - Accessories", "Tablet PC (Text Prediction)", "true") + El("Remove - Accessories", "Snipping Tool", "true"));
             // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
             Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV"));
             File.WriteAllText(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV", "winload.exe.mui"), "x");
@@ -125,7 +128,7 @@ namespace BelraTro.Tests
             int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
             Assert.True(0 <= load && load < tweak && tweak < Array.LastIndexOf(log, "REG UNLOAD HKLM\\WR8_Default"), "REG LOAD, the tweak's REG ADD, REG UNLOAD");
             Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.EndsWith("/Get-ProvisionedAppxPackages /English"));
-            Assert.Equal("9 / 9", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("11 / 11", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
