@@ -37,8 +37,7 @@ namespace BelraTro
                     if (elementsByTagName.Item(num5).Attributes.Item(0).Name == "Wait")
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + elementsByTagName.Item(num5).Attributes.Item(0).InnerText.ToUpper() + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + elementsByTagName.Item(num5).Attributes.Item(0).InnerText.ToUpper() + "");
                     }
                 }
                 this.BootMount();
@@ -78,8 +77,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "System") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_System();
                     }
                 }
@@ -90,8 +88,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Features") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_Features();
                     }
                 }
@@ -112,10 +109,9 @@ namespace BelraTro
                     {
                         if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Features") && ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText == "remove")))
                         {
-                            this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
                             // The line is prefixed with the text of the cleanup label instead of
                             // the category.
-                            this.Remover_Apply_Text.Text = "" + this.Features_Cleanup_Text.Text + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                            this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Features_Cleanup_Text.Text + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                             this.Element_FeaturesCleanup();
                         }
                     }
@@ -130,8 +126,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Services") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_Services();
                     }
                 }
@@ -141,10 +136,9 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Accessories") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
                         // Strips the category prefix for display, so "Remove - Fonts" shows as
                         // "FONTS".
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveAccessories();
                     }
                 }
@@ -154,9 +148,8 @@ namespace BelraTro
                     if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Control Panels") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true"))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
                         // Also drops the "Control Panel - " prefix from the element name.
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText.Replace("Control Panel - ", "") + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText.Replace("Control Panel - ", "") + "");
                         this.Element_RemoveCPL();
                     }
                 }
@@ -166,8 +159,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Drivers") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveDrivers();
                     }
                 }
@@ -177,8 +169,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Fonts") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveFonts();
                     }
                 }
@@ -188,8 +179,7 @@ namespace BelraTro
                     if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Keyboards") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true"))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveKeyboards();
                     }
                 }
@@ -199,8 +189,7 @@ namespace BelraTro
                     if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Languages") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true"))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveLanguages();
                     }
                 }
@@ -210,8 +199,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveModernUIApps();
                     }
                 }
@@ -221,8 +209,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Multimedia") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveMultimedia();
                     }
                 }
@@ -232,8 +219,7 @@ namespace BelraTro
                     if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Network") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true"))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveNetwork();
                     }
                 }
@@ -243,8 +229,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Remove - Themes") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveThemes();
                     }
                 }
@@ -254,8 +239,7 @@ namespace BelraTro
                     if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Tweaks") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true"))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_RemoveTweaks();
                     }
                 }
@@ -269,8 +253,7 @@ namespace BelraTro
                     if (((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText == "Appearance") && (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(2).InnerText == "true")))
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                        this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                         this.Element_Appearance();
                     }
                 }
@@ -291,8 +274,7 @@ namespace BelraTro
                         if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "ISO - Boot - Clean Boot Wim")
                         {
                             num3++;
-                            this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                            this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                            this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                             // Already applied at the start, so here it only advances the count and
                             // the bar.
                             this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -300,8 +282,7 @@ namespace BelraTro
                         else
                         {
                             num3++;
-                            this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
-                            this.Remover_Apply_Text.Text = "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "";
+                            this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText + "");
                             this.Element_RemoveOptimizations();
                         }
                     }
@@ -312,10 +293,9 @@ namespace BelraTro
                     if (elementsByTagName.Item(num4).Attributes.Item(0).Name == "Wait")
                     {
                         num3++;
-                        this.Remover_Apply_Text_Number.Text = "" + num3 + " / " + this.totalCompo + "";
                         // The closing label uses the second attribute of the Wait node, while the
                         // opening one used the first.
-                        this.Remover_Apply_Text.Text = "" + elementsByTagName.Item(num4).Attributes.Item(1).InnerText.ToUpper() + "";
+                        this.RemoverApply_Status("" + num3 + " / " + this.totalCompo + "", "" + elementsByTagName.Item(num4).Attributes.Item(1).InnerText.ToUpper() + "");
                     }
                 }
                 this.Xml_Temp_BelraTro_List = this.Xml_Temp_BelraTro.GetElementsByTagName("Element");
@@ -471,6 +451,18 @@ namespace BelraTro
             }
             this.WR8_MountFolder = "" + this.Folder_Mount + @"\TEMP_Windows";
             this.WR8_MountBootFolder = "" + this.Folder_Mount + @"\TEMP_Boot";
+        }
+
+        private void RemoverApply_Status(string number, string text)
+        {
+            // Label changes run on the thread that owns the form.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string, string>(this.RemoverApply_Status), number, text);
+                return;
+            }
+            this.Remover_Apply_Text_Number.Text = number;
+            this.Remover_Apply_Text.Text = text;
         }
 
         private void RemoverApply_Error()
