@@ -42,10 +42,11 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " 
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
-          // Start does not wait, so the next Start launches a second cmd while this one may still
-          // be running. The Arguments string is built when it is assigned, so reassigning
+          // Start does not wait, so WaitForExit holds the next step until this cmd has finished.
+          // The Arguments string is built when it is assigned, so reassigning
           // folder_Removed afterward does not change this command.
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| SYSWOW64 : telephon.cpl
@@ -58,6 +59,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| WINSXS : telephon.cpl
@@ -70,8 +72,8 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
-          // WaitForExit waits only for the process started last (the WinSxS search). The System32
-          // and SysWOW64 commands may still be running past this point.
+          // The System32 and SysWOW64 commands have already finished; this waits for the WinSxS
+          // search.
           Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
@@ -197,6 +199,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // This command starts while the folder deletion may still be running. Both commands
           // search for the same component_Removed text.
@@ -209,6 +212,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| MANIFESTS : powercpl.cpl
@@ -223,8 +227,8 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
-          // Waits only for the Winners step; the two WinSxS commands started before it are not
-          // waited on.
+          // Waits for the Winners step; the two WinSxS commands started before it were waited
+          // on already.
           Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
@@ -240,6 +244,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| SYSWOW64 : powercpl.cpl
@@ -252,6 +257,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| SYSTEM32 : powercpl.ptxml
@@ -265,6 +271,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "DEL /F /Q /A:A \"%X\"";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
           //|| SYSWOW64 : powercpl.ptxml
@@ -279,7 +286,7 @@ namespace BelraTro
           Remove_Process.Start();
 
 
-          // Waits only for the SysWOW64 powercpl.ptxml command.
+          // Waits for the SysWOW64 powercpl.ptxml command.
           Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
@@ -296,8 +303,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
-          // Waits only for this first GUID. The next four GUID steps start back to back with no
-          // wait between them.
+          // Waits for this first GUID. Each of the next four GUID steps is waited on in turn.
           Remove_Process.WaitForExit();
 
           //------------------------------------------------------------
@@ -312,6 +318,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           // The lower-case letters in this GUID do not matter, because REG QUERY /F compares
           // case-insensitively unless /C is given.
@@ -324,6 +331,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "BF85540E-0DF3-47bc-AC5D-305442704708";
           folder_Removed    = @"HKLM\WR8_Software\Classes";
@@ -334,6 +342,7 @@ namespace BelraTro
             + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
+          Remove_Process.WaitForExit();
 
           component_Removed = "3F66389B-BA65-4782-BA9D-B66367C8E7F1";
           folder_Removed    = @"HKLM\WR8_Software\Classes";
@@ -345,8 +354,8 @@ namespace BelraTro
             + "REG DELETE \"%X\" /F";
           Remove_Process.Start();
 
-          // Waits only for the last GUID query; the three started just before it may still be
-          // running when Close is called.
+          // Waits for the last GUID query; the three started just before it have already
+          // finished when Close is called.
           Remove_Process.WaitForExit();
           Remove_Process.Close();
          
