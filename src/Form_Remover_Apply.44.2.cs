@@ -42,7 +42,7 @@ namespace BelraTro
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" ^| findstr /C:\"" + component_Removed +
                                                      "\"') DO " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj " +
                                                      "-silent & " +
@@ -50,6 +50,7 @@ namespace BelraTro
                 // The same Process object is restarted with new Arguments. Only the most recently
                 // started command is the one a later WaitForExit waits on.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // WHERE /r prints the full path of every file under Manifests whose name contains
@@ -58,14 +59,15 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed + "\" \"*" +
                                                      component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This key lives in the image's registry loaded as HKLM\WR8_Software. That hive
                 // must be loaded before this method runs, or REG QUERY finds nothing and nothing
@@ -78,10 +80,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                      folder_Removed +
                                                      "\" /S /K /F \"*" + component_Removed +
-                                                     "*\"') DO " + "" + Folder_Apps +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner " +
+                                                     "*\"') DO " + "\"" + Folder_Apps +
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner " +
                                                      "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
@@ -102,25 +104,27 @@ namespace BelraTro
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" ^| findstr /C:\"" + component_Removed +
                                                      "\"') DO " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj " +
                                                      "-silent & " +
                                                      "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\" +
                                  "SideBySide\\Winners";
@@ -128,10 +132,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                      folder_Removed +
                                                      "\" /S /K /F \"*" + component_Removed +
-                                                     "*\"') DO " + "" + Folder_Apps +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner " +
+                                                     "*\"') DO " + "\"" + Folder_Apps +
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner " +
                                                      "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
@@ -147,24 +151,25 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
@@ -180,10 +185,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                      folder_Removed +
                                                      "\" /S /K /F \"*" + component_Removed +
-                                                     "*\"') DO " + "" + Folder_Apps +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner " +
+                                                     "*\"') DO " + "\"" + Folder_Apps +
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner " +
                                                      "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
@@ -230,25 +235,27 @@ namespace BelraTro
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" ^| findstr /C:\"" + component_Removed +
                                                      "\"') DO " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj " +
                                                      "-silent & " +
                                                      "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed + "\" \"*" +
                                                      component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\" +
                                  "SideBySide\\Winners";
@@ -256,10 +263,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                      folder_Removed +
                                                      "\" /S /K /F \"*" + component_Removed +
-                                                     "*\"') DO " + "" + Folder_Apps +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner " +
+                                                     "*\"') DO " + "\"" + Folder_Apps +
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner " +
                                                      "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
@@ -278,25 +285,27 @@ namespace BelraTro
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" ^| findstr /C:\"" + component_Removed +
                                                      "\"') DO " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj " +
                                                      "-silent & " +
                                                      "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\" +
                                  "SideBySide\\Winners";
@@ -304,10 +313,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" +
                                                      folder_Removed +
                                                      "\" /S /K /F \"*" + component_Removed +
-                                                     "*\"') DO " + "" + Folder_Apps +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner " +
+                                                     "*\"') DO " + "\"" + Folder_Apps +
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner " +
                                                      "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg " +
                                                      "-actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
@@ -324,24 +333,25 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" +
                                                      WR8_MountFolder + "\\" + folder_Removed +
                                                      "\" \"*" + component_Removed + "*\"" +
-                                                     "') DO " + "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "') DO " + "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn setowner -ownr \"n:S-1-5-32-544\" " +
                                                      "-rec cont_obj -silent & " +
-                                                     "" + Folder_Apps + "\\SetACL.exe -on \"%X\" " +
+                                                     "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" " +
                                                      "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                                                      "-rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
