@@ -26,9 +26,9 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start returns without waiting, so this command can still be running while the
-                // next one starts.
-                Remove_Process.Start();
+                // Start returns without waiting, so WaitForExit holds the code until this command
+                // ends before the next one starts.
+                Remove_Process.Start(); Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // WHERE /r searches recursively for file names matching *windows-write* and prints
                 // full paths. If nothing matches, the loop body never runs.
@@ -39,7 +39,7 @@ namespace BelraTro {
                                                      "DEL /F /Q /A:A \"%X\"";
                 // /S /K /F searches key names only, recursively, under the image's hive as it
                 // appears at HKLM\WR8_Software. If nothing is there, no key is deleted.
-                Remove_Process.Start(); folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 // -ot reg makes SetACL treat %X as a registry key rather than a file. REG DELETE
                 // /F deletes without asking.
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -48,7 +48,7 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
                 // WaitForExit waits on the process this object started last. The commands started
-                // before it without a wait are not waited on here.
+                // before it were each waited on already.
                 Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\write.exe";
                 // These commands use a fixed path with no search. If the file is absent, SetACL
                 // and DEL fail, and because of the & joins the later commands still run. DEL /A:A
@@ -57,12 +57,12 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
-                Remove_Process.Start(); folder_Removed = "Windows\\System32\\write.exe";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\System32\\write.exe";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
-                Remove_Process.Start(); folder_Removed = "Windows\\SysWOW64\\write.exe";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\SysWOW64\\write.exe";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
@@ -98,14 +98,14 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                Remove_Process.Start();
+                Remove_Process.Start(); Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
-                Remove_Process.Start(); folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -122,7 +122,7 @@ namespace BelraTro {
                                                      "DEL /F /Q /A:A \"%X\"";
                 // component_Removed still holds zipfldr.dll here, so the same search is repeated
                 // in the 32-bit system folder.
-                Remove_Process.Start(); folder_Removed = "Windows\\SysWOW64";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -136,13 +136,13 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
-                Remove_Process.Start(); folder_Removed = "Windows\\ServiceProfiles\\LocalService\\AppData\\Roaming\\Microsoft\\Windows\\SendTo";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\ServiceProfiles\\LocalService\\AppData\\Roaming\\Microsoft\\Windows\\SendTo";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "DEL /F /Q /A:A \"%X\"";
-                Remove_Process.Start(); folder_Removed = "Windows\\ServiceProfiles\\NetworkService\\AppData\\Roaming\\Microsoft\\Windows\\SendTo";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "Windows\\ServiceProfiles\\NetworkService\\AppData\\Roaming\\Microsoft\\Windows\\SendTo";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -200,7 +200,7 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
-                Remove_Process.Start(); folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell";
+                Remove_Process.Start(); Remove_Process.WaitForExit(); folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell";
                 Remove_Process.StartInfo.Arguments = "/C " +
                                                      "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -243,7 +243,7 @@ namespace BelraTro {
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                                                      "REG DELETE \"%X\" /F";
-                // Only the last search is awaited before Close.
+                // The last search is awaited before Close.
                 Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.Close();
             } catch (Exception e) { string Log_Text = "" + e.Message + ""; RemoverApply_Error(); }
             // Progress is reported even if an exception was caught above.
