@@ -29,8 +29,7 @@ namespace BelraTro
 			{
 				// When the activation-protection box is checked, the ActionCenterCPL files and the
 				// ControlPanel NameSpace entries for BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6 stay.
-				// The Classes keys for that same GUID are deleted further down whatever the box
-				// says.
+				// The Classes keys for that same GUID stay as well.
 				if (ProtectWindowsActivationGUI.Checked == false)
 				{
 					//ActionCenterCPL.
@@ -182,7 +181,10 @@ namespace BelraTro
 
 				//SOFTWARE.
 				//CLASSES.
-				component_Removed = "BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6"; folder_Removed = "HKLM\\WR8_Software\\Classes"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start();Remove_Process.WaitForExit();
+				if (ProtectWindowsActivationGUI.Checked == false)
+				{
+					component_Removed = "BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6"; folder_Removed = "HKLM\\WR8_Software\\Classes"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start();Remove_Process.WaitForExit();
+				}
 				// Each GUID is searched as *GUID* with /S, so every key under Classes whose name
 				// contains it, at any depth, is deleted along with its subtree.
 				component_Removed = "05F3561D-0358-4687-8ACD-A34D24C488DF"; folder_Removed = "HKLM\\WR8_Software\\Classes"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start(); Remove_Process.WaitForExit();
