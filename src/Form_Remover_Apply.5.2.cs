@@ -166,13 +166,13 @@ namespace BelraTro
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                     }
+                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + Folder_Extract + "\\Sources\\boot.wim\"";
+                    Remove_Process.Start();
+                    Remove_Process.WaitForExit();
+                    Remove_Process.StartInfo.Arguments = "/C REN \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" boot.wim";
+                    Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                 }
-                Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + Folder_Extract + "\\Sources\\boot.wim\"";
-                Remove_Process.Start();
-                Remove_Process.WaitForExit();
-                Remove_Process.StartInfo.Arguments = "/C REN \"" + Folder_Extract + "\\Sources\\boot_TEMP.wim\" boot.wim";
-                Remove_Process.Start();
-                Remove_Process.WaitForExit();
                 Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + Folder_Apps + "\\Boot_Edition.xml\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -376,7 +376,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F " +
                                                     "/V \"SubCommands\" " +
                                                     "/T REG_SZ " +
-                                                    "/D \"Safemode;\"";
+                                                    "/D \"" + (HeaderSafeMode + "Safemode;").Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
