@@ -96,15 +96,15 @@ namespace BelraTro
             proc.StartInfo = startInfo;
             proc.Start();
             // Standard output is read before WaitForExit because the output is redirected. Only
-            // the first key starting with HKEY_LOCAL_MACHINE is used, and the loop also ends when
-            // the output runs out.
+            // the first key starting with HKEY_LOCAL_MACHINE is used. When the output runs out
+            // without one, the method ends and no key is changed.
             System.IO.StreamReader sr = proc.StandardOutput;
             string lineA = "";
             while (true)
             {
                lineA = sr.ReadLine();
                if (lineA == null)
-               { break; }
+               { proc.WaitForExit(); proc.Close(); return; }
                if (lineA.StartsWith("\"HKEY_LOCAL_MACHINE"))
                {  folder_Removed = "" + lineA + "";
                   break; }
