@@ -29,9 +29,11 @@ folder_Removed = @"Windows\System32\DriverStore\FileRepository";
 // line. "tokens=* delims= " keeps each whole output line in %X, so paths with spaces survive. %X
 // takes a single percent sign because it runs under cmd /C, not from a batch file.
 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"""; Remove_Process.Start();
+Remove_Process.WaitForExit();
 // WinSxS component folders are matched the same way as driver-store folders. Loose files directly
 // under WinSxS are not touched by this directory-only listing.
 folder_Removed = @"Windows\WinSxS"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"""; Remove_Process.Start();
+Remove_Process.WaitForExit();
 // WHERE /r lists files (not folders) whose names match *name*. DEL /A:A deletes only files that
 // have the archive attribute set, so matching files without it remain.
 folder_Removed = @"Windows\Inf"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X"""; Remove_Process.Start();
@@ -41,8 +43,10 @@ Remove_Process.WaitForExit();
 // This catches matching files anywhere under DriverStore, including ones outside the folders
 // removed in the first step.
 folder_Removed = @"Windows\System32\DriverStore"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X"""; Remove_Process.Start();
+Remove_Process.WaitForExit();
 // Manifests are files, so the directory-only WinSxS pass above does not reach them.
 folder_Removed = @"Windows\WinSxS\Manifests"; Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X"""; Remove_Process.Start();
+Remove_Process.WaitForExit();
 // The path begins with HKLM\WR8_Software, so the image's software hive must already be loaded
 // under that name or the query matches nothing. REG QUERY /K /F matches key names only, and each
 // returned full key path becomes %X for the ownership, ACE and delete steps.
