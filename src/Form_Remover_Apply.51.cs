@@ -38,6 +38,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Same directory pass as above, run over all of WinSxS.
                 folder_Removed = "Windows\\WinSxS";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -55,6 +56,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // The file passes use WHERE /r. It searches recursively for the wildcard and
                 // prints full file paths, one per line, which FOR then reads.
                 folder_Removed = "Windows\\Inf";
@@ -73,8 +75,8 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
-                // Only the process started just above is waited on here. The two directory passes
-                // started earlier are not awaited.
+                // Waits for the process started just above. The two directory passes started
+                // earlier have already been awaited.
                 this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -92,6 +94,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Removes the component's manifest files by name. The earlier WinSxS pass only
                 // removed matching directories.
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -110,6 +113,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // This is a registry path, not prefixed with WR8_MountFolder. The image's SOFTWARE
                 // hive must already be loaded at HKLM\WR8_Software before this runs, or the query
                 // finds nothing.
@@ -170,6 +174,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -186,6 +191,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -219,6 +225,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -235,6 +242,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Needs the same loaded SOFTWARE hive at HKLM\WR8_Software as the input driver
                 // removal.
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
