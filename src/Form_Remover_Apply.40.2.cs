@@ -42,10 +42,11 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"RD /S /Q \"%X\"" +  //--- remove pasta z-windows-timedate-minlog
 					" & RD /S /Q \"%X\"";  //--- remove pasta z-windows-timedate-minlog.resources
-				// Start launches a new cmd without waiting for the last one. So this folder pass,
-				// the manifest pass and the registry pass can run at the same time. Only the
-				// WaitForExit calls mark where all earlier commands are finished.
+				// Start launches a new cmd without waiting for the last one. So each Start is
+				// followed by WaitForExit, and the passes run one after another. Each
+				// WaitForExit call marks where all earlier commands are finished.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- SOBE UMA PASTA ---
@@ -67,6 +68,7 @@ namespace BelraTro
 				// match the component string anywhere in the name. DEL /A:A only deletes files
 				// whose archive attribute is set, so files without it stay.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// REG QUERY /S /K /F with wildcards matches key names under Winners, not values or
@@ -110,6 +112,7 @@ namespace BelraTro
 					"RD /S /Q \"%X\"" +  //--- remove pasta z-windows-time-help-minlog
 					" & RD /S /Q \"%X\"";  //--- remove pasta z-windows-time-help-minlog.resources
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- SOBE UMA PASTA ---
@@ -128,6 +131,7 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"DEL /F /Q /A:A \"%X\"";  //--- deleta manifesto
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -170,6 +174,7 @@ namespace BelraTro
 					"DEL /F /Q /A:A \"%X\"";  //--- deleta arquivo
 				// Same as the System32 pass, but this one covers the 32-bit copies under SysWOW64.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- Windows\wow64
@@ -222,6 +227,7 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"REG DELETE \"%X\" /F";  //--- deleta chave de registro
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- Exibição no Painel de Controle ---
@@ -268,6 +274,7 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"REG DELETE \"%X\" /F";  //--- deleta chave de registro
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- Timedate_Elevate ---
@@ -308,6 +315,7 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"REG DELETE \"%X\" /F";  //--- deleta chave de registro
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- ALTERAR DATA E HORA ---
@@ -347,6 +355,7 @@ namespace BelraTro
 					" -rec cont_obj -silent & " +
 					"REG DELETE \"%X\" /F";  //--- deleta chave de registro
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 
 				// --- Evento Log MUI ---
