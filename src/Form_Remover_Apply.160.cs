@@ -205,49 +205,49 @@ namespace BelraTro
                 // upper-cased, then "-->", attribute 1, and the step. For example, "Remove - abc"
                 // with "x" gives "ABC --> x -  1 / 7". One-digit steps get an extra space so that
                 // steps 10 to 14 line up with them.
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  1 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  1 / " + Steps_Optimizations_Task + @"");
 
                 // ACLS FROM WINSXS
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /save """ + WR8_MountFolder + @"\Windows\WinSxS.acl"" /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  2 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  2 / " + Steps_Optimizations_Task + @"");
 
                 // takeown
                 Remove_Process.StartInfo.Arguments = @"/C takeown /f """ + WR8_MountFolder + @"\Windows\WinSxS"" /r";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  3 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  3 / " + Steps_Optimizations_Task + @"");
 
                 // icacls
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /grant ""%USERDOMAIN%\%USERNAME%"":(F) /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  4 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  4 / " + Steps_Optimizations_Task + @"");
 
                 // compact
                 Remove_Process.StartInfo.Arguments = @"/C compact /s:""" + WR8_MountFolder + @"\Windows\WinSxS"" /c /a /i *";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  5 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  5 / " + Steps_Optimizations_Task + @"");
 
                 // SetOwner TrustedInstaller
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /setowner ""NT SERVICE\TrustedInstaller"" /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  6 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  6 / " + Steps_Optimizations_Task + @"");
 
                 // restore WinSxS permissions from saved ACL output
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows"" /restore """ + WR8_MountFolder + @"\Windows\WinSxS.acl""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  7 / " + Steps_Optimizations_Task + @"";
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  7 / " + Steps_Optimizations_Task + @"");
 
                 // del
                 Remove_Process.StartInfo.Arguments = @"/C DEL /F /Q /A:A """ + WR8_MountFolder + @"\Windows\WinSxS.acl""";
@@ -258,49 +258,49 @@ namespace BelraTro
                 {
                     // Steps 8 to 14 repeat steps 1 to 7 on the boot image, in the same order and
                     // for the same reasons.
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  8 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  8 / " + Steps_Optimizations_Task + @"");
 
                     // ACLS FROM WINSXS
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /save """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl"" /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  9 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  9 / " + Steps_Optimizations_Task + @"");
 
                     // takeown
                     Remove_Process.StartInfo.Arguments = @"/C takeown /f """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /r";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 10 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 10 / " + Steps_Optimizations_Task + @"");
 
                     // icacls
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /grant ""%USERDOMAIN%\%USERNAME%"":(F) /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 11 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 11 / " + Steps_Optimizations_Task + @"");
 
                     // compact
                     Remove_Process.StartInfo.Arguments = @"/C compact /s:""" + WR8_MountBootFolder + @"\Windows\WinSxS"" /c /a /i *";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 12 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 12 / " + Steps_Optimizations_Task + @"");
 
                     // SetOwner TrustedInstaller
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /setowner ""NT SERVICE\TrustedInstaller"" /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 13 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 13 / " + Steps_Optimizations_Task + @"");
 
                     // restore WinSxS permissions from saved ACL output
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows"" /restore """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl""";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 14 / " + Steps_Optimizations_Task + @"";
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 14 / " + Steps_Optimizations_Task + @"");
 
                     // del
                     Remove_Process.StartInfo.Arguments = @"/C DEL /F /Q /A:A """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl""";

@@ -24,11 +24,10 @@ namespace BelraTro
                 // last one finished.
                 individualCompo = individualCompo + 1;
                 // With individualCompo at 3 and totalCompo at 10 this shows "3 / 10".
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
                 // Attributes "Remove - Modern UI" and "Bing Maps" display as "MODERN UI --> Bing
                 // Maps". Only the "Remove - " prefix is stripped; the rest of the label is
                 // upper-cased.
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingFinance();
             }
             // Note the lower-case "and" here while the next branch uses "And". Each literal has to
@@ -36,141 +35,121 @@ namespace BelraTro
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Food and Drink")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingFoodandDrink();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Health And Fitness")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingHealthAndFitness();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Maps")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingMaps();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing News")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingNews();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Sports")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingSports();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Travel")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingTravel();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Bing Weather")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIBingWeather();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Communication Applications")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUICommunicationApplications();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Help And Tips")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIHelpAndTips();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "OneNote")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIOneNote();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Reader")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIReader();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Skype")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUISkype();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Windows Alarms")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIWindowsAlarms();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Windows Calculator")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIWindowsCalculator();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Windows Reading")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIWindowsReading();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Windows Scan")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIWindowsScan();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Windows Sound Recorder")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIWindowsSoundRecorder();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Xbox LIVE Games")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIXboxLIVEGames();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Zune Music")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIZuneMusic();
             }
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Zune Video")
             {
                 individualCompo = individualCompo + 1;
-                Remover_Apply_Text_Number.Text = "" + individualCompo + " / " + totalCompo + "";
-                Remover_Apply_Text.Text = "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "";
+                RemoverApply_Status("" + individualCompo + " / " + totalCompo + "", "" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                 RemoveAccessories_MetroUIZuneVideo();
             }
         }

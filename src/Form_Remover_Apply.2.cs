@@ -43,8 +43,7 @@ namespace BelraTro
                     if (Xml_Lang_Elt.Item(j).Attributes.Item(0).Name == "Wait")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Lang_Elt.Item(j).Attributes.Item(0).InnerText.ToUpper();
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Lang_Elt.Item(j).Attributes.Item(0).InnerText.ToUpper());
                     }
                 }
 
@@ -92,8 +91,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "System" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_System();
                     }
                 }
@@ -123,8 +121,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Features" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_Features();
                     }
                 }
@@ -150,8 +147,7 @@ namespace BelraTro
                     {
                         if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Features" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "remove")
                         {
-                            Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                            Remover_Apply_Text.Text = Features_Cleanup_Text.Text + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                            RemoverApply_Status(individualCompo + " / " + totalCompo, Features_Cleanup_Text.Text + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                             Element_FeaturesCleanup();
                         }
                     }
@@ -167,8 +163,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Services" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_Services();
                     }
                 }
@@ -180,8 +175,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveAccessories();
                     }
                 }
@@ -193,8 +187,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText.Replace("Control Panel - ", "");
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText.Replace("Control Panel - ", ""));
                         Element_RemoveCPL();
                     }
                 }
@@ -206,8 +199,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveDrivers();
                     }
                 }
@@ -219,8 +211,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Fonts" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveFonts();
                     }
                 }
@@ -232,8 +223,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Keyboards" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveKeyboards();
                     }
                 }
@@ -245,8 +235,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Languages" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveLanguages();
                     }
                 }
@@ -268,8 +257,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Multimedia" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveMultimedia();
                     }
                 }
@@ -281,8 +269,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Network" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveNetwork();
                     }
                 }
@@ -294,8 +281,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Remove - Themes" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveThemes();
                     }
                 }
@@ -307,8 +293,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Tweaks" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_RemoveTweaks();
                     }
                 }
@@ -324,8 +309,7 @@ namespace BelraTro
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText == "Appearance" && Xml_Temp_BelraTro_List.Item(i).Attributes.Item(2).InnerText == "true")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                         Element_Appearance();
                     }
                 }
@@ -349,15 +333,13 @@ namespace BelraTro
                         if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "ISO - Boot - Clean Boot Wim")
                         {
                             individualCompo = individualCompo + 1;
-                            Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                            Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                            RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                             bGW_RemoverApply.ReportProgress(totalCompo);
                         }
                         else
                         {
                             individualCompo = individualCompo + 1;
-                            Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                            Remover_Apply_Text.Text = Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText;
+                            RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Temp_BelraTro_List.Item(i).Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText);
                             Element_RemoveOptimizations();
                         }
                     }
@@ -375,8 +357,7 @@ namespace BelraTro
                     if (Xml_Lang_Elt.Item(k).Attributes.Item(0).Name == "Wait")
                     {
                         individualCompo = individualCompo + 1;
-                        Remover_Apply_Text_Number.Text = individualCompo + " / " + totalCompo;
-                        Remover_Apply_Text.Text = Xml_Lang_Elt.Item(k).Attributes.Item(1).InnerText.ToUpper();
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Lang_Elt.Item(k).Attributes.Item(1).InnerText.ToUpper());
                     }
                 }
 
@@ -404,6 +385,18 @@ namespace BelraTro
                 BootUnmount();
                 bGW_RemoverApply.ReportProgress(totalCompo);
             }
+        }
+
+        private void RemoverApply_Status(string number, string text)
+        {
+            // Label changes run on the thread that owns the form.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string, string>(RemoverApply_Status), number, text);
+                return;
+            }
+            Remover_Apply_Text_Number.Text = number;
+            Remover_Apply_Text.Text = text;
         }
 
         /// <summary>

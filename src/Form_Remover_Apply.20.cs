@@ -611,111 +611,99 @@ namespace BelraTro
                 this.individualCompo = (this.individualCompo + 1);
                 // Builds the counter after the increment. With individualCompo at 3 and totalCompo
                 // at 12 this shows "4 / 12".
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
                 // Strips "Remove - " from the first attribute, upper-cases the rest and appends
                 // the component name. "Remove - Apps" with "Camera" shows "APPS --> Camera".
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUICamera();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "File Manager"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIFileManager();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Immersive Control Panel"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIImmersiveControlPanel();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Lockscreen Camera"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUILockscreenCamera();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Lockscreen SlideShow"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUILockscreenSlideShow();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Media Viewer"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIMediaViewer();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Slide to Shutdown"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUISlidetoShutdown();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "VPN Plugins"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIVPNPlugins();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Windows Store"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIWindowsStore();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Media Play Ready"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIMediaPlayReady();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Windows Java Script"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIWindowsJavaScript();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Windows Visual C++ Runtime"))
             {
                 this.individualCompo = (this.individualCompo + 1);
-                this.Remover_Apply_Text_Number.Text = ((""
-                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + "");
-                this.Remover_Apply_Text.Text = (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
-                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + "");
+                this.RemoverApply_Status(((""
+                            + (("" + this.individualCompo) + " / ") + this.totalCompo) + ""), (((("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(0).InnerText.Replace("Remove - ", "")
+                                    .ToUpper()) + " --> ") + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText) + ""));
                 this.RemoveAccessories_MetroUIWindowsVisualCRuntime();
             }
             if ((this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "Reader"))

@@ -363,6 +363,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -377,6 +378,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
 
@@ -403,6 +405,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -429,7 +432,7 @@ namespace BelraTro
                 // WR8_MountFolder prefix. /S searches recursively, /K looks only at key names, and
                 // "*name*" accepts the text anywhere in the name. This WaitForExit applies to the
                 // process started last, the Winners command; the folder command started before it
-                // is not waited on here.
+                // was waited on already.
                 Remove_Process.WaitForExit();
 
                 // AuxilliaryDisplayCpl.resources
@@ -452,6 +455,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -466,6 +470,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // AuxilliaryDisplayApi
                 // ---
@@ -487,6 +492,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -528,6 +534,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -542,6 +549,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // AuxilliaryDisplaySystemDataProviders.resources
                 // ---
@@ -563,6 +571,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -602,6 +611,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -616,6 +626,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // WindowsMobile-SideshowDeployment
                 // ---
@@ -637,6 +648,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -676,6 +688,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -690,6 +703,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Windows-Sideshow
                 // ---
@@ -711,6 +725,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -750,6 +765,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -764,6 +780,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // SystemTask
                 // ---
@@ -788,8 +805,8 @@ namespace BelraTro
                 // Scheduled tasks live as files and folders under Windows\System32\Tasks in the
                 // image, so removing the folder tree removes the task definitions. findstr is
                 // case-sensitive and the text is "SideShow", so a folder spelled "Sideshow" would
-                // not be selected. This wait covers only the task command; the Winners command
-                // started just before it is not waited on here.
+                // not be selected. This wait covers the task command; the Winners command
+                // started just before it was waited on already.
                 Remove_Process.WaitForExit();
 
 
@@ -820,6 +837,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -834,6 +852,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // AuxilliaryDisplayApi
                 // ---
@@ -855,6 +874,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -896,6 +916,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -910,6 +931,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // AuxilliaryDisplay-DriverLib
                 // ---
@@ -931,6 +953,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -946,7 +969,7 @@ namespace BelraTro
                 // ---
                 Remove_Process.Start();
                 // "*auxiliarydisplaydriverlib*" is a substring pattern, so any longer file name
-                // that contains it also matches. Only the SysWOW64 command is waited on here.
+                // that contains it also matches. The SysWOW64 command is waited on here.
                 Remove_Process.WaitForExit();
 
                 // Microsoft-Windows-AuxiliaryDisplay
@@ -969,6 +992,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -983,6 +1007,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
 
@@ -1040,6 +1065,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1054,6 +1080,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1068,6 +1095,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1081,6 +1109,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1094,6 +1123,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1107,6 +1137,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1120,6 +1151,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1133,6 +1165,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1151,7 +1184,7 @@ namespace BelraTro
                 // that contain the lowercase text are selected. The Inf, Drivers and DriverStore
                 // file searches use WHERE, and the four REG QUERY searches use /F without /C, and
                 // both ignore case. Under WR8_System only ControlSet001 is searched for services.
-                // This wait covers only the DriverDatabase command.
+                // This wait covers the DriverDatabase command.
                 Remove_Process.WaitForExit();
 
 
@@ -1178,6 +1211,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1191,6 +1225,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // NameSpace/CLSID
                 // ---
@@ -1211,6 +1246,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Set Folder_Removed
                 // ---
@@ -1257,6 +1293,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {50422459-63B3-4e9f-93C7-7B068517C027}
                 // ---
@@ -1277,6 +1314,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {86950435-ED12-42ef-A807-061E5E7CA99F}
                 // ---
@@ -1297,6 +1335,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {71B804C5-5577-471D-8FE5-C4A45B654EB8}
                 // ---
@@ -1344,6 +1383,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {D3667F1E-CCB8-4A69-99DF-59A2B2A6753F}
                 // ---
@@ -1364,6 +1404,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {7295965A-230A-4F34-AD5F-B15C9120F6E4}
                 // ---
@@ -1384,6 +1425,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {F056D291-A2AB-45f7-8EE4-40454493B351}
                 // ---
@@ -1404,9 +1446,9 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
-                // Only every fourth or so Start in this section is followed by WaitForExit, and
-                // each wait applies to the most recently started command. When adding a GUID,
-                // place it before one of these waits to keep the same grouping.
+                // Every Start in this section is followed by WaitForExit, and each wait applies
+                // to the most recently started command. When adding a GUID, follow its Start with
+                // a wait in the same way.
                 Remove_Process.WaitForExit();
 
                 // {2F248FAD-47C5-42a8-9672-61095D712258}
@@ -1428,6 +1470,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // WindowsSideShow.
                 // ---
@@ -1448,6 +1491,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {e20543b9-f785-4ea2-981e-c4ffa76bbc7c}
                 // ---
@@ -1468,6 +1512,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {0ce3e86f-d5cd-4525-a766-1abab1a752f5}
                 // ---
@@ -1514,6 +1559,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {DFBBDBF8-18DE-49b8-83DC-EBC727C62D94}
                 // ---
@@ -1534,6 +1580,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {045473BC-A37B-4957-B144-68105411ED8E}
                 // ---
@@ -1554,6 +1601,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {E640F415-539E-4923-96CD-5F093BC250CD}
                 // ---
@@ -1598,6 +1646,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {50305597-5E0D-4FF7-B3AF-33D0D9BD52DD}
                 // ---
@@ -1618,6 +1667,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {535E1379-C09E-4A54-A511-597BAB3A72B8}
                 // ---
@@ -1638,6 +1688,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {3A2B7FBC-3AD5-48bd-BBF1-0E6CFBD10807}
                 // ---
@@ -1682,6 +1733,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {63CEA909-F2B9-4302-B5E1-C68E6D9AB833}
                 // ---
@@ -1702,6 +1754,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {A5D5B66B-EEF9-41DB-8D7E-E17C33AB10B0}
                 // ---
@@ -1722,6 +1775,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {C18552ED-74FF-4FEC-BE07-4CFED29D4887}
                 // ---
@@ -1766,6 +1820,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {7CCA6768-8373-4d28-8876-83E8B4E3A969}
                 // ---
@@ -1786,6 +1841,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {E51DFD48-AA36-4B45-BB52-E831F02E8316}
                 // ---
@@ -1806,6 +1862,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {45F26E9E-6199-477F-85DA-AF1EDfE067B1}
                 // ---
@@ -1849,6 +1906,7 @@ namespace BelraTro
                 // Time to remove
                 // ---
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // {76EFD608-E0CE-4887-98E2-F931363C4BC5}
                 // ---
