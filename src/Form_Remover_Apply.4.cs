@@ -383,7 +383,7 @@ namespace BelraTro
                         Directory.CreateDirectory("" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "");
                     }
 
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "+ Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & XCOPY \"%X\" \"" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "\\" + folder_Removed + "\" /Y /S /E /I /H";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "+ Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & XCOPY \"%X\" \"" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "%~pnxX\" /Y /S /E /I /H";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();

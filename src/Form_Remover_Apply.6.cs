@@ -310,7 +310,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D \"Safemode;\"";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + (DesktopContextMenu_Power_Exist + "Safemode;").Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
