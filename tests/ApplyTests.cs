@@ -27,6 +27,7 @@ namespace BelraTro.Tests
             "Windows/WinSxS/FileMaps/windows_system32_lv-lv_1.cdf-ms",
             "Windows/SKB/LanguageModels/en-US.lm",
             "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/Snipping Tool.lnk",
+            "Windows/SysWOW64/migwiz/unbcl.dll",
         };
 
         // Files no selected component names.
@@ -101,7 +102,12 @@ namespace BelraTro.Tests
                 + El("Services", "Beep Service", "true", "5") + El("Tweaks", "Desktop - Hide Charms Bar", "true")
                 + El("Remove - Modern UI Apps", "Camera", "true") + El("Remove - Languages", "Latvia", "true")
                 + El("Optimizations", "ISO - Boot - Clean Boot Wim", "true") + El("Remove - Fonts", "Georgia", "false")
-                + El("Remove - Accessories", "Tablet PC (Text Prediction)", "true") + El("Remove - Accessories", "Snipping Tool", "true"));
+                + El("Remove - Accessories", "Tablet PC (Text Prediction)", "true") + El("Remove - Accessories", "Snipping Tool", "true")
+                + El("Remove - Accessories", "Windows Easy Transfer", "true") + El("Features", "Direct Play", "true", "remove")
+                + El("Appearance", "Activate Desktop Context Menu", "true") + El("Appearance", "Safe Mode", "true", "Safe Mode"));
+            // The image's software hive already lists Hibernate in the desktop's Power submenu.
+            const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
+            Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
             // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
             Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV"));
             File.WriteAllText(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV", "winload.exe.mui"), "x");
@@ -115,6 +121,7 @@ namespace BelraTro.Tests
 
             Assert.True(Apply(() => Ui.Call(main, "Remover_Process"), out Form_Remover_Apply apply), "Form_Tools opened on its ISO panel");
             main.Dispose();
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("WR8_Software");
 
             string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
             Assert.Empty(Gone.Where(file => File.Exists(Path.Combine(mount, file))));
@@ -128,7 +135,10 @@ namespace BelraTro.Tests
             int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
             Assert.True(0 <= load && load < tweak && tweak < Array.LastIndexOf(log, "REG UNLOAD HKLM\\WR8_Default"), "REG LOAD, the tweak's REG ADD, REG UNLOAD");
             Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.EndsWith("/Get-ProvisionedAppxPackages /English"));
-            Assert.Equal("11 / 11", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Contains("REG ADD " + power + " /F /V SubCommands /T REG_SZ /D Hibernate;Safemode;", log);
+            // No PackageDetect key matches Direct Play, so no key's rights are changed.
+            Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
+            Assert.Equal("16 / 16", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
