@@ -41,6 +41,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + "\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 // WHERE /r searches file names recursively, and "*name*" matches the name anywhere
@@ -49,6 +51,8 @@ namespace BelraTro
                 // without that attribute stays in place.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -59,6 +63,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 // component_Removed and folder_Removed are fields that are read when Arguments is
                 // built, so both must be assigned before the line that builds the command. A step
                 // that changes only folder_Removed reuses the previous component name.
@@ -68,10 +74,14 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + "\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -79,8 +89,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
                 // Process.Start on this one object drops the handle of the process it started
-                // before, so WaitForExit waits only for the command started last. The commands
-                // started before it in this group may still be running. The System32, SysWOW64 and
+                // before, so WaitForExit waits only for the command started last. Each command
+                // before it in this group has already been waited on. The System32, SysWOW64 and
                 // winsxs file deletions below start only after this point.
                 Remove_Process.WaitForExit();
 
@@ -93,10 +103,14 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"Windows\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 // This pass looks for the loose files anywhere in the winsxs tree, not only in
                 // Manifests.
@@ -171,12 +185,16 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 // REG accepts both HKLM and HKEY_LOCAL_MACHINE as the root name, so the different
                 // spelling from the step above still targets the same hive.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 // Wow6432Node holds the 32-bit registry view's copy of the NameSpace list, and it
                 // is searched with the same GUID.
@@ -185,7 +203,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
-                // Only the Wow6432Node query is waited on; the two started above it are not.
+                // The Wow6432Node query is waited on here; the two above it were waited on already.
                 Remove_Process.WaitForExit();
 
                 Remove_Process.Close();
@@ -271,12 +289,16 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + "\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 // WHERE /r searches the name with wildcards on both sides, so manifest files for
                 // windows-fontext match whatever prefix or suffix they carry.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -293,6 +315,8 @@ namespace BelraTro
                 // name.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
 
@@ -317,11 +341,15 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "593FB605-4854-4965-B5A1-70AB54AB6475";
                 folder_Removed = @"HKLM\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 component_Removed = "8a7cae0e-5951-49cb-bf20-ab3fa1e44b01";
                 folder_Removed = @"HKLM\WR8_Software\Classes";
@@ -329,8 +357,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
-                // Only the query for 8a7cae0e-5951-49cb-bf20-ab3fa1e44b01 is waited on, because it
-                // was started last in this group.
+                // The query for 8a7cae0e-5951-49cb-bf20-ab3fa1e44b01 is waited on here, as each
+                // query before it in this group was.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "93412589-74D4-4E4E-AD0E-E0CB621440FD";
@@ -339,11 +367,15 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "B6AFFB50-6F46-49B1-B912-C3F7A876CCCA";
                 folder_Removed = @"HKLM\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 component_Removed = "B8BE1E19-B9E4-4ebb-B7F6-A8FE1B3871E0";
                 folder_Removed = @"HKLM\WR8_Software\Classes";
@@ -351,14 +383,16 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "08d450b7-f7e5-4424-8229-11888adb7c14";
                 folder_Removed = @"HKLM\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
-                // Only the query for 08d450b7-f7e5-4424-8229-11888adb7c14 is waited on; the three
-                // started before it are not.
+                // The query for 08d450b7-f7e5-4424-8229-11888adb7c14 is waited on here; the three
+                // started before it were each waited on already.
                 Remove_Process.WaitForExit();
 
                 Remove_Process.Close();
@@ -398,10 +432,14 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" + component_Removed + "*\"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
 
