@@ -90,6 +90,7 @@ namespace BelraTro
                     // without prompting.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +WR8_MountFolder+ @"\" +folder_Removed+ @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = @"Windows\winsxs\Manifests";
                     
                     // WHERE /r walks the folder recursively and prints the full path of every file
@@ -97,6 +98,7 @@ namespace BelraTro
                     // attribute, so a matching file without it stays in place.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +WR8_MountFolder+ @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     // The Winners keys are matched by the same component name, so what is removed
                     // from the package store and from the registry stays paired.
@@ -114,6 +116,7 @@ namespace BelraTro
                         // such as mmsys.cpl.mui in a language folder would be deleted too.
                         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+ @"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // SysWOW64 holds the 32-bit copies. Both folders are searched so that
                         // neither view keeps the applet.
