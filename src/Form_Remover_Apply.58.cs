@@ -4,6 +4,11 @@ namespace BelraTro
 {
     public partial class Form_Remover_Apply : Form
     {
+        private string QuotedAppsFolder()
+        {
+            return "\"" + Folder_Apps + "\"";
+        }
+
         /// <summary>
         /// Deletes the folders, files and registry keys of eight driver names from the mounted
         /// image, then repeats six of those names on the boot image when ActivateBootMount is
@@ -18,6 +23,8 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetBroadcom()
         {
+            // The application folder is quoted so a path with spaces stays one token for cmd.
+            string Folder_Apps = QuotedAppsFolder();
             // This is only compared with ActivateBootMount.Checked further down, so the boot pass
             // runs exactly when that box is checked.
             bool enabled = true;
