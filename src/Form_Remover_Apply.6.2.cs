@@ -292,7 +292,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\"";
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" (DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\") ELSE (REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\" spwizimg.dll)";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
@@ -332,7 +332,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\"";
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" (DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\") ELSE (REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\" spwizimg.dll)";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
