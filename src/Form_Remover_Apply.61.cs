@@ -53,6 +53,7 @@ namespace BelraTro
                 // Start launches a new process with the current Arguments and returns without
                 // waiting for it.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = @"Windows\WinSxS";
 
@@ -69,8 +70,7 @@ namespace BelraTro
 
                 this.Remove_Process.Start();
 
-                // Waits only for the process started last; runs started earlier in this group are
-                // not awaited here.
+                // Waits for the process started last before the next group begins.
                 this.Remove_Process.WaitForExit();
 
                 // Windows / System32 / DriverStore / FileRepository / driver files.
@@ -87,6 +87,7 @@ namespace BelraTro
                             + @"RD /S /Q ""%X""";
 
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Windows / Inf / driver install files.
                 this.folder_Removed = @"Windows\Inf";
@@ -119,6 +120,7 @@ namespace BelraTro
                         + @"DEL /F /Q /A:A ""%X""";
 
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // SOFTWARE Hive / Setup.
                 this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
@@ -135,6 +137,7 @@ namespace BelraTro
                         + @"REG DELETE ""%X"" /F";
 
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // SYSTEM Hive / Services / component ControlSet.
                 this.folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -149,6 +152,7 @@ namespace BelraTro
                         + @"REG DELETE ""%X"" /F";
 
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // SYSTEM Hive / DriverDatabase / component drivers.
                 this.folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -191,6 +195,7 @@ namespace BelraTro
                                 + @"RD /S /Q ""%X""";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     this.folder_Removed = @"Windows\WinSxS";
 
@@ -221,6 +226,7 @@ namespace BelraTro
                             + @"DEL /F /Q /A:A ""%X""";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Windows / System32 / component program files.
                     this.folder_Removed = @"Windows\System32";
@@ -235,6 +241,7 @@ namespace BelraTro
                             + @"DEL /F /Q /A:A ""%X""";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Windows / WinSxS / Manifests / Component manifests.
                     this.folder_Removed = @"Windows\WinSxS\Manifests";
@@ -266,6 +273,7 @@ namespace BelraTro
                             + @"REG DELETE ""%X"" /F";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // SOFTWARE Hive / Winners.
                     this.folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -280,6 +288,7 @@ namespace BelraTro
                             + @"REG DELETE ""%X"" /F";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // SYSTEM Hive / Services / component ControlSet.
                     this.folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -293,6 +302,7 @@ namespace BelraTro
                             + @"REG DELETE ""%X"" /F";
 
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // SYSTEM Hive / DriverDatabase / component drivers.
                     this.folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
