@@ -34,10 +34,10 @@ namespace BelraTro
                 // QUERY steps. If nothing matches, or the folder is missing, the listing prints
                 // nothing to stdout and the loop body never runs.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
-                // Start returns without waiting, so this command can still be running when the
-                // next one starts. Only the steps followed by WaitForExit hold the method until
-                // the process ends.
+                // Start returns without waiting; the WaitForExit after each step holds the method
+                // until the process ends, so no two commands run at once.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 // A second WinSxS pass handles files instead of folders. WHERE /r searches
@@ -51,6 +51,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
@@ -62,6 +63,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // These keys are read from the image's hives, which must already be loaded under
                 // HKLM with these names. If a hive is not loaded, REG QUERY writes its error to
@@ -72,10 +74,12 @@ namespace BelraTro
                 // before REG DELETE /F removes it without prompting.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
@@ -89,6 +93,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
@@ -98,6 +103,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
@@ -107,14 +113,17 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
@@ -133,6 +142,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountBootFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountBootFolder + "\\" + folder_Removed + '"' + @" ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + @" & RD /S /Q " + '"' + @"%X" + '"';
@@ -142,10 +152,12 @@ namespace BelraTro
                     folder_Removed = @"Windows\Inf";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountBootFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountBootFolder + "\\" + folder_Removed + '"' + @" " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Only the Manifests subfolder of WinSxS is searched for files in the boot
                     // image.
@@ -158,16 +170,19 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Winners entries are keys, so they are found by name like the other registry
                     // steps.
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + @"tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + @" /S /K /F " + '"' + @"*" + component_Removed + @"*" + '"' + "') DO " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + '"' + Folder_Apps + @"\SetACL.exe" + '"' + @" -on " + '"' + @"%X" + '"' + @" -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + @" /F";
