@@ -31,6 +31,7 @@ namespace BelraTro
                 // step that needs an earlier step's deletions to be finished must come after a
                 // WaitForExit.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Files (Wildcard) | Component Store Deleted Driver Files //
                 this.folder_Removed = "Windows\\WinSxS";
@@ -39,14 +40,14 @@ namespace BelraTro
                 // set, so a matched file without it stays.
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
-                // The first two component-store passes are not complete until here, and only the
-                // one started last is waited on.
+                // Both component-store passes are complete here, each waited on in turn.
                 this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Folder | Driver Store Deleted Driver Folder//
                 this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Files (Wildcard) | Driver Store Deleted INF Driver Files //
                 this.folder_Removed = "Windows\\Inf";
@@ -60,6 +61,7 @@ namespace BelraTro
                 // there are deleted even when their folder was not removed by the earlier pass.
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -68,11 +70,13 @@ namespace BelraTro
                 // removes the key and its subkeys without a prompt.
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -93,6 +97,7 @@ namespace BelraTro
                 // Takeown & SetACL & Delete Folder | Component Store Deleted Driver Folder//
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Files (Wildcard) | Component Store Deleted Driver Files //
                 this.folder_Removed = "Windows\\WinSxS";
@@ -104,6 +109,7 @@ namespace BelraTro
                 this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Files (Wildcard) | Driver Store Deleted INF Driver Files //
                 this.folder_Removed = "Windows\\Inf";
@@ -115,16 +121,19 @@ namespace BelraTro
                 this.folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                 this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -150,6 +159,7 @@ namespace BelraTro
                     // Boot | Drivers from Windows\System32 folder //
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Folder //
                     // Boot | Component Store Deleted Driver Files //
@@ -163,12 +173,14 @@ namespace BelraTro
                     this.folder_Removed = "Windows\\Inf";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete files (WildCard) //
                     // Boot | Drivers from Windows\System32 folder //
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete files (WildCard) //
                     // Boot | Component Store Deleted Manifest Files //
@@ -184,6 +196,7 @@ namespace BelraTro
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -191,11 +204,13 @@ namespace BelraTro
                     // matching step.
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
@@ -214,6 +229,7 @@ namespace BelraTro
                     // Boot | Drivers from Windows\System32 folder //
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Folder //
                     // Boot | Component Store Deleted Driver Files //
@@ -227,12 +243,14 @@ namespace BelraTro
                     this.folder_Removed = "Windows\\Inf";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete files (WildCard) //
                     // Boot | Drivers from Windows\System32 folder //
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete files (WildCard) //
                     // Boot | Component Store Deleted Manifest Files //
@@ -246,16 +264,19 @@ namespace BelraTro
                     this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
 
                     // Takeown & SetACL & Delete Registry Keys | Update Repository Mapping //
                     this.folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
