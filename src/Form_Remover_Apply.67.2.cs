@@ -38,9 +38,10 @@ namespace BelraTro
                                     (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent") + " & " +
                                     "RD /S /Q \"%X\"" + " & " +
                                     "RD /S /Q \"%X\"";
-                // Start returns at once, so this command keeps running while the next one is built
+                // Start returns at once, so wait for this command before the next one is built
                 // and started.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
 
@@ -56,7 +57,7 @@ namespace BelraTro
 
                 Remove_Process.Start();
                 // WaitForExit waits only for the command most recently started through
-                // Remove_Process. The FileRepository command started before it is not awaited.
+                // Remove_Process. The FileRepository command started before it was awaited already.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
@@ -71,6 +72,7 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\Drivers";
 
@@ -80,17 +82,19 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
 
                 // Recursing from DriverStore also covers FileRepository. This picks up matching
-                // files there that the directory pass above left behind or has not reached yet.
+                // files there that the directory pass above left behind.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + (WR8_MountFolder + "\\" + folder_Removed) + "\" \"*" + (component_Removed) + "*\"') DO " +
                                     (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent") + " & " +
                                     (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent") + " & " +
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests are files, not folders, so the DIR /A:D pass over winsxs never lists
                 // them.
@@ -102,8 +106,8 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
-                // The registry steps start only after this wait. Earlier file commands that were
-                // not awaited may still be running.
+                // The registry steps start only after this wait, when every earlier file command
+                // has finished.
                 Remove_Process.WaitForExit();
 
                 // REG QUERY expects the image's hives to be loaded as HKLM\WR8_Software and
@@ -125,6 +129,7 @@ namespace BelraTro
                                     "REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
 
@@ -134,6 +139,7 @@ namespace BelraTro
                                                         "REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ControlSet001 is named directly because an offline-loaded SYSTEM hive has no
                 // CurrentControlSet link. That link exists only in a running system.
@@ -145,6 +151,7 @@ namespace BelraTro
                                                         "REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
@@ -154,8 +161,8 @@ namespace BelraTro
                                                          "REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
-                // Only the DriverDatabase command is awaited here. The other registry commands for
-                // the first driver may still be running when the second driver's steps start.
+                // The DriverDatabase command is awaited here, after the other registry commands for
+                // the first driver, so the second driver's steps start once all have finished.
                 Remove_Process.WaitForExit();
 
                 //EHStorTcgDrv
@@ -170,6 +177,7 @@ namespace BelraTro
                                     "RD /S /Q \"%X\"" + " & " +
                                     "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
 
@@ -189,6 +197,7 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\Drivers";
 
@@ -198,6 +207,7 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
 
@@ -207,6 +217,7 @@ namespace BelraTro
                                     "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
 
@@ -225,6 +236,7 @@ namespace BelraTro
                                     (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent") + " & " +
                                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
 
@@ -233,6 +245,7 @@ namespace BelraTro
                                                         (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent") + " & " +
                                                         "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
 
@@ -241,6 +254,7 @@ namespace BelraTro
                                                         (Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent") + " & " +
                                                         "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
@@ -274,6 +288,7 @@ namespace BelraTro
                                         "RD /S /Q \"%X\"" + " & " +
                                         "RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\winsxs";
 
@@ -294,6 +309,7 @@ namespace BelraTro
                                         "DEL /F /Q /A:A \"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\System32";
 
@@ -303,6 +319,7 @@ namespace BelraTro
                                         "DEL /F /Q /A:A \"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\winsxs\\Manifests";
 
@@ -325,6 +342,7 @@ namespace BelraTro
                                                             "REG DELETE \"%X\" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 
@@ -335,6 +353,7 @@ namespace BelraTro
                                                         "REG DELETE \"%X\" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
 
@@ -344,6 +363,7 @@ namespace BelraTro
                                                             "REG DELETE \"%X\" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
 
@@ -356,7 +376,7 @@ namespace BelraTro
 
                     Remove_Process.WaitForExit();
 
-                    // Only the last boot registry command is awaited before this Close.
+                    // Every boot registry command has been awaited before this Close.
                     Remove_Process.Close();
 
                 }
