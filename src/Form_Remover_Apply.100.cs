@@ -47,6 +47,7 @@ namespace BelraTro
                 // component_Removed below does not change this command. Start returns without
                 // waiting for it.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // DIR /A:D /B /S lists directories only, as bare full paths, recursively. RD runs
                 // twice. & starts the second RD whatever the first returned, so anything the first
@@ -64,14 +65,17 @@ namespace BelraTro
                 // so files without it stay. /F lets read-only files go too.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  + "') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\Drivers";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  + "') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  + "') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
@@ -86,16 +90,19 @@ namespace BelraTro
                 // registry key, and REG DELETE /F removes it without a prompt.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Only ControlSet001 is searched; keys under any other control set are left in
                 // place.
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -110,6 +117,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
@@ -136,6 +144,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -149,10 +158,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -166,10 +177,12 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -183,6 +196,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
@@ -207,6 +221,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -234,6 +249,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
@@ -243,6 +259,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\Inf";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('WHERE /r " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
@@ -259,15 +276,18 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
   
                     // As in the main image, only ControlSet001 of the boot hive is searched.
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -281,6 +301,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
@@ -305,14 +326,17 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
@@ -326,6 +350,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('DIR /A:D /B /S " + @""""+ WR8_MountBootFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + @""""+ component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot file -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + " & RD /S /Q " + @"""" + @"%X" + @"""";
@@ -350,14 +375,17 @@ namespace BelraTro
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed + @""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                    
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + @""""+@"tokens=* delims= """+@" %X IN" + @" ('REG QUERY " + @""""+ folder_Removed +@""" " + @"/S /K /F " + @""""+ @"*" + component_Removed + @"*"""  +"') DO " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn setowner -ownr " + @"""" + @"n:S-1-5-32-544" + @""" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @""" -ot reg -actn ace -ace " + @"""" + @"n:S-1-5-32-544;p:full" + @""" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @""" /F";
