@@ -76,7 +76,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountBootFolder + "\\sources\\background.bmp\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -silent & COPY /Y \"" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + "\" \"" + WR8_MountBootFolder + "\\sources\\background.bmp\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -silent & REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" spwizimg_.dll";Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\ResHacker.exe -modify \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\",\"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\",\"" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + "\",Bitmap,517,1033";Remove_Process.Start(); Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\"";Remove_Process.Start(); Remove_Process.WaitForExit();
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" (DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\") ELSE (REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\" spwizimg.dll)";Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.Close();
                     if (System.IO.File.Exists("" + Folder_Apps + "" + "\\ResHacker.log" + "")) { System.IO.File.Delete("" + Folder_Apps + "" + "\\ResHacker.log" + ""); }
                 }
@@ -93,7 +93,7 @@ namespace BelraTro
                 {
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -silent & REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" spwizimg_.dll"; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\ResHacker.exe -modify \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\",\"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\",\"" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + "\",Bitmap,516,1033"; Remove_Process.Start(); Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\""; Remove_Process.Start(); Remove_Process.WaitForExit();
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountBootFolder + "\\sources\\spwizimg.dll\" (DEL /F \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\") ELSE (REN \"" + WR8_MountBootFolder + "\\sources\\spwizimg_.dll\" spwizimg.dll)"; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.Close();
                     if (System.IO.File.Exists("" + Folder_Apps + "" + "\\ResHacker.log" + "")) { System.IO.File.Delete("" + Folder_Apps + "" + "\\ResHacker.log" + ""); }
                 }
