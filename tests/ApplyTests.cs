@@ -104,13 +104,18 @@ namespace BelraTro.Tests
                 + El("Optimizations", "ISO - Boot - Clean Boot Wim", "true") + El("Remove - Fonts", "Georgia", "false")
                 + El("Remove - Accessories", "Tablet PC (Text Prediction)", "true") + El("Remove - Accessories", "Snipping Tool", "true")
                 + El("Remove - Accessories", "Windows Easy Transfer", "true") + El("Features", "Direct Play", "true", "remove")
-                + El("Appearance", "Activate Desktop Context Menu", "true") + El("Appearance", "Safe Mode", "true", "Safe Mode"));
+                + El("Appearance", "Activate Desktop Context Menu", "true") + El("Appearance", "Safe Mode", "true", "Safe Mode")
+                + El("Appearance", "Activate Theme Support", "true") + El("Appearance", "Background - Setup Screen", "true", "Boot.bmp"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
             // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
             Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV"));
             File.WriteAllText(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV", "winload.exe.mui"), "x");
+            // The setup screen's picture, which Resource Hacker (its stand-in writes nothing) does not put into spwizimg.dll.
+            Directory.CreateDirectory(Path.Combine(dir, "boot", "sources"));
+            File.WriteAllText(Path.Combine(dir, "boot", "sources", "spwizimg.dll"), "x");
+            File.WriteAllText(Path.Combine(dir, "Boot.bmp"), "x");
             Directory.CreateDirectory(Path.Combine(dir, "WORK", "EXTRACT", "Sources"));
             Run("wimlib-imagex", "capture image install.wim \"Windows 8.1 Pro\"");
             Run("wimlib-imagex", "capture boot WORK/EXTRACT/Sources/boot.wim \"Microsoft Windows Setup (x64)\"");
@@ -138,7 +143,7 @@ namespace BelraTro.Tests
             Assert.Contains("REG ADD " + power + " /F /V SubCommands /T REG_SZ /D Hibernate;Safemode;", log);
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
-            Assert.Equal("16 / 16", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("18 / 18", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -148,6 +153,7 @@ namespace BelraTro.Tests
             listing.WaitForExit();
             Assert.Contains("/Windows/System32", files);
             Assert.DoesNotContain("lv-LV", files);
+            Assert.Contains("/sources/spwizimg.dll", files);
             apply.Dispose();
         }
 
@@ -184,7 +190,8 @@ namespace BelraTro.Tests
         public void ASoftwareFolderWithASpaceInItsNameStillHandsEachMatchToSetACL()
         {
             string upnp = "Windows/WinSxS/amd64_microsoft-windows-upnpdevicehost_31bf3856ad364e35_6.3.9600.16384_none_4/upnphost.dll";
-            string dir = Setup(new[] { upnp }, El("Services", "UPnP Device Host Service", "true", "5"));
+            string iscsi = "Windows/System32/DriverStore/FileRepository/msiscsi.inf_amd64_5/msiscsi.sys";
+            string dir = Setup(new[] { upnp, iscsi }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -198,8 +205,11 @@ namespace BelraTro.Tests
             apply.Dispose();
 
             Assert.False(File.Exists(Path.Combine(mount, upnp)));
-            // cmd reads the quoted path as one command, so SetACL.exe takes ownership of the matched folder first.
-            Assert.Contains(File.ReadAllLines(Path.Combine(dir, "cmd_stub.log")), line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains("windows-upnpdevicehost"));
+            Assert.False(File.Exists(Path.Combine(mount, iscsi)));
+            // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
+            string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf" })
+                Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
 }
