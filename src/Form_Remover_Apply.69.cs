@@ -33,6 +33,7 @@ namespace BelraTro
 				// Remove_Process is one Process object reused for every step. Arguments must be
 				// set before each Start, because Start reads StartInfo at that moment.
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
@@ -45,9 +46,11 @@ namespace BelraTro
 				// the archive attribute.
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
@@ -65,6 +68,7 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
@@ -72,9 +76,11 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
@@ -114,6 +120,7 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
@@ -121,9 +128,11 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
@@ -138,6 +147,7 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
@@ -145,9 +155,11 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
@@ -161,6 +173,7 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" ^| findstr /C:\""), this.component_Removed), "\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 				this.Remove_Process.Start();
@@ -168,9 +181,11 @@ namespace BelraTro
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder), "\\"), this.folder_Removed), "\" \"*"), this.component_Removed), "*\"') DO "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), this.Folder_Apps), "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
 				this.Remove_Process.Start();
