@@ -40,6 +40,7 @@ namespace BelraTro
                 // Start uses whatever StartInfo.Arguments holds at that moment, so Arguments must
                 // be set before every call.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 // WHERE /r lists files, not folders, anywhere under WinSxS whose names contain the
@@ -52,6 +53,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Registers
@@ -66,6 +68,7 @@ namespace BelraTro
                     '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' +
                     " -rec cont_obj -silent & " + "REG DELETE " + '"' + "%X" + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same precondition as above, for a hive loaded at HKLM\WR8_System.
                 folder_Removed = "HKLM" + '\u005c' + "WR8_System" + '\u005c' + "DriverDatabase";
@@ -79,9 +82,8 @@ namespace BelraTro
                 #endregion
                 #endregion
 
-                // Blocks only on the process last started from Remove_Process. Commands started
-                // earlier in this method are not waited on one by one before component_Removed
-                // changes below.
+                // Blocks on the process last started from Remove_Process. Commands started
+                // earlier in this method were each waited on before the next one started.
                 Remove_Process.WaitForExit();
                 #region Prnekcl
                 #region Driver_Files
@@ -98,6 +100,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Windows\Inf holds driver files directly, so a recursive WHERE matches each file
                 // whose name contains the driver name.
@@ -109,6 +112,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Recursive over the whole DriverStore, FileRepository included, so matching files
                 // outside the folders removed above are deleted as well.
