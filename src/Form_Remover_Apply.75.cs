@@ -60,6 +60,7 @@ namespace BelraTro
                 // Arguments are read when Start is called, so each step can overwrite them right
                 // after Start without changing the command already running.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove files ending with _prnlxcl string and the file extension
@@ -75,6 +76,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //Remove records from the WR8 Registry that contain string _prnlxcl
@@ -89,6 +91,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove records from registry hive DriveDatabase that contain string _prnlxcl
@@ -100,9 +103,8 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
-                // Each Start rebinds Remove_Process to the newly started cmd, so this wait covers
-                // only the last command started. The three commands started before it are not
-                // waited on by this call.
+                // Each Start rebinds Remove_Process to the newly started cmd, so each step waits
+                // for its own command before the next one is started.
                 Remove_Process.WaitForExit();
 
 
@@ -117,6 +119,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove files that contain string prnlxcl and the file extension
@@ -129,6 +132,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // This second file pass covers the whole DriverStore tree, FileRepository
@@ -142,7 +146,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
-                // This waits only for the command started last, as with the earlier wait.
+                // This waits for the command started last, as with the earlier waits.
                 Remove_Process.WaitForExit();
 
                 // This is reached only when every step has been started.
@@ -185,6 +189,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove files ending with _wialx00 string and the file extension
@@ -197,6 +202,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //Remove records from the WR8 Registry that contain string _wialx00
@@ -208,6 +214,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove records from registry hive DriveDatabase that contain string _wialx00
@@ -233,6 +240,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Remove files that contain string wialx00 and the file extension
@@ -245,6 +253,7 @@ namespace BelraTro
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 folder_Removed = @"Windows\System32\DriverStore";
