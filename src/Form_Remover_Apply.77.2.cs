@@ -68,10 +68,10 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				// Start() on the reused Process object launches a new cmd without waiting for the
-				// previous one. Only the WaitForExit calls further down wait, and each waits for
-				// the most recently started process alone. Launches between two waits can
-				// therefore overlap.
+				// previous one, so each launch is followed by a WaitForExit, which waits for the
+				// most recently started process alone.
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\winsxs";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -105,6 +105,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -138,6 +139,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				// Registry paths do not include WR8_MountFolder. They point at the image's hives,
 				// which must already be loaded under HKLM as WR8_Software and WR8_System.
 				this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -154,6 +156,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -168,6 +171,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -202,6 +206,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\winsxs";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -235,6 +240,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\Inf";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -268,6 +274,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -282,6 +289,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -296,6 +304,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -336,6 +345,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -369,6 +379,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\System32";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -385,6 +396,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\winsxs\\Manifests";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -419,6 +431,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -433,6 +446,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -447,6 +461,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
