@@ -68,6 +68,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\winsxs";
                 // WHERE /r walks the tree for files whose names match *name*, and prints full
@@ -78,6 +79,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // This path points into the image's SOFTWARE hive, which must already be loaded
@@ -90,6 +92,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Same key search and deletion against the image's SYSTEM hive, which must already
                 // be loaded as HKLM\WR8_System.
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -112,6 +115,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\Inf";
                 this.Remove_Process.StartInfo.Arguments =
@@ -120,6 +124,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\System32\DriverStore";
                 // This search starts at DriverStore itself, so it also covers files below
@@ -169,6 +174,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\winsxs";
                 this.Remove_Process.StartInfo.Arguments =
@@ -177,6 +183,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 this.Remove_Process.StartInfo.Arguments =
@@ -185,6 +192,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
@@ -203,6 +211,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\Inf";
                 this.Remove_Process.StartInfo.Arguments =
@@ -211,6 +220,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\System32\DriverStore";
                 this.Remove_Process.StartInfo.Arguments =
@@ -253,6 +263,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\winsxs";
                 this.Remove_Process.StartInfo.Arguments =
@@ -261,6 +272,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 this.Remove_Process.StartInfo.Arguments =
@@ -269,6 +281,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
@@ -287,6 +300,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\Inf";
                 this.Remove_Process.StartInfo.Arguments =
@@ -295,6 +309,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\System32\DriverStore";
                 this.Remove_Process.StartInfo.Arguments =
