@@ -161,7 +161,7 @@ namespace BelraTro
                     // The owner and the full-control entry are set in one SetACL run. Without -rec
                     // this touches only the named file.
                     Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ +
-                        WR8_MountBootFolder + @"\" + folder_Removed + @"\" + component_Removed +
+                        WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed +
                         @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -silent";
                     // /F also removes a read-only file. /Q keeps DEL from prompting, which would
                     // leave WaitForExit waiting. /A:A limits the delete to files that have the
@@ -196,7 +196,7 @@ namespace BelraTro
                 {
                     component_Removed = "Shell32.dll"; folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ +
-                        WR8_MountBootFolder + @"\" + folder_Removed + @"\" + component_Removed +
+                        WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed +
                         @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -silent";
                     Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.StartInfo.Arguments = @"/C DEL /F /Q /A:A """ +
                         WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed + @"""";
