@@ -34,14 +34,14 @@ namespace BelraTro {
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
                                 @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""" + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 // The string was built when it was assigned, so reassigning folder_Removed below
-                // does not change this command. This pass is started without WaitForExit, and the
-                // next Start follows at once.
+                // does not change this command. WaitForExit ends this pass before the next Start.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // A winsxs folder matches when any part of its full path below the mount root
                 // contains the name.
@@ -55,13 +55,13 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
-                // First wait of the group. The file passes below start only after the winsxs
-                // folder pass has finished.
+                // Like the pass before it, this one is waited on. The file passes below start
+                // only after the winsxs folder pass has finished.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -75,10 +75,11 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 // The search is recursive, so it also reaches files under FileRepository that the
@@ -86,10 +87,11 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // DIR /A:D in the winsxs pass lists only folders, and the Manifests folder path
@@ -98,8 +100,8 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 // Waits for the Manifests pass before the registry pass is built and started.
                 Remove_Process.Start();
@@ -113,9 +115,9 @@ namespace BelraTro {
                 // the key and its subkeys without asking.
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 // Every group ends with a wait here, so the next group's first pass starts only
                 // after this registry pass has finished.
                 Remove_Process.Start();
@@ -128,20 +130,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -151,26 +154,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -178,9 +183,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -190,20 +195,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -213,26 +219,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -240,9 +248,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -252,20 +260,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -275,26 +284,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -302,9 +313,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -314,20 +325,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -337,26 +349,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -364,9 +378,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -376,20 +390,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -399,26 +414,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -426,9 +443,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -438,20 +455,21 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
-                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
+                                @"setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn " +
                                 @"ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed +
-                                @"""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
-                                @"-rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
+                                @"""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" " +
+                                @"-rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" " +
                                 @"-rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
@@ -461,26 +479,28 @@ namespace BelraTro {
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed +
-                                @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file " +
-                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" " +
+                                @"*""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file " +
+                                @"-actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" " +
                                 @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -488,9 +508,9 @@ namespace BelraTro {
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
-                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
-                                Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                                folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO """ +
+                                Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps +
+                                @"\SetACL.exe"" -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
