@@ -51,6 +51,7 @@ namespace BelraTro
                 // ACE is added. The owner can always rewrite the DACL, so the full-control grant
                 // can be applied, and RD can then remove the folder.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments =
@@ -59,9 +60,8 @@ namespace BelraTro
                     "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " +
                     "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
-                // Start reuses the same Process object while the previous command may still be
-                // running. WaitForExit below blocks only on the command started last, so the two
-                // folder sweeps can overlap.
+                // Start reuses the same Process object. Each command is waited on before the next
+                // one starts, so the two folder sweeps do not overlap.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -80,6 +80,7 @@ namespace BelraTro
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion
                 #region Windows_System32_Drivers
@@ -93,6 +94,7 @@ namespace BelraTro
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion
                 #region Windows_System32_DriverStore
@@ -108,6 +110,7 @@ namespace BelraTro
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion
                 #region Windows_WinSxS_Manifests
@@ -121,8 +124,8 @@ namespace BelraTro
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
-                // This waits only for the Manifests pass. The Inf, Drivers and DriverStore passes
-                // started above are not awaited and may still be running when the registry steps
+                // This waits for the Manifests pass. The Inf, Drivers and DriverStore passes
+                // started above were each awaited, so all have ended when the registry steps
                 // begin.
                 Remove_Process.WaitForExit();
 
@@ -139,6 +142,7 @@ namespace BelraTro
                     @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" +  component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion
                 #region HKLM_WR8_Software_Microsoft_Windows_CurrentVersion_Setup
@@ -146,6 +150,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion
                 #region HKLM_WR8_System_ControlSet001_Services
@@ -153,6 +158,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region HKLM_WR8_System_DriverDatabase
 
@@ -185,6 +191,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments =
                         "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + @"\" + folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
                     Remove_Process.StartInfo.Arguments =
@@ -207,6 +214,7 @@ namespace BelraTro
                         "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                         " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     #endregion
                     #region Windows_System32
 
@@ -219,6 +227,7 @@ namespace BelraTro
                         "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                         " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     #endregion
                     #region Windows_WinSxS_Manifests
@@ -245,11 +254,13 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed =
                         @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     #endregion
                     #region HKLM_WR8_Boot_System_ControlSet001_Services
@@ -257,6 +268,7 @@ namespace BelraTro
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     #endregion
                     #region HKLM_WR8_Boot_System_DriverDatabase
 
