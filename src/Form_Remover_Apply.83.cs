@@ -54,9 +54,9 @@ namespace BelraTro
                     this.Folder_Apps,
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
-                // Start is called without waiting, so this process can still be running when the
-                // next one begins. Only the process started last in a group is waited for.
+                // This pass is waited for, so it has ended before the WinSxS pass begins.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -74,8 +74,8 @@ namespace BelraTro
                 });
                 this.Remove_Process.Start();
                 // Start replaces the process that Remove_Process refers to, so this waits only for
-                // the WinSxS pass just started. The FileRepository pass started before it is not
-                // awaited and may still be running when the file passes below begin.
+                // the WinSxS pass just started. The FileRepository pass before it was already
+                // awaited, so both folder passes have ended when the file passes below begin.
                 this.Remove_Process.WaitForExit();
                 // The file passes come after the folder passes. That way they only pick up
                 // matching files that were not inside a folder already removed, such as the .inf
@@ -100,6 +100,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -116,6 +117,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -132,6 +134,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -168,6 +171,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -182,6 +186,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Only ControlSet001 is searched. Service keys under any other control set in the
                 // image are not touched.
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -198,6 +203,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -213,7 +219,7 @@ namespace BelraTro
                 });
                 this.Remove_Process.Start();
                 // This wait comes before component_Removed changes. The registry passes for
-                // "amdsata" started without waiting may still be running when the "amdxata" passes
+                // "amdsata" have each been waited on, so all have ended when the "amdxata" passes
                 // begin.
                 this.Remove_Process.WaitForExit();
                 // These are the same nine passes in the same order, for "amdxata". Since findstr
@@ -236,6 +242,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -269,6 +276,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -285,6 +293,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -301,6 +310,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -332,6 +342,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -346,6 +357,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -360,6 +372,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -403,6 +416,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\WinSxS";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -436,6 +450,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // In the boot image a single recursive file search over System32 takes the
                     // place of the separate Drivers and DriverStore passes used for the install
                     // image. It matches "*amdsata*" in any System32 subfolder.
@@ -455,6 +470,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\WinSxS\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -489,6 +505,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -503,6 +520,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -517,9 +535,10 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // The wait after the DriverDatabase pass means "amdxata" starts only once this
-                    // last "amdsata" boot pass has ended. The earlier registry passes started
-                    // without waiting are not covered by it.
+                    // last "amdsata" boot pass has ended. The earlier registry passes were each
+                    // waited on after their own Start.
                     folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -554,6 +573,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\WinSxS";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -587,6 +607,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -603,6 +624,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\WinSxS\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -634,6 +656,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -648,6 +671,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -662,6 +686,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
