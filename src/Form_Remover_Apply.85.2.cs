@@ -45,10 +45,10 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
-                // Each Start launches a separate cmd on the shared Process without waiting. This
-                // step and the following ones overlap until the next WaitForExit, which waits on
-                // the most recently started process.
+                // Each Start launches a separate cmd on the shared Process, and the WaitForExit
+                // after it waits on that most recently started process before the next step.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 2
                 folder_Removed = @"Windows\winsxs";
                 // WHERE /r walks the tree for files matching "*pcmcia.inf*", and this wildcard
@@ -78,6 +78,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 4
                 folder_Removed = @"Windows\winsxs";
                 // A second winsxs folder pass with the bare name, which catches folders that
@@ -103,6 +104,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 6
                 folder_Removed = @"Windows\System32\Drivers";
                 // Matches driver binaries by name, e.g. "pcmcia.sys" under System32\Drivers.
@@ -114,6 +116,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 7
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments =
@@ -124,6 +127,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 8
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments =
@@ -152,6 +156,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 10
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
                 Remove_Process.StartInfo.Arguments =
@@ -162,6 +167,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 11
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
                 // Drops service entries whose key name contains the component text.
@@ -173,6 +179,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Drivers PCMCIA - Step 12
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments =
@@ -203,6 +210,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 2
                     folder_Removed = @"Windows\winsxs";
                     Remove_Process.StartInfo.Arguments =
@@ -213,6 +221,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 3
                     folder_Removed = @"Windows\Inf";
                     Remove_Process.StartInfo.Arguments =
@@ -223,6 +232,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 4
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments =
@@ -233,6 +243,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 5
                     folder_Removed = @"Windows\winsxs\Manifests";
                     // Only the Manifests folder is searched for files here. Step 2 already covered
@@ -259,6 +270,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 7
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments =
@@ -269,6 +281,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 8
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                     Remove_Process.StartInfo.Arguments =
@@ -279,6 +292,7 @@ namespace BelraTro
                         Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                         @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     //Drivers PCMCIA - BOOT - Step 9
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                     Remove_Process.StartInfo.Arguments =
