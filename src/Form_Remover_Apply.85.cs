@@ -37,9 +37,10 @@ namespace BelraTro
 					this.Folder_Apps,
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				}));
-				// Start does not wait, so this command can still be running while the next one is
-				// built and started.
+				// Start does not wait, so WaitForExit holds the next command back until this one
+				// has finished.
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -56,8 +57,8 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				}));
 				this.Remove_Process.Start();
-				// WaitForExit blocks only on the most recently started command, the WinSxS pass.
-				// The FileRepository pass started before it may still be running.
+				// WaitForExit blocks until the WinSxS pass has finished. The FileRepository pass
+				// started before it has already finished.
 				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\Inf";
 				// WHERE /r searches recursively for file names matching *iirsp*. DEL /A:A deletes
@@ -78,6 +79,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\Drivers";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -94,6 +96,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\System32\\DriverStore";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -110,6 +113,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "Windows\\WinSxS\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -144,6 +148,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -158,6 +163,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				// ControlSet001 is edited directly. No CurrentControlSet alias exists in an
 				// offline hive.
 				this.folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -174,6 +180,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				}));
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(checked(new string[]
 				{
@@ -189,7 +196,7 @@ namespace BelraTro
 				}));
 				this.Remove_Process.Start();
 				this.Remove_Process.WaitForExit();
-				// This wait covers only the last registry command, and Close then releases the
+				// Every registry command has now finished, and Close then releases the
 				// Process resources before any boot-image work begins.
 				this.Remove_Process.Close();
 				// The boot-image pass runs only when the boot mount option is checked. It uses
@@ -205,6 +212,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\WinSxS";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[] { 
                     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountBootFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, 
@@ -218,6 +226,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					// One recursive search of System32 here covers both Drivers and DriverStore,
 					// which the main pass handles as two steps.
 					this.folder_Removed = "Windows\\System32";
@@ -226,6 +235,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "Windows\\WinSxS\\Manifests";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[] { 
                         "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountBootFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, 
@@ -241,18 +251,21 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[] { 
                         "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, 
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[] { 
                         "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, 
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                      });
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[] { 
                         "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, 
