@@ -35,9 +35,9 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
         // " keeps each whole path, spaces included, as %X. Because & ignores results, the second
         // RD runs even when the first fails.
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-        // Start returns at once, so this command may still be running when the next one is
-        // launched. WaitForExit waits only for the process most recently started on this object.
-        Remove_Process.Start(); 
+        // Start returns at once, so WaitForExit holds the next command back until this one has
+        // ended. WaitForExit waits only for the process most recently started on this object.
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\WinSxS";
 
@@ -50,12 +50,12 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
         // folder passes did not cover. DEL /A:A selects only files with the archive attribute set;
         // other matches stay in place.
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
-        Remove_Process.Start(); 
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\System32\DriverStore";
 
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
-        Remove_Process.Start(); 
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\WinSxS\Manifests";
 
@@ -76,7 +76,7 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
         folder_Removed = @"Windows\System32\DriverStore\FileRepository";
 
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-        Remove_Process.Start(); 
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\WinSxS";
 
@@ -86,12 +86,12 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
         folder_Removed = @"Windows\Inf";
 
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
-        Remove_Process.Start(); 
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\System32\DriverStore";
 
         Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
-        Remove_Process.Start(); 
+        Remove_Process.Start(); Remove_Process.WaitForExit();
 
         folder_Removed = @"Windows\WinSxS\Manifests";
 

@@ -57,9 +57,9 @@ namespace BelraTro
                 // Start returns as soon as the process is launched. The argument string is fixed
                 // when Start is called, so the assignment to StartInfo.Arguments that follows
                 // affects only the next Start. WaitForExit on this object waits for the process
-                // started most recently. Commands started between two WaitForExit calls can
-                // therefore run at the same time.
+                // started most recently, so each command is waited on right after its Start.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // winsxs is searched with DIR /S in the same way as FileRepository, so every
                 // component folder in the side-by-side store whose path contains the name is
                 // removed with its contents.
@@ -88,8 +88,8 @@ namespace BelraTro
                 });
                 this.Remove_Process.Start();
                 // This wait ends the folder group. The file group below starts only after the
-                // winsxs folder command has exited. The FileRepository command started earlier is
-                // not awaited on its own.
+                // winsxs folder command has exited. The FileRepository command started earlier was
+                // awaited on its own.
                 this.Remove_Process.WaitForExit();
                 // The file group covers Windows\Inf, System32\Drivers, System32\DriverStore and
                 // winsxs\Manifests, in that order. It starts after the folder group, so files
@@ -117,6 +117,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -133,6 +134,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // DriverStore is searched as a whole. Files outside FileRepository, and any left
                 // inside it by the folder step, are matched too.
                 this.folder_Removed = "Windows\\System32\\DriverStore";
@@ -151,6 +153,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // WHERE lists files only. Directories in winsxs whose path contains the name were
                 // handled by the folder group. Here the manifest files whose own name contains it
                 // are deleted.
@@ -196,6 +199,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // The Setup key is searched in the image's Software hive under the same WR8_
                 // prefix as Winners.
                 this.folder_Removed = "HKLM\\WR8_" + "Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -212,6 +216,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // ControlSet001 is named directly because CurrentControlSet exists only as a link
                 // in a running system's registry. An offline System hive loaded under another name
                 // has no such key.
@@ -229,6 +234,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // DriverDatabase is searched with the same key-name pattern, so any key below it
                 // whose name contains the component is removed whole.
                 this.folder_Removed = "HKLM\\WR8_" + "System\\DriverDatabase";
@@ -267,6 +273,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -300,6 +307,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -316,6 +324,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -332,6 +341,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -363,6 +373,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -377,6 +388,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -391,6 +403,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -427,6 +440,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -460,6 +474,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -476,6 +491,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -492,6 +508,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -523,6 +540,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -537,6 +555,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -551,6 +570,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -585,6 +605,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -618,6 +639,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\Drivers";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -634,6 +656,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -650,6 +673,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -681,6 +705,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -695,6 +720,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\ControlSet001\\Services";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -709,6 +735,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_" + "System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -755,6 +782,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -788,6 +816,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // The file search spans all of System32, so one WHERE step covers Drivers,
                     // DriverStore and every other subfolder.
                     this.folder_Removed = "Windows\\System32";
@@ -806,6 +835,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -842,6 +872,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     // Winners comes second in the boot pass. The key path uses the HKLM spelling
                     // while Setup above uses the long one; both reach the same hive.
                     this.folder_Removed =
@@ -859,6 +890,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -873,6 +905,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -905,6 +938,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -938,6 +972,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -954,6 +989,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -985,6 +1021,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKLM\\WR8_Boot_" + "Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1000,6 +1037,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1014,6 +1052,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1046,6 +1085,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1079,6 +1119,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1095,6 +1136,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1126,6 +1168,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKLM\\WR8_Boot_" + "Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1141,6 +1184,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1155,6 +1199,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1187,6 +1232,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1220,6 +1266,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1236,6 +1283,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "Windows\\winsxs\\Manifests";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1267,6 +1315,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed =
                         "HKLM\\WR8_Boot_" + "Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -1282,6 +1331,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\ControlSet001\\Services";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -1296,6 +1346,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
