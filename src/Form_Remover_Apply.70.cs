@@ -43,14 +43,14 @@ namespace BelraTro
                 // /A:D /B /S "C:\M\Windows\System32\DriverStore\FileRepository" ^| findstr
                 // /C:"netwlv"'). The ^ escapes the pipe so it runs inside the IN command rather
                 // than splitting the outer command line.
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
-                // Start is not followed by WaitForExit, so this shell keeps running while the next
-                // step's shell starts. The FileRepository and WinSxS removals can therefore
-                // overlap. Start on this reused Process object ties it to the new process, so
-                // later WaitForExit calls cannot wait for this one.
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                // Start on this reused Process object ties it to the new process, so later
+                // WaitForExit calls cannot wait for this one. It is therefore waited on right
+                // after its Start, and the FileRepository and WinSxS removals do not overlap.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 // SetACL first makes S-1-5-32-544, the well-known BUILTIN\Administrators SID, the
@@ -59,11 +59,11 @@ namespace BelraTro
                 // applies both changes to the folder and everything beneath it. RD runs twice. If
                 // the first call already removed the folder, the second only reports an error and
                 // the loop goes on.
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
-                // This is the only point where this component's two folder passes are waited on.
+                // This ends this component's two folder passes, each waited on after its Start.
                 // WaitForExit covers only the process from the most recent Start call and has no
                 // timeout, so a SetACL or RD that never returns blocks this method indefinitely.
                 Remove_Process.WaitForExit();
@@ -75,32 +75,34 @@ namespace BelraTro
                 // part never runs. DEL /F also removes read-only files. /A:A limits deletion to
                 // files with the archive attribute set, so matching files without that attribute
                 // are left in place.
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
-                // This shell is not waited on. It overlaps with the DriverStore and Manifests
-                // searches that follow.
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                // This shell is waited on, so it does not overlap with the DriverStore and
+                // Manifests searches that follow.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
                 // The DriverStore root contains FileRepository. This search therefore also reaches
                 // matching file names inside FileRepository folders whose paths did not match the
                 // earlier DIR step.
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests lies under WinSxS. The WinSxS pass above removed only folders, so this
                 // pass handles the files whose names contain the string.
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
-                // This waits only for the Manifests shell. The Inf and DriverStore shells started
-                // just before are not tracked and may still be running when the registry step
-                // begins.
+                // This waits for the Manifests shell. The Inf and DriverStore shells started
+                // just before were each waited on, so none is still running when the registry
+                // step begins.
                 Remove_Process.WaitForExit();
 
                 // The registry path is not prefixed with WR8_MountFolder because it is a key, not
@@ -112,224 +114,238 @@ namespace BelraTro
                 // also reaches SetACL and REG DELETE, and both fail on it without effect. -ot reg
                 // switches SetACL from file objects to registry keys. REG DELETE /F deletes
                 // without prompting.
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
-                // The next component starts only after this component's key deletions finish. Its
-                // DIR and WHERE passes still start while this component's unwaited Inf and
-                // DriverStore shells may be running.
+                // The next component starts only after this component's key deletions finish,
+                // and after all of its earlier shells have finished.
                 Remove_Process.WaitForExit();
 
                 // Each component block is a full copy of the six passes. Only component_Removed
                 // differs, and folder_Removed is reset before each pass. A new component needs all
-                // six passes, with the WaitForExit calls in the same places, to keep the same
-                // overlap pattern.
+                // six passes, each followed by its WaitForExit, so that no two passes
+                // overlap.
                 component_Removed = "netwne";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 // With WR8_MountFolder = C:\M, this pass searches C:\M\Windows\Inf for "*netwne*".
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Registry pattern for this component: "*netwne*".
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 // Same six passes for "netwen".
                 component_Removed = "netwen";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 // Same six passes for "netwns".
                 component_Removed = "netwns";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 // Without this wait, the Inf and DriverStore file passes would start while the
                 // folder removals for "netwns" may still be running.
                 Remove_Process.WaitForExit();
                 
                 folder_Removed = @"Windows\Inf";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                             
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 
                 // Same six passes for "netwsn".
                 component_Removed = "netwsn";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 
                 // Same six passes for "netwsw".
                 component_Removed = "netwsw";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -337,41 +353,44 @@ namespace BelraTro
                 // fields after the method returns.
                 component_Removed = "netwew";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:" + @"""" + component_Removed + @"""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & RD /S /Q " + @"""" + @"%X" + @"""" + @" & RD /S /Q " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + @"%X" + @"""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & " +
-                                        Folder_Apps + @"\SetACL.exe -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X" + @" IN ('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544""" + @" -rec cont_obj -silent & """ +
+                                        Folder_Apps + @"\SetACL.exe"" -on " + @"""" + @"%X" + @"""" + @" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full""" + @" -rec cont_obj -silent & REG DELETE " + @"""" + @"%X" + @"""" + @" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 

@@ -192,7 +192,9 @@ namespace BelraTro.Tests
             string upnp = "Windows/WinSxS/amd64_microsoft-windows-upnpdevicehost_31bf3856ad364e35_6.3.9600.16384_none_4/upnphost.dll";
             string iscsi = "Windows/System32/DriverStore/FileRepository/msiscsi.inf_amd64_5/msiscsi.sys";
             string marvell = "Windows/System32/DriverStore/FileRepository/mwlu97w8x64.inf_amd64_6/mwlu97w8x64.sys";
-            string dir = Setup(new[] { upnp, iscsi, marvell }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true"));
+            string broadcom = "Windows/System32/DriverStore/FileRepository/netbc63.inf_amd64_7/bcmwl63.sys";
+            string intel = "Windows/System32/DriverStore/FileRepository/netwlv64.inf_amd64_8/Netwlv64.sys";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -208,9 +210,11 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, upnp)));
             Assert.False(File.Exists(Path.Combine(mount, iscsi)));
             Assert.False(File.Exists(Path.Combine(mount, marvell)));
+            Assert.False(File.Exists(Path.Combine(mount, broadcom)));
+            Assert.False(File.Exists(Path.Combine(mount, intel)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
