@@ -27,7 +27,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountFolder + "\\System32\\imageres_.dll\"";
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountFolder + "\\System32\\imageres.dll\" (DEL /F \"" + WR8_MountFolder + "\\System32\\imageres_.dll\") ELSE (REN \"" + WR8_MountFolder + "\\System32\\imageres_.dll\" imageres.dll)";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -39,7 +39,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountFolder + "\\SysWOW64\\imageres_.dll\"";
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountFolder + "\\SysWOW64\\imageres.dll\" (DEL /F \"" + WR8_MountFolder + "\\SysWOW64\\imageres_.dll\") ELSE (REN \"" + WR8_MountFolder + "\\SysWOW64\\imageres_.dll\" imageres.dll)";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
