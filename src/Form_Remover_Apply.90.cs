@@ -35,17 +35,18 @@ namespace BelraTro
                         component_Removed = "nvraid";
                         folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                        // Start does not wait, so this command keeps running while the next
-                        // Arguments is assigned and the next command starts.
+                        // Start does not wait, so WaitForExit lets this command finish before the
+                        // next Arguments is assigned and the next command starts.
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove folders on: Windows\WinSxS
                         folder_Removed = "Windows\\WinSxS";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                         Remove_Process.Start();
                         // WaitForExit waits only for the most recently started command, here the
-                        // WinSxS folder pass. The FileRepository pass started just before may
-                        // still be running when the file passes begin. The same holds for every
+                        // WinSxS folder pass. The FileRepository pass started just before was
+                        // already waited for. The same holds for every
                         // later WaitForExit in this method.
                         Remove_Process.WaitForExit();
 
@@ -59,11 +60,13 @@ namespace BelraTro
                         // /A:A limits the delete to files that have the archive attribute set.
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\System32\Drivers
                         folder_Removed = "Windows\\System32\\Drivers";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\System32\DriverStore
                         folder_Removed = "Windows\\System32\\DriverStore";
@@ -71,6 +74,7 @@ namespace BelraTro
                         // names inside folders whose own names did not match the folder pass.
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\WinSxS\Manifests
                         folder_Removed = "Windows\\WinSxS\\Manifests";                        
@@ -92,11 +96,13 @@ namespace BelraTro
                         // comes.
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup
                         folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_System\ControlSet001\Services
                         folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -104,12 +110,13 @@ namespace BelraTro
                         // CurrentControlSet link.
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_System\DriverDatabase
                         folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
-                        // Ends the nvraid pass. Only this last registry command is waited for
+                        // Ends the nvraid pass. This last registry command is waited for
                         // before the nvstor pass starts.
                         Remove_Process.WaitForExit();
 
@@ -123,6 +130,7 @@ namespace BelraTro
                         folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove folders on: Windows\WinSxS
                         folder_Removed = "Windows\\WinSxS";
@@ -134,36 +142,43 @@ namespace BelraTro
                         folder_Removed = "Windows\\Inf";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\System32\Drivers
                         folder_Removed = "Windows\\System32\\Drivers";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\System32\DriverStore
                         folder_Removed = "Windows\\System32\\DriverStore";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove files on: Windows\WinSxS\Manifests
                         folder_Removed = "Windows\\WinSxS\\Manifests";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners
                         folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup
                         folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_System\ControlSet001\Services
                         folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                         Remove_Process.Start();
+                        Remove_Process.WaitForExit();
 
                         // Remove registry keys on: HKLM\WR8_System\DriverDatabase
                         folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -190,6 +205,7 @@ namespace BelraTro
                             folder_Removed = "Windows\\System32";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove folders on: Windows\WinSxS
                             folder_Removed = "Windows\\WinSxS";
@@ -201,6 +217,7 @@ namespace BelraTro
                             folder_Removed = "Windows\\Inf";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove files on: Windows\System32
                             folder_Removed = "Windows\\System32";
@@ -208,6 +225,7 @@ namespace BelraTro
                             // the boot image needs no separate pass for either.
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove files on: Windows\WinSxS\Manifests
                             folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -222,16 +240,19 @@ namespace BelraTro
                             // WR8_Boot_Software and WR8_Boot_System.
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners
                             folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_System\ControlSet001\Services
                             folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_System\DriverDatabase
                             folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
@@ -246,6 +267,7 @@ namespace BelraTro
                             folder_Removed = "Windows\\System32";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove folders on: Windows\WinSxS
                             folder_Removed = "Windows\\WinSxS";
@@ -257,11 +279,13 @@ namespace BelraTro
                             folder_Removed = "Windows\\Inf";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove files on: Windows\System32
                             folder_Removed = "Windows\\System32";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove files on: Windows\WinSxS\Manifests
                             folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -273,16 +297,19 @@ namespace BelraTro
                             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners
                             folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_System\ControlSet001\Services
                             folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                             Remove_Process.Start();
+                            Remove_Process.WaitForExit();
 
                             // Remove registry keys on: HKLM\WR8_Boot_System\DriverDatabase
                             folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
