@@ -41,9 +41,9 @@ namespace BelraTro
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn setowner "
                     + "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start returns at once. Commands started before the next WaitForExit may still be
-                // running while the next one starts.
+                // Start returns at once, so each command is waited for before the next one starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
@@ -53,8 +53,8 @@ namespace BelraTro
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
 
-                // WaitForExit waits only for the process started last, here the WinSxS pass. The
-                // FileRepository pass is not waited on directly.
+                // WaitForExit waits for the process started last, here the WinSxS pass. The
+                // FileRepository pass was waited for above.
                 Remove_Process.WaitForExit();
 
                 // Method No. 3, part A, S2 - Take the onwership for the "viaide" components to the
@@ -70,6 +70,7 @@ namespace BelraTro
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace "
                     + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Method No. 3, part A, S2 - Take the onwership for the "viaide" components to the
                 // "Administrators" so that the Batch, finally delete the component with short command.
@@ -80,6 +81,7 @@ namespace BelraTro
                     + "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
 
@@ -93,6 +95,7 @@ namespace BelraTro
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace "
                     + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Method No. 3, part A, S3 - Take the onwership for the "viaide" components to the
                 // "Administrators" so that the Batch, finally delete the component with short command.
@@ -118,6 +121,7 @@ namespace BelraTro
                     + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Method No. 3, part A, S5 - Take the onwership for the "viaide" components to the
                 // "Administrators" so that the Batch, finally delete the component with short command.
@@ -128,6 +132,7 @@ namespace BelraTro
                     + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Method No. 3, part A, S6 - Take the onwership for the "viaide" components to the
@@ -139,6 +144,7 @@ namespace BelraTro
                     + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Method No. 3, part A, S7 - Take the onwership for the "viaide" components to the
                 // "Administrators" so that the Batch, finally delete the component with short command.
@@ -173,6 +179,7 @@ namespace BelraTro
                         + "-ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
@@ -197,6 +204,7 @@ namespace BelraTro
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace "
                         + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
@@ -206,6 +214,7 @@ namespace BelraTro
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot file -actn ace -ace "
                         + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
@@ -230,6 +239,7 @@ namespace BelraTro
                         + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
@@ -238,6 +248,7 @@ namespace BelraTro
                         + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // The boot image hives are expected under HKLM as WR8_Boot_Software and
                     // WR8_Boot_System, separate from the install image hives.
@@ -248,6 +259,7 @@ namespace BelraTro
                         + "\"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + "\"" + Folder_Apps + "\\" + "SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN "
