@@ -167,6 +167,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -176,6 +177,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Registers
@@ -187,6 +189,7 @@ namespace BelraTro
                     '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' +
                     " -rec cont_obj -silent & " + "REG DELETE " + '"' + "%X" + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM" + '\u005c' + "WR8_System" + '\u005c' + "DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -214,6 +217,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -223,6 +227,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -270,6 +275,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -279,6 +285,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Registers
@@ -290,6 +297,7 @@ namespace BelraTro
                     '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' +
                     " -rec cont_obj -silent & " + "REG DELETE " + '"' + "%X" + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM" + '\u005c' + "WR8_System" + '\u005c' + "DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -316,6 +324,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -325,6 +334,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -371,6 +381,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -380,6 +391,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Registers
@@ -391,6 +403,7 @@ namespace BelraTro
                     '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' +
                     " -rec cont_obj -silent & " + "REG DELETE " + '"' + "%X" + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM" + '\u005c' + "WR8_System" + '\u005c' + "DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -416,6 +429,7 @@ namespace BelraTro
                     " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " +
                     "RD /S /Q " + '"' + "%X" + '"' + " & " + "RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +
@@ -425,6 +439,7 @@ namespace BelraTro
                     Folder_Apps + @"\SetACL.exe -on" + " " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' +
                     "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " +

@@ -44,9 +44,9 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountFolder +
                     @"\" + folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" +
-                    "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " +
-                    "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
+                    "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " +
+                    "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
                 // Ownership goes to S-1-5-32-544, the built-in Administrators group, before the
                 // ACE is added. The owner can always rewrite the DACL, so the full-control grant
                 // can be applied, and RD can then remove the folder.
@@ -57,9 +57,9 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountFolder +
                     @"\" + folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" +
-                    "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " +
-                    "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
+                    "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " +
+                    "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
                 // Start reuses the same Process object. Each command is waited on before the next
                 // one starts, so the two folder sweeps do not overlap.
                 Remove_Process.Start();
@@ -74,9 +74,9 @@ namespace BelraTro
                 // only selects files that have the archive attribute set.
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + @"\" +
-                    folder_Removed + "\" " + "\"*" +component_Removed + "*\"" +  "') DO " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                    folder_Removed + "\" " + "\"*" +component_Removed + "*\"" +  "') DO \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
@@ -88,9 +88,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\Drivers";
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + @"\" +
-                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
@@ -104,9 +104,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\DriverStore";
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + @"\" +
-                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
@@ -118,9 +118,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + @"\" +
-                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO " + Folder_Apps +
-                    "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                    folder_Removed + "\" " + "\"*" +  component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                    "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                    "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                     "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                     " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
@@ -140,7 +140,7 @@ namespace BelraTro
                 // at this path; if it is not, REG QUERY fails and nothing here is deleted.
                 folder_Removed =
                     @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" +  component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" +  component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -148,7 +148,7 @@ namespace BelraTro
                 #region HKLM_WR8_Software_Microsoft_Windows_CurrentVersion_Setup
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -156,14 +156,14 @@ namespace BelraTro
                 #region HKLM_WR8_System_ControlSet001_Services
 
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 #endregion
                 #region HKLM_WR8_System_DriverDatabase
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // Close releases the process handle, but the boot section below still calls Start
@@ -189,7 +189,7 @@ namespace BelraTro
                     // not just the FileRepository folder.
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments =
-                        "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + @"\" + folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
+                        "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + @"\" + folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -197,9 +197,9 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments =
                         "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + @"\" +
                         folder_Removed + @""" " + "^| " + "findstr /C:\"" + component_Removed + "\"" +
-                        "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " +
-                        "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps +
-                        "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
+                        "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " +
+                        "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps +
+                        "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "RD /S /Q " + "\"%X\"" + " & " + "RD /S /Q " + "\"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     #endregion
@@ -208,9 +208,9 @@ namespace BelraTro
                     folder_Removed = @"Windows\Inf";
                     Remove_Process.StartInfo.Arguments =
                         "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountBootFolder +
-                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps +
-                        "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                        "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                         "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                         " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                     Remove_Process.Start();
@@ -221,9 +221,9 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments =
                         "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountBootFolder +
-                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps +
-                        "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                        "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                         "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                         " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                     Remove_Process.Start();
@@ -235,9 +235,9 @@ namespace BelraTro
                     folder_Removed = @"Windows\WinSxS\Manifests";
                     Remove_Process.StartInfo.Arguments =
                         "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'WHERE /r " + "\"" + WR8_MountBootFolder +
-                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps +
-                        "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
-                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " +
+                        @"\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO \"" + Folder_Apps +
+                        "\\SetACL.exe\" -on " + "\"%X\"" + " -ot file -actn setowner " + "-ownr " + "\"" +
+                        "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " +
                         "\"%X\"" + " -ot file -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" +
                         " -rec cont_obj -silent & " + "DEL /F /Q /A:A " + "\"%X\"";
                     Remove_Process.Start();
@@ -252,13 +252,13 @@ namespace BelraTro
                     // REG accepts both HKEY_LOCAL_MACHINE and the short HKLM form, so this
                     // spelling reaches the same root as the other keys.
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
                     folder_Removed =
                         @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -266,14 +266,14 @@ namespace BelraTro
                     #region HKLM_WR8_Boot_System_ControlSet001_Services
 
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     #endregion
                     #region HKLM_WR8_Boot_System_DriverDatabase
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \" " + "%X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"%X\"" + " -ot reg -actn ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & " + "REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
