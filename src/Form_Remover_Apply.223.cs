@@ -179,9 +179,9 @@ namespace BelraTro
                             File.Delete(Folder_Apps + "\\ResHacker.log");
                         }
 
-                        // The renamed input is removed only after SaveAs has produced the patched
-                        // DLL under the original name.
-                        Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountFolder + "\\Windows\\System32\\Windows.UI.Immersive_.dll\"";
+                        // The renamed input is removed only once SaveAs has produced the patched
+                        // DLL under the original name; otherwise it takes that name back.
+                        Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountFolder + "\\Windows\\System32\\Windows.UI.Immersive.dll\" (DEL /F \"" + WR8_MountFolder + "\\Windows\\System32\\Windows.UI.Immersive_.dll\") ELSE (REN \"" + WR8_MountFolder + "\\Windows\\System32\\Windows.UI.Immersive_.dll\" Windows.UI.Immersive.dll)";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
 
@@ -247,7 +247,7 @@ namespace BelraTro
                                 File.Delete(Folder_Apps + "\\ResHacker.log");
                             }
 
-                            Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountFolder + "\\Windows\\SysWOW64\\Windows.UI.Immersive_.dll\"";
+                            Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountFolder + "\\Windows\\SysWOW64\\Windows.UI.Immersive.dll\" (DEL /F \"" + WR8_MountFolder + "\\Windows\\SysWOW64\\Windows.UI.Immersive_.dll\") ELSE (REN \"" + WR8_MountFolder + "\\Windows\\SysWOW64\\Windows.UI.Immersive_.dll\" Windows.UI.Immersive.dll)";
                             Remove_Process.Start();
                             Remove_Process.WaitForExit();
 

@@ -138,7 +138,7 @@ namespace BelraTro
                     }
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\ResHacker.exe -script " + FILE_Temp + ""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     if (FILE_Temp != null) { System.IO.File.Delete("" + ResHacker_SCRIPT + ""); System.IO.File.Delete("" + FILE_Temp + "" + ".log"); System.IO.File.Delete("" + Folder_Apps + "" + "\\ResHacker.log" + ""); }
-                    Remove_Process.StartInfo.Arguments = "/C DEL /F \"" + WR8_MountFolder + "\\Windows\\Branding\\Shellbrd\\shellbrd_.dll\""; Remove_Process.Start(); Remove_Process.WaitForExit();
+                    Remove_Process.StartInfo.Arguments = "/C IF EXIST \"" + WR8_MountFolder + "\\Windows\\Branding\\Shellbrd\\shellbrd.dll\" (DEL /F \"" + WR8_MountFolder + "\\Windows\\Branding\\Shellbrd\\shellbrd_.dll\") ELSE (REN \"" + WR8_MountFolder + "\\Windows\\Branding\\Shellbrd\\shellbrd_.dll\" shellbrd.dll)"; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.Close();
                 }
             }

@@ -350,7 +350,7 @@ namespace BelraTro
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
 
-                    this.Remove_Process.StartInfo.Arguments = "/C DEL /F " + "\"" + this.WR8_MountFolder + "\\System32\\imageres_.dll\"";
+                    this.Remove_Process.StartInfo.Arguments = "/C IF EXIST " + "\"" + this.WR8_MountFolder + "\\System32\\imageres.dll\" (DEL /F " + "\"" + this.WR8_MountFolder + "\\System32\\imageres_.dll\") ELSE (REN " + "\"" + this.WR8_MountFolder + "\\System32\\imageres_.dll\" imageres.dll)";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
 
@@ -368,7 +368,7 @@ namespace BelraTro
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
 
-                    this.Remove_Process.StartInfo.Arguments = "/C DEL /F " + "\"" + this.WR8_MountFolder + "\\SysWOW64\\imageres_.dll\"";
+                    this.Remove_Process.StartInfo.Arguments = "/C IF EXIST " + "\"" + this.WR8_MountFolder + "\\SysWOW64\\imageres.dll\" (DEL /F " + "\"" + this.WR8_MountFolder + "\\SysWOW64\\imageres_.dll\") ELSE (REN " + "\"" + this.WR8_MountFolder + "\\SysWOW64\\imageres_.dll\" imageres.dll)";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
                     this.Remove_Process.Close();
