@@ -105,7 +105,8 @@ namespace BelraTro.Tests
                 + El("Remove - Accessories", "Tablet PC (Text Prediction)", "true") + El("Remove - Accessories", "Snipping Tool", "true")
                 + El("Remove - Accessories", "Windows Easy Transfer", "true") + El("Features", "Direct Play", "true", "remove")
                 + El("Appearance", "Activate Desktop Context Menu", "true") + El("Appearance", "Safe Mode", "true", "Safe Mode")
-                + El("Appearance", "Activate Theme Support", "true") + El("Appearance", "Background - Setup Screen", "true", "Boot.bmp"));
+                + El("Appearance", "Activate Theme Support", "true") + El("Appearance", "Background - Setup Screen", "true", "Boot.bmp")
+                + El("Appearance", "Background - Logo (System CPL)", "true", "Logo.bmp"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -116,6 +117,10 @@ namespace BelraTro.Tests
             Directory.CreateDirectory(Path.Combine(dir, "boot", "sources"));
             File.WriteAllText(Path.Combine(dir, "boot", "sources", "spwizimg.dll"), "x");
             File.WriteAllText(Path.Combine(dir, "Boot.bmp"), "x");
+            // The same for the logo in shellbrd.dll.
+            Directory.CreateDirectory(Path.Combine(dir, "image", "Windows", "Branding", "Shellbrd"));
+            File.WriteAllText(Path.Combine(dir, "image", "Windows", "Branding", "Shellbrd", "shellbrd.dll"), "x");
+            File.WriteAllText(Path.Combine(dir, "Logo.bmp"), "x");
             Directory.CreateDirectory(Path.Combine(dir, "WORK", "EXTRACT", "Sources"));
             Run("wimlib-imagex", "capture image install.wim \"Windows 8.1 Pro\"");
             Run("wimlib-imagex", "capture boot WORK/EXTRACT/Sources/boot.wim \"Microsoft Windows Setup (x64)\"");
@@ -143,7 +148,8 @@ namespace BelraTro.Tests
             Assert.Contains("REG ADD " + power + " /F /V SubCommands /T REG_SZ /D Hibernate;Safemode;", log);
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
-            Assert.Equal("18 / 18", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
+            Assert.Equal("19 / 19", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -194,7 +200,11 @@ namespace BelraTro.Tests
             string marvell = "Windows/System32/DriverStore/FileRepository/mwlu97w8x64.inf_amd64_6/mwlu97w8x64.sys";
             string broadcom = "Windows/System32/DriverStore/FileRepository/netbc63.inf_amd64_7/bcmwl63.sys";
             string intel = "Windows/System32/DriverStore/FileRepository/netwlv64.inf_amd64_8/Netwlv64.sys";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true"));
+            string fujiXerox = "Windows/System32/DriverStore/FileRepository/prnfxcl.inf_amd64_9/prnfxcl.gpd";
+            string adaptec = "Windows/System32/DriverStore/FileRepository/adpu320.inf_amd64_10/adpu320.sys";
+            string amdRaid = "Windows/System32/DriverStore/FileRepository/amdsbs.inf_amd64_11/amdsbs.sys";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -212,9 +222,12 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, marvell)));
             Assert.False(File.Exists(Path.Combine(mount, broadcom)));
             Assert.False(File.Exists(Path.Combine(mount, intel)));
+            Assert.False(File.Exists(Path.Combine(mount, fujiXerox)));
+            Assert.False(File.Exists(Path.Combine(mount, adaptec)));
+            Assert.False(File.Exists(Path.Combine(mount, amdRaid)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
