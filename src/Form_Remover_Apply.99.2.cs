@@ -54,6 +54,7 @@ public partial class Form_Remover_Apply : Form
             // one piece. %X with a single percent sign is the command-line form of the FOR
             // variable; a batch file would need %%X.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Side-by-side store folders are named after the component, so they match the same
             // substring test as the driver store folders.
@@ -84,6 +85,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\System32\Drivers";
             Remove_Process.StartInfo.Arguments =
@@ -93,6 +95,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The recursive file search here also reaches files under FileRepository that the
             // folder passes above did not remove.
@@ -104,6 +107,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -129,6 +133,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
             Remove_Process.StartInfo.Arguments =
@@ -138,6 +143,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // ControlSet001 is used because an offline hive has no CurrentControlSet link; that
             // link only exists on a booted system.
@@ -149,6 +155,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Driver database keys named after the driver are removed here so the image no longer
             // lists it.
@@ -175,6 +182,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -195,6 +203,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\System32\Drivers";
             Remove_Process.StartInfo.Arguments =
@@ -204,6 +213,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\System32\DriverStore";
             Remove_Process.StartInfo.Arguments =
@@ -213,6 +223,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -234,6 +245,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
             Remove_Process.StartInfo.Arguments =
@@ -243,6 +255,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
             Remove_Process.StartInfo.Arguments =
@@ -252,6 +265,7 @@ public partial class Form_Remover_Apply : Form
                 "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKLM\WR8_System\DriverDatabase";
             Remove_Process.StartInfo.Arguments =
@@ -283,6 +297,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments =
@@ -304,6 +319,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Also searched from all of System32, which covers the Drivers and DriverStore
                 // folders that the main image searches one by one.
@@ -315,6 +331,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -336,6 +353,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
@@ -345,6 +363,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // WR8_Boot_System is the boot image's system hive; ControlSet001 is used for the
                 // same offline reason as in the main image.
@@ -356,6 +375,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments =
@@ -380,6 +400,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments =
@@ -401,6 +422,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments =
@@ -410,6 +432,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -431,6 +454,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
@@ -440,6 +464,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
                 Remove_Process.StartInfo.Arguments =
@@ -449,6 +474,7 @@ public partial class Form_Remover_Apply : Form
                     "& " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                     "& REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments =
