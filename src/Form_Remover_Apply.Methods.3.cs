@@ -31,15 +31,17 @@ namespace BelraTro
 		        // paths, and findstr /C: matches the name as a literal substring anywhere in the
 		        // path.
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-		        // Start launches the command without waiting. The commands started up to the next
-		        // WaitForExit can run at the same time as each other.
+		        // Start launches the command without waiting, so each Start is followed by a
+		        // WaitForExit before the next command begins.
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        folder_Removed = "Windows\\winsxs\\Manifests";
 		        // Both ends of the WHERE pattern have wildcards, so any file whose name contains
 		        // the component text is matched in every subfolder.
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        // Registry paths get no WR8_MountFolder prefix. They need the image's hive to be
 		        // present under HKLM\WR8_Software when this runs. If that key is missing, REG
@@ -59,6 +61,7 @@ namespace BelraTro
 		        // it are left in place.
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        // SysWOW64 holds the 32-bit copies. It is cleared the same way as System32.
 		        folder_Removed = "Windows\\SysWOW64";
@@ -79,11 +82,13 @@ namespace BelraTro
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "3734FF83-6764-44B7-A1B9-55F56183CDB0";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "4B534112-3AF6-4697-A77C-D62CE9B9E7CF";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -95,11 +100,13 @@ namespace BelraTro
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "6295DF27-35EE-11D1-8707-00C04FD93327";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "71D99464-3B6B-475C-B241-E15883207529";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -111,11 +118,13 @@ namespace BelraTro
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "B32D3949-ED98-4DBB-B347-17A144969BBA";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "BC48B32F-5910-47F5-8570-5074A8A5636A";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -127,11 +136,13 @@ namespace BelraTro
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 
 		        component_Removed = "E413D040-6788-4C22-957E-175D1C513A34";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "F04CC277-03A2-4277-96A9-77967471BDFF";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -143,11 +154,13 @@ namespace BelraTro
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "F20487CC-FC04-4B1E-863F-D9801796130B";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
 		        Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		        Remove_Process.Start();
+		        Remove_Process.WaitForExit();
 		        
 		        component_Removed = "289978AC-A101-4341-A817-21EBA7FD046D";
 		        folder_Removed = "HKLM\\WR8_Software\\Classes";
