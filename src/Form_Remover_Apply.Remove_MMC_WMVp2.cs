@@ -30,9 +30,10 @@ namespace BelraTro {
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-				// Start does not wait, so this cmd can still be running while the next one starts.
+				// Start does not wait, so WaitForExit follows it before the next command starts.
 				// The object keeps only the process it was started for last.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				// WHERE /r searches the tree recursively and matches file names only. The pattern
 				// *windows-wmv* matches any manifest whose name contains that text.
@@ -42,6 +43,7 @@ namespace BelraTro {
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 					"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// Registry steps do not use WR8_MountFolder. They act on HKLM\WR8_Software, which
 				// must be loaded before this runs. If that key is missing, REG QUERY prints its
 				// error to stderr, FOR /F reads only stdout, and nothing is deleted.
@@ -52,6 +54,7 @@ namespace BelraTro {
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 					"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// This is the same three-part sequence as for windows-wmv: winsxs folders, then
 				// manifests, then Winners keys.
 				component_Removed = "windows-wmcodecdspps"; folder_Removed = "Windows\\winsxs";
@@ -61,6 +64,7 @@ namespace BelraTro {
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -68,6 +72,7 @@ namespace BelraTro {
 					Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -76,9 +81,8 @@ namespace BelraTro {
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
 				// WaitForExit waits only for the cmd started last, the Winners query for
-				// windows-wmcodecdspps. Earlier commands are not awaited on their own and may
-				// finish in any order. The same applies to every later WaitForExit, which each
-				// close a batch of starts.
+				// windows-wmcodecdspps. Each earlier command was awaited right after it started.
+				// The same applies to every later WaitForExit.
 				Remove_Process.WaitForExit();
 
 				// Each DLL name is removed from System32 and then from SysWOW64. Because the
@@ -94,6 +98,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// When an image has no SysWOW64 folder, WHERE prints an error to stderr and the
 				// FOR loop gets no lines, so nothing is deleted.
 				folder_Removed = "Windows\\SysWOW64";
@@ -111,6 +116,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -118,6 +124,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "WMVSDECD"; folder_Removed = "Windows\\System32";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -125,6 +132,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -140,6 +148,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -147,6 +156,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "VIDRESZR"; folder_Removed = "Windows\\System32";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -154,6 +164,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -169,6 +180,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -176,6 +188,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// The lowercase wmvdspa matches the same files as an uppercase form would, because
 				// WHERE ignores case.
 				component_Removed = "wmvdspa"; folder_Removed = "Windows\\System32";
@@ -185,6 +198,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -200,6 +214,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -207,6 +222,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// Without the windows- prefix this substring matches the DLL names in System32 and
 				// SysWOW64. The winsxs folders and manifests were handled under
 				// windows-wmcodecdspps.
@@ -217,6 +233,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"DEL /F /Q /A:A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder +"\\" + folder_Removed +"\" " + "\"*"  + component_Removed +"*\"') DO " +
@@ -237,6 +254,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "f7ffe0a0-a4f5-44b5-949e-15ed2bc66f9d"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -244,6 +262,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "7bafb3b1-d8f4-4279-9253-27da423108de"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -251,6 +270,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "98230571-0087-4204-b020-3282538e57d3"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -258,8 +278,8 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
-				// This only paces the work, after every four class keys. It does not guarantee
-				// that the three keys started before the last one are gone.
+				// This waits for the last of every four class keys. The three keys started before
+				// it were each awaited right after they started.
 				Remove_Process.WaitForExit();
 				component_Removed = "1ea1ea14-48f4-4054-ad1a-e8aee10ac805"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
@@ -268,6 +288,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "d23b90d0-144f-46bd-841d-59e4eb19dc59"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -275,6 +296,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "4DDA1941-77A0-4fb1-A518-E2185041D70C"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -282,6 +304,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "559C6BAD-1EA8-4963-A087-8A6810F9218B"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -297,6 +320,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "9B77C0F2-8735-46c5-B90F-5F0B303EF6AB"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -304,6 +328,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "3ADCE5CC-13C8-4573-B328-ED438EB694F9"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -311,6 +336,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "499EAEEA-2737-4849-8BB6-47F107EAF358"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -326,6 +352,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "4FE24495-28CE-4920-A4C4-E556E1F0DF2A"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -333,6 +360,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "3A8CCCBC-0EFD-43a3-B838-F38A552BA237"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -340,6 +368,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "F22F5E05-585C-4def-8523-6555CFBC0CB3"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -355,6 +384,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "82d353df-90bd-4382-8bc2-3f6192b76e34"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -362,6 +392,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "04A578B2-E778-422A-A805-B3EE54D90BD9"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
@@ -369,6 +400,7 @@ namespace BelraTro {
 						Folder_Apps +"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 						"REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "CEE3DEF2-3808-414D-BE66-FAFD472210BC"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				Remove_Process.StartInfo.Arguments =
 					"/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*"  + component_Removed +"*\"') DO " +
