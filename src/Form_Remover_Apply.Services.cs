@@ -132,6 +132,10 @@ namespace BelraTro
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
+                    // The driver, Devices and PrinterPorts values are deleted by the name in
+                    // component_Removed. The manifest steps above may have replaced it, so it is
+                    // set back to "Fax" here.
+                    component_Removed = "Fax";
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Print\\Environments\\Windows NT x86\\Drivers\\Version-3\\Microsoft Shared Fax Driver";
 					// The same driver key exists under both the x86 and the x64 print
 					// environments. /V deletes only the value named by component_Removed; the
@@ -143,11 +147,7 @@ namespace BelraTro
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
-                    // The Devices and PrinterPorts values are deleted by the name in
-                    // component_Removed. The manifest steps above may have replaced it, so it is
-                    // set back to "Fax" here.
-                    component_Removed = "Fax";
-					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Microsoft\\Windows NT\\CurrentVersion\\Devices";
+					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\Devices";
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 					// No WaitForExit follows, so this command may still be running when the next
 					// one starts. Starting Remove_Process again releases its handle to the earlier
@@ -156,7 +156,7 @@ namespace BelraTro
 					Remove_Process.Start();
                     // As with Devices, only the "Fax" value under PrinterPorts is deleted; the key
                     // itself stays.
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Microsoft\\Windows NT\\CurrentVersion\\PrinterPorts";
+                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\PrinterPorts";
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
@@ -276,10 +276,10 @@ namespace BelraTro
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 					// Without /V the whole key is deleted together with every subkey below it.
-					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Software\\Microsoft\\Fax";
+					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Fax";
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
 					Remove_Process.Start();
-					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Software\\Microsoft\\FaxServer";
+					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\FaxServer";
 					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Fax";
