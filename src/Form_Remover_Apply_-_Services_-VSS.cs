@@ -140,7 +140,7 @@ namespace BelraTro
                     // still be running.
                     Remove_Process.WaitForExit();
 
-                    folder_Removed = @"Windows\Vss";
+                    folder_Removed = WR8_MountFolder + @"\Windows\Vss";
                     Remove_Process.StartInfo.Arguments =
                     @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
                          @"" + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
