@@ -34,7 +34,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -62,7 +62,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -100,7 +100,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -123,7 +123,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -197,7 +197,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -245,7 +245,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -297,7 +297,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -316,7 +316,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -331,7 +331,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -373,7 +373,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -388,7 +388,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -403,7 +403,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -443,7 +443,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -473,7 +473,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
