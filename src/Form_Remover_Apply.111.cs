@@ -62,7 +62,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -85,7 +85,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -99,7 +99,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -144,7 +144,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -160,7 +160,7 @@ namespace BelraTro
 					// verbatim strings around it.
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -174,7 +174,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -246,7 +246,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -262,7 +262,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -278,7 +278,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -292,7 +292,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -306,7 +306,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -351,7 +351,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -365,7 +365,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -382,7 +382,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -396,7 +396,7 @@ namespace BelraTro
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -412,7 +412,7 @@ namespace BelraTro
 					// as the verbatim ones.
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
@@ -461,7 +461,7 @@ namespace BelraTro
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
 				Registry_Cleanup_Value();
-				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
 				Registry_Cleanup_Value();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
 				Registry_Cleanup_Value();
@@ -489,7 +489,7 @@ namespace BelraTro
 					// used elsewhere.
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
 					Boot_Registry_Cleanup_Value();
-					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
 					Boot_Registry_Cleanup_Value();
