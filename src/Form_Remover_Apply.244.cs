@@ -102,21 +102,19 @@ namespace BelraTro{
                     // its subkeys.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Print\\Printers\\Fax";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";Remove_Process.Start(); Remove_Process.WaitForExit();
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Print\\Environments\\Windows NT x86\\Drivers\\Version-3\\Microsoft Shared Fax Driver";
+                    component_Removed = "Fax"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Print\\Environments\\Windows NT x86\\Drivers\\Version-3\\Microsoft Shared Fax Driver";
                     // /V removes one named value and leaves the driver key itself. The value name
-                    // is whatever component_Removed holds at this point: "prnms002" when the
-                    // manifest block above ran, "Fax" (set at the top) when
-                    // ProtectWindowsFeaturesandNetFramework is checked. The same holds for the x64
-                    // key in the next pass.
+                    // is "Fax", set again here because the manifest block above may have replaced
+                    // it. The same holds for the x64 key in the next pass.
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start(); Remove_Process.WaitForExit();
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Print\\Environments\\Windows x64\\Drivers\\Version-3\\Microsoft Shared Fax Driver";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start(); Remove_Process.WaitForExit();
-                    component_Removed = "Fax"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Microsoft\\Windows NT\\CurrentVersion\\Devices";
+                    component_Removed = "Fax"; folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\Devices";
                     // Devices and PrinterPorts in the default user hive each hold a value named
                     // "Fax". Only that value is deleted. Arguments is reassigned right after
                     // Start, which does not affect the process already launched, because its
                     // command line was fixed when it started.
-                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start(); folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Microsoft\\Windows NT\\CurrentVersion\\PrinterPorts";
+                    Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start(); folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\PrinterPorts";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "windows-fax-service"; folder_Removed = "Windows\\winsxs";
                     // DIR /A:D /B /S prints the full path of every directory under winsxs, and
@@ -237,9 +235,9 @@ namespace BelraTro{
                     component_Removed = "D3D0E6A60C4DAF8F_Fax_Recipient_lnk_amd64.lnk";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";Remove_Process.Start();Remove_Process.WaitForExit();
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Software\\Microsoft\\Fax";
+                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Fax";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";Remove_Process.Start();
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Software\\Microsoft\\FaxServer";
+                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\FaxServer";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";Remove_Process.Start();
                     // WR8_Default is the default user hive that new profiles are copied from.
                     // Removing the Fax key here keeps it out of profiles created after deployment.
