@@ -85,7 +85,7 @@ namespace BelraTro {
                     // C:\Mount it becomes C:\Mount\Windows\winsxs.
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     // Pattern shared by every folder pass: DIR /A:D /B /S lists every directory
                     // under winsxs as a full path, one per line, and findstr /C: keeps the lines
                     // that contain the component name anywhere in the path. The pipe is written ^|
@@ -100,7 +100,7 @@ namespace BelraTro {
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     // WHERE /r walks winsxs\Manifests recursively and prints the full path of
                     // every file whose name matches "*name*", ignoring case. When nothing matches,
                     // it writes an error to stderr, FOR gets no lines and the loop body never
@@ -112,7 +112,7 @@ namespace BelraTro {
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     // REG QUERY /S /K /F "*name*" searches only key names, not values or data, at
                     // any depth below Winners. It ignores case unless /C is given. It prints each
                     // hit as a full path beginning with HKEY_LOCAL_MACHINE, which REG DELETE
@@ -123,12 +123,11 @@ namespace BelraTro {
                     Remove_Process.WaitForExit();
                     // Windows 10+
                     component_Removed = "windows-parentalcontrolssync";
-                    // Folder_Apps goes in without quotes before \SetACL.exe, so these commands
-                    // rely on that folder path having no spaces. WR8_MountFolder and every matched
-                    // path are quoted and may contain spaces.
+                    // Folder_Apps is quoted together with \SetACL.exe, as are WR8_MountFolder and
+                    // every matched path, so each of them may contain spaces.
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     // RD /S /Q runs twice on each matched folder: /S takes the whole tree and /Q
                     // skips the prompt. When the first call has removed the folder, the second
                     // only reports a missing path. DIR /S also lists folders nested inside a
@@ -138,7 +137,7 @@ namespace BelraTro {
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     // Manifests are matched by WHERE wildcards, which ignore case, while the
                     // folder pass relies on findstr, which does not. A name whose case differs
                     // from the store's folder names would still lose its manifests but keep its
@@ -148,7 +147,7 @@ namespace BelraTro {
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     // REG DELETE on a parent key also removes its subkeys. A matching child listed
                     // after its parent is already gone when its own delete runs, and REG only
                     // reports it missing.
@@ -164,19 +163,19 @@ namespace BelraTro {
                     component_Removed = "windows-p..trolssync.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Every component below gets the same three passes: winsxs folders, then
@@ -186,19 +185,19 @@ namespace BelraTro {
                     component_Removed = "windows-parentalcontrolspanel";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The shortened resources name does not contain
@@ -207,19 +206,19 @@ namespace BelraTro {
                     component_Removed = "windows-p..rolspanel.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Full-length names like this one contain "windows-parentalcontrols", so the
@@ -229,19 +228,19 @@ namespace BelraTro {
                     component_Removed = "windows-parentalcontrolsdriver";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Like the driver name above, this full name contains
@@ -249,19 +248,19 @@ namespace BelraTro {
                     component_Removed = "windows-parentalcontrolsconfig";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Shortened names like this one carry neither the full prefix nor a shared
@@ -269,19 +268,19 @@ namespace BelraTro {
                     component_Removed = "windows-p..olsratingsystem-web";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The resources form is searched separately from the base name because its
@@ -290,38 +289,38 @@ namespace BelraTro {
                     component_Removed = "windows-p..ystem-web.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Only the resources form of this name is searched in this list.
                     component_Removed = "windows-p..trols-adm.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The settings component and its resources counterpart below have different
@@ -330,37 +329,37 @@ namespace BelraTro {
                     component_Removed = "windows-p..talcontrolssettings";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "windows-p..ssettings.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "windows-p..ntalcontrolsservice" and the resources name after it share no
@@ -369,37 +368,37 @@ namespace BelraTro {
                     component_Removed = "windows-p..ntalcontrolsservice";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "windows-p..lsservice.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Same pairing as above: the monitor component here, its resources form next,
@@ -407,37 +406,37 @@ namespace BelraTro {
                     component_Removed = "windows-p..ntalcontrolsmonitor";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "windows-p..lsmonitor.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Same pairing as above: the game-ratings component here, its resources form
@@ -445,37 +444,37 @@ namespace BelraTro {
                     component_Removed = "windows-p..-gameratingssystems";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "windows-p..gssystems.resources";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Last component-store name. After it, the passes switch from winsxs to
@@ -483,19 +482,19 @@ namespace BelraTro {
                     component_Removed = "windows-p..controls-deployment";
                     folder_Removed = "" + "Windows\\winsxs" + "";
                     // Take Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" ^| findstr /C:\"" + "" + component_Removed + "" + "\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Now The Manifest
                     folder_Removed = "" + "Windows\\winsxs\\Manifests" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Registry Winners
                     folder_Removed = "" + "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners" + "";
                     // Take Full Permissions And Remove The File
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Windows 8.1+ Files
@@ -505,7 +504,7 @@ namespace BelraTro {
                     // ParentalControls.adml inside a language folder.
                     folder_Removed = "" + "Windows\\PolicyDefinitions" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The full name with its .lnk extension is the pattern, so only files whose
@@ -515,7 +514,7 @@ namespace BelraTro {
                     // On The Start Menu
                     folder_Removed = "" + "Windows\\ToastData" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Each standalone name is searched twice, first under System32 and then under
@@ -525,7 +524,7 @@ namespace BelraTro {
                     // Windows 10 Files
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     // WHERE /r walks System32 and all its subfolders, so a matching file anywhere
                     // below it is deleted, not just one at the top level.
                     Remove_Process.Start();
@@ -533,7 +532,7 @@ namespace BelraTro {
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "*WpcWebSync*" also matches any longer name that contains it, such as the
@@ -542,13 +541,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "WpcSync" is not part of "WpcWebSync", because "Wpc" there is followed by
@@ -557,13 +556,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // WHERE ignores case, so this lowercase pattern also finds the same name
@@ -572,13 +571,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // This pass deletes only the files. The service and event-log keys of the same
@@ -587,13 +586,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // In WHERE patterns the dot is literal, so a match needs the exact text
@@ -602,13 +601,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Including the extension narrows the match. "Wpc.dll" matches names like
@@ -617,26 +616,26 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "WpcMigration";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "*wpcsprov*" also matches longer names built on it, such as the same base
@@ -645,13 +644,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // As with Wpc.dll, the extension keeps this pattern from catching other
@@ -660,26 +659,26 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "wpcuninst";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // This pattern also matches files spelled WPCSvc, because WHERE ignores case.
@@ -688,13 +687,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "*WpcMon*" is not part of "Wpc.dll" or "WpcNBModel" and does not contain
@@ -703,26 +702,26 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "WpcNBModel";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Same System32 and SysWOW64 pair of passes as the names above.
@@ -730,13 +729,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Each of the .rs names below gets a System32 pass and a SysWOW64 pass like
@@ -746,13 +745,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The hyphen is literal in the pattern, so only names containing "cob-au.rs"
@@ -761,65 +760,65 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "djctq.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "esrb.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "fpb.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "grb.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The hyphenated name is matched as written.
@@ -827,13 +826,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // "*pegi.rs*" does not match "pegi-pt.rs" or "pegibbfc.rs", because the dot
@@ -842,52 +841,52 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "pegi-pt.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "pegibbfc.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "usk.rs";
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Last standalone file name. After its SysWOW64 pass the registry section
@@ -896,13 +895,13 @@ namespace BelraTro {
                     // Full Permissions And Remove The Folder
                     folder_Removed = "" + "Windows\\System32" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // x64 Files
                     folder_Removed = "" + "Windows\\SysWOW64" + "";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + "" + WR8_MountFolder + "" + "\\" + "" + folder_Removed + "" + "\" \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     // The registry section starts only after this wait returns; the file deletions
                     // before the last one were each waited on already.
@@ -914,7 +913,7 @@ namespace BelraTro {
                     // whole InboxApp key and, through -rec cont_obj, every subkey under it.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F /V \"" + "" + component_Removed + "" + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F /V \"" + "" + component_Removed + "" + "\"\"";
                     // With /F, REG DELETE /V removes the value without asking. If the value is
                     // absent, REG reports an error and nothing changes.
                     Remove_Process.Start();
@@ -924,7 +923,7 @@ namespace BelraTro {
                     component_Removed = "4D0471B859942316_Microsoft_Windows_ParentalControls_lnk_amd64.lnk";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F /V \"" + "" + component_Removed + "" + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F /V \"" + "" + component_Removed + "" + "\"\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The GUID is used without braces as a key-name pattern. Keys named with the
@@ -933,7 +932,7 @@ namespace BelraTro {
                     component_Removed = "96AE8D84-A250-4520-95A5-A47A7E3C548B";
                     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The 32-bit registry view is a separate Wow6432Node subkey in the image's
@@ -941,7 +940,7 @@ namespace BelraTro {
                     // in component_Removed.
                     folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // These paths are exact, so there is no FOR loop: SetACL and REG DELETE act on
@@ -949,14 +948,14 @@ namespace BelraTro {
                     // command still runs.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\wpcfltr";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The event-log source key lives under the same services tree and is removed
                     // the same way.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\wpcfltr";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // This deletes the same service key that options 1 to 4 only reconfigure. Once
@@ -965,20 +964,20 @@ namespace BelraTro {
                     // missing keys below an existing hive.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\WPCSvc";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Same single-key deletion as the source above.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\WPC";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The key name contains a space, which is why folder_Removed is wrapped in
                     // quotes everywhere it appears in the command.
                     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Parental Controls";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C \"\"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"" + "" + folder_Removed + "" + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "" + folder_Removed + "" + "\" /F\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // This GUID was searched under NameSpace above; here the root is Classes, so
@@ -989,13 +988,13 @@ namespace BelraTro {
                     // holds it. REG DELETE /F then removes each hit with all its subkeys.
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "97B35842-B010-4910-99AF-EED43B123BF4";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Lowercase hex digits in this GUID do not matter, because REG QUERY /F
@@ -1003,157 +1002,157 @@ namespace BelraTro {
                     component_Removed = "EBF00FCB-0769-4b81-9BEC-6C05514111AA";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "A6F1684D-AED6-401b-9786-A3E3B53C6641";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "A167B942-CD17-4d00-BDD9-8FDC2DC158F2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "A2D8CFE7-7BA4-4bad-B86B-851376B59134";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "E77CC89B-7401-4c04-8CED-149DB35ADD04";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "E77E1B8B-ECF3-4af0-8B5E-EB13739D5344";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "D5307D61-F9BC-4de1-94EA-1DEF24DF4BB2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "5323BCB5-0431-42be-A482-5EE76F243A28";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "355DFFAA-3B9F-435c-B428-5D44290BC5F2";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "A08AD538-DB5A-476E-8EF8-797E6C8E4637";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "BB18C7A0-2186-4be0-97D8-04847B628E02";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "D2ED260C-38F1-4ABE-8B2B-D4A088C54416";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "017B23D5-86A1-4D9C-9E60-B0C30B45F731";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "4A42C4B5-5821-423d-A7D8-078809AAE4C0";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "AF88D8F5-96F2-461b-809F-A37CB8780430";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "58DE8078-B831-4e01-B2C6-9E3AE36A469D";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "2CC8FDB1-BC5E-4fbd-8012-E09CEA6C8050";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "0BA6C62F-C7D3-4C34-8AC8-E43ECEF9F32C";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "180A36C6-967F-4DE0-870F-321CCE0657D8";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "1C752F94-24F7-4B3E-AAA7-FE498C78CD32";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "2818DF95-3B08-4D8B-A063-0ECFBF3F6220";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "28B4D88B-E072-49E6-804D-26EDBE21A7B9";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "4FF40A0F-3F3B-4d7c-A41B-4F39D7B44D05";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "41EBA572-23ED-4779-BEC1-8DF96206C44C";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "BEF54196-2D02-4a26-B6E5-D65AF295D0F1";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "50B6A267-C4BD-450b-ADB5-759073837C9E";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The all-lowercase spelling still matches keys written in capitals, for the
@@ -1161,91 +1160,91 @@ namespace BelraTro {
                     component_Removed = "5e1d24c6-7887-410f-af47-363c0fdd1203";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "62b5ac20-fb8b-492f-a72a-5a260c27bb90";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "D4C428B7-7120-4dc4-A595-208696109381";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "54465C6D-E2CF-4668-BC22-88DB466DC869";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "5598F93F-5C86-4CAB-987D-4F9058E0FDCE";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "585D32D1-4E9E-482A-A5DC-E2481B01E9A9";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "7EE96F36-7F3B-4EDA-AE49-C4866429673C";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "2B4FC258-BCB0-41c4-8B0E-DE2E26A1973F";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "8A456287-C88B-4BFC-8404-A15902C9A174";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "8FDF6CA1-0189-47E4-B670-1A8A4636E340";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "91203EEA-0EEF-4B90-BBE8-7C7CD14D6EE5";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "95E87780-E158-489E-B452-BBB850790715";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "B396AB03-6441-4262-A733-63652D0652A3";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "FFCCBDB8-0992-4c30-B0F1-1CBB09C240AA";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "C8784A2E-402B-4EF0-9CB7-8275CF051899";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // This GUID was already searched under Classes earlier in this list. The
@@ -1254,61 +1253,61 @@ namespace BelraTro {
                     component_Removed = "D2ED260C-38F1-4ABE-8B2B-D4A088C54416";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "D983ED46-CD91-4A9D-9C98-416F45F9FC31";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "665F6EC6-3057-4cfc-843F-F549556E67E5";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "AE0A3B80-9E96-4732-8256-8E7861AE98F3";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "281872D3-5F95-430A-9942-F4F9E4F02607";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "AD4DBED4-4CC8-4880-B996-BF39E3960C8B";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "15F125DF-C67F-4bbd-B084-093600179F0A";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "C2A44A3D-F7A6-44B5-8D38-E90069CE4A4D";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "E402BE8B-6107-4496-8094-BB12A5056741";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     component_Removed = "C0A34EA9-E6CF-4c61-B370-6DF519A018FB";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                     // Full Permissions And Remove The Folder
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "" + Folder_Apps + "" + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + "" + folder_Removed + "" + "\" /S /K /F \"*" + "" + component_Removed + "" + "*\"') DO \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + "" + Folder_Apps + "" + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
                     // This wait covers the last command started; each earlier one was waited on
                     // after its own Start. It runs before Close.
