@@ -2037,7 +2037,7 @@ namespace BelraTro
 
                     // Key names containing the component text are matched under the hive path set
                     // here and deleted with REG DELETE /F.
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
+                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     //Operating System option will have an unique argument.
                     Remove_Process.StartInfo.Arguments = "/C " +
                                                         "FOR /F " +
@@ -2220,7 +2220,7 @@ namespace BelraTro
 
                     // Key names containing this component text are matched under the hive path set
                     // here and deleted.
-                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
+                    folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     //Operating System option will have an unique argument.
                     Remove_Process.StartInfo.Arguments = "/C " +
                                                         "FOR /F " +
