@@ -28,6 +28,7 @@ namespace BelraTro.Tests
             "Windows/SKB/LanguageModels/en-US.lm",
             "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/Snipping Tool.lnk",
             "Windows/SysWOW64/migwiz/unbcl.dll",
+            "Windows/Vss/Writers/writer.xml",
         };
 
         // Files no selected component names.
@@ -106,7 +107,9 @@ namespace BelraTro.Tests
                 + El("Remove - Accessories", "Windows Easy Transfer", "true") + El("Features", "Direct Play", "true", "remove")
                 + El("Appearance", "Activate Desktop Context Menu", "true") + El("Appearance", "Safe Mode", "true", "Safe Mode")
                 + El("Appearance", "Activate Theme Support", "true") + El("Appearance", "Background - Setup Screen", "true", "Boot.bmp")
-                + El("Appearance", "Background - Logo (System CPL)", "true", "Logo.bmp"));
+                + El("Appearance", "Background - Logo (System CPL)", "true", "Logo.bmp") + El("Services", "Fax Service", "true", "5")
+                + El("Services", "Volume Shadow Copy Service", "true", "5") + El("Tweaks", "Explorer - Disable Files and Folders Descriptions", "true")
+                + El("Remove - Keyboards", "Belgian", "true") + El("Remove - Drivers", "Support - Boot - EFI and UEFI", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -140,6 +143,13 @@ namespace BelraTro.Tests
             Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts\" /F /V \"Gabriola (TrueType)\"", log);
             Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\Beep /F", log);
             Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\MIME\\Database\\Rfc1766 /F /V 0426", log);
+            // The fax values and keys go from the hives' own paths, the driver's by the fax value's name.
+            Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Print\\Environments\\Windows x64\\Drivers\\Version-3\\Microsoft Shared Fax Driver\" /F /V Fax", log);
+            Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\Devices\" /F /V Fax", log);
+            Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Fax /F", log);
+            Assert.Contains("REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced /F /V ShowInfoTip /T REG_DWORD /D 00000000", log);
+            Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale /F /V 0000080c", log);
+            Assert.Contains(log, line => line.StartsWith("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\") && line.Contains("*windows-b..environment-dvd-efi*"));
             // The tweak is written while the image's hives are loaded.
             int tweak = Array.IndexOf(log, "REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\ImmersiveShell\\EdgeUI /F /V DisableCharmsHint /T REG_DWORD /D 00000001");
             int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
@@ -149,7 +159,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("19 / 19", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("24 / 24", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -203,8 +213,9 @@ namespace BelraTro.Tests
             string fujiXerox = "Windows/System32/DriverStore/FileRepository/prnfxcl.inf_amd64_9/prnfxcl.gpd";
             string adaptec = "Windows/System32/DriverStore/FileRepository/adpu320.inf_amd64_10/adpu320.sys";
             string amdRaid = "Windows/System32/DriverStore/FileRepository/amdsbs.inf_amd64_11/amdsbs.sys";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
-                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true"));
+            string familySafety = "Windows/WinSxS/amd64_microsoft-windows-parentalcontrols_31bf3856ad364e35_6.3.9600.16384_none_12/wpcsvc.dll";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -225,9 +236,10 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, fujiXerox)));
             Assert.False(File.Exists(Path.Combine(mount, adaptec)));
             Assert.False(File.Exists(Path.Combine(mount, amdRaid)));
+            Assert.False(File.Exists(Path.Combine(mount, familySafety)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
