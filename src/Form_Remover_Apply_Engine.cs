@@ -806,16 +806,15 @@ namespace BelraTro
 
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "disable")
                 {
-                     // On this path the viewer is disabled without /remove, while the print
-                     // services command below carries /remove. The two branches do not differ only
-                     // by that flag.
+                     // On this path both features are disabled without /remove, so their payload
+                     // stays in the image. The two branches differ only by that flag.
                      Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /disable-feature /featurename:Xps-Foundation-Xps-Viewer";
 
                      Remove_Process.Start();
 
                      Remove_Process.WaitForExit();
 
-                     Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /disable-feature /featurename:Printing-XPSServices-Features /remove";
+                     Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /disable-feature /featurename:Printing-XPSServices-Features";
 
                      Remove_Process.Start();
 
