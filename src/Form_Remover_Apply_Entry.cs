@@ -65,6 +65,7 @@ namespace BelraTro
                 // it succeeded.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + @" ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + @") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + "\"%X\"" + @" & RD /S /Q " + "\"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // WHERE /r searches the Manifests tree recursively. The leading and trailing "*"
                 // match any file name that contains the component name anywhere. Ownership and the
@@ -73,6 +74,7 @@ namespace BelraTro
                 // attribute.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // REG QUERY /S /K /F searches key names only, across the whole Winners subtree.
                 // Every key whose name contains the component name is taken over and then deleted
@@ -92,18 +94,22 @@ namespace BelraTro
                 // below.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "app8";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "app9";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "cga4";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "cga8";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
@@ -116,18 +122,22 @@ namespace BelraTro
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "dos8";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "dosapp";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "ega4";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "ega8";
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
@@ -173,9 +183,11 @@ namespace BelraTro
                 // literally inside their wildcard patterns.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + @" ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + @") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + "\"%X\"" + @" & RD /S /Q " + "\"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" +component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"%X\"" + " /F");
                 Remove_Process.Start();
@@ -189,6 +201,7 @@ namespace BelraTro
                 // styles sharing that stem go together.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove the Registry Entries Created for the Fonts
                 // Franklin Gothic Medium (TrueType)
@@ -202,6 +215,7 @@ namespace BelraTro
                 // it.
                 Remove_Process.StartInfo.Arguments = (@"/C " + Folder_Apps + @"\SetACL.exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" +  folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F /V " + @"""" + component_Removed + @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Franklin Gothic Medium Italic (TrueType)
                 component_Removed = "Franklin Gothic Medium Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -243,9 +257,11 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + @" ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + @") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + "\"%X\"" + @" & RD /S /Q " + "\"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" +component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"%X\"" + " /F");
                 Remove_Process.Start();  
@@ -259,6 +275,7 @@ namespace BelraTro
                 // FrankRuehl's files.
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();          
+                Remove_Process.WaitForExit();
 
                 // Remove the Registry Entries Created for the Fonts
                 // FrankRuehl (TrueType)
@@ -302,9 +319,11 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + @" ^| findstr /C:" + "\"" + component_Removed + "\"" + "'" + @") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + "\"%X\"" + @" & RD /S /Q " + "\"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('REG QUERY " + "\"" + folder_Removed + "\" /S /K /F " + "\"*" +component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"%X\"" + " /F");
                 Remove_Process.Start();   
@@ -317,6 +336,7 @@ namespace BelraTro
                 // "*upcf*" removes every file in Windows\Fonts whose name contains "upcf".
                 Remove_Process.StartInfo.Arguments = (@"/C " + @"FOR /F " + "\"tokens=* delims= \"" + @" %X IN ('WHERE " + @"/r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + @"*" + component_Removed + @"*" + "\"" + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
                 Remove_Process.Start();            
+                Remove_Process.WaitForExit();
 
                 // Remove the Registry Entries Created for the Fonts
                 // FreesiaUPC (TrueType)
@@ -326,16 +346,19 @@ namespace BelraTro
                 // access entry on the Fonts key are set again before every delete.
                 Remove_Process.StartInfo.Arguments = (@"/C " + Folder_Apps + @"\SetACL.exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" +  folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F " + "/V " + @"""" + component_Removed + @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // FreesiaUPC Bold (TrueType)
                 component_Removed = "FreesiaUPC Bold (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + Folder_Apps + @"\SetACL.exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" +  folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F " + "/V " + @"""" + component_Removed + @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // FreesiaUPC Bold Italic (TrueType)
                 component_Removed = "FreesiaUPC Bold Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
                 Remove_Process.StartInfo.Arguments = (@"/C " + Folder_Apps + @"\SetACL.exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + @"""" +  folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F " + "/V " + @"""" + component_Removed + @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // FreesiaUPC Italic (TrueType)
                 component_Removed = "FreesiaUPC Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
