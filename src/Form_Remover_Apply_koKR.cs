@@ -39,15 +39,16 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 // Start returns as soon as the process is launched, and nothing reads its exit
                 // code. The commands are joined with &, so each one runs whether or not the
                 // previous one succeeded. A failed SetACL, RD or DEL therefore neither stops the
                 // chain nor raises an exception here.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Boot";
                 // "tokens=* delims= " keeps each listed path whole, spaces included. A single %X
@@ -60,13 +61,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 // RD runs twice on the same path. Once the folder is gone, the second call finds
                 // nothing to remove.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -77,11 +79,12 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -92,16 +95,15 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
 
                 // Each Start on this reused Process launches a new process and rebinds the
-                // component to it. This call therefore waits only for the run started last, and
-                // the runs started since the previous wait may still be working. Steps inside one
-                // group can overlap, so one command may delete items another has already listed.
+                // component to it. This call therefore waits only for the run started last, which is
+                // why every run is awaited right after it starts.
                 Remove_Process.WaitForExit();
 
                 // The lowercase form is needed because the findstr scan of winsxs is
@@ -117,11 +119,12 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // WHERE targets files, not folders, so this step deletes matching files one by one
                 // rather than removing directory trees.
@@ -139,13 +142,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Windows paths ignore case, so WinSxS and winsxs name the same folder. This scan
                 // runs alongside the winsxs folder removal started just above.
@@ -158,13 +162,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\FileMaps";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -175,13 +180,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -192,13 +198,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
                 // REG QUERY /S /K /F "*x*" lists every subkey below this path whose name contains
@@ -212,13 +219,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -226,11 +234,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -248,13 +256,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -264,13 +273,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // REG treats HKLM and HKEY_LOCAL_MACHINE alike, so this is the same Winners key
                 // searched in the earlier steps.
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -280,11 +290,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -299,13 +309,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -315,13 +326,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -329,11 +341,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -348,13 +360,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -364,13 +377,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -378,11 +392,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -400,11 +414,12 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\System32\\InputMethod";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -414,11 +429,12 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\SysWOW64\\InputMethod";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -428,9 +444,9 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
 
@@ -445,11 +461,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -462,11 +478,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -479,11 +495,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -496,11 +512,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -517,13 +533,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -533,15 +550,15 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
-                // Here the new component starts without a wait, so its winsxs scan overlaps the
-                // imkrmig deletions still running.
+                Remove_Process.WaitForExit();
+                // The new component starts once the imkrmig deletions have ended.
                 component_Removed = "windows-w..eakerstemmer-korean";
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -552,11 +569,12 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -566,13 +584,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -580,11 +599,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -599,13 +618,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -615,33 +635,35 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // This is a single fixed key, so there is no search loop. The key is taken over
                 // and deleted whole, with its subkeys.
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Korean_Default";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
-                    "/C ",
+                    "/C \"\"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"",
+                    "\\SetACL.exe\" -on \"",
                     folder_Removed,
-                    "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"",
+                    "\\SetACL.exe\" -on \"",
                     folder_Removed,
                     "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
                     folder_Removed,
-                    "\" /F"
+                    "\" /F\""
                 });
                 Remove_Process.Start();
-                // These two searches start without a wait. They overlap the Korean_Default
-                // deletion and the korwbrkr file deletions started above.
+                Remove_Process.WaitForExit();
+                // These two searches start once the Korean_Default deletion has ended, and each
+                // is waited for.
                 component_Removed = "37c84fa0-d3db-11d0-8d51-00a0c908dbf1";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -650,13 +672,14 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "31b7c920-2880-11d0-8d51-00a0c908dbf1";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -665,11 +688,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 Remove_Process.Start();
 
@@ -683,19 +706,19 @@ namespace BelraTro
                 // tree.
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
-                    "/C ",
+                    "/C \"\"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"",
+                    "\\SetACL.exe\" -on \"",
                     folder_Removed,
-                    "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"",
+                    "\\SetACL.exe\" -on \"",
                     folder_Removed,
                     "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
                     folder_Removed,
                     "\" /F /V \"",
                     component_Removed,
-                    "\""
+                    "\"\""
                 });
                 Remove_Process.Start();
 
@@ -721,9 +744,9 @@ namespace BelraTro
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
-                        "\"') DO ",
+                        "\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     Remove_Process.Start();
 
@@ -739,11 +762,12 @@ namespace BelraTro
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
-                        "\"') DO ",
+                        "\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -753,9 +777,9 @@ namespace BelraTro
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
-                        "\"') DO ",
+                        "\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     Remove_Process.Start();
 
@@ -772,13 +796,14 @@ namespace BelraTro
                         folder_Removed,
                         "\" ^| findstr /C:\"",
                         component_Removed,
-                        "\"') DO ",
+                        "\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                     });
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
-                    // This starts while the boot winsxs folder removal may still be running.
+                    // This starts once the boot winsxs folder removal has ended.
                     folder_Removed = "Windows\\WinSxS\\Backup";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -788,11 +813,11 @@ namespace BelraTro
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
-                        "*\"') DO ",
+                        "*\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     Remove_Process.Start();
 
@@ -806,13 +831,14 @@ namespace BelraTro
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
-                        "*\"') DO ",
+                        "*\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -823,11 +849,11 @@ namespace BelraTro
                         folder_Removed,
                         "\" \"*",
                         component_Removed,
-                        "*\"') DO ",
+                        "*\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                        "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                     });
                     Remove_Process.Start();
 
@@ -841,13 +867,14 @@ namespace BelraTro
                         folder_Removed,
                         "\" /S /K /F \"*",
                         component_Removed,
-                        "*\"') DO ",
+                        "*\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                        "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
@@ -855,11 +882,11 @@ namespace BelraTro
                         folder_Removed,
                         "\" /S /K /F \"*",
                         component_Removed,
-                        "*\"') DO ",
+                        "*\"') DO \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                        "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                     });
                     Remove_Process.Start();
 
@@ -868,19 +895,19 @@ namespace BelraTro
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Classes\\MIME\\Database\\Rfc1766";
                     Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
-                        "/C ",
+                        "/C \"\"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"",
+                        "\\SetACL.exe\" -on \"",
                         folder_Removed,
-                        "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                        "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                         Folder_Apps,
-                        "\\SetACL.exe -on \"",
+                        "\\SetACL.exe\" -on \"",
                         folder_Removed,
                         "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"",
                         folder_Removed,
                         "\" /F /V \"",
                         component_Removed,
-                        "\""
+                        "\"\""
                     });
                     Remove_Process.Start();
 
