@@ -348,7 +348,8 @@ namespace BelraTro
 		{
 			if (Tools_Iso_Panel_ISO.Checked == true)
 			{
-				if (System.IO.File.Exists(string.Concat(string.Concat(string.Concat(string.Concat("", Folder_ISO), @"\"), Tools_Iso_Panel_Group_Name_Text.Text), ".iso")))
+				string isoOutputFolder = (Tools_Iso_Panel_Tools.Checked != true) ? Tools_Iso_Panel_Group_Folder_Text.Text : Folder_ISO;
+				if (System.IO.File.Exists(string.Concat(string.Concat(string.Concat(string.Concat("", isoOutputFolder), @"\"), Tools_Iso_Panel_Group_Name_Text.Text), ".iso")))
 				{
 					System.Xml.XmlDocument xml_Error01 = new System.Xml.XmlDocument();
 					xml_Error01.XmlResolver = null;
@@ -365,7 +366,7 @@ namespace BelraTro
 					// kept.
 					if (decisionDelete == System.Windows.Forms.DialogResult.Yes)
 					{
-						System.IO.File.Delete(string.Concat(string.Concat(string.Concat(string.Concat("", Folder_ISO), @"\"), Tools_Iso_Panel_Group_Name_Text.Text), ".iso"));
+						System.IO.File.Delete(string.Concat(string.Concat(string.Concat(string.Concat("", isoOutputFolder), @"\"), Tools_Iso_Panel_Group_Name_Text.Text), ".iso"));
 						BGW = "1";
 					}
 				}
@@ -512,19 +513,26 @@ namespace BelraTro
 		System.Xml.XmlDocument xml_ISO = new System.Xml.XmlDocument();
 		xml_ISO.XmlResolver = null;
 		xml_ISO.Load(String.Concat(String.Concat("", File_Language), ""));
-		// In image mode, success is reported without any check on the output, and e.Error is not
-		// inspected.
+		// In image mode, success is reported when the worker ended without an error; the output
+		// itself is not checked.
 		if (Tools_Iso_Panel_WIM.Checked == true)
 		{
 			System.Xml.XmlNodeList ifISO = xml_ISO.GetElementsByTagName("ISO");
 			for (int in_ISO = 0; in_ISO < ifISO.Count; in_ISO++)
 			{
-				if ( ifISO.Item(in_ISO).Attributes.Item(0).Name == "Congratulations" )
+				if ( e.Error == null && ifISO.Item(in_ISO).Attributes.Item(0).Name == "Congratulations" )
 				{
 					System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifISO.Item(in_ISO).Attributes.Item(1).InnerText), " ..."), string.Concat(string.Concat("", ifISO.Item(in_ISO).Attributes.Item(0).InnerText), ""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				}
+				if ( e.Error != null && ifISO.Item(in_ISO).Attributes.Item(0).Name == "Congratulations_Error" )
+				{
+					System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifISO.Item(in_ISO).Attributes.Item(0).InnerText), ""), string.Concat(string.Concat("", ifISO.Item(in_ISO).Attributes.Item(0).InnerText), ""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				}
 			}
-			this.ISOCreated.Checked = true;
+			if (e.Error == null)
+			{
+				this.ISOCreated.Checked = true;
+			}
 			this.Close();
 		}
 		else if (Tools_Iso_Panel_ISO.Checked == true)
