@@ -283,9 +283,11 @@ namespace BelraTro
             {
                 if (Tools_Iso_Panel_ISO.Checked == flag)
                 {
-                    // An ISO with the same name in Folder_ISO must be deleted before the build can
-                    // proceed. If the user says no, BGW stays "0".
-                    if (File.Exists("" + Folder_ISO + "\\" + Tools_Iso_Panel_Group_Name_Text.Text + ".iso"))
+                    // An ISO with the same name in the output folder must be deleted before the
+                    // build can proceed. If the user says no, BGW stays "0". Outside Tools mode the
+                    // output folder is the chosen folder.
+                    string Folder_Output = Tools_Iso_Panel_Tools.Checked ? Folder_ISO : Tools_Iso_Panel_Group_Folder_Text.Text;
+                    if (File.Exists("" + Folder_Output + "\\" + Tools_Iso_Panel_Group_Name_Text.Text + ".iso"))
                     {
                         xmlDocument = new XmlDocument();
                         xmlDocument.Load("" + File_Language + "");
@@ -299,7 +301,7 @@ namespace BelraTro
                         }
                         if (_ResultDialog == DialogResult.Yes)
                         {
-                            File.Delete("" + Folder_ISO + "\\" + Tools_Iso_Panel_Group_Name_Text.Text + ".iso");
+                            File.Delete("" + Folder_Output + "\\" + Tools_Iso_Panel_Group_Name_Text.Text + ".iso");
                             BGW = "1";
                         }
                     }
@@ -472,6 +474,7 @@ namespace BelraTro
                 // Error_Code is reused here as a local flag: "1" means the "Delete Unneeded
                 // Editions" option in Temp.xml is set to "true" or "OK".
                 Error_Code = "";
+                bool exported = true;
                 XmlDocument xmlDocument6 = new XmlDocument();
                 xmlDocument6.Load("" + Folder_Apps + "\\Temp.xml");
                 xmlNodeList = xmlDocument6.GetElementsByTagName("Element");
@@ -500,6 +503,10 @@ namespace BelraTro
                         process.StartInfo = processStartInfo;
                         process.Start();
                         process.WaitForExit();
+                        if (process.ExitCode != 0)
+                        {
+                            exported = false;
+                        }
                     }
                 }
                 else
@@ -514,17 +521,24 @@ namespace BelraTro
                         process.StartInfo = processStartInfo;
                         process.Start();
                         process.WaitForExit();
+                        if (process.ExitCode != 0)
+                        {
+                            exported = false;
+                        }
                     }
                 }
                 // Reset so the flag is not read as an update download result later.
                 Error_Code = "";
 
                 bGW_ISO.ReportProgress(totalCompo);
-                // The exported TEMP_install.wim takes the place of the original, under the
-                // original name.
-                File.Delete("" + Folder_Extract + "\\sources\\install.wim");
+                // When the export succeeded, the exported TEMP_install.wim takes the place of the
+                // original, under the original name.
+                if (exported && File.Exists("" + Folder_Extract + "\\sources\\TEMP_install.wim"))
+                {
+                    File.Delete("" + Folder_Extract + "\\sources\\install.wim");
+                    File.Move("" + Folder_Extract + "\\sources\\TEMP_install.wim", "" + Folder_Extract + "\\sources\\install.wim");
+                }
                 bGW_ISO.ReportProgress(totalCompo);
-                File.Move("" + Folder_Extract + "\\sources\\TEMP_install.wim", "" + Folder_Extract + "\\sources\\install.wim");
                 bGW_ISO.ReportProgress(totalCompo);
                 // Removes the now empty mount folder.
                 processStartInfo.Arguments = "/C RMDIR /S /Q \"" + Folder_Mount + "\\TEMP_Windows\"";
@@ -628,6 +642,12 @@ namespace BelraTro
             XmlDocument xmlDocument3 = null;
             XmlNodeList xmlNodeList2 = null;
             XmlNodeList xmlNodeList3 = null;
+            if (e.Error != null)
+            {
+                MessageBox.Show("" + e.Error.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                base.Close();
+                return;
+            }
             xmlDocument = new XmlDocument();
             xmlDocument.Load("BelraTro.xml");
             xmlNodeList = xmlDocument.GetElementsByTagName("Open");
