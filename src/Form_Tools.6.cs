@@ -217,6 +217,7 @@ namespace BelraTro
 						process.StartInfo.Arguments = "/C diskpart /s \"" + Folder_Apps + "\\Diskpart.txt\"";
 						process.Start();
 						process.WaitForExit();
+						int exitCode = process.ExitCode;
 						process.Close();
 						if (File.Exists("" + Folder_Apps + "\\Diskpart.txt"))
 						{
@@ -224,7 +225,7 @@ namespace BelraTro
 							elementsByTagName = xmlDocument.GetElementsByTagName("USB");
 							for (int num4 = 0; num4 < elementsByTagName.Count; num4++)
 							{
-								if (elementsByTagName.Item(num4).Attributes.Item(0).Name == "Finish")
+								if (exitCode == 0 && elementsByTagName.Item(num4).Attributes.Item(0).Name == "Finish")
 								{
 									MessageBox.Show("" + elementsByTagName.Item(num4).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 								}
