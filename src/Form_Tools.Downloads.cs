@@ -27,6 +27,14 @@ namespace BelraTro {
                 File.Delete(filePath);
             }
         }
+        private void SetDownloadText(string text) {
+            if (Tools_Updates_Panel_Download_Text.InvokeRequired) {
+                Tools_Updates_Panel_Download_Text.BeginInvoke(new MethodInvoker(delegate { Tools_Updates_Panel_Download_Text.Text = text; }));
+            }
+            else {
+                Tools_Updates_Panel_Download_Text.Text = text;
+            }
+        }
         void bGW_Updates_Dowload_DoWork(object sender, DoWorkEventArgs e) {
             bool checkedValue = true;
             XmlNodeList nodes = null;
@@ -63,7 +71,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Update_1" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -80,7 +88,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Update_1" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -106,7 +114,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -123,7 +131,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -149,7 +157,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -166,7 +174,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -192,7 +200,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -209,7 +217,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -235,7 +243,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -252,7 +260,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -278,7 +286,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -295,7 +303,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -321,7 +329,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -338,7 +346,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -364,7 +372,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -381,7 +389,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "" + "" + "\\" + "Updates" + "", nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -407,7 +415,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x86" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     bGW_Updates_Dowload.ReportProgress(totalCompo);
                                 }
@@ -424,7 +432,7 @@ namespace BelraTro {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
-                                    Tools_Updates_Panel_Download_Text.Text = "" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "";
+                                    SetDownloadText("" + "" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + " - " + nodes.Item(updateIndex).ChildNodes[1].Attributes.Item(1).InnerXml + "" + "  -  " + downloadCount + "" + " / " + totalCompo + "" + "");
                                     if (nodes.Item(updateIndex).Attributes.Item(1).InnerText.StartsWith("Visual C++ ")) {
                                         webClient.DownloadFile("" + "" + nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(0).InnerXml + "", UpdateFilePath("" + "" + Folder_Integrate + "" + "" + "\\" + "UPDATES" + "" + "" + "\\" + "x64" + "", nodes.Item(updateIndex).ChildNodes[0].Attributes.Item(2).InnerXml));
                                     }
