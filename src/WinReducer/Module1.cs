@@ -2357,7 +2357,7 @@ namespace WinReducer
                 writer.WriteAttributeString("Category", "Remove - Keyboards");
                 writer.WriteAttributeString("Name", "Chinese (T)");
                 writer.WriteAttributeString("Selected", "false");
-                writer.WriteAttributeString("Value", "0804");
+                writer.WriteAttributeString("Value", "0404");
                 writer.WriteEndElement();
                 writer.WriteStartElement("Element");
                 writer.WriteAttributeString("Category", "Remove - Keyboards");
