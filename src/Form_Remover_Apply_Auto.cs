@@ -352,6 +352,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\winsxs";
                 this.Remove_Process.StartInfo.Arguments =
@@ -360,6 +361,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 this.Remove_Process.StartInfo.Arguments =
@@ -368,6 +370,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
@@ -386,6 +389,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\Inf";
                 this.Remove_Process.StartInfo.Arguments =
@@ -394,6 +398,7 @@ namespace BelraTro
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Executing query into the target component
                 folder_Removed = @"Windows\System32\DriverStore";
                 this.Remove_Process.StartInfo.Arguments =
