@@ -455,7 +455,7 @@ namespace BelraTro
                Remove_Process.Start();
                Remove_Process.WaitForExit();
 
-               Remove_Process.StartInfo.Arguments = "/C DISM /Image:" + '"' + WR8_MountFolder + '"' + " " + "/disable-feature /featurename:Printing-XPSServices-Features /remove";
+               Remove_Process.StartInfo.Arguments = "/C DISM /Image:" + '"' + WR8_MountFolder + '"' + " " + "/disable-feature /featurename:Printing-XPSServices-Features";
                Remove_Process.Start();
                Remove_Process.WaitForExit();
                Remove_Process.Close();
