@@ -173,6 +173,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// Only folder_Removed changes here, so the manifest search reuses
 					// "windows-systempropertiesremote". Each Arguments string is built from the
@@ -186,6 +187,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// REG QUERY /S /K /F "*name*" matches key names only, not values or data, at
 					// any depth below Winners. It prints each match as a full HKEY_LOCAL_MACHINE
@@ -200,6 +202,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "windows-sysdmremote.resources"; // remove folder
 					folder_Removed = @"Windows\winsxs";
@@ -209,6 +212,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\winsxs\Manifests"; // remove .manifest
 					Remove_Process.StartInfo.Arguments =
@@ -218,6 +222,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -227,8 +232,8 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
-					// WaitForExit blocks only on the most recent Start. The commands started since
-					// the previous wait are not awaited and may still be running.
+					// WaitForExit blocks only on the most recent Start, so every command is awaited
+					// right after it starts.
 					Remove_Process.WaitForExit();
 
 					// windows-rasauto and windows-rasman get no manifest step here. Their
@@ -241,6 +246,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -250,6 +256,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "windows-rasman"; // remove folder
 					folder_Removed = @"Windows\winsxs";
@@ -259,6 +266,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -280,6 +288,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\winsxs\Manifests"; // remove .manifest
 					Remove_Process.StartInfo.Arguments =
@@ -289,6 +298,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -298,6 +308,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "windows-t..services-remotepage"; // remove folder
 					folder_Removed = @"Windows\winsxs";
@@ -307,6 +318,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\winsxs\Manifests"; // remove .manifest
 					Remove_Process.StartInfo.Arguments =
@@ -316,6 +328,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -335,6 +348,7 @@ namespace BelraTro
 							@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ",
 							Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\winsxs\Manifests"; // remove .manifest
 					Remove_Process.StartInfo.Arguments =
@@ -344,6 +358,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 					Remove_Process.StartInfo.Arguments =
@@ -353,6 +368,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// remove files
 					component_Removed = "SystemPropertiesRemote";
@@ -367,6 +383,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -387,6 +404,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -396,6 +414,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "rasautou";
 					folder_Removed = @"Windows\System32";
@@ -406,6 +425,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -426,6 +446,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -435,6 +456,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "rasadhlp";
 					folder_Removed = @"Windows\System32";
@@ -445,6 +467,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -465,6 +488,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 					Remove_Process.StartInfo.Arguments =
@@ -474,6 +498,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					component_Removed = "rasman";
 					folder_Removed = @"Windows\winsxs";
@@ -501,6 +526,7 @@ namespace BelraTro
 							Folder_Apps,
 							@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// services
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\RasAuto";
@@ -518,6 +544,7 @@ namespace BelraTro
 							@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """,
 							folder_Removed, @""" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// Each service key is followed by its source key under EventLog\System.
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\RasAuto";
@@ -544,6 +571,7 @@ namespace BelraTro
 							@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """,
 							folder_Removed, @""" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\RasAcd";
 					Remove_Process.StartInfo.Arguments =
@@ -569,6 +597,7 @@ namespace BelraTro
 							@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """,
 							folder_Removed, @""" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\Rasman";
 					Remove_Process.StartInfo.Arguments =
@@ -612,6 +641,7 @@ namespace BelraTro
 							@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """,
 							folder_Removed, @""" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\RemoteAccess";
 					Remove_Process.StartInfo.Arguments =
@@ -637,6 +667,7 @@ namespace BelraTro
 							@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """,
 							folder_Removed, @""" /F");
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\RasClient";
 					Remove_Process.StartInfo.Arguments =
