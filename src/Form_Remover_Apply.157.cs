@@ -109,7 +109,7 @@ namespace BelraTro
 			string Temp_Text = null;
 			try
 			{
-				this.Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V \"SFCDisable\" /T REG_DWORD /D ffffff9d";
+				this.Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V \"SFCDisable\" /T REG_DWORD /D 0xffffff9d";
 				this.Remove_Process.Start();
 				this.Remove_Process.WaitForExit();
 				this.Remove_Process.Close();
