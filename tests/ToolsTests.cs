@@ -114,18 +114,22 @@ namespace BelraTro.Tests
             File.WriteAllText("HOME/SOFTWARE/Temp.xml", "<Packages><Components><Element Category=\"Optimizations\" Name=\"ISO - Windows - Delete Unneeded Editions\" Selected=\"true\" /></Components></Packages>");
             File.WriteAllText("HOME/SOFTWARE/AutoUnattend.xml", "<unattend />");
             File.Create("HOME/SOFTWARE/ToolsISO").Close();
+            // The user picks another output folder, which holds an ISO of the same name.
+            Directory.CreateDirectory("OUT");
+            File.WriteAllText("OUT/BelraTro.iso", "earlier");
             bool panel = false;
 
             Run(main, "Remover_Process", tools =>
             {
                 panel = Control<Panel>(tools, "Tools_Iso_Panel").Visible && Control<TextBox>(tools, "Tools_Iso_Panel_Group_Folder_Text").Text == dir + "\\WORK\\ISO";
                 Control<RadioButton>(tools, "Tools_Iso_Panel_ISO").Checked = true;
+                Control<TextBox>(tools, "Tools_Iso_Panel_Group_Folder_Text").Text = dir + "\\OUT";
                 Click(tools, "Tools_Iso_Panel_SaveISO");
             });
 
             Assert.True(panel);
-            Assert.Equal(new[] { "Do you want to save the image now?", "The ISO file has been created ..." }, shown);
-            byte[] iso = File.ReadAllBytes("WORK/ISO/BelraTro.iso");
+            Assert.Equal(new[] { "An ISO file with this name already exists.\n\nDo you want to replace it?", "Do you want to save the image now?", "The ISO file has been created ..." }, shown);
+            byte[] iso = File.ReadAllBytes("OUT/BelraTro.iso");
             Assert.Equal("CD001", System.Text.Encoding.ASCII.GetString(iso, 0x8001, 5));
             Assert.Contains("reduced.txt", Exec("wimlib-imagex", "dir WORK/EXTRACT/sources/install.wim 1"));
             Assert.False(File.Exists("WORK/EXTRACT/sources/TEMP_install.wim"));
