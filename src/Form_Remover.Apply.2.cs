@@ -85,9 +85,10 @@ namespace BelraTro
                     // applies both changes to all subfolders and files. With & each command runs
                     // whether or not the one before it succeeded.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-                    // No WaitForExit follows, so the next assignment and Start happen while this
-                    // command may still be running.
+                    // WaitForExit follows, so the next assignment and Start happen only after this
+                    // command has finished.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // component_Removed is still windows-tapi from the previous step. WHERE /r
                     // searches this folder recursively for "*windows-tapi*", so any manifest file
@@ -98,6 +99,7 @@ namespace BelraTro
                     // carry the archive attribute, so a matching file without it is left in place.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     // WR8_Software is the image's SOFTWARE hive loaded under HKLM. folder_Removed
                     // now holds a registry path, not a folder, and it is not prefixed with the
@@ -150,10 +152,12 @@ namespace BelraTro
                     // also searches subfolders.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // The substring must appear unbroken, so "*tapi3.dll*" does not match
                     // tapi32.dll, which is handled separately below.
@@ -161,6 +165,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -171,15 +176,18 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     component_Removed = @"g711codc.ax";
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -194,15 +202,18 @@ namespace BelraTro
                     // contains tapi32.dll after other characters is not.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" """ + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" """ + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                                
                     component_Removed = @"tapiperf.dll";
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -213,10 +224,12 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     // The same two-folder search is used for executables. DEL acts on each matched
                     // path, not on a wildcard.
@@ -224,15 +237,18 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"tapilua.dll";
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -243,15 +259,18 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     component_Removed = @"TapiMigPlugin.dll";
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -262,10 +281,12 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\SysWOW64";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // This file name is searched across all of WinSxS, not in System32 or
                     // SysWOW64.
@@ -303,6 +324,7 @@ namespace BelraTro
                     // forms of an identifier match alike.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Text other than an identifier matches too. For example, "*TAPI.TAPI*"
                     // selects TAPI.TAPI and also a versioned name such as TAPI.TAPI.1 if it
@@ -317,6 +339,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"4DDB6D36-3BC1-11d2-86F2-006008B0E5D2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -328,6 +351,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"DispatchMapper.DispatchMapper";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -339,6 +363,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"AC48FFE0-F8C4-11d1-A030-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -350,6 +375,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"350F85D1-1227-11D3-83D4-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -361,6 +387,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"407E0FAF-D047-4753-B0C6-8E060373FECD";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -372,6 +399,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"6D54E42C-4625-4359-A6F7-631999107E05";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -383,6 +411,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"E6F56009-611F-4945-BBD2-2D0CE5612056";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -394,6 +423,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"EE3BD605-3868-11D2-A045-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -405,6 +435,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"EE3BD608-3868-11D2-A045-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -416,6 +447,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Only the tail of an identifier is given, so every key whose name ends in or
                     // contains 11D0-83DD-00AA003CCABD is deleted. That includes
@@ -433,6 +465,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"0E269CD0-10D4-4121-9C22-9C85D625650D";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -444,6 +477,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"1EE1AF0E-6159-4A61-B79B-6A4BA3FC9DFC";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -455,6 +489,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Another partial identifier. It matches any key name containing
                     // BD11-11D1-A0A7-00805FC147D3, whatever comes before it.
@@ -468,6 +503,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"357AD764-B3C6-4B2A-8FA5-0722827A9254";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -479,6 +515,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"41757F4A-CF09-4B34-BC96-0A79D2390076";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -490,6 +527,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"54FBDC8C-D90F-4DAD-9695-B373097F094B";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -501,6 +539,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"5EC5ACF2-9C02-11D0-8362-00AA003CCABD";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -512,6 +551,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"627E8AE6-AE4C-4A69-BB63-2AD625404B77";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -523,6 +563,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"63FFB2A6-872B-4CD3-A501-326E8FB40AF7";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -534,6 +575,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"80D3BFAD-57D9-11D2-A04A-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -545,6 +587,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"895801DF-3DD6-11D1-8F30-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -556,6 +599,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"8F942DD8-64ED-4AAF-A77D-B23DB0837EAD";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -567,6 +611,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"961F79BD-3097-49DF-A1D6-909B77E89CA0";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -578,6 +623,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"A3C1544E-5B92-11D1-8F4E-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -589,6 +635,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Another partial identifier. It matches every key name containing
                     // 4BCC-11D1-BF80-00805FC147D3.
@@ -602,6 +649,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"A86B7871-D14C-48E6-922E-A8D15F984800";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -613,6 +661,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"AC48FFDF-F8C4-11D1-A030-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -624,6 +673,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"B0AE5D9B-BE51-46C9-B0F7-DFA8A22A8BC4";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -635,6 +685,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"C445DDE8-5199-4BC7-9807-5FFB92E42E09";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -646,6 +697,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     
                     component_Removed = @"D624582F-CC23-4436-B8A5-47C625C8045D";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -657,6 +709,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"E52EC4C1-CBA3-441A-9E6A-93CB909E9724";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -668,6 +721,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"EDDB9426-3B91-11D1-8F30-00C04FB6809F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -679,6 +733,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"F3EB39BC-1B1F-4E99-A0C0-56305C4DD591";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -690,6 +745,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"F5DD4592-5476-4CC1-9D4D-FAD3EEFE7DB2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -701,6 +757,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // A library name, not an identifier, matched as a substring like the rest.
                     component_Removed = @"CTapiLuaLib";
@@ -715,6 +772,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"b020b123-89b9-46c6-8509-a8bf70447fea";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
