@@ -32,11 +32,13 @@ namespace BelraTro
                 // and then given full control so that RD can remove the folder.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // DEL /A:A deletes only files that carry the archive attribute. A matching
                 // manifest without that attribute stays in place.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Expects the image's SOFTWARE hive to be loaded as HKLM\WR8_Software. FOR /F
                 // reads only standard output, so if the key is absent REG QUERY yields no lines
                 // and the loop body never runs.
@@ -46,7 +48,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // Remove_Process is reused, so this waits only for the process started last. The
-                // winsxs and manifest commands started before it are not waited on here.
+                // winsxs and manifest commands started before it were waited on after each start.
                 Remove_Process.WaitForExit();
                 // From here the pattern is the font's file name stem rather than the component
                 // name.
@@ -54,6 +56,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "MoolBoran (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
                 // The value name is quoted, so its spaces and parentheses reach REG DELETE as one
