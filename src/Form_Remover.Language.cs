@@ -1145,7 +1145,7 @@ namespace BelraTro
                         }
                         if (xmlnode.Item(t).Attributes.Item(0).InnerText == "Direct Play")
                         {
-                            Remover_Panel_Features_DirectPlay_Choices.Text = xmlnode.Item(t).Attributes.Item(1).InnerText + "";
+                            Remover_Panel_Features_DirectPlay.Text = xmlnode.Item(t).Attributes.Item(1).InnerText + "";
                         }
                         // "Hyper-V" with the hyphen is the feature entry; the service entry is
                         // "HyperV Services".
