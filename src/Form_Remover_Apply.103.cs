@@ -217,7 +217,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\WinSxS\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= " + "\" %X IN ('WHERE /r " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*" + "\"') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + "DEL /F /Q /A:A" + " \"%X\"";
                     Remove_Process.Start();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= " + "\" %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*" + "\"') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + "REG DELETE" + " \"%X\"" + " /F";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
