@@ -44,6 +44,7 @@ namespace BelraTro
                                          @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
 
@@ -70,6 +71,7 @@ namespace BelraTro
                                          @"DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\Drivers";
 
@@ -80,6 +82,7 @@ namespace BelraTro
                                          @"DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
 
@@ -90,6 +93,7 @@ namespace BelraTro
                                          @"DEL /F /Q /A:A ""%X""";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS\Manifests";
 
@@ -116,6 +120,7 @@ namespace BelraTro
                                          @"REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 
@@ -126,6 +131,7 @@ namespace BelraTro
                                          @"REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 
@@ -136,6 +142,7 @@ namespace BelraTro
                                          @"REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
@@ -169,6 +176,7 @@ namespace BelraTro
                                              @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS";
 
@@ -191,6 +199,7 @@ namespace BelraTro
                                              @"DEL /F /Q /A:A ""%X""";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // The file pass likewise covers all of System32 recursively, including Drivers
                     // and DriverStore.
@@ -203,6 +212,7 @@ namespace BelraTro
                                              @"DEL /F /Q /A:A ""%X""";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS\Manifests";
 
@@ -225,6 +235,7 @@ namespace BelraTro
                                              @"REG DELETE ""%X"" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -235,6 +246,7 @@ namespace BelraTro
                                              @"REG DELETE ""%X"" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
 
@@ -245,6 +257,7 @@ namespace BelraTro
                                              @"REG DELETE ""%X"" /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
 
