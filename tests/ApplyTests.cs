@@ -110,7 +110,8 @@ namespace BelraTro.Tests
                 + El("Appearance", "Background - Logo (System CPL)", "true", "Logo.bmp") + El("Services", "Fax Service", "true", "5")
                 + El("Services", "Volume Shadow Copy Service", "true", "5") + El("Tweaks", "Explorer - Disable Files and Folders Descriptions", "true")
                 + El("Remove - Keyboards", "Belgian", "true") + El("Remove - Drivers", "Support - Boot - EFI and UEFI", "true")
-                + El("Features", "XPS Viewer and Printer", "true", "disable") + El("Tweaks", "System - Disable Windows Resource Protection", "true"));
+                + El("Features", "XPS Viewer and Printer", "true", "disable") + El("Tweaks", "System - Disable Windows Resource Protection", "true")
+                + El("Remove - Drivers", "Support - Tape Drive", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -151,6 +152,7 @@ namespace BelraTro.Tests
             Assert.Contains("REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced /F /V ShowInfoTip /T REG_DWORD /D 00000000", log);
             Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale /F /V 0000080c", log);
             Assert.Contains(log, line => line.StartsWith("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\") && line.Contains("*windows-b..environment-dvd-efi*"));
+            Assert.Contains(log, line => line.StartsWith("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\") && line.Contains("*windows.h..pedrive-driverclass*"));
             // Disabling keeps the print services' payload in the image; REG reads the DWORD as hex only with 0x.
             Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.EndsWith("/disable-feature /featurename:Printing-XPSServices-Features"));
             Assert.Contains("REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V SFCDisable /T REG_DWORD /D 0xffffff9d", log);
@@ -163,7 +165,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("26 / 26", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("27 / 27", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -219,8 +221,9 @@ namespace BelraTro.Tests
             string amdRaid = "Windows/System32/DriverStore/FileRepository/amdsbs.inf_amd64_11/amdsbs.sys";
             string familySafety = "Windows/WinSxS/amd64_microsoft-windows-parentalcontrols_31bf3856ad364e35_6.3.9600.16384_none_12/wpcsvc.dll";
             string korean = "Program Files/Common Files/microsoft shared/ink/ko-KR/tipresx.dll.mui";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
-                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true"));
+            string promise = "Windows/Inf/stexstor.inf";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -243,9 +246,10 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, amdRaid)));
             Assert.False(File.Exists(Path.Combine(mount, familySafety)));
             Assert.False(File.Exists(Path.Combine(mount, korean)));
+            Assert.False(File.Exists(Path.Combine(mount, promise)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }

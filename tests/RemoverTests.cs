@@ -132,18 +132,21 @@ namespace BelraTro.Tests
         public void TreeListsTheUnselectedElementsOfTempXmlUnderTheTwelveRoots()
         {
             string[] roots = null, accessories = null;
-            string available = null;
+            string available = null, directPlay = null;
             Run(form =>
             {
                 var tree = Get<TreeView>(form, "Remover");
                 roots = tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                 accessories = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                 available = Get<Label>(form, "Logo_Remover_Available").Text;
+                directPlay = Get<ComboBox>(form, "Remover_Panel_Features_DirectPlay_Choices").Text;
                 form.Close();
             });
             Assert.Equal(new[] { "Remove - Accessories (2)", "Remove - Control Panels", "Remove - Drivers", "Remove - Fonts (1)", "Remove - Keyboards", "Remove - Languages", "Remove - Modern UI Apps", "Remove - Multimedia", "Remove - Network", "Remove - Themes", "Tweaks", "Optimizations" }, roots);
             Assert.Equal(new[] { "Calculator", "Paint" }, accessories);
             Assert.Equal("3", available);
+            // The Direct Play tip names the label; its choice stays empty until one is picked.
+            Assert.Equal("", directPlay);
         }
 
         [Fact]
