@@ -636,7 +636,7 @@ namespace BelraTro
             try
             {
                 component_Removed = "Start";
-                folder_Removed = "HKLM\\WR8_Software\\System\\ControlSet001\\Control\\WMI\\Autologger\\ReadyBoot";
+                folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Control\\WMI\\Autologger\\ReadyBoot";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"" + folder_Removed + "\" /F /V " + component_Removed + " /T REG_DWORD /D \"00000000\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
