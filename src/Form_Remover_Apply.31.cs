@@ -86,6 +86,7 @@ namespace BelraTro
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Programs and Features")     					RemoveAccessories_ControlPanelProgramsandFeatures();
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Programs and Features (Files)") 			RemoveAccessories_ControlPanelProgramsandFeaturesFiles();
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Recovery")      								RemoveAccessories_ControlPanelRecovery();
+				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Recovery (Files)")     					RemoveAccessories_ControlPanelRecoveryFiles();
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Region and Language")      					RemoveAccessories_ControlPanelRegionandLanguage();
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Region and Language (Files)")     			RemoveAccessories_ControlPanelRegionandLanguageFiles();
 				    if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Secure Startup")      						RemoveAccessories_ControlPanelSecureStartup();
