@@ -563,6 +563,12 @@ namespace BelraTro
             }
             
 
+            if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "System - Disable Ready Boot")
+            {
+                this.Tweaks_System_DisableReadyBoot();
+            }
+            
+
             if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(1).InnerText == "System - Disable Superfetch, Prefetcher and Boot Trace")
             {
                 this.Tweaks_System_DisableSuperfetchPrefetcherandBootTrace();
