@@ -29,6 +29,7 @@ namespace BelraTro.Tests
             "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/Snipping Tool.lnk",
             "Windows/SysWOW64/migwiz/unbcl.dll",
             "Windows/Vss/Writers/writer.xml",
+            "Windows/System32/recovery.dll",
         };
 
         // Files no selected component names.
@@ -111,7 +112,8 @@ namespace BelraTro.Tests
                 + El("Services", "Volume Shadow Copy Service", "true", "5") + El("Tweaks", "Explorer - Disable Files and Folders Descriptions", "true")
                 + El("Remove - Keyboards", "Belgian", "true") + El("Remove - Drivers", "Support - Boot - EFI and UEFI", "true")
                 + El("Features", "XPS Viewer and Printer", "true", "disable") + El("Tweaks", "System - Disable Windows Resource Protection", "true")
-                + El("Remove - Drivers", "Support - Tape Drive", "true"));
+                + El("Remove - Drivers", "Support - Tape Drive", "true") + El("Tweaks", "System - Disable Ready Boot", "true")
+                + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -156,6 +158,7 @@ namespace BelraTro.Tests
             // Disabling keeps the print services' payload in the image; REG reads the DWORD as hex only with 0x.
             Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.EndsWith("/disable-feature /featurename:Printing-XPSServices-Features"));
             Assert.Contains("REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V SFCDisable /T REG_DWORD /D 0xffffff9d", log);
+            Assert.Contains("REG ADD HKLM\\WR8_System\\ControlSet001\\Control\\WMI\\Autologger\\ReadyBoot /F /V Start /T REG_DWORD /D 00000000", log);
             // The tweak is written while the image's hives are loaded.
             int tweak = Array.IndexOf(log, "REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\ImmersiveShell\\EdgeUI /F /V DisableCharmsHint /T REG_DWORD /D 00000001");
             int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
@@ -165,7 +168,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("27 / 27", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("29 / 29", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
