@@ -23,13 +23,13 @@ namespace BelraTro
 
                 // The pipe is escaped as ^| so it runs inside the search in the parentheses
                 // instead of piping FOR's own output. tokens=* with empty delims keeps each full
-                // path intact, spaces included. findstr /C: matches the literal text
-                // case-sensitively anywhere in the path, so subfolders of a matched folder are
+                // path intact, spaces included. findstr /I /C: matches the literal text
+                // case-insensitively anywhere in the path, so subfolders of a matched folder are
                 // listed too. For each match, ownership goes to BUILTIN\Administrators
                 // (S-1-5-32-544) before full control is granted, because the owner can always
                 // rewrite the DACL. Only then can RD remove the tree.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder +
-                                                     "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
+                                                     "\\" + folder_Removed + "\" ^| findstr /I /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 // Start returns at once, so the winsxs search below may run alongside this one.
@@ -38,7 +38,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder +
-                                                     "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
+                                                     "\\" + folder_Removed + "\" ^| findstr /I /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
@@ -146,7 +146,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder +
-                                                         "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
+                                                         "\\" + folder_Removed + "\" ^| findstr /I /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
                                                          "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
@@ -154,7 +154,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\winsxs";
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder +
-                                                         "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
+                                                         "\\" + folder_Removed + "\" ^| findstr /I /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
                                                          "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
