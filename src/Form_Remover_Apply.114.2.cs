@@ -26,12 +26,14 @@ namespace BelraTro
                 // instead of splitting the outer cmd line.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Files Second
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // WHERE /r searches recursively with the name wrapped in *…*, so any manifest
                 // whose file name contains the component string is deleted.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "Removing Registry From System"
                 // This path only exists while the image's software hive is loaded under
@@ -54,6 +56,7 @@ namespace BelraTro
                 component_Removed = "batang"; folder_Removed = "Windows\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "Removing XML Attributions"
                 //Batang & BatangChe & Gungsuh & GungsuhChe
@@ -100,16 +103,19 @@ namespace BelraTro
                 // name as it appears on disk, because findstr compares against the full path text.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Files Second
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // The same abbreviated component string is reused as the manifest file-name
                 // pattern.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "Removing Registry From System"
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"%X\"" + " /F"; Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #endregion
                 #region "Removing cd Package"
@@ -130,36 +136,43 @@ namespace BelraTro
                 // own entry, eight in all, and the names must match exactly.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Browallia New Italic
                 component_Removed = "Browallia New Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Browallia New Bold
                 component_Removed = "Browallia New Bold (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Browallia New Bold Italic
                 component_Removed = "Browallia New Bold Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //BrowalliaUPC
                 component_Removed = "BrowalliaUPC (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //BrowalliaUPC Italic
                 component_Removed = "BrowalliaUPC Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //BrowalliaUPC Bold
                 component_Removed = "BrowalliaUPC Bold (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //BrowalliaUPC Bold Italic
                 component_Removed = "BrowalliaUPC Bold Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
@@ -198,14 +211,17 @@ namespace BelraTro
                 // taken over and removed recursively.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Files Second
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "Removing Registry From System"
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"%X\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"%X\"" + " /F"; Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #endregion
                 #region "Removing cd Package"
@@ -223,26 +239,31 @@ namespace BelraTro
                 // but not listed here keeps its registry entry after its file is gone.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Calibri Bold
                 component_Removed = "Calibri Bold (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Calibri Bold Italic
                 component_Removed = "Calibri Bold Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Calibri Italic
                 component_Removed = "Calibri Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Calibri Light
                 component_Removed = "Calibri Light (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //Calibri Light Italic
                 component_Removed = "Calibri Light Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
