@@ -30,6 +30,7 @@ namespace BelraTro
                 // the DACL.
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", WR8_MountFolder, @"\", folder_Removed, "\" ^| findstr /C:\"", component_Removed, "\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This uses the same component_Removed as the folder search above, so folders and
                 // manifests are matched by the same text.
@@ -40,6 +41,7 @@ namespace BelraTro
                 // archive attribute.
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This requires the image's SOFTWARE hive to be loaded under HKLM\WR8_Software
                 // before this runs. Otherwise REG QUERY finds nothing under this path.
@@ -62,6 +64,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The value name contains &. It is quoted in the REG DELETE command, so cmd does
                 // not read it as a command separator.
@@ -72,18 +75,21 @@ namespace BelraTro
                 // the one named value is deleted, and the key itself stays.
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Cambria Bold (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Cambria Bold Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Cambria Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -123,11 +129,13 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", WR8_MountFolder, @"\", folder_Removed, "\" ^| findstr /C:\"", component_Removed, "\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -142,6 +150,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Each registry value name must match exactly, including " (TrueType)". REG DELETE
                 // /V removes only that value.
@@ -150,18 +159,21 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Candara Bold (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Candara Bold Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Candara Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -195,11 +207,13 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", WR8_MountFolder, @"\", folder_Removed, "\" ^| findstr /C:\"", component_Removed, "\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -215,6 +229,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Each registry value name must match exactly, including " (TrueType)". REG DELETE
                 // /V removes only that value.
@@ -223,18 +238,21 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Consolas Bold (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Consolas Bold Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Consolas Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -270,11 +288,13 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", WR8_MountFolder, @"\", folder_Removed, "\" ^| findstr /C:\"", component_Removed, "\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -290,6 +310,7 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, @"\", folder_Removed, "\" \"*", component_Removed, "*\"') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Each registry value name must match exactly, including " (TrueType)". REG DELETE
                 // /V removes only that value.
@@ -298,18 +319,21 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Constantia Bold (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Constantia Bold Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
                 Remove_Process.StartInfo.Arguments = String.Concat(@"/C ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on """, folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, folder_Removed, @""" /F /V """, component_Removed, @"""");
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Constantia Italic (TrueType)";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
