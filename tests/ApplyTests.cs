@@ -225,8 +225,9 @@ namespace BelraTro.Tests
             string familySafety = "Windows/WinSxS/amd64_microsoft-windows-parentalcontrols_31bf3856ad364e35_6.3.9600.16384_none_12/wpcsvc.dll";
             string korean = "Program Files/Common Files/microsoft shared/ink/ko-KR/tipresx.dll.mui";
             string promise = "Windows/Inf/stexstor.inf";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
-                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true"));
+            string via = "Windows/System32/DriverStore/FileRepository/vsmraid.inf_amd64_13/vsmraid.sys";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -250,9 +251,10 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, familySafety)));
             Assert.False(File.Exists(Path.Combine(mount, korean)));
             Assert.False(File.Exists(Path.Combine(mount, promise)));
+            Assert.False(File.Exists(Path.Combine(mount, via)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
