@@ -68,7 +68,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -93,7 +93,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -108,7 +108,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -158,7 +158,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -175,7 +175,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -190,7 +190,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -253,7 +253,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -270,7 +270,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -310,7 +310,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -325,7 +325,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -374,7 +374,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -407,7 +407,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
@@ -455,7 +455,7 @@ namespace BelraTro {
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Registry_Cleanup_Value();
-                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
+                folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Registry_Cleanup_Value();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Registry_Cleanup_Value();
@@ -488,7 +488,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                     Boot_Registry_Cleanup_Value();
-                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
+                    folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet002\Control\Nls\Locale";
                     Boot_Registry_Cleanup_Value();
