@@ -248,7 +248,7 @@ namespace BelraTro
                     component_Removed = @"pl-pl"; Boot_Manifests_Cleanup();
                     component_Removed = @"polish"; Boot_Manifests_Cleanup();
 
-                    folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
+                    component_Removed = @"pl-pl"; folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
 
                     component_Removed = @"0415"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Classes\MIME\Database\Rfc1766";
                     Boot_Registry_Cleanup_Value();
@@ -307,7 +307,7 @@ namespace BelraTro
                     component_Removed = @"pt-br"; Boot_Manifests_Cleanup();
                     component_Removed = @"tuguese"; Boot_Manifests_Cleanup();
 
-                    folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
+                    component_Removed = @"pt-br"; folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
 
                     component_Removed = @"0416"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Classes\MIME\Database\Rfc1766";
                     Boot_Registry_Cleanup_Value();
@@ -367,7 +367,7 @@ namespace BelraTro
                     component_Removed = @"pt-pt"; Boot_Manifests_Cleanup();
                     component_Removed = @"tuguese"; Boot_Manifests_Cleanup();
 
-                    folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
+                    component_Removed = @"pt-pt"; folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
 
                     component_Removed = @"0816"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Classes\MIME\Database\Rfc1766";
                     Boot_Registry_Cleanup_Value();
@@ -425,7 +425,7 @@ namespace BelraTro
                     component_Removed = @"romanian"; Boot_Manifests_Cleanup();
                     component_Removed = @"windows-s..omanian"; Boot_Manifests_Cleanup();
 
-                    folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
+                    component_Removed = @"ro-ro"; folder_Removed = @"Windows\winsxs\FileMaps"; Boot_Files_Cleanup_Recursive();
 
                     component_Removed = @"0418"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Classes\MIME\Database\Rfc1766";
                     Boot_Registry_Cleanup_Value();
