@@ -61,6 +61,7 @@ namespace BelraTro
                     "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-MANIFESTS:
                 //WINSXS-MANIFESTS-Directory-1
@@ -77,6 +78,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-REGISTRIES:
                 //WINSXS-REGISTRIES-Registry-1
@@ -95,10 +97,9 @@ namespace BelraTro
                     "-rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
 
-                // WaitForExit covers only the process started last, the Winners registry pass.
-                // Start on the same Process object drops its hold on the earlier process, so the
-                // winsxs and manifest passes of this group may still be running when the next
-                // group starts.
+                // Waits on the Winners registry pass. The winsxs and manifest passes of this group
+                // were each waited on after they started, so none of them is still running when
+                // the next group starts.
                 Remove_Process.WaitForExit();
 
                 //WINSXS-DIRECTORIES:
@@ -113,6 +114,7 @@ namespace BelraTro
                     "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-MANIFESTS:
                 //WINSXS-MANIFESTS-Directory-2
@@ -126,6 +128,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-REGISTRIES:
                 //WINSXS-REGISTRIES-Registry-2
@@ -156,6 +159,7 @@ namespace BelraTro
                     "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-MANIFESTS:
                 //WINSXS-MANIFESTS-Directory-3
@@ -169,6 +173,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-REGISTRIES:
                 //WINSXS-REGISTRIES-Registry-3
@@ -200,6 +205,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry
                 component_Removed = "Microsoft JhengHei (TrueType) & Microsoft JhengHei UI (TrueType)";
@@ -218,6 +224,7 @@ namespace BelraTro
                 // The Fonts key is re-owned recursively before each value delete, and the delete
                 // runs only after both SetACL calls in the same cmd line.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft JhengHei Light (TrueType) & Microsoft JhengHei UI Light (TrueType)";
@@ -230,6 +237,7 @@ namespace BelraTro
                     "-rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed +
                     "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft JhengHei Bold (TrueType) & Microsoft JhengHei UI Bold (TrueType)";
@@ -286,6 +294,7 @@ namespace BelraTro
                     "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-MANIFESTS:
                 //WINSXS-MANIFESTS-Directory-1
@@ -299,6 +308,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-REGISTRIES:
                 //WINSXS-REGISTRIES-Registry-1
@@ -329,6 +339,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft New Tai Lue (TrueType)";
@@ -341,6 +352,7 @@ namespace BelraTro
                     "-rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed +
                     "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft New Tai Lue Bold (TrueType)";
@@ -390,6 +402,7 @@ namespace BelraTro
                     "-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-MANIFESTS:
                 //WINSXS-MANIFESTS-Directory-
@@ -403,6 +416,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //WINSXS-REGISTRIES:
                 //WINSXS-REGISTRIES-Registry-
@@ -434,6 +448,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                     "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft PhagsPa (TrueType)";
@@ -446,6 +461,7 @@ namespace BelraTro
                     "-rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed +
                     "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FONTS-Registry:
                 component_Removed = "Microsoft PhagsPa Bold (TrueType)";
