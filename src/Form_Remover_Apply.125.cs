@@ -134,6 +134,7 @@ namespace BelraTro
                     component_Removed = "russian";
                     Boot_Manifests_Cleanup();
 
+                    component_Removed = "ru-ru";
                     folder_Removed = "Windows\\winsxs\\FileMaps";
                     Boot_Files_Cleanup_Recursive();
 
@@ -280,7 +281,7 @@ namespace BelraTro
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{EE38A9FC-437F-4D03-A593-BB92AF0D153C}";
                 Registry_Cleanup();
 
-                folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Serbian_Cyrillic_Serbia";
+                component_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Serbian_Cyrillic_Serbia";
                 Registry_Cleanup();
 
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{49C69FAB-ED5E-4D48-9A65-E4816E5FE642}";
@@ -295,10 +296,10 @@ namespace BelraTro
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{C28DA8E5-39C2-4F62-82FA-C61D39A196DF}";
                 Registry_Cleanup();
 
-                folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Serbian_Latin_Serbia";
+                component_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Serbian_Latin_Serbia";
                 Registry_Cleanup();
 
-                folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\ContentIndex\\Language\\Serbian_Latin_Serbia";
+                component_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\ContentIndex\\Language\\Serbian_Latin_Serbia";
                 Registry_Cleanup();
 
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\CLSID\\{212ADF89-1F86-49D0-914A-DF6C5613C81E";
@@ -830,6 +831,7 @@ namespace BelraTro
                     component_Removed = "swedish";
                     Boot_Manifests_Cleanup();
 
+                    component_Removed = "sv-se";
                     folder_Removed = "Windows\\winsxs\\FileMaps";
                     Boot_Files_Cleanup_Recursive();
 
