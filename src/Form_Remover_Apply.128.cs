@@ -56,10 +56,10 @@ namespace BelraTro
                         "RD /S /Q \"%X\" & " +
                         "RD /S /Q \"%X\"";
 
-                // No WaitForExit follows this Start, so the manifest and registry commands below
-                // launch while this one may still be running. The three passes for one component
-                // can overlap.
+                // WaitForExit follows this Start, so the manifest and registry commands below
+                // launch only after this one has finished.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // WHERE /r lists files rather than folders whose names contain the component text,
                 // which is why this pass uses DEL instead of RD.
@@ -88,6 +88,7 @@ namespace BelraTro
                         "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The keys are looked up under HKLM\WR8_Software, so a registry hive has to be
                 // loaded at that name before this runs. Otherwise REG QUERY finds nothing and the
@@ -114,7 +115,7 @@ namespace BelraTro
                         "REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
-                // Only the last process started, the registry pass, is waited for. The next
+                // The registry pass is waited for like the passes before it. The next
                 // component's commands begin after that one ends.
                 Remove_Process.WaitForExit();
 
@@ -141,6 +142,7 @@ namespace BelraTro
                         "RD /S /Q \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\WinSxS\\Manifests";
 
@@ -160,6 +162,7 @@ namespace BelraTro
                         "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 
@@ -203,6 +206,7 @@ namespace BelraTro
                             "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // When the image has no SysWOW64 folder, WHERE finds nothing and this pass removes
                 // nothing.
@@ -245,6 +249,7 @@ namespace BelraTro
                             "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
 
@@ -285,6 +290,7 @@ namespace BelraTro
                             "DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
 
@@ -571,7 +577,7 @@ namespace BelraTro
                     "/C " +
                     Folder_Apps + "\\" + "SetACL.exe -on \"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\" + "SetACL.exe -on \"" + folder_Removed + "\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-                    "REG DELETE \"" + folder_Removed + "\"" + " /F /V \"" + component_Removed + "\"";
+                    "REG DELETE \"" + folder_Removed + "\"" + " /F /V \"" + component_Removed.Replace("%", "\"^%\"") + "\"";
 
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -583,7 +589,7 @@ namespace BelraTro
                     "/C " +
                     Folder_Apps + "\\" + "SetACL.exe -on \"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\" + "SetACL.exe -on \"" + folder_Removed + "\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-                    "REG DELETE \"" + folder_Removed + "\"" + " /F /V \"" + component_Removed + "\"";
+                    "REG DELETE \"" + folder_Removed + "\"" + " /F /V \"" + component_Removed.Replace("%", "\"^%\"") + "\"";
 
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
