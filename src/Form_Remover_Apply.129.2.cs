@@ -52,8 +52,9 @@ namespace BelraTro
                     + folder_Removed + "\" ^| findstr /C:\""
                     + component_Removed + "\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Not awaited. The manifest step below starts while this one may still be running.
+                // Awaited, so the manifest step below starts only after this one has finished.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // WHERE /r lists the full path of every file under Manifests whose name contains
                 // the component name. DEL /A:A only selects files that have the archive attribute
@@ -65,6 +66,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // A key under HKLM named WR8_Software, not the running system's SOFTWARE hive, so
                 // that key must exist when this runs.
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -76,7 +78,7 @@ namespace BelraTro
                     + Folder_Apps+"\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps+ "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
-                // Waits only for the winner-key command, the last one started, before the
+                // Waits for the winner-key command, the last one started, before the
                 // font-file steps reuse the instance.
                 Remove_Process.WaitForExit();
                 // Every file under Windows\Fonts whose name contains this substring is deleted, so
@@ -90,6 +92,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // An exact value name under the Fonts key, so it must match the installed entry
                 // including " (TrueType)".
                 component_Removed = "Narkisim (TrueType)";
@@ -102,8 +105,8 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \""
                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
-                // This waits only for the registry-value command. The font-file command started
-                // just before it is not awaited here.
+                // This waits for the registry-value command. The font-file command started
+                // just before it was already awaited.
                 Remove_Process.WaitForExit();
 
                 // Frees the handle of the last started process before the next removal method
@@ -142,6 +145,7 @@ namespace BelraTro
                                     + component_Removed + "\"') DO "
                                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                     + WR8_MountFolder + "\\"
@@ -150,6 +154,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed+"\" /S /K /F \"*"
                                     + component_Removed+"*\"') DO "
@@ -168,8 +173,9 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
-                // Each of the three value deletions starts its own process. Only the last is
-                // awaited before Close.
+                Remove_Process.WaitForExit();
+                // Each of the three value deletions starts its own process. Each is awaited
+                // before the next one starts.
                 component_Removed = "Nirmala UI (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -178,6 +184,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "Nirmala UI Bold (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -186,6 +193,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "Nirmala UI Semilight (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -289,6 +297,7 @@ namespace BelraTro
                     + component_Removed + "\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                     + WR8_MountFolder + "\\"
@@ -297,6 +306,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed+"\" /S /K /F \"*"
                     + component_Removed+"*\"') DO "
@@ -315,6 +325,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The four styles are separate values, and each must be named exactly. A style
                 // left out here keeps its registry entry after its file is deleted.
                 component_Removed = "Palatino Linotype (TrueType)";
@@ -325,6 +336,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "Palatino Linotype Bold (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -333,6 +345,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "Palatino Linotype Bold Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -341,6 +354,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "Palatino Linotype Italic (TrueType)";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -349,7 +363,7 @@ namespace BelraTro
                                     + Folder_Apps + "\\SetACL.exe -on \""
                                     + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start();
-                // Waits only for the Italic value deletion, the last one started.
+                // Waits for the Italic value deletion, the last one started.
                 Remove_Process.WaitForExit();
 
                 Remove_Process.Close();
