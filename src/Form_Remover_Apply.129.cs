@@ -32,11 +32,13 @@ namespace BelraTro
                 // text case-sensitively.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + '"' + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + " & RD /S /Q " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 // WHERE /r matches "*name*" regardless of case. DEL /A:A takes only files with the
                 // archive attribute set, so other matching files stay in place.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Needs the image's software hive loaded at HKLM\WR8_Software. REG QUERY /K /F
                 // matches key names only, and REG DELETE removes each matched key with its
                 // subkeys.
@@ -44,17 +46,19 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + " /F";
                 Remove_Process.Start();
                 // Start on the same Process object makes it track the newest process, so this
-                // waits only for the registry command; the two commands started before it may
-                // still be running.
+                // waits for the registry command; the two commands started before it were
+                // each awaited already.
                 Remove_Process.WaitForExit();
                 // Codec Nativo para Audio AAC LC Encoder
                 component_Removed = "windows-mfaacenc";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + '"' + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + @"%X" + '"' + " & RD /S /Q " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot reg -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + @"%X" + '"' + " /F";
                 Remove_Process.Start();
@@ -66,6 +70,7 @@ namespace BelraTro
                 // body never runs and nothing is changed.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
@@ -74,6 +79,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn setowner -ownr " + '"' + @"n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + @"%X" + '"' + " -ot file -actn ace -ace " + '"' + @"n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + @"%X" + '"';
                 Remove_Process.Start();
