@@ -66,8 +66,9 @@ namespace BelraTro
                 this.component_Removed = "Small Fonts";
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
                 // Without /K the search covers value names and data as well as key names. Every
-                // output line of REG QUERY is passed to SetACL and REG DELETE as %X.
-                this.Remove_Process.StartInfo.Arguments = string.Concat(new object[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, this.folder_Removed, @""" /S /F ""*", this.component_Removed, @"*""') DO ", this.Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", this.Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
+                // value line of REG QUERY is cut before its type column, and that value name is
+                // removed from the Fonts key with REG DELETE /V.
+                this.Remove_Process.StartInfo.Arguments = string.Concat(new object[] { @"/V:ON /C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, this.folder_Removed, @""" /F ""*", this.component_Removed, @"*"" ^| findstr /C:""    REG_""') DO (SET ""V=%X"" & FOR /F ""delims=|"" %Y IN (""!V:    REG_=|!"") DO ", this.Folder_Apps, @"\SetACL.exe -on """, this.folder_Removed, @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", this.Folder_Apps, @"\SetACL.exe -on """, this.folder_Removed, @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """, this.folder_Removed, @""" /V ""%Y"" /F)" });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
                 // This releases the process resources; Remove_Process itself is not disposed here.
