@@ -32,14 +32,16 @@ namespace BelraTro
 				// the protected WinSxS folders can be deleted.
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:""" + component_Removed + @"""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				// Each Start launches a new cmd process with the Arguments in place at that
-				// moment. Nothing waits here, so this run can overlap the runs started after it.
+				// moment. Each run is awaited before the next Arguments are assigned.
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				// WHERE /r compares file names against *name*, so only files whose name contains
 				// the component string are matched. DEL /A:A selects only files that carry the
 				// archive attribute.
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// Registry paths point into the hive loaded under HKLM\WR8_Software, not the
 				// host's own Software key, so that hive must be loaded before this routine runs.
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -47,8 +49,8 @@ namespace BelraTro
 				// matching key is taken over and then deleted along with its subkeys.
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
-				// WaitForExit applies only to the process started last; earlier runs in this batch
-				// are not awaited by it.
+				// WaitForExit applies to the process started last; earlier runs were each awaited
+				// already.
 				Remove_Process.WaitForExit();
 				// component_Removed now switches from the WinSxS component name to the short font
 				// name for file matching, and then to exact registry value names. Each Arguments
@@ -59,6 +61,7 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
 				
+				Remove_Process.WaitForExit();
 				component_Removed = "Vijaya (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				// Ownership and the ACE are applied to the whole Fonts key before REG DELETE /V,
@@ -66,6 +69,7 @@ namespace BelraTro
 				// (TrueType)". /F suppresses the confirmation prompt.
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "Vijaya Bold (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -104,9 +108,11 @@ namespace BelraTro
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:""" + component_Removed + @"""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
@@ -116,10 +122,12 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
 				
+				Remove_Process.WaitForExit();
 				component_Removed = "Vrinda (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "Vrinda Bold (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -152,9 +160,11 @@ namespace BelraTro
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:""" + component_Removed + @"""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
@@ -164,6 +174,7 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
 				
+				Remove_Process.WaitForExit();
 				component_Removed = "Webdings (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				// Webdings has only one Fonts value, so the final WaitForExit follows this single
@@ -200,9 +211,11 @@ namespace BelraTro
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:""" + component_Removed + @"""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
@@ -214,10 +227,12 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
 				
+				Remove_Process.WaitForExit();
 				component_Removed = "Wingdings (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "WINGDINGS";
 				// Wingdings also has a FontMapper value, and it is removed along with its Fonts
 				// entry.
@@ -252,9 +267,11 @@ namespace BelraTro
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:""" + component_Removed + @"""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
@@ -268,14 +285,17 @@ namespace BelraTro
 				
 				// Yu Gothic has three registry values (regular, Bold, Light). /V takes one name,
 				// so each value needs its own REG DELETE.
+				Remove_Process.WaitForExit();
 				component_Removed = "Yu Gothic (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "Yu Gothic Bold (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "Yu Gothic Light (TrueType)";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 				Remove_Process.StartInfo.Arguments = @"/C "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+ Folder_Apps +@"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
