@@ -44,6 +44,7 @@ namespace BelraTro
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
 
+                    Remove_Process.WaitForExit();
                     // Manifesto
                     folder_Removed     = "Windows\\winsxs\\Manifests";
                     // WHERE /r searches the folder recursively for file names matching the
@@ -60,6 +61,7 @@ namespace BelraTro
                                                          "DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
                     
+                    Remove_Process.WaitForExit();
                     // Pacote(s) (32 Bits ou 64 Bits)
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     // REG QUERY /S /K /F searches only key names, recursively, under this key.
@@ -76,7 +78,7 @@ namespace BelraTro
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + 
                                                          "REG DELETE \"%X\" /F";
                     Remove_Process.Start();
-                    // Waits only for the command started last, before the search text changes.
+                    // Waits for the command started last, before the search text changes.
                     Remove_Process.WaitForExit();
 
                     // From here the text is matched against font file names, no longer against
@@ -97,6 +99,7 @@ namespace BelraTro
                                                          "DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
 
+                    Remove_Process.WaitForExit();
                     // Mapeamento da Fonte
                     component_Removed = "Yumin";
 
@@ -117,6 +120,7 @@ namespace BelraTro
                                                          "\"";
                     Remove_Process.Start();
 
+                    Remove_Process.WaitForExit();
                     // Each font value gets its own command, so a missing value fails only that REG
                     // DELETE. The name has to match the value name exactly, apart from case.
                     component_Removed = "Yumin Demibold";
@@ -134,6 +138,7 @@ namespace BelraTro
                                                          component_Removed + 
                                                          "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "Yumin Light";
 
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
