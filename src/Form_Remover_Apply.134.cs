@@ -20,11 +20,9 @@ namespace BelraTro
             // was taken. Each step overwrites the shared fields component_Removed and
             // folder_Removed, builds a command line for the shared Remove_Process and starts it.
             // The arguments use command interpreter syntax (FOR /F, %X, ^| and &), so the process
-            // must run them through the Windows command interpreter. Start does not wait. Each new
-            // Start releases the handle to the process started before it without stopping that
-            // process. So all commands started between two WaitForExit calls run side by side, and
-            // WaitForExit waits only for the one started last. No step may rely on an earlier step
-            // of the same batch having finished. Failures inside a command, such as no match,
+            // must run them through the Windows command interpreter. Start does not wait, so each
+            // Start is followed by WaitForExit, and every command has finished before the next one
+            // starts. Failures inside a command, such as no match,
             // access denied or a missing key, stay in that child process and never reach the
             // catch, because no exit code is read.
             try
@@ -39,6 +37,7 @@ namespace BelraTro
                     "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which folder we must search manifests
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 //We make the file operation
@@ -58,12 +57,14 @@ namespace BelraTro
                 // address the image's software hive loaded under that name, not the host's own
                 // SOFTWARE key.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 //We make the registry operation
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:" +
                     "full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //We declare the name of the package we want to delete
                 component_Removed = "windows-g..lorer-adm.resources";
@@ -73,10 +74,10 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed +
                     "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Same folder, manifest and Winners steps for the second component. They belong to
-                // the same batch as the first component's steps, so all six commands can run at
-                // once until the WaitForExit after the Winners step.
+                // Same folder, manifest and Winners steps for the second component, each waited on
+                // before the next one starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which folder we must search manifests
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 //We make the file operation
@@ -84,12 +85,14 @@ namespace BelraTro
                     component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 //We make the registry operation
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:" +
                     "full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We wait until the operation is finished
                 Remove_Process.WaitForExit();
                 //Start each removal.
@@ -102,6 +105,7 @@ namespace BelraTro
                     "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which folder we must search manifests
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 //We make the file operation
@@ -114,12 +118,14 @@ namespace BelraTro
                 // capitalisation, is removed with everything below it. That step is started on the
                 // same line as its arguments and is then waited on.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 //We make the registry operation
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:" +
                     "full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"; Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //We declare the name of the package we want to delete
                 component_Removed = "GameExplorer";
@@ -142,6 +148,7 @@ namespace BelraTro
                 // findstr matches the full path, so this removes any folder below System32 whose
                 // path contains the migration component's name, at any depth.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //We declare in which folder we must search this package
                 folder_Removed = "Windows\\SysWOW64";
@@ -152,6 +159,7 @@ namespace BelraTro
                 // SysWOW64 exists only on 64-bit images. On a 32-bit image, DIR finds no path, the
                 // FOR gets no lines and nothing is removed.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //We declare the name of the package we want to delete
@@ -165,6 +173,7 @@ namespace BelraTro
                 // The pattern *gameux* matches every file below System32 whose name contains
                 // gameux, in any subfolder, not only in System32 itself.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which folder we must search this package
                 folder_Removed = "Windows\\SysWOW64";
                 //We make the file operation
@@ -172,6 +181,7 @@ namespace BelraTro
                     component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which folder we must search this package
                 folder_Removed = "Windows\\WinSxS";
                 //We make the file operation
@@ -180,8 +190,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 // This searches file names across all of WinSxS. It also reaches files named with
                 // gameux in folders that the windows-gameux folder step did not match. That folder
-                // step may still be running here, because the earlier wait covered only the last
-                // command started.
+                // step has already finished here.
                 Remove_Process.Start();
                 //We wait until the operation is finished
                 Remove_Process.WaitForExit();
@@ -196,6 +205,7 @@ namespace BelraTro
                     component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //We declare in which folder we must search this package
                 folder_Removed = "Windows\\SysWOW64";
@@ -206,6 +216,7 @@ namespace BelraTro
                 // As with the folder steps, on a 32-bit image SysWOW64 is absent and this step
                 // removes nothing.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //We declare the name of the package we want to delete
                 component_Removed = "GameExplorer";
@@ -235,6 +246,7 @@ namespace BelraTro
                 // happens. The long root name HKEY_LOCAL_MACHINE here and the short HKLM in the
                 // Winners steps name the same root for REG.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\GameInstaller";
                 //We make the registry operation
@@ -245,6 +257,7 @@ namespace BelraTro
                 // 32-bit image the key is absent and this step has no effect. Every key below is
                 // removed in both views as a pair.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameUpdateFiles";
                 //We make the registry operation
@@ -252,6 +265,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameUpdateFiles";
                 //We make the registry operation
@@ -259,6 +273,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameNewsFiles";
                 //We make the registry operation
@@ -266,6 +281,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameNewsFiles";
                 //We make the registry operation
@@ -273,6 +289,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameStatisticsFiles";
                 //We make the registry operation
@@ -280,6 +297,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\VolumeCaches\\GameStatisticsFiles";
                 //We make the registry operation
@@ -287,6 +305,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\ProfileNotification\\GamesUX";
                 //We make the registry operation
@@ -294,6 +313,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows NT\\CurrentVersion\\ProfileNotification\\GamesUX";
                 //We make the registry operation
@@ -301,6 +321,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\GameUX";
                 //We make the registry operation
@@ -308,6 +329,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\GameUX";
                 //We make the registry operation
@@ -328,6 +350,7 @@ namespace BelraTro
                 // The same GUID is searched later in Classes, so its class registration goes along
                 // with this desktop namespace entry.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Desktop\\NameSpace\\{ED228FDF-9EA8-4870-83b1-96b02CFE0D52}";
                 //We make the registry operation
@@ -335,6 +358,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FolderTypes\\{b689b0d0-76d3-4cbb-87f7-585d0e0ce070}";
                 //We make the registry operation
@@ -342,6 +366,7 @@ namespace BelraTro
                     "n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"" +
                     "n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 //We declare in which registry key we must delete the keys
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FolderTypes\\{b689b0d0-76d3-4cbb-87f7-585d0e0ce070}";
                 //We make the registry operation
@@ -359,8 +384,7 @@ namespace BelraTro
                 // limits the search to key names, so values and data that hold the GUID are
                 // neither searched nor removed. Each match is taken over and deleted with its
                 // subkeys. A match found under a key already deleted in the same run just fails.
-                // Steps run in groups of four, and each WaitForExit waits only for the fourth
-                // search of its group.
+                // Each search is waited on before the next one starts.
                 component_Removed = "2e7583c7-7eba-4a1a-8468-d03d28477e6f";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 // folder_Removed is reset to the same Classes path in every step, so any step can
@@ -369,6 +393,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "9A5EA990-3034-4D6F-9128-01F3C61022BC";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -376,6 +401,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "DBC85A2C-C0DC-4961-B6E2-D28B62C11AD4";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -383,6 +409,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "06EEE695-542D-46F6-AEAB-FA2F1B2102D3";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -400,6 +427,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "AFF3EA11-E70E-407d-95DD-35E612C41CE2";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -407,6 +435,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "3887C9CA-04A0-42ae-BC4C-5FA6C7721145";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -414,6 +443,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "E0A5897F-2381-4B2F-A38C-1EA964D1A58B";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -431,6 +461,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "86874AA7-A1ED-450d-A7EB-B89E20B2FFF3";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -438,6 +469,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0D4794CB-76E2-48AA-A7B5-4923D27F58C2";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -445,6 +477,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "E768E9B8-8088-4FA2-A454-10B71F049A9B";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -462,6 +495,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "9329E39D-0445-4CBF-A14F-F1DF49A57E76";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -469,6 +503,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0517321B-22CE-4ED1-A86C-BA05BAD085F0";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -476,6 +511,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This is the GUID of the desktop namespace key removed earlier in both registry
                 // views.
@@ -494,6 +530,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "CA22F5B1-E06F-4A2B-94FC-21E87FE53781";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -501,6 +538,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "DEC04D97-623B-4918-BC5C-616950BC11AA";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -508,6 +546,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "6C5CFCDA-1F1A-4c9e-8D65-94771169D0B9";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -525,16 +564,17 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
-                // This GUID is also searched in an earlier batch. This second search matches only
-                // keys still present when it runs, so it can remove keys left behind if the
-                // earlier one had not finished yet.
+                // This GUID is also searched in an earlier step. This second search matches only
+                // keys still present when it runs.
                 component_Removed = "E7B2FB72-D728-49B3-A5F2-18EBF5F1349E";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "187BDCAB-6A6C-41E3-A3F6-2F0EB01AAC3D";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -542,6 +582,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "445CA8E4-861B-42E3-AE5A-F5AC2490A77A";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -559,6 +600,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "8B434050-B341-4A0C-A7B3-57175D2393A3";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -566,6 +608,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "A22F4113-46D1-478F-AB7E-E66F319AD46F";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -573,6 +616,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "B7C9034C-6AB1-415C-8A31-8374D5FB9FBB";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -590,6 +634,8 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                //We wait until the operation is finished
+                Remove_Process.WaitForExit();
 
                 component_Removed = "F4902FB8-4A1F-46DC-9BE6-CA69C72A168A";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -597,6 +643,8 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe" +
                     " -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                //We wait until the operation is finished
+                Remove_Process.WaitForExit();
 
                 component_Removed = "F6EAE7D9-4E28-440B-8F53-F45E91578069";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
