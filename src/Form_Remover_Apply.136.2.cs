@@ -187,6 +187,7 @@ namespace BelraTro
                      + "& RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Quita los ficheros 'manifest' de la carpeta 'winsxs'.
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -199,6 +200,7 @@ namespace BelraTro
                      + "-ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Borra las claves del registro  PackageDetect del registro de sistema
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
@@ -211,6 +213,7 @@ namespace BelraTro
                      + "-ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Borra las claves del registro 'Winners' del registro de sistema
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -230,6 +233,7 @@ namespace BelraTro
                      + "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed
@@ -250,6 +254,7 @@ namespace BelraTro
                      + folder_Removed + "\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The value name "00000423" is shared by DosKeybCodes and Nls\Locale below.
                 component_Removed = "00000423";
@@ -260,6 +265,7 @@ namespace BelraTro
                      + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed
@@ -268,6 +274,7 @@ namespace BelraTro
                      + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
             catch (Exception e)
