@@ -181,16 +181,15 @@ namespace BelraTro
 
                 // Courier 10,12,15 //
                 component_Removed = "Courier 10,12,15";
-                // Without /K, REG QUERY /F searches key names, value names and value data
-                // together. So "*Courier 10,12,15*" can match a value rather than a key under
-                // Fonts.
+                // The value is removed by its exact name with REG DELETE /V, so the Fonts key and
+                // its other values stay.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN " + @"('REG QUERY """ + folder_Removed + @""" /S /F ""*" +
-                                                         component_Removed +
-                                                         @"*""') DO " + Folder_Apps +
-                                                         @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
-                                                         @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed +
+                                                         @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps +
+                                                         @"\SetACL.exe -on """ + folder_Removed +
+                                                         @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ +
+                                                         component_Removed + @"""";
                 Remove_Process.Start();
                 Remove_Process.Start();
 
