@@ -113,13 +113,16 @@ namespace BelraTro.Tests
                 + El("Remove - Keyboards", "Belgian", "true") + El("Remove - Drivers", "Support - Boot - EFI and UEFI", "true")
                 + El("Features", "XPS Viewer and Printer", "true", "disable") + El("Tweaks", "System - Disable Windows Resource Protection", "true")
                 + El("Remove - Drivers", "Support - Tape Drive", "true") + El("Tweaks", "System - Disable Ready Boot", "true")
-                + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true"));
+                + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true") + El("Remove - Languages", "Brazil", "true")
+                + El("Remove - Fonts", "MS Serif and Sans Serif", "true") + El("Remove - Fonts", "Courier New", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
             // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
             Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV"));
             File.WriteAllText(Path.Combine(dir, "boot", "Windows", "System32", "lv-LV", "winload.exe.mui"), "x");
+            Directory.CreateDirectory(Path.Combine(dir, "boot", "Windows", "WinSxS", "FileMaps"));
+            File.WriteAllText(Path.Combine(dir, "boot", "Windows", "WinSxS", "FileMaps", "windows_system32_pt-br_1.cdf-ms"), "x");
             // The setup screen's picture, which Resource Hacker (its stand-in writes nothing) does not put into spwizimg.dll.
             Directory.CreateDirectory(Path.Combine(dir, "boot", "sources"));
             File.WriteAllText(Path.Combine(dir, "boot", "sources", "spwizimg.dll"), "x");
@@ -145,6 +148,9 @@ namespace BelraTro.Tests
             Assert.Empty(Kept.Where(file => !File.Exists(Path.Combine(mount, file))));
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
             Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts\" /F /V \"Gabriola (TrueType)\"", log);
+            // A font's registration goes by its value's name: the Fonts key and its other values stay.
+            Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts\" /F /V \"MS Serif 8,10,12,14,18,24\"", log);
+            Assert.Contains("REG DELETE \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts\" /F /V \"Courier 10,12,15\"", log);
             Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\Beep /F", log);
             Assert.Contains("REG DELETE HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\MIME\\Database\\Rfc1766 /F /V 0426", log);
             // The fax values and keys go from the hives' own paths, the driver's by the fax value's name.
@@ -168,7 +174,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("29 / 29", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("32 / 32", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -178,6 +184,7 @@ namespace BelraTro.Tests
             listing.WaitForExit();
             Assert.Contains("/Windows/System32", files);
             Assert.DoesNotContain("lv-LV", files);
+            Assert.DoesNotContain("pt-br", files);
             Assert.Contains("/sources/spwizimg.dll", files);
             apply.Dispose();
         }
@@ -226,8 +233,11 @@ namespace BelraTro.Tests
             string korean = "Program Files/Common Files/microsoft shared/ink/ko-KR/tipresx.dll.mui";
             string promise = "Windows/Inf/stexstor.inf";
             string via = "Windows/System32/DriverStore/FileRepository/vsmraid.inf_amd64_13/vsmraid.sys";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
-                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true"));
+            string mpeg2 = "Windows/WinSxS/amd64_microsoft-windows-msmpeg2_31bf3856ad364e35_6.3.9600.16384_none_14/msmpeg2vdec.dll";
+            string dvd = "Windows/WinSxS/amd64_microsoft-windows-directshow-dvd_31bf3856ad364e35_6.3.9600.16384_none_15/qdvd.dll";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+                + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true")
+                + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -252,9 +262,11 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, korean)));
             Assert.False(File.Exists(Path.Combine(mount, promise)));
             Assert.False(File.Exists(Path.Combine(mount, via)));
+            Assert.False(File.Exists(Path.Combine(mount, mpeg2)));
+            Assert.False(File.Exists(Path.Combine(mount, dvd)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
         }
     }
