@@ -55,6 +55,7 @@ namespace BelraTro
                                                      @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests are files, not folders, so this pass uses WHERE /r with *080c_* and
                 // deletes the files. WHERE matches names without regard to case, unlike findstr
@@ -67,6 +68,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // REG QUERY /S /K /F searches key names only, at any depth. Each key path it
                 // prints is passed to SetACL and then to REG DELETE, which removes the key
@@ -79,6 +81,7 @@ namespace BelraTro
                     Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This runs the same key-name search and deletion under SideBySide\Winners.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -101,6 +104,7 @@ namespace BelraTro
                                                      @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder +
@@ -110,6 +114,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 Remove_Process.StartInfo.Arguments =
@@ -119,6 +124,7 @@ namespace BelraTro
                     Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
@@ -141,6 +147,7 @@ namespace BelraTro
                     @"""') DO " + Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder +
@@ -150,6 +157,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 Remove_Process.StartInfo.Arguments =
@@ -159,6 +167,7 @@ namespace BelraTro
                     Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
@@ -181,6 +190,7 @@ namespace BelraTro
                     @"""') DO " + Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder +
@@ -190,6 +200,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 Remove_Process.StartInfo.Arguments =
@@ -199,6 +210,7 @@ namespace BelraTro
                     Folder_Apps +
                     @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments =
@@ -223,6 +235,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // WHERE reports "not found" on stderr, which FOR /F does not read. A missing
                 // folder or file therefore leaves the loop with nothing to delete.
                 folder_Removed = @"Windows\SysWOW64";
@@ -242,6 +255,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" +
                                                      folder_Removed + @""" """ + component_Removed + @"""') DO " +
@@ -262,6 +276,7 @@ namespace BelraTro
                                                      @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                                                      @"REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The layout identifier is also the value name in DosKeybCodes and in Nls\Locale.
                 // It is set once and reused for both deletions.
@@ -277,6 +292,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Only the value named after the layout is removed from Nls\Locale. The other
                 // locales in the key stay.
@@ -289,6 +305,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // 00000813 //
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layouts\00000813";
@@ -301,6 +318,7 @@ namespace BelraTro
                                                      @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                                                      @"REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "00000813";
                 folder_Removed =
@@ -312,6 +330,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed =
                     @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
@@ -322,6 +341,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // 0001080c //
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layouts\0001080c";
@@ -333,6 +353,7 @@ namespace BelraTro
                                                      @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                                                      @"REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0001080c";
                 folder_Removed =
@@ -344,6 +365,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed =
                     @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
@@ -354,6 +376,7 @@ namespace BelraTro
                                                      @"REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed +
                                                      @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 Remove_Process.Close();
             }
