@@ -66,6 +66,7 @@ namespace BelraTro
                     @" RD /S /Q " + '"' + @"%X" + '"';
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests are files, so this pass uses WHERE /r with the *0402_* wildcard and
                 // DEL instead of DIR and RD. Ownership is set in a separate SetACL call before the
@@ -102,6 +103,7 @@ namespace BelraTro
                     @" DEL /F /Q /A:A " + '"' + @"%X" + '"';
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The registry passes need the hive loaded as HKLM\WR8_Software. REG QUERY /S /K
                 // /F "*0402_*" matches key names only, not value names or data, and prints each
@@ -139,6 +141,7 @@ namespace BelraTro
                     @" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same search, ownership and delete chain as the PackageDetect pass, run on key
                 // names under SideBySide\Winners.
@@ -172,8 +175,8 @@ namespace BelraTro
 
                 // WaitForExit waits only for the process most recently started through
                 // Remove_Process, here the SideBySide\Winners pass. The winsxs, Manifests and
-                // PackageDetect passes started above are not awaited and may still be running when
-                // the next group begins.
+                // PackageDetect passes above are each awaited right after they start, so none is
+                // still running when the next group begins.
                 Remove_Process.WaitForExit();
 
                 #endregion
@@ -213,9 +216,9 @@ namespace BelraTro
                     @" -silent &" +
                     @" DEL /F /Q /A:A " + '"' + @"%X" + '"';
 
-                // The System32 pass is not awaited. The SysWOW64 pass for the same name starts
-                // right away, and the WaitForExit after it covers only that second pass.
+                // The System32 pass is awaited before the SysWOW64 pass for the same name starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments =
@@ -245,8 +248,7 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
-                // Waits only for the SysWOW64 pass of KBDBU.DLL before the next library name is
-                // set.
+                // Waits for the SysWOW64 pass of KBDBU.DLL before the next library name is set.
                 Remove_Process.WaitForExit();
 
                 // Same System32 and SysWOW64 pair of passes, for the next library name.
@@ -279,6 +281,7 @@ namespace BelraTro
                     @" DEL /F /Q /A:A " + '"' + @"%X" + '"';
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments =
@@ -340,6 +343,7 @@ namespace BelraTro
                     @" DEL /F /Q /A:A " + '"' + @"%X" + '"';
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments =
@@ -401,6 +405,7 @@ namespace BelraTro
                     @" DEL /F /Q /A:A " + '"' + @"%X" + '"';
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments =
@@ -460,6 +465,7 @@ namespace BelraTro
                     @" REG DELETE " + @"""" + folder_Removed + @"""" +
                     @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Remove Keyboard System Configuration - Controlset002
@@ -519,6 +525,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -568,6 +575,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // ControlSet002 counterpart of the Locale deletion above, using the same value
                 // name.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
@@ -620,6 +628,7 @@ namespace BelraTro
                     @" REG DELETE " + @"""" + folder_Removed + @"""" +
                     @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Remove Keyboard Language - Controlset002
@@ -671,6 +680,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -719,6 +729,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -766,6 +777,7 @@ namespace BelraTro
                     @" REG DELETE " + @"""" + folder_Removed + @"""" +
                     @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Remove Keyboard Language - Controlset002
@@ -817,6 +829,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -864,6 +877,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -911,6 +925,7 @@ namespace BelraTro
                     @" REG DELETE " + @"""" + folder_Removed + @"""" +
                     @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Remove Keyboard Language - Controlset002
@@ -962,6 +977,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -1009,6 +1025,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -1056,6 +1073,7 @@ namespace BelraTro
                     @" REG DELETE " + @"""" + folder_Removed + @"""" +
                     @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
 
                 #region Remove Keyboard Language - Controlset002
@@ -1107,6 +1125,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
@@ -1154,6 +1173,7 @@ namespace BelraTro
                     @" /F" +
                     @" /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments =
                     @"/C " +
