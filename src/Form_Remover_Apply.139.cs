@@ -58,16 +58,18 @@ namespace BelraTro
                 // to the command inside FOR rather than to the outer cmd line. tokens=* with empty
                 // delims keeps paths with spaces whole.
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """, WR8_MountFolder, "\\", folder_Removed, @""" ^| findstr /C:""", component_Removed, @"""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""" });
-                // Start launches a new process on the same Process object without waiting. The
-                // folder pass, the manifest pass and the registry pass can therefore run at the
-                // same time, and only the last one started is waited on.
+                // Start launches a new process on the same Process object. The folder pass, the
+                // manifest pass and the registry pass are each waited on before
+                // the next one is started.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 // WHERE matches its wildcard pattern without regard to case. DEL /A:A only selects
                 // files that have the archive attribute set, so a matching manifest without that
                 // attribute is left in place.
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """, WR8_MountFolder, "\\", folder_Removed, @""" ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 // REG QUERY /K /F searches key names only, recursively and ignoring case. REG
                 // DELETE /F then removes each matching key with its subkeys, without prompting.
@@ -78,9 +80,10 @@ namespace BelraTro
                 component_Removed = "ehmsas.exe";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\.NETFramework";
                 // Each executable name is searched under both the WR8_Software and the Wow6432Node
-                // .NETFramework branches. Only the second of the two processes is waited for.
+                // .NETFramework branches. Each of the two processes is waited for.
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\Wow6432Node\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -90,6 +93,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\Wow6432Node\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -99,6 +103,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\Wow6432Node\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -108,6 +113,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\Wow6432Node\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -117,6 +123,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\Wow6432Node\\WR8_Software\\Microsoft\\.NETFramework";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -155,9 +162,11 @@ namespace BelraTro
                 // paths that contain these names in lowercase.
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """, WR8_MountFolder, "\\", folder_Removed, @""" ^| findstr /C:""", component_Removed, @"""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """, WR8_MountFolder, "\\", folder_Removed, @""" ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
@@ -167,9 +176,11 @@ namespace BelraTro
                 folder_Removed = "Windows\\WinSxS";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """, WR8_MountFolder, "\\", folder_Removed, @""" ^| findstr /C:""", component_Removed, @"""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """, WR8_MountFolder, "\\", folder_Removed, @""" ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""" });
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = string.Concat(new string[] { @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """, folder_Removed, @""" /S /K /F ""*", component_Removed, @"*""') DO ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & ", Folder_Apps, @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F" });
                 Remove_Process.Start();
