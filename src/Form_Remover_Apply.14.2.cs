@@ -39,6 +39,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		
 		folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -76,6 +77,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		
 		folder_Removed = "Program Files (x86)";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -87,6 +89,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "Windows\\System32";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -98,6 +101,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		
 		folder_Removed = "Windows\\SysWOW64";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -122,6 +126,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"DEL /F /Q /A:A \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "Windows\\Help";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -133,6 +138,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"DEL /F /Q /A:A \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 	
 		folder_Removed = "Windows\\PolicyDefinitions";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -143,7 +149,8 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"DEL /F /Q /A:A \"%X\"");
-		Remove_Process.Start();		
+		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		
 		folder_Removed = "Windows\\System32\\migwiz";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -155,6 +162,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"DEL /F /Q /A:A \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "Windows\\System32\\wdi";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -179,6 +187,7 @@ private void FeaturesCleanup_WindowsPowerShell() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"DEL /F /Q /A:A \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "Users\\Default\\AppData\\Local\\Microsoft\\Windows\\WinX";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -308,6 +317,7 @@ private void FeaturesCleanup_WindowsSearch() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -319,6 +329,7 @@ private void FeaturesCleanup_WindowsSearch() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"REG DELETE \"%X\" /F");	
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		component_Removed = "windows-search";
 		folder_Removed = "Windows\\winsxs";
@@ -331,6 +342,7 @@ private void FeaturesCleanup_WindowsSearch() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
@@ -355,6 +367,7 @@ private void FeaturesCleanup_WindowsSearch() {
 		Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 		"RD /S /Q \"%X\" & RD /S /Q \"%X\"");
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 
 		folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 		Remove_Process.StartInfo.Arguments = ("/C FOR /F " +
