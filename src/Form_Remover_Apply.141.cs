@@ -68,10 +68,10 @@ namespace BelraTro
                 // whole path, so subfolders of a matched folder are listed as well. Their turn
                 // comes after the parent is gone, and their commands then find nothing.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
-                // Start launches a new cmd process each time and points Remove_Process at it
-                // without waiting. The three passes for one component, and those of the next
-                // component, therefore run at the same time.
+                // Start launches a new cmd process each time and points Remove_Process at it.
+                // Each pass is waited for before the next one starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 // WHERE /r searches the folder tree for file names that fit the wildcard. The
                 // asterisk at each end lets the name sit anywhere in the file name. If nothing
@@ -80,6 +80,7 @@ namespace BelraTro
                 // file without it is left in place.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // REG QUERY /S /K /F searches key names only, through the whole subtree. Without
                 // /C it ignores case. It prints each hit as a full path beginning with
@@ -87,41 +88,47 @@ namespace BelraTro
                 // DELETE. /F on REG DELETE suppresses the yes/no prompt it would otherwise show.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-w..smenttool.resources";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";                
                 Remove_Process.Start();
-                // WaitForExit waits only for the process started last, the Winners pass just
-                // above. The directory and manifest passes started before it may still be running
-                // when the next group begins. The same holds at every later WaitForExit in this
-                // method.
+                // WaitForExit waits for the Winners pass just above. The directory and manifest
+                // passes were each waited for when they were started.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "windows-w..emassessmenttoolapi";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-w..nttoolapi.resources";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
@@ -131,20 +138,25 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-winsatmediafiles";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
@@ -154,20 +166,25 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-perfcentercpl";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
@@ -177,20 +194,25 @@ namespace BelraTro
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-p..ercpl-adm.resources";
                 folder_Removed = @"Windows\WinSxS";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('DIR /A:D /B /S " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " ^| findstr /C:" + '\u0022' + component_Removed + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022' + " & RD /S /Q " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
@@ -203,9 +225,8 @@ namespace BelraTro
                 // raised here.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed + '\u0022' + " -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & RD /S /Q " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + @"\" + component_Removed + '\u0022';
                 Remove_Process.Start();
-                // Only the one command above was started since the last wait. So this wait does
-                // cover it, and the Performance\WinSAT folder is gone before the file passes
-                // begin.
+                // This wait covers the command above, so the Performance\WinSAT folder is gone
+                // before the file passes begin.
                 Remove_Process.WaitForExit();
 
                 component_Removed = @"WinSAT";
@@ -214,9 +235,11 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\Tasks\Microsoft\Windows\Maintenance";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\diagnostics\system\Performance";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"WinSAT.exe";
                 folder_Removed = @"Windows\System32";
@@ -225,16 +248,19 @@ namespace BelraTro
                 // and not only the program itself.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The same search repeated for SysWOW64. On an image without that folder WHERE
                 // finds nothing and no delete runs.
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"WinSATAPI.dll";
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
@@ -244,14 +270,17 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32\wbem";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64\wbem";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"WinsatUninstall.mof";
                 folder_Removed = @"Windows\System32\wbem";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64\wbem";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
@@ -261,14 +290,17 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"WinSat.ps1";
                 folder_Removed = @"Windows\diagnostics\system\AERO";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // component_Removed still holds WinSat.ps1 from the step above. This pass deletes
                 // every file anywhere in the component store whose name contains it.
@@ -281,6 +313,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\PolicyDefinitions";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // component_Removed still holds PerfCenterCPL from the PolicyDefinitions step.
                 // This pass and the next match any file name containing it in System32 and
@@ -288,6 +321,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('WHERE /r " + '\u0022' + WR8_MountFolder + @"\" + folder_Removed + '\u0022' + " " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot file -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '\u0022' + '\u0025' + "X" + '\u0022' + "";
                 Remove_Process.Start();
@@ -297,6 +331,7 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"Microsoft-Windows-WindowsSystemAssessmentTool";
                 // Only ControlSet001 of the loaded system hive is searched. Matching keys under
@@ -304,6 +339,7 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\Application";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The GUID is matched as part of a key name anywhere below Classes, so a key name
                 // that wraps it in braces still matches. Without /C the match ignores case, so the
@@ -313,10 +349,12 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"C47A41B7-B729-424f-9AF9-5CB3934F2DFA";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"6e18f9c6-a3eb-495a-89b7-956482e19f7a";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
@@ -326,14 +364,17 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"489331DC-F5E0-4528-9FDA-45331BF4A571";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"9F377D7E-E551-44f8-9F94-9DB392B03B7B";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"F3BDFAD3-F276-49e9-9B17-C474F48F0764";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
@@ -344,14 +385,17 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"05DF8D13-C355-47f4-A11E-851B338CEFB8";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"QueryAllWinSAT";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = @"15AE3A36-E53B-454d-A816-A7C61CBAB8A4";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -362,6 +406,7 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // component_Removed still holds the GUID from the step above. This pass and the
                 // next remove keys carrying that GUID from the control panel namespace, in both
@@ -369,6 +414,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + '\u0022' + "tokens=* delims= " + '\u0022' + " %X IN ('REG QUERY " + '\u0022' + folder_Removed + '\u0022' + " /S /K /F " + '\u0022' + "*" + component_Removed + "*" + '\u0022' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn setowner -ownr " + '\u0022' + "n:S-1-5-32-544" + '\u0022' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '\u0022' + '\u0025' + "X" + '\u0022' + @" -ot reg -actn ace -ace " + '\u0022' + "n:S-1-5-32-544" + @";p:full" + '\u0022' + @" -rec cont_obj -silent & REG DELETE " + '\u0022' + '\u0025' + "X" + '\u0022' + " /F";
                 Remove_Process.Start();
