@@ -28,43 +28,51 @@ namespace BelraTro
                 // each whole line, including spaces, as %X. DIR /S lists nested folders too, and
                 // RD /S removes a matched folder with everything under it.
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
-                // Each Start launches the next command without waiting for the previous one, so
-                // the commands in a group can run at the same time.
+                // Each Start is followed by WaitForExit, so the commands in this group run one
+                // after another.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\FileMaps";
                 // /A:A restricts DEL to files that have the archive attribute set. Ownership and
                 // the ACE are set in two SetACL calls here, while the winsxs folder step sets both
                 // in one.
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Assumes the image's SOFTWARE hive is already loaded as HKLM\WR8_Software. REG
                 // QUERY /K /F matches key names only, never values or data.
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
                 this.Remove_Process.Start();
-                // WaitForExit waits only for the command started last in this group. It keeps the
-                // next component's commands from starting before that one has finished.
+                // WaitForExit keeps the next component's commands from starting before the last
+                // one of this group has finished.
                 this.Remove_Process.WaitForExit();
-                // The same five steps as above, now for paths and keys containing "452_".
-                this.component_Removed = "452_";
+                // The same five steps as above, now for paths and keys containing "0452_".
+                this.component_Removed = "0452_";
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\FileMaps";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
                 this.Remove_Process.Start();
@@ -75,6 +83,7 @@ namespace BelraTro
                 this.folder_Removed = "Windows\\System32";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // The 32-bit system folder holds its own copies of the layout files and is
                 // searched separately.
                 this.folder_Removed = "Windows\\SysWOW64";
@@ -86,6 +95,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layouts\\00000809";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00000809";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F" });
                 this.Remove_Process.Start();
@@ -97,6 +107,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
@@ -105,6 +116,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
@@ -112,6 +124,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layouts\\00000452";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00000452";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F" });
                 this.Remove_Process.Start();
@@ -122,6 +135,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
@@ -129,6 +143,7 @@ namespace BelraTro
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"", this.folder_Removed, "\" /F /V \"", this.component_Removed, "\"" });
                 this.Remove_Process.Start();
@@ -152,7 +167,7 @@ namespace BelraTro
         }
 
         /// <summary>
-        /// Removes the US English ("409_") winsxs folders and manifests and the 0409 MIME language
+        /// Removes the US English ("0409_") winsxs folders and manifests and the 0409 MIME language
         /// value. Unlike the UK layout steps, it does not touch FileMaps, the servicing registry
         /// keys or the keyboard layout keys.
         /// </summary>
@@ -164,16 +179,17 @@ namespace BelraTro
             try
             {
                 // Substring match on the full path: any winsxs folder or manifest whose path
-                // contains "409_" is removed, whatever comes before those digits.
-                this.component_Removed = "409_";
+                // contains "0409_" is removed, whatever comes before those digits.
+                this.component_Removed = "0409_";
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"" });
                 this.Remove_Process.Start();
-                // Waits only for the manifest command. The folder command started before it may
-                // still be running when the registry step begins.
+                // Waits for the manifest command. The folder command before it was waited for too,
+                // so both have finished when the registry step begins.
                 this.Remove_Process.WaitForExit();
                 // Four digits here, with no trailing underscore, because the value name under
                 // Rfc1766 is the bare language id.
