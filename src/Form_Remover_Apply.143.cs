@@ -70,12 +70,12 @@ namespace BelraTro {
 
 
 
-                // Unlike the searches above, these three steps target one fixed folder each and
-                // remove it whole. If a folder is missing, SetACL and RD fail in that shell only,
-                // and the method carries on.
+                // FileMaps is searched for matching files only. The two steps after it target one
+                // fixed folder each and remove it whole. If a folder is missing, SetACL and RD
+                // fail in that shell only, and the method carries on.
                 component_Removed = "macromed_flash";
                 folder_Removed = "Windows\\WinSxS\\FileMaps";
-                Remove_Process.StartInfo.Arguments = ( "/C " + Folder_Apps + "" + @"\SetACL.exe" + " -on " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " -ot file" + " -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "" + @"\SetACL.exe" + " -on " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " -ot file" + " -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & " + "RD /S /Q " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" );
+                Remove_Process.StartInfo.Arguments = ( "/C " + "FOR /F \"tokens=* delims= \" %X" + " IN ('" + "WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " \"*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "" + @"\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file" + " -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "" + @"\SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot file" + " -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"" );
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\System32\\Macromed";
