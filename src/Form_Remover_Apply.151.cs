@@ -560,7 +560,7 @@ namespace BelraTro
                         }
                         ///////////////////////////////////////////////////////////
                         Remove_Process.StartInfo.Arguments = "" +
-                        @"/C " + Folder_Apps + @"\ResHacker.exe -script " + ResHacker_32_LockscreenPictures_log + "";
+                        @"/C """"" + Folder_Apps + @"\ResHacker.exe"" -script """ + ResHacker_32_LockscreenPictures_log + @"""""";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                         ///////////////////////////////////////////////////////////
@@ -575,10 +575,17 @@ namespace BelraTro
                             File.Delete("" + Folder_Apps + @"\ResHacker.log");
                         }
                         ///////////////////////////////////////////////////////////
-                        Remove_Process.StartInfo.Arguments = "" +
-                        @"/C " + @"DEL /F """ + WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive_.dll" + @"""";
-                        Remove_Process.Start();
-                        Remove_Process.WaitForExit();
+                        if (File.Exists(WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive.dll"))
+                        {
+                            Remove_Process.StartInfo.Arguments = "" +
+                            @"/C " + @"DEL /F """ + WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive_.dll" + @"""";
+                            Remove_Process.Start();
+                            Remove_Process.WaitForExit();
+                        }
+                        else if (File.Exists(WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive_.dll"))
+                        {
+                            File.Move(WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive_.dll", WR8_MountFolder + @"\Windows\System32\Windows.UI.Immersive.dll");
+                        }
                         ///////////////////////////////////////////////////////////
                         // Resource Hacker - 64-bit
                         ///////////////////////////////////////////////////////////
@@ -629,7 +636,7 @@ namespace BelraTro
                             }
                             ///////////////////////////////////////////////////////////
                             Remove_Process.StartInfo.Arguments = "" +
-                            @"/C " + Folder_Apps + @"\ResHacker.exe -script " + ResHacker_64_LockscreenPictures_log + "";
+                            @"/C """"" + Folder_Apps + @"\ResHacker.exe"" -script """ + ResHacker_64_LockscreenPictures_log + @"""""";
                             Remove_Process.Start();
                             Remove_Process.WaitForExit();
                             ///////////////////////////////////////////////////////////
@@ -642,10 +649,17 @@ namespace BelraTro
                                 File.Delete("" + Folder_Apps + @"\ResHacker.log");
                             }
                             ///////////////////////////////////////////////////////////
-                            Remove_Process.StartInfo.Arguments = "" +
-                            @"/C " + @"DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive_.dll" + @"""";
-                            Remove_Process.Start();
-                            Remove_Process.WaitForExit();
+                            if (File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive.dll"))
+                            {
+                                Remove_Process.StartInfo.Arguments = "" +
+                                @"/C " + @"DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive_.dll" + @"""";
+                                Remove_Process.Start();
+                                Remove_Process.WaitForExit();
+                            }
+                            else if (File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive_.dll"))
+                            {
+                                File.Move(WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive_.dll", WR8_MountFolder + @"\Windows\SysWOW64\Windows.UI.Immersive.dll");
+                            }
                             // Resource Hacker - End
                             ///////////////////////////////////////////////////////////
                         }
