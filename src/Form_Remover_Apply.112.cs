@@ -153,7 +153,7 @@ namespace BelraTro
                 this.component_Removed = "0809_";
                 this.Manifests_Cleanup();
 
-                this.component_Removed = "452_";
+                this.component_Removed = "0452_";
                 this.Manifests_Cleanup();
 
                 this.component_Removed = "KBDUK.DLL";
@@ -237,7 +237,7 @@ namespace BelraTro
                     this.component_Removed = "0809_";
                     this.Boot_Manifests_Cleanup();
 
-                    this.component_Removed = "452_";
+                    this.component_Removed = "0452_";
                     this.Boot_Manifests_Cleanup();
 
                     this.component_Removed = "KBDUK.DLL";
@@ -322,7 +322,7 @@ namespace BelraTro
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 this.Registry_Cleanup_Value();
 
-                this.component_Removed = "409_";
+                this.component_Removed = "0409_";
                 this.Manifests_Cleanup();
 
                 // A manifest name fragment rather than a code with an underscore. It goes to
