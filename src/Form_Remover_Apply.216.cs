@@ -88,11 +88,11 @@ namespace BelraTro
 
                 // Directories "macromed_flash"
                 component_Removed = "macromed_flash";
-                // The next three commands take a fixed path, not a search, so each whole folder
-                // tree is removed. component_Removed plays no part in them.
+                // FileMaps is searched for the Flash files only. The next two commands take a fixed
+                // path, not a search, so each whole folder tree is removed.
                 folder_Removed = @"Windows\WinSxS\FileMaps";
 
-                Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + WR8_MountFolder + @"\" + folder_Removed + @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + WR8_MountFolder + @"\" + folder_Removed + @""" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q """ + WR8_MountFolder + @"\" + folder_Removed + @"""";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = @"Windows\System32\Macromed";
