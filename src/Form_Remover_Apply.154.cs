@@ -96,6 +96,7 @@ namespace BelraTro
                 folder_Removed = "HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\HideDesktopIcons\\ClassicStartMenu";
                 Remove_Process.StartInfo.Arguments = String.Concat(new string[] {"/C ", Folder_Apps, "\\SetACL.exe -on \"", folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", Folder_Apps, "\\SetACL.exe -on \"", folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"", folder_Removed, "\" /F /V ", component_Removed, " /T REG_DWORD /D \"00000001\""});
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // component_Removed is kept from the first key, so both subkeys get the same value
                 // name.
