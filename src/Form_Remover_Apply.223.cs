@@ -166,7 +166,7 @@ namespace BelraTro
 
                         // ResHacker must finish before cleanup, because it still holds the script
                         // and the renamed DLL.
-                        Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\ResHacker.exe -script " + script + "";
+                        Remove_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ResHacker.exe\" -script \"" + script + "\"\"";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
 
@@ -236,7 +236,7 @@ namespace BelraTro
                                 writer_x64.Close();
                             }
 
-                            Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\ResHacker.exe -script " + script_x64 + "";
+                            Remove_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ResHacker.exe\" -script \"" + script_x64 + "\"\"";
                             Remove_Process.Start();
                             Remove_Process.WaitForExit();
 
