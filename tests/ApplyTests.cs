@@ -30,6 +30,8 @@ namespace BelraTro.Tests
             "Windows/SysWOW64/migwiz/unbcl.dll",
             "Windows/Vss/Writers/writer.xml",
             "Windows/System32/recovery.dll",
+            "Windows/WinSxS/FileMaps/windows_system32_macromed_flash_1.cdf-ms",
+            "Windows/WinSxS/Manifests/amd64_microsoft-windows-i..l-keyboard-0452_31bf3856ad364e35_6.3.9600.16384_none_4.manifest",
         };
 
         // Files no selected component names.
@@ -38,6 +40,7 @@ namespace BelraTro.Tests
             "Windows/Fonts/georgia.ttf",
             "Windows/WinSxS/FileMaps/windows_system32_de-de_1.cdf-ms",
             "Windows/System32/de-DE/shell32.dll.mui",
+            "Windows/WinSxS/Manifests/amd64_microsoft-windows-shell32_31bf3856ad364e35_6.3.9600.16452_none_5.manifest",
         };
 
         static string El(string category, string name, string selected, string value = "")
@@ -114,7 +117,8 @@ namespace BelraTro.Tests
                 + El("Features", "XPS Viewer and Printer", "true", "disable") + El("Tweaks", "System - Disable Windows Resource Protection", "true")
                 + El("Remove - Drivers", "Support - Tape Drive", "true") + El("Tweaks", "System - Disable Ready Boot", "true")
                 + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true") + El("Remove - Languages", "Brazil", "true")
-                + El("Remove - Fonts", "MS Serif and Sans Serif", "true") + El("Remove - Fonts", "Courier New", "true"));
+                + El("Remove - Fonts", "MS Serif and Sans Serif", "true") + El("Remove - Fonts", "Courier New", "true")
+                + El("Remove - Network", "Adobe Flash for Windows", "true") + El("Remove - Keyboards", "English (UK)", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -174,7 +178,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("32 / 32", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("34 / 34", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -235,9 +239,14 @@ namespace BelraTro.Tests
             string via = "Windows/System32/DriverStore/FileRepository/vsmraid.inf_amd64_13/vsmraid.sys";
             string mpeg2 = "Windows/WinSxS/amd64_microsoft-windows-msmpeg2_31bf3856ad364e35_6.3.9600.16384_none_14/msmpeg2vdec.dll";
             string dvd = "Windows/WinSxS/amd64_microsoft-windows-directshow-dvd_31bf3856ad364e35_6.3.9600.16384_none_15/qdvd.dll";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+            string sharing = "Windows/WinSxS/amd64_microsoft-windows-ntshrui_31bf3856ad364e35_6.3.9600.16384_none_16/ntshrui.dll";
+            string remoteDesktop = "Windows/WinSxS/amd64_microsoft-windows-t..minalservicesclient_31bf3856ad364e35_6.3.9600.16384_none_17/mstsc.exe";
+            string icelandic = "Windows/WinSxS/amd64_microsoft-windows-i..l-keyboard-040f_31bf3856ad364e35_6.3.9600.16384_none_18/kbdic.dll";
+            string polish = "Windows/WinSxS/amd64_microsoft-windows-i..l-keyboard-0415_31bf3856ad364e35_6.3.9600.16384_none_19/kbdpl.dll";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
                 + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true")
-                + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true"));
+                + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true")
+                + El("Remove - Network", "Sharing (Shell Extensions)", "true") + El("Remove - Network", "Remote Desktop Connection", "true") + El("Remove - Keyboards", "Icelandic", "true") + El("Remove - Keyboards", "Polish", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -264,10 +273,17 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, via)));
             Assert.False(File.Exists(Path.Combine(mount, mpeg2)));
             Assert.False(File.Exists(Path.Combine(mount, dvd)));
+            Assert.False(File.Exists(Path.Combine(mount, sharing)));
+            Assert.False(File.Exists(Path.Combine(mount, remoteDesktop)));
+            Assert.False(File.Exists(Path.Combine(mount, icelandic)));
+            Assert.False(File.Exists(Path.Combine(mount, polish)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
+            // The sharing handlers are looked up under the hive's Classes key, where the "*" (all files) and Drive keys are.
+            Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\* /S /K /F *Sharing*", log);
+            Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Drive /S /K /F *Sharing*", log);
         }
     }
 }
