@@ -47,6 +47,7 @@ namespace BelraTro
                 // Start reads StartInfo.Arguments at the moment of the call, so reassigning the
                 // fields and Arguments below does not change this running command.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Folder Manifests
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
@@ -68,6 +69,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Reg PackageDetect
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
@@ -88,6 +90,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Reg SideBySide
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -107,8 +110,8 @@ namespace BelraTro
                 });
                 this.Remove_Process.Start();
 
-                // WaitForExit applies only to the process started last on Remove_Process. Commands
-                // started earlier in this group are not awaited here.
+                // WaitForExit applies only to the process started last on Remove_Process. Earlier
+                // commands in this group were each awaited right after they started.
                 this.Remove_Process.WaitForExit();
 
                 // Remove KBDRO.DLL
@@ -131,6 +134,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // On an image without SysWOW64, WHERE writes its error to stderr, so FOR receives
                 // no lines and nothing is deleted.
@@ -173,6 +177,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "Windows\\SysWOW64";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -212,6 +217,7 @@ namespace BelraTro
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "Windows\\SysWOW64";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -252,6 +258,7 @@ namespace BelraTro
                     "\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Key Registry 00000418 (CS2)
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00000418";
@@ -298,6 +305,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // This still uses the "00000418" value name from above. Moving this block below a
                 // later component_Removed assignment would delete a different value.
@@ -343,6 +351,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -384,6 +393,7 @@ namespace BelraTro
                     "\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Key Registry 00010418 (CS2)
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00010418";
@@ -427,6 +437,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -468,6 +479,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -508,6 +520,7 @@ namespace BelraTro
                     "\" /F"
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 // Remove Key Registry 00020418 (CS2)
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00020418";
@@ -551,6 +564,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -592,6 +606,7 @@ namespace BelraTro
                     "\""
                 });
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
