@@ -35,6 +35,7 @@ namespace BelraTro
                 // so paths with spaces stay intact. ^| escapes the pipe so it belongs to the DIR
                 // command inside FOR rather than to the outer cmd line.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"Windows\winsxs\Manifests";
@@ -45,6 +46,7 @@ namespace BelraTro
                 // component_Removed into a substring match on file names. DEL /A:A selects only
                 // files whose archive attribute is set.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
@@ -55,6 +57,7 @@ namespace BelraTro
                 // and WR8_System. REG QUERY /S /K /F matches key names only, at any depth, and REG
                 // DELETE removes each matched key with all its subkeys.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -62,9 +65,9 @@ namespace BelraTro
                 //Remove Keyboard References From SideBySide
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 // Each Start on the same Process releases the previous shell's handle without
-                // waiting for it. So the four commands above run side by side, and the WaitForExit
-                // below blocks only until this last one ends. Keep commands between two waits
-                // independent of each other.
+                // waiting for it. So each of the four commands above is awaited before the next
+                // starts, and the WaitForExit below blocks until this last one ends. Keep commands
+                // between two waits independent of each other.
                 Remove_Process.Start();
 
                 //Wait For Exit
@@ -81,6 +84,7 @@ namespace BelraTro
                 // System32 and SysWOW64 are searched separately, so a copy under either tree is
                 // removed.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"Windows\SysWOW64";
@@ -99,6 +103,7 @@ namespace BelraTro
                 //Remove Keyboard
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" """ + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"Windows\SysWOW64";
@@ -119,6 +124,7 @@ namespace BelraTro
                 // boot. ControlSet001 and ControlSet002 are therefore both edited directly. Here
                 // the whole layout key goes, subkeys included.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\0000041b";
@@ -142,6 +148,7 @@ namespace BelraTro
                 // full control are therefore taken on the whole DosKeybCodes key and, through -rec
                 // cont_obj, on everything under it.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
@@ -161,6 +168,7 @@ namespace BelraTro
                 // This is the same single-value delete, applied to Nls\Locale, which lists layout
                 // codes as value names too.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
@@ -180,6 +188,7 @@ namespace BelraTro
                 // The second layout key, 0001041b, goes through the same three removals as
                 // 0000041b: layout key, DosKeybCodes value and Locale value, in both control sets.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\0001041b";
@@ -198,6 +207,7 @@ namespace BelraTro
                 //Remove Keyboard Layout Number ControlSet001
                 Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
@@ -215,6 +225,7 @@ namespace BelraTro
                 //Remove Keyboard Layout Number From Locale ControlSet001
                 Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Component
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
@@ -272,6 +283,7 @@ namespace BelraTro
                 // path. The trailing underscore limits the match to names where the code is
                 // followed by "_".
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"Windows\winsxs\Manifests";
@@ -281,6 +293,7 @@ namespace BelraTro
                 // The wildcards make this a substring match on manifest file names. Only files
                 // with the archive attribute set are deleted.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
@@ -288,14 +301,15 @@ namespace BelraTro
                 //Remove Keyboard References From Component Based Servicing
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 //Remove Keyboard References From SideBySide
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
-                // The four shells above run side by side, and this wait covers only the one
-                // started last.
+                // Each of the shells above is awaited before the next starts, and this wait
+                // covers the one started last.
                 Remove_Process.Start();
 
                 //Wait For Exit
@@ -309,6 +323,7 @@ namespace BelraTro
                 // Both control sets are edited, since an offline hive has no CurrentControlSet
                 // link.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00000424";
@@ -331,6 +346,7 @@ namespace BelraTro
                 // After the switch to "00000424", /V deletes just that value. Ownership is still
                 // taken on the whole DosKeybCodes key, because values carry no ACL of their own.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
@@ -349,6 +365,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 // The same value is removed from Nls\Locale in each control set.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Removed Folder
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
