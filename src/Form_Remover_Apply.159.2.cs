@@ -30,6 +30,7 @@ namespace BelraTro
                 // full path contains that text in that exact case.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 // WHERE /r lists, with full paths, every file below Manifests whose name matches
@@ -38,6 +39,7 @@ namespace BelraTro
                 // ACL.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
                 // REG QUERY /S /K /F searches key names only, recursively, for *040a_*. Each
@@ -46,13 +48,14 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + " /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + " /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
-                // Start() was called four times on the same Process object since the last wait.
-                // Each call launches a new cmd, and the object then tracks only the newest one, so
-                // this waits for the SideBySide\Winners command alone.
+                // Each Start() on the same Process object launches a new cmd, and the object then
+                // tracks only the newest one, so each earlier command is waited on before the next
+                // starts and this waits for the SideBySide\Winners command.
                 Remove_Process.WaitForExit();
 
                 // component_Removed and folder_Removed are shared fields. Every command below
@@ -64,6 +67,7 @@ namespace BelraTro
                 // System32.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -75,6 +79,7 @@ namespace BelraTro
                 folder_Removed = "Windows\\System32";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -89,6 +94,7 @@ namespace BelraTro
                 // grant to all subkeys before the whole key is deleted.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\0000040a";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
@@ -104,6 +110,7 @@ namespace BelraTro
                 // stay. Ownership and the grant still cover the whole key, recursively.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -115,6 +122,7 @@ namespace BelraTro
                 // Same value removal as DosKeybCodes, under Nls\Locale.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -125,6 +133,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layouts\\0001040a";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\0001040a";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
@@ -138,6 +147,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -148,6 +158,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -186,26 +197,30 @@ namespace BelraTro
                 // in the full directory path.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" ^| findstr /C:""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing\\PackageDetect";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + " /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + " /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
 
-                // As in esES, only the last of the four commands started is waited on.
+                // As in esES, each of the four commands is waited on before the next starts.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "KBDSW.DLL";
                 folder_Removed = "Windows\\System32";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= """ + @" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + " " + @"""" + component_Removed + @"""" + @"') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
@@ -218,6 +233,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layouts\\0000041d";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\0000041d";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
@@ -232,6 +248,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
@@ -242,6 +259,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
