@@ -490,7 +490,7 @@ namespace BelraTro
                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=" + '*' + " delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -ace " + '"' + "n:S-1-5-32-545;p:full" + '"' + " -rec cont_obj -silent & REG EXPORT " + '"' + "%X" + '"' + " " + '"' + WR8_MountFolder + @"\EXPERIMENTAL\" + component_Removed + ".reg" + '"' + " /Y & ATTRIB +H " + '"' + WR8_MountFolder + @"\EXPERIMENTAL\" + component_Removed + ".reg" + '"';
                Remove_Process.Start(); Remove_Process.WaitForExit();
 
-               component_Removed = "x86_microsoft-windows-unattendedjoin";
+               component_Removed = "x86_microsoft-windows-enhancedstorage-adm";
                folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=" + '*' + " delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -ace " + '"' + "n:S-1-5-32-545;p:full" + '"' + " -rec cont_obj -silent & REG EXPORT " + '"' + "%X" + '"' + " " + '"' + WR8_MountFolder + @"\EXPERIMENTAL\" + component_Removed + ".reg" + '"' + " /Y & ATTRIB +H " + '"' + WR8_MountFolder + @"\EXPERIMENTAL\" + component_Removed + ".reg" + '"';
                Remove_Process.Start(); Remove_Process.WaitForExit();
@@ -708,9 +708,9 @@ namespace BelraTro
 
                    //--Servicing Stack--
 
-                   tempFolderContents = Directory.GetFiles(@"" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "*windows-servicingstack_*_6.1.9600*");
-                   // Boot servicing stack manifests are matched on 6.1.9600, not the 6.3.9600 used
-                   // for the image, and only the manifests are moved. No DLLs are deleted in the
+                   tempFolderContents = Directory.GetFiles(@"" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "*windows-servicingstack_*_6.3.9600*");
+                   // Boot servicing stack manifests are matched on 6.3.9600, as for the image,
+                   // and only the manifests are moved. No DLLs are deleted in the
                    // boot image.
                    enumerator3 = tempFolderContents.GetEnumerator();
                    int tempAmount4 = tempFolderContents.Length;
