@@ -44,9 +44,10 @@ namespace BelraTro
                     + "%X" + "\""
                     ;
 
-                // Start does not wait. Arguments are read at start time, so the next reassignment
-                // affects only the next launch, and this process keeps running alongside it.
+                // Start does not wait, so each launch is awaited before the next one. Arguments are
+                // read at start time, so the next reassignment affects only the next launch.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Manifests are files, not folders. WHERE /r matches the wildcard pattern against
                 // file names under this tree only.
@@ -64,6 +65,7 @@ namespace BelraTro
                     + "\"%X\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This path uses no mount folder. The image's SOFTWARE hive must already be loaded
                 // under HKLM\WR8_Software, or REG QUERY finds nothing and no key is touched.
@@ -81,8 +83,9 @@ namespace BelraTro
                     ;
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
-                // This is started right after the PackageDetect pass and runs in parallel with it.
+                // This is started after the PackageDetect pass has exited.
                 // Pairs started back to back must target disjoint paths.
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -97,7 +100,7 @@ namespace BelraTro
 
                 Remove_Process.Start();
                 // WaitForExit covers only the process started last, so the Winners pass is awaited
-                // and the earlier launches are not.
+                // here as the earlier launches were above.
                 Remove_Process.WaitForExit();
 
                 // This is an exact file name with no wildcards. WHERE /r finds every copy of it
@@ -116,6 +119,7 @@ namespace BelraTro
                     ;
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // A 64-bit image carries a second copy of the layout DLL under SysWOW64, so both
                 // trees are searched.
@@ -150,6 +154,7 @@ namespace BelraTro
                     ;
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
@@ -183,6 +188,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\0000041f";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -216,6 +222,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybIDs";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -243,6 +250,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -272,6 +280,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -302,6 +311,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\0001041f";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -332,6 +342,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybIDs";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -359,6 +370,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
@@ -386,6 +398,7 @@ namespace BelraTro
                     + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \""
