@@ -42,9 +42,9 @@ namespace BelraTro
                 // recursively over containers and objects. That order lets RD remove the tree. RD
                 // is repeated four times on the same path.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
-                // There is no WaitForExit here, so this command can still be running when the next
-                // Start is issued. A later WaitForExit waits only for the process started last.
+                // WaitForExit lets this command finish before the next Start is issued.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove folder generic temp "Windows\Boot"
                 folder_Removed = @"Windows\Boot";
@@ -57,9 +57,10 @@ namespace BelraTro
                 // Remove folder generic temp "Windows\System32\" (WoW 64 bit)
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
-                // Still matches "ar-SA". With no wait, this can overlap the SysWOW64 step that
+                // Still matches "ar-SA". The wait keeps this from overlapping the SysWOW64 step that
                 // follows.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove folder generic temp "Windows\SysWOW64" (WoW 64 bit)
                 folder_Removed = @"Windows\SysWOW64";
@@ -72,6 +73,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\BitLockerDiscoveryVolumeContents";
                 // WHERE /r lists files, not folders, under the root whose names match "*ar-sa*".
@@ -81,6 +83,7 @@ namespace BelraTro
                 // stay in place.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove WinSxS Backup "Windows\WinSxS\Backup"
                 folder_Removed = @"Windows\WinSxS\Backup";
@@ -94,11 +97,13 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs\FileMaps";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove WinSxS Manifests "Windows\WinSxS\Manifests"
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove "Package Detects" from the Registry HKLM "WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect"
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
@@ -109,6 +114,7 @@ namespace BelraTro
                 // by REG DELETE /F.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove "SideBySide" from the Registry HKLM "WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners"
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -123,6 +129,7 @@ namespace BelraTro
                 // only twice here.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove WinSxS Manifests "Windows\WinSxS\Manifests"
                 folder_Removed = @"Windows\winsxs\Manifests";
@@ -130,6 +137,7 @@ namespace BelraTro
                 // is deleted.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove "SideBySide" from the Registry HKLM "WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners"
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -161,6 +169,7 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Remove folder generic temp "Windows\SysWOW64" (WoW 64 bit)
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
@@ -174,12 +183,14 @@ namespace BelraTro
                 // that key and everything beneath it.
                 Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on " + '"' + folder_Removed + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + folder_Removed + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove Language Components from the Registry HKCR "Classes"
                 component_Removed = @"483B0283-25DB-4C92-9C15-A65925CB95CE";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Remove Language Components from the Registry HKCR "Classes"
                 component_Removed = @"7EFD3C7E-9E4B-4A93-9503-DECD74C0AC6D";
@@ -217,6 +228,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\System32";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountBootFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Remove folder generic temp "Windows\SysWOW64" (WoW 64 bit)
                     folder_Removed = @"Windows\SysWOW64";
@@ -231,6 +243,7 @@ namespace BelraTro
                     // registry steps that follow keep this value.
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountBootFolder + @"\" + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Remove WinSxS Backup "Windows\WinSxS\Backup"
                     folder_Removed = @"Windows\WinSxS\Backup";
@@ -242,6 +255,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\winsxs\FileMaps";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountBootFolder + @"\" + folder_Removed + '"' + " " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Remove WinSxS Manifests "Windows\WinSxS\Manifests"
                     folder_Removed = @"Windows\winsxs\Manifests";
@@ -255,6 +269,7 @@ namespace BelraTro
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + '*' + '"' + "') DO " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Remove "SideBySide" from the Registry HKLM "WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners"
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
