@@ -104,9 +104,10 @@ namespace BelraTro
                                                          @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-                    // Start does not wait. The next commands are launched while this one may still
-                    // be running.
+                    // Start does not wait. WaitForExit holds back the next command until this one
+                    // has finished.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
@@ -120,6 +121,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Winners lives in the software hive, loaded here as WR8_Software, not in the
                     // system hive used for services.
@@ -135,6 +137,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // The shortened name is used as it stands. Every folder, manifest or Winners
                     // key containing this exact text goes through the same three steps.
@@ -149,6 +152,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
@@ -159,6 +163,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -170,7 +175,7 @@ namespace BelraTro
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
                     // WaitForExit waits only for the process started last. The earlier commands of
-                    // this batch may still be running when the next batch starts.
+                    // this batch were each waited on after starting.
                     Remove_Process.WaitForExit();
 
                     // Same three steps as above for this name.
@@ -184,6 +189,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
@@ -194,6 +200,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -204,6 +211,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Same three steps as above for this name.
                     component_Removed = "windows-b..ents-main.resources";
@@ -216,6 +224,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\WinSxS\\Manifests";
 
@@ -226,6 +235,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -254,6 +264,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // If the image has no SysWOW64, WHERE writes its error to stderr. FOR only
                     // reads stdout, so no command runs.
@@ -279,6 +290,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\SysWOW64";
 
@@ -302,6 +314,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\SysWOW64";
 
@@ -325,6 +338,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = "Windows\\SysWOW64";
 
@@ -349,6 +363,7 @@ namespace BelraTro
                                                      @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ +
                                                      folder_Removed + @""" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // The event-log source key is removed the same way as the service key.
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\wbengine";
@@ -375,6 +390,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"C3B65D83-FB15-4e3f-BA04-097D1E2B5AC1";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -386,6 +402,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"E3633C03-DF7A-41E0-B903-CC349A05E021";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -397,6 +414,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"A2DBE0E9-E0F7-4A8F-9F9B-471C1CD02136";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -422,6 +440,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"E3633C03-DF7A-41E0-B903-CC349A05E021";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -433,6 +452,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"15B38462-B483-4888-90A0-DB1EAA601968";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -444,6 +464,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"84E21552-143F-42C8-9122-4EFD7A33C317";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -469,6 +490,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"1A83A276-BEED-4655-8596-EC297A9083CA";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -480,6 +502,7 @@ namespace BelraTro
                                                      Folder_Apps +
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = @"73E1F2F6-4562-4af7-B2FD-6427643AF458";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -492,7 +515,7 @@ namespace BelraTro
                                                      @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
                     // Waits for the last Classes search. Commands started earlier in this group
-                    // are not waited on.
+                    // were each waited on after starting.
                     Remove_Process.WaitForExit();
 
                     // Only the removal branch closes the process object. The other options never
