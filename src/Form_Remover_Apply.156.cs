@@ -271,7 +271,7 @@ namespace BelraTro {
             System.Exception err = null;
             string errText = null;
             try {
-                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced\" /F /V \"ShowSuperHidden\" /T REG_DWORD /D 00000000";
+                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced\" /F /V \"ShowSuperHidden\" /T REG_DWORD /D 00000001";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
