@@ -442,7 +442,7 @@ namespace BelraTro
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"", this.folder_Removed, "\" /F /V ", this.component_Removed, " /T REG_SZ /D \"~ RUNASADMIN\"" });
 				this.Remove_Process.Start();
 				this.Remove_Process.WaitForExit();
-				this.component_Removed = "C:\\Windows\\SystemWOW64\\cmd.exe";
+				this.component_Removed = "C:\\Windows\\SysWOW64\\cmd.exe";
 				this.folder_Removed = "HKLM\\WR8_Default\\Software\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ", this.Folder_Apps, "\\SetACL.exe -on \"", this.folder_Removed, "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"", this.folder_Removed, "\" /F /V ", this.component_Removed, " /T REG_SZ /D \"~ RUNASADMIN\"" });
 				this.Remove_Process.Start();
