@@ -41,9 +41,10 @@ namespace BelraTro
                 //Setowner and join All Folders in the Windows Tree
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 // Each Start launches a new shell on the same Process object, which from then on
-                // tracks only that newest process. Start does not wait, so the commands started
-                // before the next WaitForExit can run side by side.
+                // tracks only that newest process. Start does not wait, so each command is
+                // waited on before the next one starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //Remove Apps Experience Compatibility Wizard Tab Environment
@@ -57,6 +58,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 //Remove Winners Registry ContextMenuhandlers ShellContext Environment
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -67,6 +70,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+
+                Remove_Process.WaitForExit();
 
                 //Remove Accessories Package Localization
                 component_Removed = "windows-a..nce-tools.resources";
@@ -83,6 +88,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 //Remove All Accessories Packages apps excluded for Experience Compatibility Wizard
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -90,6 +97,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 //Remove All Winners keys excluded for Experience Compatibility Wizard Tab Environment
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -117,6 +126,8 @@ namespace BelraTro
 
 
 
+                Remove_Process.WaitForExit();
+
                 // This runs the same search over SysWOW64. When that folder is absent, WHERE
                 // writes only to standard error and the loop body never runs.
                 folder_Removed = @"Windows\SysWOW64";
@@ -128,6 +139,8 @@ namespace BelraTro
 
 
 
+                Remove_Process.WaitForExit();
+
                 // Offline hives have no CurrentControlSet link, so the control set is addressed by
                 // its numbered name.
                 component_Removed = "513D916F-2A8E-4F51-AEAB-0CBC76FB1AF8";
@@ -137,6 +150,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 // The trailing dot narrows the match: a key named "CompatContextMenu.1" matches,
                 // while plain "CompatContextMenu" does not.
@@ -149,6 +164,8 @@ namespace BelraTro
 
 
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "1d27f844-3a1f-4410-85ac-14651078412d";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
@@ -156,6 +173,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 component_Removed = "D3075F87-A7BD-4231-9F6A-60C5E07374A7";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -176,6 +195,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 // This is a broad pattern. Every key under Classes whose name contains
                 // "Compatibility", at any depth and in any case, is deleted with its whole
                 // subtree.
@@ -186,6 +207,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 // This is the same GUID as the WDI scenario removed above, searched here under
                 // Classes.
@@ -232,12 +255,15 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 //All Manifests Components OnWindows\winsxs\Manifests
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 //Setowner and join All Files in the Windows Tree
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
 
@@ -261,6 +287,7 @@ namespace BelraTro
                 //Setowner and join All Files in the Windows Tree
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 folder_Removed = @"Windows\SysWOW64";
@@ -270,6 +297,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+
+                Remove_Process.WaitForExit();
 
                 // The search is recursive, so matching templates in language subfolders go too.
                 // For example, "en-US\AutoPlay.adml" is removed along with "AutoPlay.admx".
@@ -297,12 +326,16 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
 
                 //Setowner and join All Registry keys in the Windows Tree
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
 
@@ -338,7 +371,7 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Default\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer";
 
                 //Setowner and join All Registry keys in the Windows Tree
-                Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"" + folder_Removed + "\" /F /V " + component_Removed + " /T REG_DWORD /D \"000000FF\"";
+                Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG ADD \"" + folder_Removed + "\" /F /V " + component_Removed + " /T REG_DWORD /D \"0x000000FF\"";
                 Remove_Process.Start();
 
                 Remove_Process.WaitForExit();
@@ -385,6 +418,8 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
+                Remove_Process.WaitForExit();
+
                 //Remove All Manifests Components OnWindows\winsxs\Manifests
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -392,6 +427,8 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
+
+                Remove_Process.WaitForExit();
 
                 //Remove All Winners keys
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -414,6 +451,7 @@ namespace BelraTro
                 //Setowner and join All Files in the Windows Tree
                 Remove_Process.StartInfo.Arguments = "/C " + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 folder_Removed = @"Windows\SysWOW64";
