@@ -74,6 +74,7 @@ namespace BelraTro
 						+ Folder_Apps
 						+ "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 
 					folder_Removed = @"Windows\WinSxS\Manifests";
@@ -93,6 +94,7 @@ namespace BelraTro
 						+ Folder_Apps
 						+ "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					//Regisrty
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -108,6 +110,7 @@ namespace BelraTro
 						+ Folder_Apps
 						+ "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 
 					//Binary
@@ -126,6 +129,7 @@ namespace BelraTro
 						+ Folder_Apps
 						+ "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 
 					folder_Removed = @"Windows\SysWOW64";
@@ -142,6 +146,7 @@ namespace BelraTro
 						+ Folder_Apps
 						+ "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					///Service
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\NcdAutoSetup";
@@ -159,6 +164,7 @@ namespace BelraTro
 					+ folder_Removed
 					+ "\" /F";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 
 					// Removes the service's event log source registration as well.
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\EventLog\System\NcdAutoSetup";
