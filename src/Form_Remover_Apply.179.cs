@@ -83,6 +83,7 @@ namespace BelraTro
                         + @" & RD /S /Q " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS\Manifests";
                     // WHERE /r searches folder_Removed recursively for files matching *name*.
@@ -95,6 +96,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     // REG QUERY /S /K /F "*name*" searches key names only, not values or data, at
@@ -106,6 +108,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     #endregion ErrorReportingConsole
 
@@ -124,6 +127,7 @@ namespace BelraTro
                         + @" & RD /S /Q " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\WinSxS\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r "
@@ -132,6 +136,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY "
@@ -156,6 +161,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start(); folder_Removed = @"Windows\SysWOW64";
+                    Remove_Process.WaitForExit();
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r "
                         + "\"" + WR8_MountFolder + @"\"
@@ -163,6 +169,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     #endregion werconcpl.dll
 
@@ -177,6 +184,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start(); folder_Removed = @"Windows\SysWOW64";
+                    Remove_Process.WaitForExit();
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r "
                         + "\"" + WR8_MountFolder + @"\"
@@ -184,6 +192,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     #endregion wercplsupport.dll
 
                     #region ErrorReportingConsole.ptxml
@@ -197,6 +206,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & DEL /F /Q /A:A " + "\"%X\"";
 
                     Remove_Process.Start(); folder_Removed = @"Windows\SysWOW64";
+                    Remove_Process.WaitForExit();
 
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r "
                         + "\"" + WR8_MountFolder + @"\"
@@ -247,6 +257,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     component_Removed = "C3A43F75-FE02-47d8-B3EE-0B568C0C5043";
@@ -257,6 +268,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     component_Removed = "CACA7238-3C7E-4a25-AD73-DE1A4F8C7214";
@@ -278,6 +290,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "F735D67E-510C-4E5B-80CD-38C3924BB258";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -287,6 +300,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     component_Removed = "4BC67F23-D805-4384-BCA3-6F1EDFF50E2C";
@@ -310,6 +324,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "01D0A625-782D-4777-8D4E-547E6457FAD5";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -319,6 +334,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "CEIPLuaElevationHelper";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -339,6 +355,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "6620C14B-70AE-4D4E-A4F6-91A7DCC582C2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -348,6 +365,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "ERCLuaSupport";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -368,6 +386,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "D01B8F28-0BD1-4652-A415-8229F5EE506C";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -377,6 +396,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "50055B2F-D4FF-42E1-9D8F-5D48F327F3AC";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -397,6 +417,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "4904C154-426F-4C88-8EC2-4543D18670F7";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -406,6 +427,7 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "6764C32A-97A5-44EC-9BC0-77368C7746B2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -426,6 +448,8 @@ namespace BelraTro
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + @" -rec cont_obj -silent & "
                         + Folder_Apps + @"\SetACL.exe -on " + "\"%X\"" + @" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + @" -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
                     Remove_Process.Start();
+
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "136A0DC7-DF5C-4271-A2AC-15DF1A1323F2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
