@@ -181,6 +181,7 @@ namespace BelraTro
 
                             // MOUNTED DIR \WinSxS | Admin:Own /A:A /R /Y & icacls /reset /T /C
                             component_Removed = "windows-a..bility-assistant-ui";
+                            folder_Removed = "Windows\\WinSxS";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
 
@@ -195,6 +196,7 @@ namespace BelraTro
 
                             // MOUNTED DIR \WinSxS | Admin:Own /A:A /R /Y & icacls /reset /T /C
                             component_Removed = "windows-a..istant-ui.resources";
+                            folder_Removed = "Windows\\WinSxS";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
 
@@ -208,6 +210,7 @@ namespace BelraTro
 
                             // MOUNTED DIR \WinSxS | Admin:Own /A:C /R /Y & icacls /reset /T /C
                             component_Removed = "windows-a..bility-assistant-db";
+                            folder_Removed = "Windows\\WinSxS";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
 
@@ -222,6 +225,7 @@ namespace BelraTro
 
                             // MOUNTED DIR \WinSxS | Admin:Own /A:C /R /Y & icacls /reset /T /C
                             component_Removed = "windows-a..ility-assistant-adm";
+                            folder_Removed = "Windows\\WinSxS";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
 
@@ -235,6 +239,7 @@ namespace BelraTro
 
                             // MOUNTED DIR \WinSxS | Admin:Own /A:C /R /Y & icacls /reset /T /C
                             component_Removed = "windows-a..stant-adm.resources";
+                            folder_Removed = "Windows\\WinSxS";
                             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                             Remove_Process.Start();
 
