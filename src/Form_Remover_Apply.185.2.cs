@@ -50,6 +50,7 @@ namespace BelraTro
 				// the full-control ACE is added. Without ownership, the ACE change and the RD that
 				// follows can be refused.
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\Boot";
 				Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -64,6 +65,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\System32";
 				Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -78,6 +80,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -110,6 +113,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\BitLockerDiscoveryVolumeContents";
 				// WHERE /r matches file names, not folders. Each hit is therefore removed with DEL
 				// instead of RD. /A:A limits DEL to files that have the archive attribute set.
@@ -128,6 +132,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\WinSxS\\Backup";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -144,6 +149,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\FileMaps";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -160,6 +166,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -176,6 +183,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				// This path starts at HKLM\WR8_Software, so it only resolves while a hive is
 				// loaded under that name. If nothing is loaded there, REG QUERY prints nothing and
 				// the loop body never runs.
@@ -196,6 +204,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -228,6 +237,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -244,6 +254,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -339,6 +350,7 @@ namespace BelraTro
 					"\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				// These are substring searches for the text of these GUIDs across all of Classes.
 				// Every key whose name contains one of them is deleted with its subtree.
 				component_Removed = "DC4701DE-1014-44CC-85A6-253F2B30FB9E";
@@ -356,6 +368,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				component_Removed = "A25A5CCD-80F4-4E02-AADD-7F39CC55E737";
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -411,6 +424,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					folder_Removed = "Windows\\SysWOW64";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -443,6 +457,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					folder_Removed = "Windows\\WinSxS\\Backup";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -476,6 +491,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					folder_Removed = "Windows\\winsxs\\Manifests";
 					Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
@@ -509,6 +525,7 @@ namespace BelraTro
 						"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 					});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 					{
