@@ -58,20 +58,20 @@ namespace BelraTro
 					// (S-1-5-32-544) and given full control before RD. Without that, the protected
 					// folders would not delete. findstr without /I matches case-sensitively
 					// anywhere in the full path.
-					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + @"" + '"' + " ^| findstr /C:" + '"' + "" + component_Removed + "" + '"' + "') DO " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"' + "";
+					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + @"" + '"' + " ^| findstr /C:" + '"' + "" + component_Removed + "" + '"' + "') DO " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"' + "";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\WinSxS\Manifests";
 
-					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
+					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
 					// /K /F matches key names under Winners that contain the text.
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
-					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + "" + folder_Removed + "" + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
+					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + "" + folder_Removed + "" + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
@@ -80,13 +80,13 @@ namespace BelraTro
 
 					// The "*qwave*" pattern removes every file with that text in its name, not
 					// just the service binaries.
-					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
+					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
 					folder_Removed = @"Windows\SysWOW64";
 
-					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
+					Remove_Process.StartInfo.Arguments = "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + "" + WR8_MountFolder + @"\" + folder_Removed + "" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A:A " + '"' + "%X" + '"' + "";
 					Remove_Process.Start();
 					// This waits only for the last started command; the earlier ones were already
 					// awaited.
@@ -95,13 +95,13 @@ namespace BelraTro
 					// These service keys are deleted by their exact path, with no search.
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\QWAVE";
 
-					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "" + folder_Removed + "" + '"' + " /F";
+					Remove_Process.StartInfo.Arguments = "/C " + '"' + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "" + folder_Removed + "" + '"' + " /F" + '"';
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\QWAVEdrv";
 
-					Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "" + folder_Removed + "" + '"' + " /F";
+					Remove_Process.StartInfo.Arguments = "/C " + '"' + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & " + '"' + Folder_Apps + "\\SetACL.exe" + '"' + " -on " + '"' + "" + folder_Removed + "" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "" + folder_Removed + "" + '"' + " /F" + '"';
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
