@@ -210,7 +210,7 @@ namespace BelraTro
                         this.WR8_MountFolder,
                         "\\",
                         this.folder_Removed,
-                        "\" ^| findstr /C:\"",
+                        "\" ^| findstr /I /C:\"",
                         this.component_Removed,
                         "\"') DO ",
                         this.Folder_Apps,
