@@ -129,8 +129,9 @@ namespace BelraTro
                     folder_Removed = "Windows\\winsxs";
 
                     // Take Ownership of "Windows\winsxs" Folders
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
@@ -141,6 +142,7 @@ namespace BelraTro
                     // is not deleted. /F also removes read-only files.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -150,9 +152,10 @@ namespace BelraTro
                     // confirmation.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     // Each Start on the same Process object launches a new cmd and releases its
-                    // handle to the process started before, without waiting for it. The three
-                    // commands of a component can therefore run at the same time.
+                    // handle to the process started before, so each command is waited for before
+                    // the next one starts.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..rpautoreg.resources";
@@ -162,19 +165,21 @@ namespace BelraTro
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
 
-                    // WaitForExit waits only for the process started last. Commands started
-                    // earlier in this group may still be running when the next component begins.
+                    // WaitForExit waits only for the process started last; the commands started
+                    // earlier in this group were each waited for already.
                     Remove_Process.WaitForExit();
 
                     // The full name "windows-peertopeerbase" is not a substring of the shortened
@@ -186,27 +191,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..opeerbase.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -223,27 +233,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..rgrouping.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -258,27 +273,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..idmanager.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -293,27 +313,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..rgraphing.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -328,27 +353,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..peeradmin.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -363,27 +393,32 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + "%X" + "\"" + " /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs" Folders
                     component_Removed = "windows-p..opeerpnrp.resources";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -398,11 +433,13 @@ namespace BelraTro
                     // Take Ownership of "Windows\winsxs" Folders
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "Windows\winsxs\Manifests" Folders
                     folder_Removed = "Windows\\winsxs\\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Take Ownership of "HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners" Keys
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -431,6 +468,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -443,6 +481,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -453,6 +492,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -465,6 +505,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -475,6 +516,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -485,6 +527,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -497,6 +540,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -510,6 +554,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32\\wbem";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64\\wbem";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -520,6 +565,7 @@ namespace BelraTro
                     folder_Removed = "Windows\\System32\\wbem";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = "Windows\\SysWOW64\\wbem";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                     Remove_Process.Start();
@@ -567,10 +613,10 @@ namespace BelraTro
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "P2P Grouping Allow Out";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
-                    // This value lives in the same key as the one above, and both commands are
-                    // started before the wait below.
+                    // This value lives in the same key as the one above.
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
                     Remove_Process.Start();
 
@@ -580,6 +626,7 @@ namespace BelraTro
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "P2P Grouping Block Out";
                     folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
