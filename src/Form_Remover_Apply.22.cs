@@ -131,9 +131,9 @@ namespace BelraTro
                 // the key for S-1-5-32-544, the built-in Administrators group. The second grants
                 // that group full control. The third writes the value. "&" runs each command even
                 // when the one before it failed, so REG ADD is tried even if the permissions could
-                // not be changed. The data 000000FF sets every drive-type bit of
+                // not be changed. The data 0x000000FF sets every drive-type bit of
                 // NoDriveTypeAutoRun.
-                this.Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG ADD """ + folder_Removed + @""" /F /V " + component_Removed + @" /T REG_DWORD /D ""000000FF""";
+                this.Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG ADD """ + folder_Removed + @""" /F /V " + component_Removed + @" /T REG_DWORD /D ""0x000000FF""";
                 // WaitForExit stops the next command from reusing Remove_Process while this one is
                 // still running. The object is not closed here because it is started again below.
                 this.Remove_Process.Start(); this.Remove_Process.WaitForExit();
