@@ -119,7 +119,7 @@ namespace BelraTro.Tests
                 + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true") + El("Remove - Languages", "Brazil", "true")
                 + El("Remove - Fonts", "MS Serif and Sans Serif", "true") + El("Remove - Fonts", "Courier New", "true")
                 + El("Remove - Network", "Adobe Flash for Windows", "true") + El("Remove - Keyboards", "English (UK)", "true")
-                + El("Tweaks", "Explorer - Show Hidden System Files", "true"));
+                + El("Tweaks", "Explorer - Show Hidden System Files", "true") + El("Remove - Accessories", "Auto Play", "true"));
             // The image's software hive already lists Hibernate in the desktop's Power submenu.
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
@@ -171,6 +171,7 @@ namespace BelraTro.Tests
             Assert.Contains("REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V SFCDisable /T REG_DWORD /D 0xffffff9d", log);
             Assert.Contains("REG ADD HKLM\\WR8_System\\ControlSet001\\Control\\WMI\\Autologger\\ReadyBoot /F /V Start /T REG_DWORD /D 00000000", log);
             Assert.Contains("REG ADD HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced /F /V ShowSuperHidden /T REG_DWORD /D 00000001", log);
+            Assert.Contains("REG ADD HKEY_LOCAL_MACHINE\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer /F /V NoDriveTypeAutoRun /T REG_DWORD /D 0x000000FF", log);
             // The tweak is written while the image's hives are loaded.
             int tweak = Array.IndexOf(log, "REG ADD HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\ImmersiveShell\\EdgeUI /F /V DisableCharmsHint /T REG_DWORD /D 00000001");
             int load = Array.IndexOf(log, "REG LOAD HKLM\\WR8_Default " + dir + "\\WORK\\MOUNT\\TEMP_Windows\\Users\\Default\\NTUSER.DAT");
@@ -180,7 +181,7 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("35 / 35", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Equal("36 / 36", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -246,11 +247,18 @@ namespace BelraTro.Tests
             string icelandic = "Windows/WinSxS/amd64_microsoft-windows-i..l-keyboard-040f_31bf3856ad364e35_6.3.9600.16384_none_18/kbdic.dll";
             string polish = "Windows/WinSxS/amd64_microsoft-windows-i..l-keyboard-0415_31bf3856ad364e35_6.3.9600.16384_none_19/kbdpl.dll";
             string bitLocker = "Windows/WinSxS/amd64_microsoft-windows-securestartup-core_31bf3856ad364e35_6.3.9600.16384_none_20/fveapi.dll";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+            string czech = "Program Files/Common Files/microsoft shared/ink/cs-CZ/tipresx.dll.mui";
+            string dutch = "Program Files/Common Files/microsoft shared/ink/nl-NL/tipresx.dll.mui";
+            string defrag = "Windows/WinSxS/amd64_microsoft-windows-defrag-core_31bf3856ad364e35_6.3.9600.16384_none_21/defragsvc.dll";
+            string spooler = "Windows/WinSxS/amd64_microsoft-windows-printing-spooler-core_31bf3856ad364e35_6.3.9600.16384_none_22/spoolsv.exe";
+            string qwave = "Windows/WinSxS/amd64_microsoft-windows-qwave_31bf3856ad364e35_6.3.9600.16384_none_23/qwave.dll";
+            string vmConnect = "Windows/WinSxS/amd64_microsoft-windows-vmconnect_31bf3856ad364e35_6.3.9600.16384_none_24/vmconnect.exe";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker, czech, dutch, defrag, spooler, qwave, vmConnect }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
                 + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true")
                 + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true")
                 + El("Remove - Network", "Sharing (Shell Extensions)", "true") + El("Remove - Network", "Remote Desktop Connection", "true") + El("Remove - Keyboards", "Icelandic", "true") + El("Remove - Keyboards", "Polish", "true")
-                + El("Services", "BitLocker Drive Encryption Service", "true", "5"));
+                + El("Services", "BitLocker Drive Encryption Service", "true", "5") + El("Remove - Languages", "Czech Republic", "true") + El("Remove - Languages", "Netherlands", "true")
+                + El("Services", "Optimize Drives Service", "true", "5") + El("Services", "Printer Support Services", "true", "5") + El("Services", "Quality Windows Audio Video Experience Service", "true", "5") + El("Services", "HyperV Services", "true", "5"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -282,9 +290,16 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, icelandic)));
             Assert.False(File.Exists(Path.Combine(mount, polish)));
             Assert.False(File.Exists(Path.Combine(mount, bitLocker)));
+            Assert.False(File.Exists(Path.Combine(mount, czech)));
+            Assert.False(File.Exists(Path.Combine(mount, dutch)));
+            Assert.False(File.Exists(Path.Combine(mount, defrag)));
+            Assert.False(File.Exists(Path.Combine(mount, spooler)));
+            Assert.False(File.Exists(Path.Combine(mount, qwave)));
+            // Component store folders are named in lower case: the VMConnect pass finds them whatever the case.
+            Assert.False(File.Exists(Path.Combine(mount, vmConnect)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup", "cs-CZ", "nl-NL", "windows-defrag", "windows-printing-spooler", "windows-qwave" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
             // The sharing handlers are looked up under the hive's Classes key, where the "*" (all files) and Drive keys are.
             Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\* /S /K /F *Sharing*", log);
