@@ -37,10 +37,10 @@ namespace BelraTro
                     "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
-                // Start returns as soon as the command is launched, and no wait follows. The four
-                // folder passes of this group can therefore run at the same time, and each Start
-                // attaches Remove_Process to its newest process.
+                // Start returns as soon as the command is launched, so a wait follows each pass.
+                // Each Start attaches Remove_Process to its newest process.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-CS' Folders related to 'Windows\Boot' Folder.
@@ -60,6 +60,7 @@ namespace BelraTro
                 // example, "<mount>\Windows\Boot\EFI\sr-Latn-CS" matches, and so does every
                 // subfolder below it.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-CS' Folders related to 'Windows\System32' Folder.
@@ -79,6 +80,7 @@ namespace BelraTro
                 // removes the nested matches. Their own later loop iterations then find the path
                 // gone, RD reports that, and the loop continues.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-CS' Folders related to 'Windows\SysWOW64' Folder.
@@ -96,6 +98,7 @@ namespace BelraTro
                 // findstr prints nothing. FOR /F reads only stdout, sees no lines and never runs
                 // the body, so a component that is absent from the image causes no error here.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // *************************************
@@ -120,6 +123,7 @@ namespace BelraTro
                 // fixed when its process is launched, so each new value applies only to the next
                 // Start.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-RS' Folders related to 'Windows\Boot' Folder.
@@ -131,6 +135,7 @@ namespace BelraTro
                     "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-RS' Folders related to 'Windows\System32' Folder.
@@ -142,6 +147,7 @@ namespace BelraTro
                     "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-RS' Folders related to 'Windows\SysWOW64' Folder.
@@ -153,8 +159,8 @@ namespace BelraTro
                     "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 // This is the last process started before the wait below. WaitForExit blocks on
-                // this process, the one Remove_Process is attached to now, not on each earlier
-                // pass of the group.
+                // this process, the one Remove_Process is attached to now; each earlier pass of
+                // the group was waited for after its own Start.
                 Remove_Process.Start();
 
                 // End of Removing.
@@ -180,6 +186,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-latn-cs' files in the 'BitLockerDiscoveryVolumeContents' Folder.
@@ -194,6 +201,7 @@ namespace BelraTro
                 // the delete to files that have the archive attribute set, so a matching file
                 // without that attribute is left on disk.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-latn-cs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -204,6 +212,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-latn-cs' files related to 'Windows\WinSxS\FileMaps' Folder.
@@ -215,6 +224,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-latn-cs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -223,6 +233,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // *************************
                 // HKLM Software Hive
@@ -240,6 +251,7 @@ namespace BelraTro
                 // not, REG QUERY writes its error to stderr, FOR /F gets no lines and nothing is
                 // deleted.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-latn-cs' Registry Keys related to 'Winners' Software Registry Key.
@@ -252,8 +264,8 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
-                // Only this pass is certain to be finished when the wait returns. The earlier
-                // passes of the group were started without a wait of their own.
+                // Each earlier pass of the group has its own wait, so the whole group is finished
+                // when this wait returns.
                 Remove_Process.WaitForExit();
 
 
@@ -266,16 +278,16 @@ namespace BelraTro
                 // Removing 'sr-Latn-rs' Folders related to 'Windows\WinSxS' Folder.
                 component_Removed = "sr-Latn-rs";
 
-                // "sr-Latn-rs" has mixed case. In the directory pass findstr selects only paths
-                // with this exact spelling, while the WHERE and REG QUERY passes below match it in
-                // any case.
+                // "sr-Latn-rs" has mixed case. The directory pass uses findstr /I, and the WHERE
+                // and REG QUERY passes below also match it in any case.
                 folder_Removed = @"Windows\winsxs";
 
                 // Both RD calls act on the same %X path. If the first one removes the tree, the
                 // second finds nothing left to remove.
-                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /I" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-rs' files in the 'BitLockerDiscoveryVolumeContents' Folder.
@@ -284,6 +296,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-rs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -292,6 +305,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-rs' files related to 'Windows\WinSxS\FileMaps' Folder.
@@ -300,6 +314,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-rs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -308,6 +323,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // *************************
                 // HKLM Software Hive
@@ -321,6 +337,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-Latn-rs' Registry Keys related to 'Winners' Software Registry Key.
@@ -351,6 +368,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-cs' files in the 'BitLockerDiscoveryVolumeContents' Folder.
@@ -361,6 +379,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-cs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -369,6 +388,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-cs' files related to 'Windows\WinSxS\FileMaps' Folder.
@@ -377,6 +397,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-cs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -385,6 +406,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // *************************
                 // HKLM Software Hive
@@ -397,6 +419,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-cs' Registry Keys related to 'Winners' Software Registry Key.
@@ -426,6 +449,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-rs' files in the 'BitLockerDiscoveryVolumeContents' Folder.
@@ -434,6 +458,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-rs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -442,6 +467,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-rs' files related to 'Windows\WinSxS\FileMaps' Folder.
@@ -450,6 +476,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-rs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -458,6 +485,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // *************************
                 // HKLM Software Hive
@@ -468,6 +496,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Removing 'sr-..-rs' Registry Keys related to 'Winners' Software Registry Key.
@@ -514,6 +543,7 @@ namespace BelraTro
                 // REG DELETE without /V removes the whole key and all its subkeys. The path points
                 // at ControlSet001 inside a hive loaded at HKEY_LOCAL_MACHINE\WR8_System.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // The GUID is matched anywhere in a key name. "*" on both sides also matches a
@@ -529,6 +559,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // This GUID is handled with the same search and delete as the one above; the two
@@ -541,8 +572,8 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
-                // This wait covers only the last GUID search started above. The ContentIndex
-                // delete and the first GUID search were launched without one.
+                // This wait covers the last GUID search started above. The ContentIndex delete
+                // and the first GUID search each had a wait of their own.
                 Remove_Process.WaitForExit();
 
 
@@ -555,6 +586,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // These two GUIDs are searched across all of Classes in the same way as the two
@@ -566,6 +598,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 component_Removed = "EE38A9FC-437F-4D03-A593-BB92AF0D153C";
@@ -587,6 +620,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // This GUID was already searched after Serbian_Cyrillic. If those keys were
@@ -598,6 +632,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // This repeats the earlier search for this GUID too. Keys removed by the first
@@ -620,6 +655,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + folder_Removed + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // This repeats the search done after Serbian_Latin, with the same effect when its
@@ -631,6 +667,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 component_Removed = "EE38A9FC-437F-4D03-A593-BB92AF0D153C";
@@ -676,7 +713,7 @@ namespace BelraTro
                         Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
-                    // Unlike the main image, a wait follows this Windows\Boot pass, so it finishes
+                    // As in the main image, a wait follows this Windows\Boot pass, so it finishes
                     // before the System32 pass starts.
                     Remove_Process.WaitForExit();
 
@@ -684,13 +721,14 @@ namespace BelraTro
                     // Removing 'sr-Latn-CS' Folders related to 'Windows\System32' Folder.
                     folder_Removed = @"Windows\System32";
 
-                    // The System32 and SysWOW64 passes run without a wait between them. The wait
-                    // after SysWOW64 blocks on that pass only.
+                    // The System32 and SysWOW64 passes each have their own wait, so they run one
+                    // after the other.
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " +
                         "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-CS' Folders related to 'Windows\SysWOW64' Folder.
@@ -728,6 +766,7 @@ namespace BelraTro
                         Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-RS' Folders related to 'Windows\SysWOW64' Folder.
@@ -752,11 +791,12 @@ namespace BelraTro
                     // Removing 'sr-Latn-cs' Folders related to 'WinSxS' Folder.
                     folder_Removed = @"Windows\winsxs";
 
-                    // findstr compares "sr-Latn-cs" case-sensitively, so only WinSxS directory
-                    // paths with exactly this spelling are selected in the boot image.
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
+                    // findstr /I compares "sr-Latn-cs" without regard to case, so WinSxS directory
+                    // paths with any spelling of it are selected in the boot image.
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /I" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-cs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -769,7 +809,7 @@ namespace BelraTro
 
                     Remove_Process.Start();
 
-                    // In the boot block most file passes are followed by a wait, so each one
+                    // In the boot block every file pass is followed by a wait, so each one
                     // finishes before the next folder is searched.
                     Remove_Process.WaitForExit();
 
@@ -780,6 +820,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-cs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -803,6 +844,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-cs' Registry Keys related to 'Winners' Registry Key.
@@ -825,11 +867,12 @@ namespace BelraTro
                     // Removing 'sr-Latn-rs' Folders related to 'winsxs' Folder.
                     folder_Removed = @"Windows\winsxs";
 
-                    // The "sr-Latn-rs" directory pass over boot WinSxS has the same case-sensitive
-                    // findstr rule as above.
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
+                    // The "sr-Latn-rs" directory pass over boot WinSxS also uses findstr /I, as
+                    // above.
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /I" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-rs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -847,6 +890,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-rs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -869,6 +913,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-Latn-rs' Registry Keys related to 'Winners' Registry Key.
@@ -895,6 +940,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-cs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -912,6 +958,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-cs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -934,6 +981,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-cs' Registry Keys related to 'Winners' Registry Key.
@@ -960,6 +1008,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " ^| " + "findstr" + " /C:" + "\"" + component_Removed + "\"') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-rs' files related to 'Windows\WinSxS\Backup' Folder.
@@ -977,6 +1026,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountBootFolder + "\\" + folder_Removed + "\"" + " " + "\"*" + component_Removed + "*\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "file " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-rs' files related to 'Windows\WinSxS\Manifests' Folder.
@@ -999,6 +1049,7 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*" + "\"" + "') DO " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "setowner " + "-ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\" + @"SetACL.exe" + " -on " + "\"" + "%X" + "\"" + " -ot " + "reg " + "-actn " + "ace " + "-ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
 
                     // Removing 'sr-..-rs' Registry Keys related to 'Winners' Registry Key.
