@@ -456,12 +456,11 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
 
                     // Files Data - "WER" folder - ProgramData - Error Reporting / EUPT
-                    component_Removed = "WER";
+                    component_Removed = @"\\WER";
                     folder_Removed = @"ProgramData\Microsoft\Windows";
-                    // The match is on the whole path, so every directory under
-                    // ProgramData\Microsoft\Windows whose path contains the capital letters WER is
-                    // removed, not only a folder named WER.
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                    // The match is anchored to the end of the path, so only directories under
+                    // ProgramData\Microsoft\Windows named exactly WER are removed.
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /E /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
