@@ -195,7 +195,7 @@ namespace BelraTro
                         }
                     }
                     this.Remove_Process.StartInfo.CreateNoWindow = false;
-                    int num = Directory.GetFiles("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText + "\\Update_1", "*.*", SearchOption.AllDirectories).Length;
+                    int num = Directory.Exists("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText + "\\Update_1") ? Directory.GetFiles("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText + "\\Update_1", "*.*", SearchOption.AllDirectories).Length : 0;
                     if (num > 0)
                     {
                         if (File.Exists("" + this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText + "\\Update_1\\Windows8.1-KB2919442-x86.msu"))
