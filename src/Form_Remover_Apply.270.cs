@@ -343,11 +343,11 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     
-                    // findstr is case-sensitive here, so only paths containing upper-case WER are
-                    // matched. That includes the WER folder and every folder beneath it.
-                    component_Removed = "WER";
+                    // The match is anchored to the end of the path, so only directories named
+                    // exactly WER are matched. Their subfolders go with them.
+                    component_Removed = @"\\WER";
                     folder_Removed = @"ProgramData\Microsoft\Windows";
-                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + @"" + component_Removed + "" + "\"') DO " + Folder_Apps + "" + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
+                    Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /E /C:\"" + @"" + component_Removed + "" + "\"') DO " + Folder_Apps + "" + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
                     
                     Remove_Process.WaitForExit();
