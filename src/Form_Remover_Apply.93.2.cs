@@ -44,10 +44,10 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & " +
                     "RD /S /Q \"%X\"";
-                // Start returns without waiting. Reassigning StartInfo.Arguments afterwards
-                // affects only the next Start, so this command can still be running while the
-                // winsxs scan begins.
+                // Start returns without waiting, so a wait follows it: this command has ended
+                // before the winsxs scan begins.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_2_Winsxs
                 folder_Removed = "Windows\\winsxs";
@@ -79,6 +79,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_4_System32_Drivers
                 folder_Removed = "Windows\\System32\\Drivers";
@@ -90,6 +91,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_5_System32_Driverstore
                 folder_Removed = "Windows\\System32\\DriverStore";
@@ -102,6 +104,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_6_Winsxs_Manifests
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -132,6 +135,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_2_Software_Setup
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -142,6 +146,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_3_System_Services
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -154,6 +159,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_4_System_Driverdatabase
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -186,6 +192,7 @@ namespace BelraTro
                     "RD /S /Q \"%X\" & " +
                     "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_2_Winsxs
                 folder_Removed = "Windows\\winsxs";
@@ -210,6 +217,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_4_System32_Drivers
                 folder_Removed = "Windows\\System32\\Drivers";
@@ -220,6 +228,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_5_System32_Driverstore
                 folder_Removed = "Windows\\System32\\DriverStore";
@@ -230,6 +239,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_6_Winsxs_Manifests
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -252,6 +262,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_2_Software_Setup
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -262,6 +273,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_3_System_Services
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -272,6 +284,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_4_System_Driverdatabase
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -303,6 +316,7 @@ namespace BelraTro
                     "RD /S /Q \"%X\" & " +
                     "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_2_Winsxs
                 folder_Removed = "Windows\\winsxs";
@@ -326,6 +340,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_4_System32_Drivers
                 folder_Removed = "Windows\\System32\\Drivers";
@@ -336,6 +351,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_5_System32_Driverstore
                 folder_Removed = "Windows\\System32\\DriverStore";
@@ -346,6 +362,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> folder_6_Winsxs_Manifests
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -369,6 +386,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_2_Software_Setup
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -379,6 +397,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_3_System_Services
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -389,6 +408,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ==> key_4_System_Driverdatabase
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
