@@ -27,6 +27,7 @@ namespace BelraTro.Tests
             "Windows/WinSxS/FileMaps/windows_system32_lv-lv_1.cdf-ms",
             "Windows/SKB/LanguageModels/en-US.lm",
             "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/Snipping Tool.lnk",
+            "Users/Default/AppData/Roaming/Microsoft/Windows/Start Menu/Programs/Accessories/System Tools/Character Map.lnk",
             "Windows/SysWOW64/migwiz/unbcl.dll",
             "Windows/Vss/Writers/writer.xml",
             "Windows/System32/recovery.dll",
@@ -119,8 +120,16 @@ namespace BelraTro.Tests
                 + El("Remove - Control Panels", "Control Panel - Recovery (Files)", "true") + El("Remove - Languages", "Brazil", "true")
                 + El("Remove - Fonts", "MS Serif and Sans Serif", "true") + El("Remove - Fonts", "Courier New", "true")
                 + El("Remove - Network", "Adobe Flash for Windows", "true") + El("Remove - Keyboards", "English (UK)", "true")
-                + El("Tweaks", "Explorer - Show Hidden System Files", "true") + El("Remove - Accessories", "Auto Play", "true"));
-            // The image's software hive already lists Hibernate in the desktop's Power submenu.
+                + El("Tweaks", "Explorer - Show Hidden System Files", "true") + El("Remove - Accessories", "Auto Play", "true")
+                + El("Remove - Accessories", "Character Map", "true") + El("Services", "WLAN AutoConfig Service", "true", "5")
+                + El("System", "Integrate - Updates", "true", "UPDATES"));
+            // The updates folder, chosen by its full path, holds only an Updates subfolder, no Update_1.
+            string temp = Path.Combine(dir, "HOME", "SOFTWARE", "Temp.xml");
+            File.WriteAllText(temp, File.ReadAllText(temp).Replace("\"UPDATES\"", "\"" + dir + "\\UPDATES\""));
+            Directory.CreateDirectory(Path.Combine(dir, "UPDATES", "Updates"));
+            File.WriteAllText(Path.Combine(dir, "UPDATES", "Updates", "Windows8.1-KB3000850-x64.msu"), "x");
+            // The image's software hive, left by no earlier run, already lists Hibernate in the desktop's Power submenu.
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("WR8_Software", false);
             const string power = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power";
             Microsoft.Win32.Registry.SetValue(power, "SubCommands", "Hibernate;");
             // The image as Form_Open leaves it, mounted through ImageX, and a boot.wim with a setup image holding Latvian files.
@@ -146,6 +155,8 @@ namespace BelraTro.Tests
 
             Assert.True(Apply(() => Ui.Call(main, "Remover_Process"), out Form_Remover_Apply apply), "Form_Tools opened on its ISO panel");
             main.Dispose();
+            // The WLAN service's keys are deleted at the next logon from the machine's RunOnce, which runs with administrative rights.
+            Assert.NotNull(Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\RunOnce", "ServiceCleanup_Wlan", null));
             Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("WR8_Software");
 
             string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
@@ -181,7 +192,8 @@ namespace BelraTro.Tests
             // No PackageDetect key matches Direct Play, so no key's rights are changed.
             Assert.DoesNotContain(log, line => line.Contains("SetACL.exe -on ") && line.Contains("Component Based Servicing -ot reg"));
             Assert.True(File.Exists(Path.Combine(mount, "Windows", "Branding", "Shellbrd", "shellbrd.dll")), "shellbrd.dll kept");
-            Assert.Equal("36 / 36", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
+            Assert.Contains(log, line => line.StartsWith("DISM /Image:") && line.Contains("/Add-Package /PackagePath:" + dir + "\\UPDATES\\Updates "));
+            Assert.Equal("39 / 39", Ui.Get<Label>(apply, "Remover_Apply_Text_Number").Text);
             ProgressBar bar = Ui.Get<ProgressBar>(apply, "Updates_Download_Progress");
             Assert.True(bar.Maximum > 0 && bar.Value == bar.Maximum);
             // The boot image was mounted, cleaned ("Clean Boot Wim") and committed through ImageX.
@@ -220,7 +232,7 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, "Windows/WinSxS/Backup/backup.manifest")), "OK optimization: run");
             Assert.False(Directory.Exists(Path.Combine(sources, "en-us")), "ISO cleanup: language folder removed");
             Assert.True(Directory.Exists(Path.Combine(sources, "uup")), "ISO cleanup: other folders kept");
-            // The updates folder lacks Update_1: the entry is named in the log and the passes after it still ran.
+            // The updates folder lacks Update_1 and Updates: the entry is named in the log and the passes after it still ran.
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
             Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
         }
@@ -253,19 +265,28 @@ namespace BelraTro.Tests
             string spooler = "Windows/WinSxS/amd64_microsoft-windows-printing-spooler-core_31bf3856ad364e35_6.3.9600.16384_none_22/spoolsv.exe";
             string qwave = "Windows/WinSxS/amd64_microsoft-windows-qwave_31bf3856ad364e35_6.3.9600.16384_none_23/qwave.dll";
             string vmConnect = "Windows/WinSxS/amd64_microsoft-windows-vmconnect_31bf3856ad364e35_6.3.9600.16384_none_24/vmconnect.exe";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker, czech, dutch, defrag, spooler, qwave, vmConnect }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+            string charMap = "Windows/WinSxS/amd64_microsoft-windows-charmap_31bf3856ad364e35_6.3.9600.16384_none_25/charmap.exe";
+            string wlan = "Windows/WinSxS/amd64_microsoft-windows-wlansvc_31bf3856ad364e35_6.3.9600.16384_none_26/wlansvc.dll";
+            string vss = "Windows/WinSxS/amd64_microsoft-windows-vssservice_31bf3856ad364e35_6.3.9600.16384_none_27/vssvc.exe";
+            string wer = "ProgramData/Microsoft/Windows/WER/ReportQueue/report.wer";
+            string startMenu = "ProgramData/Microsoft/Windows/Start Menu/Programs/Accessories/Notepad.lnk";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker, czech, dutch, defrag, spooler, qwave, vmConnect, charMap, wlan, vss, wer, startMenu }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
                 + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true")
                 + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true")
                 + El("Remove - Network", "Sharing (Shell Extensions)", "true") + El("Remove - Network", "Remote Desktop Connection", "true") + El("Remove - Keyboards", "Icelandic", "true") + El("Remove - Keyboards", "Polish", "true")
                 + El("Services", "BitLocker Drive Encryption Service", "true", "5") + El("Remove - Languages", "Czech Republic", "true") + El("Remove - Languages", "Netherlands", "true")
-                + El("Services", "Optimize Drives Service", "true", "5") + El("Services", "Printer Support Services", "true", "5") + El("Services", "Quality Windows Audio Video Experience Service", "true", "5") + El("Services", "HyperV Services", "true", "5"));
+                + El("Services", "Optimize Drives Service", "true", "5") + El("Services", "Printer Support Services", "true", "5") + El("Services", "Quality Windows Audio Video Experience Service", "true", "5") + El("Services", "HyperV Services", "true", "5")
+                + El("Remove - Accessories", "Character Map", "true") + El("Services", "WLAN AutoConfig Service", "true", "5") + El("Services", "Volume Shadow Copy Service", "true", "5") + El("Services", "Windows Error Reporting Service", "true", "5"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
             settings.Load("BelraTro.xml");
             settings.GetElementsByTagName("Software").Item(0).InnerText = dir + "\\HOME\\SOFT WARE";
+            // The mount folder's own path holds the letters WER.
+            settings.GetElementsByTagName("Mount").Item(0).InnerText = dir + "\\WORK\\POWER";
             settings.Save("BelraTro.xml");
-            string mount = Path.Combine(dir, "WORK", "MOUNT", "TEMP_Windows");
+            Directory.CreateDirectory(Path.Combine(dir, "WORK", "POWER"));
+            string mount = Path.Combine(dir, "WORK", "POWER", "TEMP_Windows");
             Directory.Move(Path.Combine(dir, "image"), mount);
 
             Apply(() => new Form_Remover_Apply().ShowDialog(), out Form_Remover_Apply apply);
@@ -297,9 +318,15 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, qwave)));
             // Component store folders are named in lower case: the VMConnect pass finds them whatever the case.
             Assert.False(File.Exists(Path.Combine(mount, vmConnect)));
+            Assert.False(File.Exists(Path.Combine(mount, charMap)));
+            Assert.False(File.Exists(Path.Combine(mount, wlan)));
+            Assert.False(File.Exists(Path.Combine(mount, vss)));
+            // Only the folder named WER goes from ProgramData\Microsoft\Windows.
+            Assert.False(File.Exists(Path.Combine(mount, wer)));
+            Assert.True(File.Exists(Path.Combine(mount, startMenu)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup", "cs-CZ", "nl-NL", "windows-defrag", "windows-printing-spooler", "windows-qwave" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup", "cs-CZ", "nl-NL", "windows-defrag", "windows-printing-spooler", "windows-qwave", "windows-charmap", "windows-wlansvc", "windows-vss" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
             // The sharing handlers are looked up under the hive's Classes key, where the "*" (all files) and Drive keys are.
             Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\* /S /K /F *Sharing*", log);
