@@ -39,6 +39,7 @@ namespace BelraTro
 				// removes it without a prompt.
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Appx\\AppxAllUserStore\\Applications";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
@@ -70,6 +71,7 @@ namespace BelraTro
 				folder_Removed = "HKLM\\WR8_Software\\Classes\\ActivatableClasses\\Package";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Appx\\AppxAllUserStore\\Applications";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
@@ -95,6 +97,7 @@ namespace BelraTro
 				folder_Removed = "HKLM\\WR8_Software\\Classes\\ActivatableClasses\\Package";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Appx\\AppxAllUserStore\\Applications";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
@@ -120,6 +123,7 @@ namespace BelraTro
 				folder_Removed = "HKLM\\WR8_Software\\Classes\\ActivatableClasses\\Package";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Appx\\AppxAllUserStore\\Applications";
 				Remove_Process.StartInfo.Arguments = string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat(string.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", folder_Removed), "\" /S /K /F \"*"), component_Removed), "*\"') DO "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "), Folder_Apps), "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
 				Remove_Process.Start();
