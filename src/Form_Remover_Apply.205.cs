@@ -42,6 +42,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The manifests are matched by file name with WHERE, because they are files rather
                 // than folders. The *name* wildcard catches every manifest containing the
@@ -56,6 +57,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This key path only exists while the image's software hive is loaded as
                 // HKLM\WR8_Software. If it is absent, REG QUERY writes only to stderr, FOR /F
@@ -72,6 +74,7 @@ namespace BelraTro
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "windows-mfh264enc";
                 folder_Removed = @"Windows\winsxs";
@@ -83,6 +86,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -93,6 +97,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -105,7 +110,7 @@ namespace BelraTro
                 Remove_Process.Start();
 
                 // WaitForExit applies to the process this object started last. The commands
-                // started earlier in this group get no wait of their own.
+                // started earlier in this group were each awaited in turn.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "windows-mp43decd";
@@ -118,6 +123,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -128,6 +134,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -154,6 +161,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The same file name is searched again under SysWOW64. If that folder does not
                 // exist, WHERE reports only an error, and the loop runs zero times.
@@ -166,6 +174,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This catches any file whose name contains mfh264enc, in System32 or any folder
                 // below it.
@@ -179,6 +188,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
 
@@ -189,6 +199,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "MP43DECD";
                 folder_Removed = @"Windows\System32";
@@ -200,6 +211,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
 
@@ -226,6 +238,8 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "6ca50344-051a-4ded-9779-a43305165e35";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
@@ -236,6 +250,8 @@ namespace BelraTro
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 component_Removed = "cba9e78b-49a3-49ea-93d4-6bcba8c4de07";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -301,6 +317,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -311,6 +328,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -321,6 +339,7 @@ namespace BelraTro
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Any file under System32 or SysWOW64 whose name contains WMADMO is deleted, in
                 // any subfolder. The match is case-insensitive.
@@ -334,6 +353,7 @@ namespace BelraTro
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
 
@@ -345,7 +365,7 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
-                // This waits only for the last SysWOW64 search before the registry steps start.
+                // This waits for the last SysWOW64 search before the registry steps start.
                 Remove_Process.WaitForExit();
 
                 // Each of these identifiers is matched as a substring of key names under the
@@ -361,6 +381,8 @@ namespace BelraTro
 
                 Remove_Process.Start();
 
+                Remove_Process.WaitForExit();
+
                 component_Removed = "5210f8e4-b0bb-47c3-a8d9-7b2282cc79ed";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
@@ -371,6 +393,8 @@ namespace BelraTro
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
+
+                Remove_Process.WaitForExit();
 
                 component_Removed = "70f598e9-f4ab-495a-99e2-a7c4d3d89abf";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
