@@ -31,9 +31,9 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
-                // Start() does not wait for the loop to finish. Steps launched before the next
-                // WaitForExit may run together, so none of them may depend on another's result.
+                // Start() does not wait for the loop to finish, so WaitForExit follows each Start.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -44,6 +44,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registry steps use no mount folder prefix, because the image's software hive is
                 // expected to be loaded under HKLM\WR8_Software. If nothing matches, the loop
@@ -57,6 +58,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // A second pass handles the localized resource components the same way.
                 component_Removed = "windows-d..iagnostic.resources";
@@ -69,6 +71,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + @"RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -79,6 +82,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -101,6 +105,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\SysWOW64";
 
@@ -122,6 +127,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "DxDiag.DxDiag";
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
