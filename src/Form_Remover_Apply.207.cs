@@ -32,6 +32,7 @@ namespace BelraTro
 				// one runs even if the one before it failed.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				// WHERE /r lists every file below the folder whose name matches the wildcard, one
 				// full path per line, without regard to case. DEL /A:A selects only files that
@@ -39,6 +40,7 @@ namespace BelraTro
 				// read-only files be deleted.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// REG accepts both HKLM and HKEY_LOCAL_MACHINE as the root, so this form and the
 				// longer one used further down name the same hive.
 				folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -48,6 +50,7 @@ namespace BelraTro
 				// deleted.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// Remove GamesExplorer (Pt II)
 				component_Removed = "windows-g..lorer-adm.resources";
 				// These are the same three winsxs folder, manifest and Winners searches as above,
@@ -55,29 +58,33 @@ namespace BelraTro
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				// In a WHERE pattern only * and ? are wildcards. The two dots in this name are
 				// matched as literal characters.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
 				// WaitForExit waits only for the process this object started last. The commands
-				// started earlier in this group are not awaited and may still be running when the
-				// next group starts.
+				// started earlier in this group were each awaited in turn.
 				Remove_Process.WaitForExit();
 				// Remove GameUX (Pt I)
 				component_Removed = "windows-gameux";
 				folder_Removed = @"Windows\winsxs";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs\Manifests";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "GameExplorer";
 				// folder_Removed is not used here. DIR walks the entire mounted image, so every
 				// directory whose path contains GameExplorer (case-sensitive) is removed, wherever
@@ -92,16 +99,20 @@ namespace BelraTro
 				folder_Removed = @"Windows\System32";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "gameux";
 				folder_Removed = @"Windows\System32";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\winsxs";
 				// This walks all of winsxs, so every file whose name contains gameux is deleted
 				// from every component folder, not only from the folders removed above.
@@ -112,9 +123,11 @@ namespace BelraTro
 				folder_Removed = @"Windows\System32";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"Windows\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "GameExplorer";
 				// /r also descends into the language subfolders of PolicyDefinitions, so matching
 				// files in those subfolders are deleted too.
@@ -129,36 +142,47 @@ namespace BelraTro
 				// has a Wow6432Node twin, the 32-bit registry view, which is handled on its own.
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\GameInstaller";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameUpdateFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameUpdateFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameNewsFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameNewsFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameStatisticsFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\VolumeCaches\GameStatisticsFiles";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\ProfileNotification\GamesUX";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows NT\CurrentVersion\ProfileNotification\GamesUX";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\GameUX";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\GameUX";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
@@ -168,12 +192,15 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\Desktop\NameSpace\{ED228FDF-9EA8-4870-83b1-96b02CFE0D52}";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\Desktop\NameSpace\{ED228FDF-9EA8-4870-83b1-96b02CFE0D52}";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\FolderTypes\{b689b0d0-76d3-4cbb-87f7-585d0e0ce070}";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\FolderTypes\{b689b0d0-76d3-4cbb-87f7-585d0e0ce070}";
 				Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """+folder_Removed+"\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \""+folder_Removed+"\" /F";
 				Remove_Process.Start();
@@ -186,14 +213,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "9A5EA990-3034-4D6F-9128-01F3C61022BC";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "DBC85A2C-C0DC-4961-B6E2-D28B62C11AD4";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "06EEE695-542D-46F6-AEAB-FA2F1B2102D3";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -203,14 +233,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "AFF3EA11-E70E-407d-95DD-35E612C41CE2";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "3887C9CA-04A0-42ae-BC4C-5FA6C7721145";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "E0A5897F-2381-4B2F-A38C-1EA964D1A58B";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -220,14 +253,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "86874AA7-A1ED-450d-A7EB-B89E20B2FFF3";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "0D4794CB-76E2-48AA-A7B5-4923D27F58C2";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "E768E9B8-8088-4FA2-A454-10B71F049A9B";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -237,14 +273,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "9329E39D-0445-4CBF-A14F-F1DF49A57E76";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "0517321B-22CE-4ED1-A86C-BA05BAD085F0";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "ED228FDF-9EA8-4870-83b1-96b02CFE0D52";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -254,14 +293,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "CA22F5B1-E06F-4A2B-94FC-21E87FE53781";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "DEC04D97-623B-4918-BC5C-616950BC11AA";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "6C5CFCDA-1F1A-4c9e-8D65-94771169D0B9";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -271,16 +313,19 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// This GUID is also searched earlier. If that earlier run has already removed its
 				// keys, this query matches nothing and the loop body does not run.
 				component_Removed = "E7B2FB72-D728-49B3-A5F2-18EBF5F1349E";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "187BDCAB-6A6C-41E3-A3F6-2F0EB01AAC3D";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "445CA8E4-861B-42E3-AE5A-F5AC2490A77A";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -290,14 +335,17 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "8B434050-B341-4A0C-A7B3-57175D2393A3";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "A22F4113-46D1-478F-AB7E-E66F319AD46F";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "B7C9034C-6AB1-415C-8A31-8374D5FB9FBB";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -307,10 +355,12 @@ namespace BelraTro
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "F4902FB8-4A1F-46DC-9BE6-CA69C72A168A";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				component_Removed = "F6EAE7D9-4E28-440B-8F53-F45E91578069";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+@"*""') DO "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "+Folder_Apps+@"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
