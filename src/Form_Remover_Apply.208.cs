@@ -28,9 +28,11 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 // Start returns once cmd is launched, not when its commands finish.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
@@ -42,9 +44,11 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
@@ -54,9 +58,11 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
@@ -118,11 +124,13 @@ namespace BelraTro
                 // RD /S /Q.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "RD /S /Q " + "\"" + "%X" + "\"" + " & " + "RD /S /Q " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Manifests are single files named after the component, so they are matched with
                 // WHERE and DEL rather than DIR and RD.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Registry targets use the hive loaded at HKLM\WR8_Software, not the running
                 // system's software key.
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -131,15 +139,18 @@ namespace BelraTro
                 // deleted with all its subkeys, with /F suppressing the prompt.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The resources variant covers the language-specific folders, manifests and
                 // SideBySide keys of the same component.
                 component_Removed = "windows-m..itycenter.resources";
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "RD /S /Q " + "\"" + "%X" + "\"" + " & " + "RD /S /Q " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
@@ -150,18 +161,23 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "RD /S /Q " + "\"" + "%X" + "\"" + " & " + "RD /S /Q " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " ^| findstr /C:" + "\"" + component_Removed + "\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "RD /S /Q " + "\"" + "%X" + "\"" + " & " + "RD /S /Q " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
@@ -172,18 +188,22 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Policy definition files are matched by name under PolicyDefinitions and its
                 // language subfolders, then System32 and SysWOW64 are searched for the same name.
                 component_Removed = "MobilePCMobilityCenter";
                 folder_Removed = @"Windows\PolicyDefinitions";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A " + "\"" + "%X" + "\"";
                 Remove_Process.Start();
@@ -196,11 +216,13 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "5ea4f148-308c-46d7-98a9-49041b1dd468";
                 // Removes the matching entry from the Control Panel namespace.
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F " + "\"tokens=* delims= \"" + " %X IN " + "('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') " + "DO " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn setowner -ownr " + "\"" + "n:S-1-5-32-544" + "\"" + " -rec cont_obj -silent" + " & " + Folder_Apps + "\\SetACL.exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace " + "\"" + "n:S-1-5-32-544;p:full" + "\"" + " -rec cont_obj -silent" + " & " + "REG DELETE " + "\"" + "%X" + "\"" + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The Wow6432Node copy is the namespace seen by 32-bit processes, so it is cleared
                 // separately.
                 folder_Removed = @"HKLM\WR8_Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace";
