@@ -44,9 +44,10 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
                 // Start is called again on the same object for each step, and WaitForExit waits
-                // only for the process it was last started with. The steps in a group before each
-                // WaitForExit are started back to back and are not awaited here.
+                // only for the process it was last started with. Each step is awaited before the
+                // next one is started.
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // WHERE /r searches recursively for any file name containing the text, because of
                 // the * on both sides. DEL /A:A selects only files with the archive attribute set,
                 // so a matching file without that attribute is left in place.
@@ -66,6 +67,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // The registry steps use the fixed key HKLM\WR8_Software, not WR8_MountFolder, so
                 // the image's hive must already be loaded under that name. If the key is missing,
                 // REG QUERY prints its error to stderr, the FOR gets no lines, and nothing is
@@ -109,6 +111,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\SysWOW64";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -144,6 +147,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "60F6E464-4DEF-11d2-B2D9-00C04F8EEC8C";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -160,6 +164,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "60F6E465-4DEF-11d2-B2D9-00C04F8EEC8C";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -176,6 +181,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "60F6E466-4DEF-11d2-B2D9-00C04F8EEC8C";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -209,6 +215,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "A9B48EAC-3ED8-11d2-8216-00C04FB687DA";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -225,6 +232,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "24400D16-5754-11d2-8218-00C04FB687DA";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -241,6 +249,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "0B2C35D2-C8BC-4470-BFC0-D6BB1235E5CE";
                 this.folder_Removed = "HKLM\\WR8_Software\\Classes";
@@ -282,6 +291,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs\\Manifests";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -298,6 +308,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -331,6 +342,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\SysWOW64";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -386,6 +398,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\MyComputer";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -417,6 +430,7 @@ namespace BelraTro
 					"\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
@@ -455,6 +469,7 @@ namespace BelraTro
 					"\""
 				});
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
 
                 this.component_Removed = "F2F872BD2FAC6E88_Disk_Cleanup_lnk_amd64.lnk";
                 this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
