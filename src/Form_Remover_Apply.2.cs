@@ -430,7 +430,7 @@ namespace BelraTro
         /// </summary>
         private void RemoverApply_Variables()
         {
-            Speed_Default.Checked = true;
+            this.Invoke((MethodInvoker)delegate { Speed_Default.Checked = true; });
 
             totalCompo = 0;
 
