@@ -42,6 +42,7 @@ namespace BelraTro
                 // selects only files with the archive attribute set, so a matching file without
                 // that attribute is left in place.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\SysWOW64";
@@ -52,6 +53,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS";
@@ -64,8 +66,8 @@ namespace BelraTro
                 Remove_Process.Start();
                 // WaitForExit waits only for the process most recently started through
                 // Remove_Process. The System32 and SysWOW64 commands of this group were started as
-                // separate cmd instances and may still be running, so only the WinSxS pass is sure
-                // to have finished before the next file name begins.
+                // separate cmd instances, and each was awaited in turn before the next file name
+                // begins.
                 Remove_Process.WaitForExit();
 
                 // Dateien löschen
@@ -78,6 +80,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\SysWOW64";
@@ -88,6 +91,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS";
@@ -110,6 +114,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\SysWOW64";
@@ -120,6 +125,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS";
@@ -251,6 +257,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -263,6 +270,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -276,6 +284,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Ordner und Unterordner löschen
                 component_Removed = "windows-m..itycenter.resources";
@@ -287,6 +296,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -298,6 +308,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -309,7 +320,7 @@ namespace BelraTro
                                                       "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // This waits only for the Winners command just started. The folder and manifest
-                // commands of this group may still be running.
+                // commands of this group were each awaited before it.
                 Remove_Process.WaitForExit();
 
                 // Ordner und Unterordner löschen
@@ -321,6 +332,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -332,6 +344,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -342,6 +355,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Ordner und Unterordner löschen
                 folder_Removed = "Windows\\WinSxS";
@@ -352,6 +366,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -363,6 +378,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -387,6 +403,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\SysWOW64";
@@ -397,6 +414,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 component_Removed = "MobilePCMobilityCenter";
@@ -411,6 +429,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\System32";
@@ -421,6 +440,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Dateien löschen
                 folder_Removed = "Windows\\SysWOW64";
@@ -432,7 +452,7 @@ namespace BelraTro
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 // This waits only for the SysWOW64 pass. The System32 and PolicyDefinitions
-                // commands started just before are not covered.
+                // commands started just before were each awaited already.
                 Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
@@ -445,6 +465,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 component_Removed = "5ea4f148-308c-46d7-98a9-49041b1dd468";
@@ -456,6 +477,7 @@ namespace BelraTro
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registryeinträge löschen
                 folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
