@@ -142,7 +142,7 @@ namespace BelraTro {
         private Label Options_Folders_Integrate_Text;
         private CheckBox Options_Folders_Integrate_Check;
         /// <summary>
-        /// Owns the form's non-visual components. dz disposes it, and nothing else in this file
+        /// Owns the form's non-visual components. DisposeComponents disposes it, and nothing else in this file
         /// does.
         /// </summary>
         private Container components;
@@ -172,14 +172,14 @@ namespace BelraTro {
         /// Releases the container of non-control components. It stays null if none was ever
         /// assigned, hence the check. Controls on the form are not disposed here.
         /// </summary>
-        private void dz() {
+        private void DisposeComponents() {
             if (components != null) components.Dispose();
         }
 
         /// <summary>
         /// When disposing is true, the finally block makes base.Dispose run even if
-        /// dz throws. When it is false, only the base class is called and
-        /// dz never runs.
+        /// DisposeComponents throws. When it is false, only the base class is called and
+        /// DisposeComponents never runs.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
@@ -188,7 +188,7 @@ namespace BelraTro {
             {
                 try
                 {
-                    this.dz();
+                    this.DisposeComponents();
                 }
 
                 finally
