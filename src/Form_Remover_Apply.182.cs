@@ -44,36 +44,36 @@ namespace BelraTro
                     // Registry.SetValue creates the key if it is missing. Because the kind is
                     // DWord, the string "2" is stored as the number 2. In the Windows service
                     // Start value, 2 is automatic start, 3 is manual and 4 is disabled.
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", (object)"2", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", "2", Microsoft.Win32.RegistryValueKind.DWord);
                     // DelayedAutostart 1 together with Start 2 gives an automatic start that is
                     // delayed. Only ControlSet001 is written here, while the removal path below
                     // also searches ControlSet002.
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "DelayedAutostart", (object)"1", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "DelayedAutostart", "1", Microsoft.Win32.RegistryValueKind.DWord);
                     // TermService always gets the same Start and DelayedAutostart values as
                     // SessionEnv, so the two services stay in step.
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", (object)"2", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "DelayedAutostart", (object)"1", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", "2", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "DelayedAutostart", "1", Microsoft.Win32.RegistryValueKind.DWord);
                 }
                 // Option 2 writes DelayedAutostart 0 on purpose. This clears a 1 left by an
                 // earlier choice, which would otherwise keep the start delayed.
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "2")
                 {
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", (object)"2", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "DelayedAutostart", (object)"0", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", (object)"2", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "DelayedAutostart", (object)"0", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", "2", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "DelayedAutostart", "0", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", "2", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "DelayedAutostart", "0", Microsoft.Win32.RegistryValueKind.DWord);
                 }
                 // Options 3 and 4 write only Start. Any DelayedAutostart value already present is
                 // left as it was, and Windows reads that value only for automatic services.
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "3")
                 {
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", (object)"3", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", (object)"3", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", "3", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", "3", Microsoft.Win32.RegistryValueKind.DWord);
                 }
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "4")
                 {
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", (object)"4", Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", (object)"4", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\" + component_Removed, "Start", "4", Microsoft.Win32.RegistryValueKind.DWord);
+                    Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\TermService", "Start", "4", Microsoft.Win32.RegistryValueKind.DWord);
                 }
                 // Option 5 removes the components instead of setting a start mode. The service
                 // keys for SessionEnv, TermService and UmRdpService are deleted near the end of
