@@ -175,8 +175,6 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Choices_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Constant used only to compare against Enabled.
-            const bool TrueExport = true;
             // Error_Code serves here as a temporary mode flag: "1" for preset 0, "2" for preset 1,
             // "0" for no change. It is set back to "0" before the method returns.
             Error_Code = "0";
@@ -189,7 +187,7 @@ namespace BelraTro
                 Error_Code = "2";
             }
             //DIRECT PLAY
-            if (Remover_Panel_Features_DirectPlay_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_DirectPlay_Choices.Enabled)
             {
                 // Feature lists that are disabled are skipped, so they keep whatever value they
                 // had.
@@ -208,7 +206,7 @@ namespace BelraTro
                 }
             }
             //HYPER-V
-            if (Remover_Panel_Features_HyperV_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_HyperV_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -220,7 +218,7 @@ namespace BelraTro
                 }
             }
             //INTERNET EXPLORER
-            if (Remover_Panel_Features_InternetExplorer_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_InternetExplorer_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -232,7 +230,7 @@ namespace BelraTro
                 }
             }
             //FRAMEWORK 3.5
-            if (Remover_Panel_Features_Framework35_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Framework35_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -244,7 +242,7 @@ namespace BelraTro
                 }
             }
             //FRAMEWORK 4.5 ADVANCED SERVICES
-            if (Remover_Panel_Features_Framework45AdvServices_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Framework45AdvServices_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -256,7 +254,7 @@ namespace BelraTro
                 }
             }
             //PRINTING - LPR Port Monitor
-            if (Remover_Panel_Features_Printing_LPR_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Printing_LPR_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -268,7 +266,7 @@ namespace BelraTro
                 }
             }
             //PRINTING - LPD Print Service
-            if (Remover_Panel_Features_Printing_LPD_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Printing_LPD_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -280,7 +278,7 @@ namespace BelraTro
                 }
             }
             //PRINTING - Internet Printing
-            if (Remover_Panel_Features_PrintingInternet_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_PrintingInternet_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -292,7 +290,7 @@ namespace BelraTro
                 }
             }
             //PRINTING - Fax and Scan Services
-            if (Remover_Panel_Features_PrintingFax_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_PrintingFax_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -304,7 +302,7 @@ namespace BelraTro
                 }
             }
             //REMOTE SERVER ADMINISTRATION TOOLS - Remote Access Connection
-            if (Remover_Panel_Features_RemoteAccessConnection_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_RemoteAccessConnection_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -316,7 +314,7 @@ namespace BelraTro
                 }
             }
             //REMOTE SERVER ADMINISTRATION TOOLS - Remote Differential Compression APIs
-            if (Remover_Panel_Features_RemoteDifferentialAPI_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_RemoteDifferentialAPI_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -328,7 +326,7 @@ namespace BelraTro
                 }
             }
             //SIMPLE TCP/IP SERVICES
-            if (Remover_Panel_Features_SimpleTCP_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_SimpleTCP_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -340,7 +338,7 @@ namespace BelraTro
                 }
             }
             //SNMP PROTOCOL
-            if (Remover_Panel_Features_SNMP_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_SNMP_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -352,7 +350,7 @@ namespace BelraTro
                 }
             }
             //SMB 1.0
-            if (Remover_Panel_Features_SMB1_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_SMB1_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -364,7 +362,7 @@ namespace BelraTro
                 }
             }
             //TELNET CLIENT
-            if (Remover_Panel_Features_Telnet_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Telnet_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -376,7 +374,7 @@ namespace BelraTro
                 }
             }
             //TFTP CLIENT
-            if (Remover_Panel_Features_TFTP_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_TFTP_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -388,7 +386,7 @@ namespace BelraTro
                 }
             }
             //TFTP CLIENT
-            if (Remover_Panel_Features_TFTP_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_TFTP_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -400,7 +398,7 @@ namespace BelraTro
                 }
             }
             //TIFF IFilter
-            if (Remover_Panel_Features_TIFF_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_TIFF_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -412,7 +410,7 @@ namespace BelraTro
                 }
             }
             //WINDOWS DEFENDER
-            if (Remover_Panel_Features_WindowsDefender_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_WindowsDefender_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -424,7 +422,7 @@ namespace BelraTro
                 }
             }
             //WINDOWS MEDIA PLAYER
-            if (Remover_Panel_Features_WindowsMediaPlayer_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_WindowsMediaPlayer_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -436,7 +434,7 @@ namespace BelraTro
                 }
             }
             //WINDOWS MOBILE PC CONNECTION MANAGER
-            if (Remover_Panel_Features_WindowsMobilePC_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_WindowsMobilePC_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -448,7 +446,7 @@ namespace BelraTro
                 }
             }
             //WINDOWS POWERSHELL 2.0
-            if (Remover_Panel_Features_WindowsPowershell_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_WindowsPowershell_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -460,7 +458,7 @@ namespace BelraTro
                 }
             }
             //WINDOWS SEARCH
-            if (Remover_Panel_Features_WindowsSearch_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_WindowsSearch_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -472,7 +470,7 @@ namespace BelraTro
                 }
             }
             //WORK FOLDER CLIENT
-            if (Remover_Panel_Features_Workfolders_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_Workfolders_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {
@@ -484,7 +482,7 @@ namespace BelraTro
                 }
             }
             //XPS VIEWER
-            if (Remover_Panel_Features_XPS_Choices.Enabled == TrueExport)
+            if (Remover_Panel_Features_XPS_Choices.Enabled)
             {
                 if (Error_Code == "1")
                 {

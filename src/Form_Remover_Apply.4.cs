@@ -182,14 +182,11 @@ namespace BelraTro
 
         void Files_Cleanup()
         {
-            const bool DEBUGMODE = true;
-            const bool SPEEDMODE = true;
-            const bool SPEED_GOODMODE = true;
             StreamWriter log_sw = null;
 
             try
             {
-                if (DEBUG.Checked == DEBUGMODE)
+                if (DEBUG.Checked)
                 {
                     if (!(Directory.Exists("" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "")))
                     {
@@ -224,7 +221,7 @@ namespace BelraTro
                     {
                         Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
                         Remove_Process.Start();
-                        if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                        if (Speed_Default.Checked || Speed_Good.Checked)
                         {
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
@@ -235,7 +232,7 @@ namespace BelraTro
                     {
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\Windows\\WinSxS\\FileMaps\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
-                        if (Speed_Default.Checked == SPEEDMODE)
+                        if (Speed_Default.Checked)
                         {
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
@@ -246,7 +243,7 @@ namespace BelraTro
                     {
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\Windows\\WinSxS\" \"" + component_Removed + ".*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
-                        if (Speed_Default.Checked == SPEEDMODE)
+                        if (Speed_Default.Checked)
                         {
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
@@ -257,7 +254,7 @@ namespace BelraTro
                     {
                         Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\Windows\\WinSxS\" \"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                         Remove_Process.Start();
-                        if (Speed_Default.Checked == SPEEDMODE)
+                        if (Speed_Default.Checked)
                         {
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
@@ -280,13 +277,11 @@ namespace BelraTro
 
         void Files_Cleanup_Recursive()
         {
-            const bool DEBUGMODE = true;
-            const bool SPEEDMODE = true;
             StreamWriter log_sw = null;
 
             try
             {
-                if (DEBUG.Checked == DEBUGMODE)
+                if (DEBUG.Checked)
                 {
                     if (!(Directory.Exists("" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "")))
                     {
@@ -302,7 +297,7 @@ namespace BelraTro
                 {
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
-                    if (Speed_Default.Checked == SPEEDMODE)
+                    if (Speed_Default.Checked)
                     {
                         Remove_Process.WaitForExit();
                         Remove_Process.Close();
@@ -324,14 +319,11 @@ namespace BelraTro
 
         void Folders_Cleanup()
         {
-            const bool DEBUGMODE = true;
-            const bool SPEEDMODE = true;
-            const bool SPEED_GOODMODE = true;
             StreamWriter log_sw = null;
             
             try
             {
-                if (DEBUG.Checked == DEBUGMODE)
+                if (DEBUG.Checked)
                 {
                     if (!(Directory.Exists("" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "")))
                     {
@@ -347,7 +339,7 @@ namespace BelraTro
                 {
                     Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + WR8_MountFolder + "\\" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & RD /S /Q \"" + WR8_MountFolder + "\\" + folder_Removed + "\" & RD /S /Q \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
                     Remove_Process.Start();
-                    if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                    if (Speed_Default.Checked || Speed_Good.Checked)
                     {
                         Remove_Process.WaitForExit();
                         Remove_Process.Close();
@@ -369,14 +361,11 @@ namespace BelraTro
 
         void Folders_Cleanup_Recursive()
         {
-            const bool DEBUGMODE = true;
-            const bool SPEEDMODE = true;
-            const bool SPEED_GOODMODE = true;
             StreamWriter log_sw = null;
 
             try
             {
-                if (DEBUG.Checked == DEBUGMODE)
+                if (DEBUG.Checked)
                 {
                     if (!(Directory.Exists("" + Folder_Mount + "\\" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + "")))
                     {
@@ -392,7 +381,7 @@ namespace BelraTro
                 {
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\"";
                     Remove_Process.Start();
-                    if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                    if (Speed_Default.Checked || Speed_Good.Checked)
                     {
                         Remove_Process.WaitForExit();
                         Remove_Process.Close();
@@ -414,15 +403,13 @@ namespace BelraTro
 
         void Registry_Cleanup()
         {
-            const bool SPEEDMODE = true;
-            const bool SPEED_GOODMODE = true;
             StreamWriter log_sw = null;
 
             try
             {
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + component_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + component_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + component_Removed + "\" /F";
                 Remove_Process.Start();
-                if (Speed_Default.Checked == SPEEDMODE || Speed_Good.Checked == SPEED_GOODMODE)
+                if (Speed_Default.Checked || Speed_Good.Checked)
                 {
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();

@@ -42,7 +42,6 @@ namespace BelraTro
             // service keys. Each found item first gets Administrators as owner, then a
             // full-control ACE, and only then is deleted, so the delete is not refused for lack of
             // rights.
-            const Boolean True  = true;
 
             Exception e = null; string RemoverApply_Error_Message = null;
 
@@ -143,7 +142,7 @@ namespace BelraTro
 
                 // Removing driver from Boot.wim ///////////////////////////////////////////////
   
-                if (ActivateBootMount.Checked == True)
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image uses the shorter name for every location, so its winsxs
                     // folder match is broader than in the install image.
@@ -210,7 +209,6 @@ namespace BelraTro
         private void RemoveDrivers_FileSystemReFS()
         {
             // Same sequence as the exFAT removal, applied to ReFS names.
-            const Boolean True  = true;
 
             Exception e = null; string RemoverApply_Error_Message = null;
 
@@ -298,7 +296,7 @@ namespace BelraTro
 
                 // Removing driver from Boot.wim ///////////////////////////////////////////////
   
-                if (ActivateBootMount.Checked == True)
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image is searched with refs in every location, including winsxs
                     // folder names.

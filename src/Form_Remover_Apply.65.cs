@@ -19,9 +19,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetSIS()
         {
-            // This is compared with the checkbox state, so the boot-image passes run only when
-            // ActivateBootMount is checked.
-            const bool RemoveDrivers_Network = true;
 
             Exception e;
             string StringTextLog = null;
@@ -134,7 +131,7 @@ namespace BelraTro
 
                 // The boot image holds no DriverStore passes. It searches System32 for both
                 // folders and files, its WinSxS manifests, and the SideBySide\Winners keys.
-                if (ActivateBootMount.Checked == RemoveDrivers_Network)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "netg6";
                     // The boot paths are built from WR8_MountBootFolder, not WR8_MountFolder, so

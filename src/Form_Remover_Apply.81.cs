@@ -11,7 +11,6 @@ namespace BelraTro
 		private void RemoveDrivers_StorageAdaptecSASController ()
 		{
             //REMOVE FUNCTION - ADAPTEC
-            const bool _WithBoot = true;
             Exception e = default(Exception);
             string str_TextBox1_Log = null;
             e = null;
@@ -72,7 +71,7 @@ namespace BelraTro
                 this.Remove_Process.Close();
                 // The boot image is processed only when the boot mount option is checked. It uses
                 // WR8_MountBootFolder and the WR8_Boot_* hives in place of the main image paths.
-                if (this.ActivateBootMount.Checked == _WithBoot) {
+                if (this.ActivateBootMount.Checked) {
                     this.component_Removed = "adp80xx";
                     // In the boot image the folder search runs over all of System32, so
                     // DriverStore and Drivers beneath it are covered by this pass.

@@ -16,7 +16,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageAMDRAIDController()
             {
-            const bool flag = true;
 
             Exception exception = null;
             string text = null;
@@ -177,9 +176,7 @@ namespace BelraTro
 
                 #endregion
                 #region BOOT_IMAGE
-                // This is the same test as ActivateBootMount.Checked alone, since flag is the
-                // constant true.
-                if (ActivateBootMount.Checked == flag)
+                if (ActivateBootMount.Checked)
                     {
                     #region FILES_Drivers
                     #region Windows_System32_DriverStore

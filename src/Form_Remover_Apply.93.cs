@@ -12,7 +12,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageSISSATAController()
         {
-            const bool objTrue = true;
             Exception e = null;
             string text = null;
             try
@@ -89,7 +88,7 @@ namespace BelraTro
 
                 // The boot image is only touched when boot mounting is enabled. Its paths are
                 // rooted at WR8_MountBootFolder, and its hives are loaded under WR8_Boot_ names.
-                if (ActivateBootMount.Checked == objTrue)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "sisraid4";
 

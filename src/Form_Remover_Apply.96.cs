@@ -12,9 +12,6 @@ namespace BelraTro
 
 		private void RemoveDrivers_StorageVIARAIDController()
 		{
-			// Compared with the boot-mount checkbox below, so the boot image pass runs only when
-			// that box is ticked.
-			const bool ActivateAdvanced = true;
 
 			Exception e = null;
 			string outp = null;
@@ -122,7 +119,7 @@ namespace BelraTro
 
 				/////
 
-				if (ActivateBootMount.Checked == ActivateAdvanced)
+				if (ActivateBootMount.Checked)
 				{
 					component_Removed = "vsmraid";
 					// Searching all of System32 here reaches any subfolder whose path holds the

@@ -12,7 +12,6 @@ namespace BelraTro
         /// </summary>
         void RemoveDrivers_StorageVIAStorXRAIDController()
         {
-            const bool __boot = true;
             Exception exception; string windowTitle;
 
             windowTitle = null; exception = null;
@@ -79,7 +78,7 @@ namespace BelraTro
 
                 // Runs only when the boot mount option is checked. The folder and hive names below
                 // point at the boot image's mount and its WR8_Boot_* hives.
-                if (ActivateBootMount.Checked == __boot)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "vstxraid";
                     folder_Removed = "Windows\\System32";
