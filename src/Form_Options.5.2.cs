@@ -221,12 +221,11 @@ namespace BelraTro
 		/// </summary>
 		void Options_ExternalSoft_Zip_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool ok = true;
 			int i;
 			XmlDocument xml = null;
 			XmlNodeList xxn = null;
 			
-            if (Options_ExternalSoft_Zip_Check.Checked == ok)
+            if (Options_ExternalSoft_Zip_Check.Checked)
 			{
 				
                 // Unlike the click handler this needs only one of the two files, so a lone 7z.dll
@@ -367,12 +366,11 @@ namespace BelraTro
 		/// </summary>
 		void Options_ExternalSoft_ImageX_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool ok = true;
 			int i;
 			XmlDocument xml = null;
 			XmlNodeList xxn = null;
 			
-			if (Options_ExternalSoft_ImageX_Check.Checked == ok)
+			if (Options_ExternalSoft_ImageX_Check.Checked)
 			{
 				
                 if (File.Exists("" + Folder_Apps + "\\ImageX.exe"))
@@ -508,12 +506,11 @@ namespace BelraTro
 		/// </summary>
 		void Options_ExternalSoft_oscdimg_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool ok = true;
 			int i;
 			XmlDocument xml = null;
 			XmlNodeList xxn = null;
 			
-            if (Options_ExternalSoft_oscdimg_Check.Checked == ok)
+            if (Options_ExternalSoft_oscdimg_Check.Checked)
 			{
 				
                 if (File.Exists("" + Folder_Apps + "\\oscdimg.exe"))
@@ -649,12 +646,11 @@ namespace BelraTro
 		/// </summary>
 		void Options_ExternalSoft_Setacl_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool ok = true;
 			int i;
 			XmlDocument xml = null;
 			XmlNodeList xxn = null;
 			
-            if (Options_ExternalSoft_Setacl_Check.Checked == ok)
+            if (Options_ExternalSoft_Setacl_Check.Checked)
 			{
 				
                 if (File.Exists("" + Folder_Apps + "\\SetACL.exe"))
@@ -789,12 +785,11 @@ namespace BelraTro
 		/// </summary>
 		void Options_ExternalSoft_Reshacker_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool ok = true;
 			int i;
 			XmlDocument xml = null;
 			XmlNodeList xxn = null;
 			
-            if (Options_ExternalSoft_Reshacker_Check.Checked == ok)
+            if (Options_ExternalSoft_Reshacker_Check.Checked)
 			{
 				
                 if (File.Exists("" + Folder_Apps + "\\ResHacker.exe"))
@@ -820,9 +815,8 @@ namespace BelraTro
 		/// </summary>
 		void Options_Startup_Check_Paint(object sender, PaintEventArgs e)
 		{
-			bool ok = true;
 			
-            if (Options_Startup_Check.Checked == ok)
+            if (Options_Startup_Check.Checked)
 			{
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
@@ -847,9 +841,8 @@ namespace BelraTro
 		/// </summary>
 		void Options_Folders_Home_Check_Paint(object sender, PaintEventArgs e)
 		{
-			bool ok = true;
 			
-            if (Options_Folders_Home_Check.Checked == ok)
+            if (Options_Folders_Home_Check.Checked)
 			{
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
@@ -882,9 +875,8 @@ namespace BelraTro
 		/// </summary>
 		void Options_Language_Check_Paint(object sender, PaintEventArgs e)
 		{
-			bool ok = true;
 			
-            if (Options_Language_Check.Checked == ok)
+            if (Options_Language_Check.Checked)
 			{
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
@@ -908,9 +900,8 @@ namespace BelraTro
 		/// </summary>
 		void Options_Folders_Languages_Check_Paint(object sender, PaintEventArgs e)
 		{
-			bool ok = true;
 			
-            if (Options_Folders_Languages_Check.Checked == ok)
+            if (Options_Folders_Languages_Check.Checked)
 			{
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))
@@ -940,9 +931,8 @@ namespace BelraTro
 		/// </summary>
 		void Options_Folders_Presets_Check_Paint(object sender, PaintEventArgs e)
 		{
-			bool ok = true;
 			
-            if (Options_Folders_Presets_Check.Checked == ok)
+            if (Options_Folders_Presets_Check.Checked)
 			{
 				
                 if (File.Exists("" + Options_Folders_ON.Text + ""))

@@ -125,7 +125,6 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_Check_CheckedChanged(object sender, EventArgs e)
         {
             #region [Options / Themes / Custom] ##
-            bool Checked = true;
             int i;
             #endregion [Options / Themes / Custom] ##
 
@@ -135,7 +134,7 @@ namespace BelraTro
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##
@@ -192,7 +191,6 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_FadeIn_Check_CheckedChanged(object sender, EventArgs e)
         {
             #region [Options / Themes / Custom] ##
-            bool Checked = true;
             int i, y;
             #endregion [Options / Themes / Custom] ##
 
@@ -209,7 +207,7 @@ namespace BelraTro
             #region [Options / Themes / Theme] ##
             // The two conditions exclude each other, so at most one branch runs. When no theme
             // name is shown, neither runs and the tick is not saved.
-            if (Options_Themes_ActivateThemes_FadeIn_Check.Checked == Checked &&
+            if (Options_Themes_ActivateThemes_FadeIn_Check.Checked &&
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
@@ -232,7 +230,7 @@ namespace BelraTro
                 }
             }
 
-            if (Options_Themes_ActivateThemes_FadeIn_Check.Checked != Checked &&
+            if (!Options_Themes_ActivateThemes_FadeIn_Check.Checked &&
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
@@ -260,7 +258,6 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_FadeOut_Check_CheckedChanged(Object sender, EventArgs e)
         {
             #region [Options / Themes / Custom] ##
-            bool Checked = true;
             int i, y;
             #endregion [Options / Themes / Custom] ##
 
@@ -275,7 +272,7 @@ namespace BelraTro
             #endregion [Options / Themes / Theme] ##
 
             #region [Options / Themes / Theme] ##
-            if (Options_Themes_ActivateThemes_FadeOut_Check.Checked == Checked &&
+            if (Options_Themes_ActivateThemes_FadeOut_Check.Checked &&
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
@@ -296,7 +293,7 @@ namespace BelraTro
                 }
             }
 
-            if (Options_Themes_ActivateThemes_FadeOut_Check.Checked != Checked &&
+            if (!Options_Themes_ActivateThemes_FadeOut_Check.Checked &&
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
@@ -329,7 +326,6 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_LauncherText_Check_CheckedChanged(object sender, EventArgs e)
         {
             #region [Options / Themes / Custom] ##
-            bool Checked = true;
             int i, y;
             #endregion [Options / Themes / Custom] ##
 
@@ -339,7 +335,7 @@ namespace BelraTro
                 #endregion [Options / Themes / Size] ##
 
                 #region [Options / Themes / Custom ] ##
-            if (Options_Themes_ActivateThemes_LauncherText_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_LauncherText_Check.Checked)
                 #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
@@ -410,7 +406,6 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_IconsBorders_Check_CheckedChanged(object sender, EventArgs e)
         {
             #region [Options / Themes / Custom] ##
-            bool Checked = true;
             int i, y;
             #endregion [Options / Themes / Custom] ##
 
@@ -420,7 +415,7 @@ namespace BelraTro
                 #endregion [Options / Themes / Size] ##
 
                 #region [Options / Themes / Custom ] ##
-            if (Options_Themes_ActivateThemes_IconsBorders_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_IconsBorders_Check.Checked)
                 #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
@@ -486,11 +481,10 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_Check_Paint(object sender, PaintEventArgs e)
         {
             #region [Options / Themes / Activate Themes] ##
-            bool Checked = true;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##
@@ -522,11 +516,10 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_FadeIn_Check_Paint(object sender, PaintEventArgs e)
         {
             #region [Options / Themes / Activate Themes] ##
-            bool Checked = true;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_FadeIn_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_FadeIn_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##
@@ -549,11 +542,10 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_FadeOut_Check_Paint(object sender, PaintEventArgs e)
         {
             #region [Options / Themes / Activate Themes] ##
-            bool Checked = true;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_FadeOut_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_FadeOut_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##
@@ -579,11 +571,10 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_IconsBorders_Check_Paint(object sender, PaintEventArgs e)
         {
             #region [Options / Themes / Activate Themes] ##
-            bool Checked = true;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_IconsBorders_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_IconsBorders_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##
@@ -606,11 +597,10 @@ namespace BelraTro
         private void Options_Themes_ActivateThemes_LauncherText_Check_Paint(object sender, PaintEventArgs e)
         {
             #region [Options / Themes / Activate Themes] ##
-            bool Checked = true;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
-            if (Options_Themes_ActivateThemes_LauncherText_Check.Checked == Checked)
+            if (Options_Themes_ActivateThemes_LauncherText_Check.Checked)
             #endregion [Options / Themes / Activate Themes] ##
             {
                 #region [Options / Themes / Activate Themes] ##

@@ -796,10 +796,9 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate_CheckedChanged(object sender, EventArgs e)
         {
-            bool kukica = true;
             // A checked box enables all three controls. The early return skips the disabling test
             // below.
-            if (Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate.Checked == kukica)
+            if (Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate.Checked)
             {
                 Remover_Panel_System_Tab_WPI_Methods_OOBE_FileAdd.Enabled = true;
                 Remover_Panel_System_Tab_WPI_Methods_OOBE_FileOptions.Enabled = true;

@@ -710,11 +710,10 @@ namespace BelraTro
         // If the CheckBox is checked then the Registry Integrator controls are enabled, otherwise they are disabled.
         private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_CheckedChanged(object sender, EventArgs e)
         {
-            bool Checked = true;
 
             // The else branch below runs exactly when the box is unchecked. Every call therefore
             // leaves Add, Check, Save and the text box enabled exactly when Activate is checked.
-            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked == Checked)
+            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked)
             {
                 Remover_Panel_System_Tab_RegistryIntegrator_Add.Enabled = true;
                 Remover_Panel_System_Tab_RegistryIntegrator_Check.Enabled = true;
@@ -734,9 +733,8 @@ namespace BelraTro
         // Check if a file exists and use it as part of the source for the CheckBox.
         private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_Paint(object sender, PaintEventArgs e)
         {
-            bool Checked = true;
 
-            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked == Checked)
+            if (Remover_Panel_System_Tab_RegistryIntegrator_Activate.Checked)
             {
                 // When the box is checked but the ON image file is missing, nothing is drawn on
                 // top. The OFF image is not tried as a fallback, because this branch already took

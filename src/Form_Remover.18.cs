@@ -375,14 +375,13 @@ namespace BelraTro
         // If the CheckBox is checked then a notice is shown and the Unattended controls are enabled, otherwise they are disabled.
         private void Remover_Panel_Unattended_Activated_Check_CheckedChanged(object sender, EventArgs e)
         {
-            bool Checked = true;
             int index;
             XmlNodeList List;
             XmlDocument File = null;
             List = null;
 
             // If CheckBox is Checked.
-            if (Remover_Panel_Unattended_Activated_Check.Checked == Checked)
+            if (Remover_Panel_Unattended_Activated_Check.Checked)
             {
                 // The language file is loaded only on the checked path, so unchecking never
                 // touches the disk and cannot fail on a bad file. On the checked path, a load
@@ -459,7 +458,7 @@ namespace BelraTro
                 Remover_Panel_Unattended_WinsxsDismCleanup_Check.Enabled = true;
                 Remover_Panel_Unattended_WinsxsDismCleanup.Enabled = true;
                 // If CheckBox is Checked.
-                if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked == Checked)
+                if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked)
                 {
                     // ResetBase follows the cleanup checkbox as it stands at this moment. If the
                     // cleanup box is unchecked, ResetBase keeps its previous state.
@@ -471,7 +470,7 @@ namespace BelraTro
                 Remover_Panel_Unattended_AdministratorAccount_Check.Enabled = true;
                 Remover_Panel_Unattended_AdministratorAccount.Enabled = true;
                 // If CheckBox is Checked.
-                if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked == Checked)
+                if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked)
                 {
                     // The Autologon and password controls are enabled only when the administrator
                     // account box is already checked. Otherwise they keep their previous state.
@@ -719,8 +718,7 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_Activated_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_Activated_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_Activated_Check.Checked)
             {
                 // The image path is taken from the Text of Options_Folders_ON at every paint, so
                 // changing that text changes the image on the next repaint. The image is loaded
@@ -754,8 +752,7 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_AcceptEULA_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_AcceptEULA_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_AcceptEULA_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -775,8 +772,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_HideBootImageSelection_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_HideBootImageSelection_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_HideBootImageSelection_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -796,8 +792,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_ActivateAutoActivation_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -817,8 +812,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_HideLocalAccount_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_HideLocalAccount_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_HideLocalAccount_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -837,8 +831,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_HideOnlineAccount_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_HideOnlineAccount_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_HideOnlineAccount_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -858,8 +851,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_HideWirelessSetup_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_HideWirelessSetup_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_HideWirelessSetup_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -878,8 +870,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_WinsxsDismCleanup_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -898,8 +889,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -918,8 +908,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_AdministratorAccount_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -938,8 +927,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_User_Autologon_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_User_Autologon_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_User_Autologon_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -958,8 +946,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_Administrator_Autologon_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -978,8 +965,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_TurnOffPasswordExpiration_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -998,8 +984,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -1018,8 +1003,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_eDrive_Provisionning_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -1038,8 +1022,7 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_eDrive_TCG_Check_Paint(object sender, PaintEventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_eDrive_TCG_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_eDrive_TCG_Check.Checked)
             {
                 if (File.Exists(@"" + Options_Folders_ON.Text + ""))
                 {
@@ -1140,8 +1123,7 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_SerialNumber_Text_TextChanged(object sender, EventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_Activated_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_Activated_Check.Checked)
             {
                 // Any non-empty text counts as a serial number here, including text made only of
                 // spaces.
@@ -1172,16 +1154,15 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_WinsxsDismCleanup_Check_CheckedChanged(object sender, EventArgs e)
         {
-            bool SelectedChange = true;
-            if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked == SelectedChange)
+            if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked)
             {
-                if (Remover_Panel_Unattended_Activated_Check.Checked == SelectedChange)
+                if (Remover_Panel_Unattended_Activated_Check.Checked)
                 {
                     Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase.Enabled = true;
                     Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Enabled = true;
                 }
             }
-            else if (Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked != SelectedChange)
+            else if (!Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked)
             {
                 // Unchecking cleanup disables the ResetBase controls but leaves their Checked
                 // value as it was.

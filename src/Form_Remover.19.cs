@@ -17,14 +17,12 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Unattended_UserAccount_Text_TextChanged(object sender, EventArgs e)
 		{
-			bool Line01 = true;
 			int Line04;
 			XmlNodeList Line05;
 			XmlDocument Line06 = null;
 			Line05 = null;
 			
-			// Line01 is always true here, so this compares against a checked box.
-			if (Remover_Panel_Unattended_UserAccount_Text.Text != "" && Remover_Panel_Unattended_Activated_Check.Checked == Line01)
+			if (Remover_Panel_Unattended_UserAccount_Text.Text != "" && Remover_Panel_Unattended_Activated_Check.Checked)
 			{
 				Remover_Panel_Unattended_UserAccount_Group.Enabled = true;
 				Remover_Panel_Unattended_UserPassword.Enabled = true;
@@ -89,9 +87,8 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Unattended_AdministratorAccount_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool Line01 = true;
 			
-			if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked == Line01)
+			if (Remover_Panel_Unattended_AdministratorAccount_Check.Checked)
 			{
 				Remover_Panel_Unattended_AdministratorDisplayName.Enabled = true;
 				Remover_Panel_Unattended_AdministratorDisplayName_Text.Enabled = true;
@@ -141,11 +138,10 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Unattended_Administrator_Autologon_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool Line01 = true;
 			
 			// A disabled user autologon box is left untouched, so it may stay checked while greyed
 			// out.
-			if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked == Line01 && Remover_Panel_Unattended_User_Autologon_Check.Enabled == Line01)
+			if (Remover_Panel_Unattended_Administrator_Autologon_Check.Checked && Remover_Panel_Unattended_User_Autologon_Check.Enabled)
 			{
 				Remover_Panel_Unattended_User_Autologon_Check.Checked = false;
 			}
@@ -153,11 +149,10 @@ namespace BelraTro
 		
 		private void Remover_Panel_Unattended_User_Autologon_Check_CheckedChanged(object sender, EventArgs e)
 		{
-			bool Line01 = true;
 			
 			// Mirror of the administrator rule: checking user autologon clears administrator
 			// autologon, but only while that box is enabled.
-			if (Remover_Panel_Unattended_User_Autologon_Check.Checked == Line01 && Remover_Panel_Unattended_Administrator_Autologon_Check.Enabled == Line01)
+			if (Remover_Panel_Unattended_User_Autologon_Check.Checked && Remover_Panel_Unattended_Administrator_Autologon_Check.Enabled)
 			{
 				Remover_Panel_Unattended_Administrator_Autologon_Check.Checked = false;
 			}

@@ -308,8 +308,7 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_AutomaticRemovingProcess_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == value)
+			if (Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -334,8 +333,7 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked == value)
+			if (Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -358,8 +356,7 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Checked == value)
+			if (Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -384,10 +381,9 @@ namespace BelraTro
 			// box is both enabled and checked. Unchecking it disables and clears both ISO and
 			// EXPERT, so no dependent option stays selected without it. If the box is checked but
 			// disabled, neither branch runs and the dependents keep their state.
-			bool StatusTrue = true;
 			
 			// A - Enable ...
-			if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Enabled == StatusTrue && Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == StatusTrue)
+			if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Enabled && Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked)
 			{
 				Remover_Panel_Presets_AutomaticRemovingProcess_ISO.Enabled = true;
 				Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled = true;
@@ -412,12 +408,11 @@ namespace BelraTro
         /// </summary>
         void Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check_CheckedChanged(Object sender, EventArgs e)
 		{
-			bool StatusTrue = true;
 			
 			// A - Enable ...
-			if(Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled == StatusTrue && Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked == StatusTrue)
+			if(Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Enabled && Remover_Panel_Presets_AutomaticRemovingProcess_ISO_Check.Checked)
 			{
-				if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked == StatusTrue)
+				if(Remover_Panel_Presets_AutomaticRemovingProcess_Check.Checked)
 				{
 					Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT.Enabled = true;
 					Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_Check.Enabled = true;
@@ -433,8 +428,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectImportantFiles_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectImportantFiles_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectImportantFiles_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -454,8 +448,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectMetroUIApps_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -475,8 +468,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectMSOffice_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectMSOffice_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectMSOffice_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -496,8 +488,7 @@ namespace BelraTro
 		}
 		private void Remover_Panel_Presets_ProtectMSAccount_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectMSAccount_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectMSAccount_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -517,8 +508,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectSysprep_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectSysprep_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectSysprep_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -538,8 +528,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectVirtualBox_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectVirtualBox_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectVirtualBox_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -559,8 +548,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_WMwarePlayerandWorkstation_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked == value)
+			if (Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -580,8 +568,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectWindowsActivationGUI_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -601,8 +588,7 @@ namespace BelraTro
 		}
 		private void Remover_Panel_Presets_ProtectWindowsMediaCenter_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectWindowsMediaCenter_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectWindowsMediaCenter_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -622,8 +608,7 @@ namespace BelraTro
 		}
 		private void Remover_Panel_Presets_ProtectWindowsMediaPlayer_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectWindowsMediaPlayer_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectWindowsMediaPlayer_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -643,8 +628,7 @@ namespace BelraTro
 		}
 		private void Remover_Presets_ProtectWindowsSearch_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{
@@ -664,8 +648,7 @@ namespace BelraTro
 		}
 		private void Remover_Panel_Presets_ProtectWindowsUpdate_Check_Paint(object sender, PaintEventArgs e)
 		{
-			Boolean value = true;
-			if (Remover_Panel_Presets_ProtectWindowsUpdate_Check.Checked == value)
+			if (Remover_Panel_Presets_ProtectWindowsUpdate_Check.Checked)
 			{
 				if (File.Exists("" + Options_Folders_ON.Text + ""))
 				{

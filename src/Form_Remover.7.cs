@@ -739,9 +739,7 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_ActivateDesktopContextMenu_Check_CheckedChanged(object sender, EventArgs e)
         {
-            var Boolean_True = true;
-            // Comparing against a local true is the same as testing Checked directly.
-            if (Remover_Panel_Appearance_ActivateDesktopContextMenu_Check.Checked == Boolean_True)
+            if (Remover_Panel_Appearance_ActivateDesktopContextMenu_Check.Checked)
             {
                 Remover_Panel_Appearance_SafeMode.Enabled = true;
                 Remover_Panel_Appearance_SafeMode_Text.Enabled = true;

@@ -171,10 +171,9 @@ namespace BelraTro
 
         private void Remover_Panel_Services_Choices_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Each service block below compares its combo's Enabled flag with this value. Only
+            // Each service block below tests its combo's Enabled flag. Only
             // combos the user can currently change are touched, and disabled combos keep whatever
             // they already show.
-            bool true_value = true;
             // Error_Code carries the preset through the rest of the handler. "1" is disable, "2"
             // is manual, "3" is the unfinished choice, and "0" is any other index, including -1.
             // With "0" or "3" every block below leaves its combo untouched.
@@ -203,7 +202,7 @@ namespace BelraTro
 
             // Just Enable Services Selectables
             // ActiveX Function
-            if (Remover_Panel_Services_ActiveX_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ActiveX_Check.Enabled)
             {
                 // Work to Disable Selected
                 if (Error_Code == "1")
@@ -226,7 +225,7 @@ namespace BelraTro
             }
 
             // AppReadiness
-            if (Remover_Panel_Services_AppReadiness_Check.Enabled == true_value)
+            if (Remover_Panel_Services_AppReadiness_Check.Enabled)
             {
                 // Work to Disable Selected
                 if (Error_Code == "1")
@@ -243,7 +242,7 @@ namespace BelraTro
                 }
             }
             //Application Experience Function
-            if (Remover_Panel_Services_ApplicationExperience_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ApplicationExperience_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -260,7 +259,7 @@ namespace BelraTro
                 }
             }
             //Beep Function
-            if (Remover_Panel_Services_Beep_Check.Enabled == true_value)
+            if (Remover_Panel_Services_Beep_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -277,7 +276,7 @@ namespace BelraTro
                 }
             }
             //Background Intelligent Transfer Service Function
-            if (Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -294,7 +293,7 @@ namespace BelraTro
                 }
             }
             //BitLocker Drive Encryption Function
-            if (Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -311,7 +310,7 @@ namespace BelraTro
                 }
             }
             //Block Level Backup Engine Service Function
-            if (Remover_Panel_Services_BlockLevelBackupEngineService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_BlockLevelBackupEngineService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -328,7 +327,7 @@ namespace BelraTro
                 }
             }
             //Bluetooth Support Service Function
-            if (Remover_Panel_Services_BluetoothSupportService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_BluetoothSupportService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -345,7 +344,7 @@ namespace BelraTro
                 }
             }
             //Branch Cache Function
-            if (Remover_Panel_Services_BranchCache_Check.Enabled == true_value)
+            if (Remover_Panel_Services_BranchCache_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -362,7 +361,7 @@ namespace BelraTro
                 }
             }
             //Com Event System Service Function
-            if (Remover_Panel_Services_ComEventSystemService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ComEventSystemService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -379,7 +378,7 @@ namespace BelraTro
                 }
             }
             //Com System Application Function
-            if (Remover_Panel_Services_ComSystemApplication_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ComSystemApplication_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -396,7 +395,7 @@ namespace BelraTro
                 }
             }
             //Diagnostic Policy Services Function
-            if (Remover_Panel_Services_DiagnosticPolicyServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_DiagnosticPolicyServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -413,7 +412,7 @@ namespace BelraTro
                 }
             }
             //Family Safety Function
-            if (Remover_Panel_Services_FamilySafety_Check.Enabled == true_value)
+            if (Remover_Panel_Services_FamilySafety_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -430,7 +429,7 @@ namespace BelraTro
                 }
             }
             //Fax Service Function
-            if (Remover_Panel_Services_FaxService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_FaxService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -447,7 +446,7 @@ namespace BelraTro
                 }
             }
             //File History Service Function
-            if (Remover_Panel_Services_FileHistoryService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_FileHistoryService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -464,7 +463,7 @@ namespace BelraTro
                 }
             }
             //HomeGroup Listener And Provider Function
-            if (Remover_Panel_Services_HomeGroupListenerandProvider_Check.Enabled == true_value)
+            if (Remover_Panel_Services_HomeGroupListenerandProvider_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -481,7 +480,7 @@ namespace BelraTro
                 }
             }
             //Hyper-V Services Function
-            if (Remover_Panel_Services_HyperVServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_HyperVServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -498,7 +497,7 @@ namespace BelraTro
                 }
             }
             //Internet Connection Sharing Function
-            if (Remover_Panel_Services_InternetConnectionSharing_Check.Enabled == true_value)
+            if (Remover_Panel_Services_InternetConnectionSharing_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -515,7 +514,7 @@ namespace BelraTro
                 }
             }
             //Microsoft iSCSI Initiator Service Function
-            if (Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -532,7 +531,7 @@ namespace BelraTro
                 }
             }
             //Network Connected Devices Auto-Setup Function
-            if (Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Enabled == true_value)
+            if (Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -549,7 +548,7 @@ namespace BelraTro
                 }
             }
             //Offline Files Function
-            if (Remover_Panel_Services_OfflineFiles_Check.Enabled == true_value)
+            if (Remover_Panel_Services_OfflineFiles_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -566,7 +565,7 @@ namespace BelraTro
                 }
             }
             //Optimize Drives Function
-            if (Remover_Panel_Services_OptimizeDrives_Check.Enabled == true_value)
+            if (Remover_Panel_Services_OptimizeDrives_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -583,7 +582,7 @@ namespace BelraTro
                 }
             }
             //PNRP Service Function
-            if (Remover_Panel_Services_PNRPService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_PNRPService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -600,7 +599,7 @@ namespace BelraTro
                 }
             }
             //Printer Support Services Function
-            if (Remover_Panel_Services_PrinterSupportServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_PrinterSupportServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -617,7 +616,7 @@ namespace BelraTro
                 }
             }
             //Problem Reports and Solutions Control Panel Support Function
-            if (Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -634,7 +633,7 @@ namespace BelraTro
                 }
             }
             //Program Compatibility Assistant Service Function
-            if (Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -651,7 +650,7 @@ namespace BelraTro
                 }
             }
             //Quality Windows Audio Video Experience Function
-            if (Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Enabled == true_value)
+            if (Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -668,7 +667,7 @@ namespace BelraTro
                 }
             }
             //Remote Access Manager Services Function
-            if (Remover_Panel_Services_RemoteAccessManagerServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_RemoteAccessManagerServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -685,7 +684,7 @@ namespace BelraTro
                 }
             }
             // Remote Desktop Services Function
-            if (Remover_Panel_Services_RemoteDesktopServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_RemoteDesktopServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -702,7 +701,7 @@ namespace BelraTro
                 }
             }
             //Remote Registry Function
-            if (Remover_Panel_Services_RemoteRegistry_Check.Enabled == true_value)
+            if (Remover_Panel_Services_RemoteRegistry_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -719,7 +718,7 @@ namespace BelraTro
                 }
             }
             //Secondary Logon Function
-            if (Remover_Panel_Services_SecondaryLogon_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SecondaryLogon_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -736,7 +735,7 @@ namespace BelraTro
                 }
             }
             //Security Center Function
-            if (Remover_Panel_Services_SecurityCenter_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SecurityCenter_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -753,7 +752,7 @@ namespace BelraTro
                 }
             }
             //Sensor Monitoring Service Function
-            if (Remover_Panel_Services_SensorMonitoringService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SensorMonitoringService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -770,7 +769,7 @@ namespace BelraTro
                 }
             }
             //Smart Card Services Function
-            if (Remover_Panel_Services_SmartCardServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SmartCardServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -787,7 +786,7 @@ namespace BelraTro
                 }
             }
             //SNMP Services Function
-            if (Remover_Panel_Services_SNMPServices_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SNMPServices_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -804,7 +803,7 @@ namespace BelraTro
                 }
             }
             //SSDP Discovery Function
-            if (Remover_Panel_Services_SSDPDiscovery_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SSDPDiscovery_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -821,7 +820,7 @@ namespace BelraTro
                 }
             }
             // SSTP Service Function
-            if (Remover_Panel_Services_SSTPService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SSTPService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -838,7 +837,7 @@ namespace BelraTro
                 }
             }
             //Superfetch Function
-            if (Remover_Panel_Services_Superfetch_Check.Enabled == true_value)
+            if (Remover_Panel_Services_Superfetch_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -855,7 +854,7 @@ namespace BelraTro
                 }
             }
             //System Event Notification Service Function
-            if (Remover_Panel_Services_SystemEventNotificationService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_SystemEventNotificationService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -872,7 +871,7 @@ namespace BelraTro
                 }
             }
             //Telephony Service Function
-            if (Remover_Panel_Services_TelephonyService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_TelephonyService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -889,7 +888,7 @@ namespace BelraTro
                 }
             }
             //Telnet Service Function
-            if (Remover_Panel_Services_TelnetService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_TelnetService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -906,7 +905,7 @@ namespace BelraTro
                 }
             }
             //Touch Keyboard and Handwriting Panel Service Function
-            if (Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -923,7 +922,7 @@ namespace BelraTro
                 }
             }
             //UPnP Device Host Function
-            if (Remover_Panel_Services_UPnPDeviceHost_Check.Enabled == true_value)
+            if (Remover_Panel_Services_UPnPDeviceHost_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -940,7 +939,7 @@ namespace BelraTro
                 }
             }
             //Volume Shadow Copy Function
-            if (Remover_Panel_Services_VolumeShadowCopy_Check.Enabled == true_value)
+            if (Remover_Panel_Services_VolumeShadowCopy_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -957,7 +956,7 @@ namespace BelraTro
                 }
             }
             // Windows Connect Now Function
-            if (Remover_Panel_Services_WindowsConnectNow_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsConnectNow_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -974,7 +973,7 @@ namespace BelraTro
                 }
             }
             //Windows Biometric Service Function
-            if (Remover_Panel_Services_WindowsBiometricService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsBiometricService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -991,7 +990,7 @@ namespace BelraTro
                 }
             }
             //Windows Defender Service Function
-            if (Remover_Panel_Services_WindowsDefenderService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsDefenderService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1008,7 +1007,7 @@ namespace BelraTro
                 }
             }
             //Windows Error Reporting Service Function
-            if (Remover_Panel_Services_WindowsErrorReportingService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsErrorReportingService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1025,7 +1024,7 @@ namespace BelraTro
                 }
             }
             //Windows Firewall Function
-            if (Remover_Panel_Services_WindowsFirewall_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsFirewall_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1042,7 +1041,7 @@ namespace BelraTro
                 }
             }
             //Windows Search Service Function
-            if (Remover_Panel_Services_WindowsSearchService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsSearchService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1059,7 +1058,7 @@ namespace BelraTro
                 }
             }
             //Windows Store Service Function
-            if (Remover_Panel_Services_WindowsStoreService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsStoreService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1076,7 +1075,7 @@ namespace BelraTro
                 }
             }
             //Windows Time Service Function
-            if (Remover_Panel_Services_WindowsTime_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsTime_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1093,7 +1092,7 @@ namespace BelraTro
                 }
             }
             //Windows Update Function
-            if (Remover_Panel_Services_WindowsUpdate_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WindowsUpdate_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1112,7 +1111,7 @@ namespace BelraTro
                 }
             }
             //WLAN AutoConfig Function
-            if (Remover_Panel_Services_WLANAutoConfig_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WLANAutoConfig_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1129,7 +1128,7 @@ namespace BelraTro
                 }
             }
             //Work Folders Service Function
-            if (Remover_Panel_Services_WorkFoldersService_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WorkFoldersService_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")
@@ -1149,7 +1148,7 @@ namespace BelraTro
                 }
             }
             //WWAN AutoConfig Function
-            if (Remover_Panel_Services_WWANAutoConfig_Check.Enabled == true_value)
+            if (Remover_Panel_Services_WWANAutoConfig_Check.Enabled)
             {
                 //Work to Disable Selected
                 if (Error_Code == "1")

@@ -17,7 +17,6 @@ namespace BelraTro
         /// </summary>
         private void AutoRemove_Process()
         {
-            bool autoRemoveEnabled = true;
             XmlNodeList targetNodes, elementNodes;
             XmlDocument doc = null; elementNodes = null; targetNodes = null;
 
@@ -57,10 +56,9 @@ namespace BelraTro
                 }
             }
 
-            // autoRemoveEnabled is always true, so this compares the checkbox against true. The
-            // feature-driven rules run only when the saved preset enables automatic removal. The
+            // The feature-driven rules run only when the saved preset enables automatic removal. The
             // control panel rules after this block run regardless of the preset.
-            if (Presets_AutomaticRemovingProcess.Checked == autoRemoveEnabled)
+            if (Presets_AutomaticRemovingProcess.Checked)
             {
                 // Outer pass over every element, looking for selected features. Each feature rule
                 // below scans the whole list again. The cost is elements squared, plus one file

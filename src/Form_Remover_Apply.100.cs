@@ -15,9 +15,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_FirewireIEEE1394()
         {
-            // Compared with ActivateBootMount.Checked below; the test has the same result as
-            // Checked alone.
-            bool BOOLTRUE = true;
             Exception ex;
             string ExceptionString = null;
             ex = null;
@@ -235,7 +232,7 @@ namespace BelraTro
 
                 //***** WIM BOOT ******//
 
-                if (ActivateBootMount.Checked == BOOLTRUE)
+                if (ActivateBootMount.Checked)
                 {
 
                     // The boot pass repeats the three patterns against WR8_MountBootFolder and the

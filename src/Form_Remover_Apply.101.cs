@@ -13,7 +13,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveDrivers_HDAudioSupport()
 		{
-			bool flag = true;
 			Exception ex = null;
 			ex = null;
 			try
@@ -101,11 +100,11 @@ namespace BelraTro
 				// Close frees the resources tied to the last run. The same Process object can
 				// still be started again with new Arguments, which the boot-image block relies on.
 				Remove_Process.Close();
-				// flag is always true here, so this block runs only when the boot image option is
+				// This block runs only when the boot image option is
 				// checked. The boot image is swept under WR8_MountBootFolder. There the whole of
 				// System32 is searched, not just DriverStore, and the registry pass also covers
 				// Setup and both service control sets.
-				if (ActivateBootMount.Checked == flag)
+				if (ActivateBootMount.Checked)
 				{
 					component_Removed = "hdaudbus";
 					folder_Removed = "Windows\\System32";

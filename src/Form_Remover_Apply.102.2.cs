@@ -13,7 +13,6 @@ namespace BelraTro
             // megasas from the mounted image, then does the same in the boot image when
             // ActivateBootMount is checked. Each location gets its own cmd /C command line, run
             // through the shared Remove_Process object.
-            bool boot_apply = true;
             Exception error;
             string error_message;
             error = null;
@@ -247,10 +246,10 @@ namespace BelraTro
 
 
 
-                // boot_apply is always true here, so this is a plain test of whether
+                // This tests whether
                 // ActivateBootMount is checked. When it is unchecked, only the mounted image has
                 // been changed.
-                if (ActivateBootMount.Checked == boot_apply)
+                if (ActivateBootMount.Checked)
                 {
                     #region WR8_BOOT_FILES
                     // The boot pass uses WR8_MountBootFolder as its root and the WR8_Boot_* hive

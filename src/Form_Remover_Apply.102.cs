@@ -18,8 +18,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_PcmciaSupport()
         {
-            // The boot image block below runs only when the checkbox equals this true value.
-            bool ActivateBootMount_Checked = true;
             Exception actualError = null;
             string Error_Info = null;
 
@@ -116,7 +114,7 @@ namespace BelraTro
                 // The boot image pass applies only "pcmcia" and searches System32 as a whole
                 // instead of Drivers and DriverStore separately. Its registry passes use the
                 // WR8_Boot_* hive names.
-                if (ActivateBootMount.Checked == ActivateBootMount_Checked)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot.Wim
                     component_Removed = "pcmcia";

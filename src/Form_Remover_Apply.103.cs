@@ -16,8 +16,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_TapeDriveSupport()
         {
-            // flag is never reassigned in this method.
-            var flag = true;
             try
             {
                 // DIR /S prints full paths and findstr matches anywhere in the line, so every
@@ -202,10 +200,9 @@ namespace BelraTro
                 // Close releases the handle of the last command. StartInfo is kept, because Start
                 // reads it after closing, so the boot-image block below can reuse this object.
                 Remove_Process.Close();
-                // flag is always true, so this reduces to testing the checkbox. The boot image is
-                // only changed when it is checked. The box is read once, after all install-image
-                // work has been started.
-                if (ActivateBootMount.Checked == flag)
+                // The boot image is only changed when the checkbox is checked. The box is read once,
+                // after all install-image work has been started.
+                if (ActivateBootMount.Checked)
                 {
                     // The boot-image steps use the same fragments, but paths are built on
                     // WR8_MountBootFolder and registry roots use the WR8_Boot_* names. Those hives

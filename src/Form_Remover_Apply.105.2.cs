@@ -7,9 +7,6 @@ namespace BelraTro
 	{
         private void RemoveDrivers_StorageLSISolidStateController()
         {
-            // Compared with the Checked state below, so the boot-image pass runs only when the
-            // boot mount is active.
-            bool bootChecked = true;
             Exception exception;
             string t = null;
             exception = null;
@@ -76,7 +73,7 @@ namespace BelraTro
                 // This wait before Close applies to the last registry pass.
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
-                if (ActivateBootMount.Checked == bootChecked)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "lsi_sss";
                     folder_Removed = "Windows\\System32";

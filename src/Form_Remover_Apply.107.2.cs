@@ -21,8 +21,6 @@ namespace BelraTro
         // Start of the sub-procedure for the process of removing StoragePromise SuperTrak SAS and SATA RAID Controller from the installation and boot images
         private void RemoveDrivers_StoragePromiseSuperTrakSASandSATARAIDController()
         {
-            // Create local boolean type true_Boolean variable
-            bool true_Boolean = true;
             // Create local Exception type remover_Error variable
             Exception remover_Error;
             // Create local string type remover_Error_String variable, set it null
@@ -118,7 +116,7 @@ namespace BelraTro
                 // Close Remove_Process
                 Remove_Process.Close();
                 // If check ActivateBootMount is "Checked" then
-                if (ActivateBootMount.Checked == true_Boolean)
+                if (ActivateBootMount.Checked)
                 {
                     // Set component_Removed "stexstor"
                     component_Removed = "stexstor";

@@ -12,7 +12,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveKeyboards_Belgian() // Belgian new components
 		{
-			bool expressionBoucle = true;
 			Exception error = null;
 			
 			string erreur = null;
@@ -109,10 +108,9 @@ namespace BelraTro
 				component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed +"";
 				Registry_Cleanup();
 				//end
-				if (ActivateBootMount.Checked == expressionBoucle)
+				if (ActivateBootMount.Checked)
 				{
-					// This runs only when ActivateBootMount is checked. Because expressionBoucle
-					// is always true, the test reduces to Checked. The same ids and relative file
+					// This runs only when ActivateBootMount is checked. The same ids and relative file
 					// paths are reused; only the hive names change from WR8_ to WR8_Boot_, and
 					// each call goes to its Boot_ counterpart.
 					component_Removed = "080C";
@@ -209,7 +207,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveKeyboards_bgBG() /// bulgarian new components
 		{
-			bool expressionBoucle = true;
 			Exception error = null;
 			
 			string erreur = null;
@@ -316,7 +313,7 @@ namespace BelraTro
 				component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
 				Registry_Cleanup();
 				//end
-				if (ActivateBootMount.Checked == expressionBoucle)
+				if (ActivateBootMount.Checked)
 				{
 					// This repeats the image steps above on the boot hives. Any change to the list
 					// above must be mirrored here, or the two images end up with different
@@ -443,7 +440,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveKeyboards_zhHK() /// chinese HK new components
 		{
-			bool expressionBoucle = true;
 			Exception error = null;
 			
 			string erreur = null;
@@ -473,7 +469,7 @@ namespace BelraTro
 				component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
 				Registry_Cleanup();
 				//end
-				if (ActivateBootMount.Checked == expressionBoucle)
+				if (ActivateBootMount.Checked)
 				{
 					// The boot-image counterpart of the steps above, taken only when the boot
 					// mount is selected.

@@ -13,9 +13,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_nlNL()
         {
-            // Compared with ActivateBootMount.Checked further down to decide whether the boot
-            // image is processed.
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -75,7 +72,7 @@ namespace BelraTro
 
                 // Boot steps run only when the checkbox is checked. They repeat the main sequence
                 // in the same order, using the WR8_Boot_ hives and the Boot_ methods.
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Must be set again here, because component_Removed still holds the full
                     // ControlSet002 key path from the last main-image step.
@@ -135,7 +132,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_enGB()
         {
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -222,7 +218,7 @@ namespace BelraTro
                 this.component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
                 this.Registry_Cleanup();
 
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Set again, because component_Removed still holds the last main-image key
                     // path.
@@ -340,7 +336,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_etEE()
         {
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -384,7 +379,7 @@ namespace BelraTro
                 this.component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
                 this.Registry_Cleanup();
 
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Set again because the main-image steps left the full key path in
                     // component_Removed.
@@ -436,7 +431,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_fiFI()
         {
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -496,7 +490,7 @@ namespace BelraTro
                 this.component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
                 this.Registry_Cleanup();
 
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Set again because the main-image steps left the full key path in
                     // component_Removed.
@@ -558,7 +552,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_frFR()
         {
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -602,7 +595,7 @@ namespace BelraTro
                 this.component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
                 this.Registry_Cleanup();
 
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Set again because the main-image steps left the full key path in
                     // component_Removed.
@@ -655,7 +648,6 @@ namespace BelraTro
         /// </summary>
         void RemoveKeyboards_frSW()
         {
-            bool CheckValue = true;
             Exception CatchError = null; string errormsg = null;
 
             try
@@ -708,7 +700,7 @@ namespace BelraTro
                 this.component_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\" + component_Removed + "";
                 this.Registry_Cleanup();
 
-                if (ActivateBootMount.Checked == CheckValue)
+                if (ActivateBootMount.Checked)
                 {
                     // Set again because the main-image steps left the full key path in
                     // component_Removed.

@@ -17,9 +17,6 @@ namespace BelraTro
             // WR8_MountBootFolder. Each step is one cmd command line run through Remove_Process. A
             // FOR /F loop lists the matching folders, files or registry keys. Each one is handed
             // to SetACL.exe to take ownership and get full access, and is then deleted.
-            // scheduleConfig only holds the value that ActivateBootMount.Checked is compared with
-            // further down.
-            bool scheduleConfig = true;
 
             // errorException and errorMessg are filled only in the catch block.
             Exception errorException = null;
@@ -1336,7 +1333,7 @@ namespace BelraTro
                 // below reuses the same object.
                 Remove_Process.Close();
                 //UEFI modifications here
-                if (ActivateBootMount.Checked == scheduleConfig)
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image part is the same sequence run against WR8_MountBootFolder and
                     // the WR8_Boot_* hives. The component text is set back to "uefi.inf" because

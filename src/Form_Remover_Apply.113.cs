@@ -14,7 +14,6 @@ namespace BelraTro
 		/// </summary>
 		void RemoveKeyboards_deDE()
 		{
-			bool boolApplyBootMount = true;
 			Exception ex = null;
 			string strErrorMessage = null;
 			
@@ -64,7 +63,7 @@ namespace BelraTro
                 #endregion
 
                 // Boot image changes run only when the boot mount option is checked.
-                if (ActivateBootMount.Checked == boolApplyBootMount)
+                if (ActivateBootMount.Checked)
 				{
 					#region "keyboard_Removal_Boot"
 
@@ -118,7 +117,6 @@ namespace BelraTro
 		/// </summary>
 		void RemoveKeyboards_Swiss()
 		{
-			bool boolApplyBootMount = true;
 			Exception ex = null;
 			string strErrorMessage = null;
 			
@@ -150,7 +148,7 @@ namespace BelraTro
 
                 #endregion
 
-                if (ActivateBootMount.Checked == boolApplyBootMount)
+                if (ActivateBootMount.Checked)
 				{
 					#region "keyboard_Removal_Boot"
 

@@ -16,9 +16,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_lvLV()
         {
-            // bootmount is never changed, so the boot branch below runs exactly when
-            // ActivateBootMount is checked.
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -59,7 +56,7 @@ namespace BelraTro
                 // Boot image steps. The list differs from the main image: PXE instead of PCAT, no
                 // SysWOW64 or ink folder, FileMaps searched recursively, and registry paths under
                 // WR8_Boot_Software.
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     // component_Removed must be reset to the folder tag here because the registry
                     // step above left a value name in it.
@@ -86,7 +83,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_ltLT()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -112,7 +108,7 @@ namespace BelraTro
                 component_Removed = @"0427"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     // component_Removed still holds the registry value name at this point, so it
                     // is reset before building the boot folder paths.
@@ -138,7 +134,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_nbNO()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -173,7 +168,7 @@ namespace BelraTro
                 component_Removed = @"0414"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"nb-NO"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
@@ -199,7 +194,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_plPL()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -237,7 +231,7 @@ namespace BelraTro
                 component_Removed = @"0415"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"pl-PL"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
@@ -263,7 +257,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_ptBR()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -298,7 +291,7 @@ namespace BelraTro
                 component_Removed = @"0416"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"pt-BR"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
@@ -323,7 +316,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_ptPT()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -358,7 +350,7 @@ namespace BelraTro
                 component_Removed = @"0816"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"pt-PT"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
@@ -383,7 +375,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_roRO()
         {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try
@@ -413,7 +404,7 @@ namespace BelraTro
                 component_Removed = @"0418"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount)
+                if (ActivateBootMount.Checked)
                 {
                     // Reset from the registry value name left by the step above before building
                     // the boot folder paths.

@@ -15,9 +15,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_ruRU()
         {
-            // Compared with ActivateBootMount.Checked, so the boot steps run only when that box is
-            // ticked.
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -114,7 +111,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image list differs from the main one. It has Boot\\PXE instead of
                     // Boot\\PCAT, no ink or SysWOW64 folder, and registry work goes to
@@ -164,7 +161,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_srLatnCS()
         {
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -323,7 +319,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot image, first tag. The folder list matches the other languages' boot
                     // steps.
@@ -387,7 +383,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_skSK()
         {
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -454,7 +449,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot image steps, run only when the boot mount box is ticked.
                     component_Removed = "sk-SK";
@@ -497,7 +492,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_slSI()
         {
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -564,7 +558,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot image steps, run only when the boot mount box is ticked.
                     component_Removed = "sl-SI";
@@ -607,7 +601,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_esES()
         {
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -687,7 +680,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot image steps, run only when the boot mount box is ticked.
                     component_Removed = "es-ES";
@@ -733,7 +726,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_svSE()
         {
-            bool boolGUI = true;
 
             //-----
             // DECLARATIONS
@@ -813,7 +805,7 @@ namespace BelraTro
                 //------------------------------------------------------------
                 // Boot
                 //------------------------------------------------------------
-                if (ActivateBootMount.Checked == boolGUI)
+                if (ActivateBootMount.Checked)
                 {
                     // Boot image steps, run only when the boot mount box is ticked.
                     component_Removed = "sv-SE";

@@ -12,7 +12,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_thTH()
         {
-            bool b = true;
             Exception e = null;
             string _Temp_Messages_Information = null;
 
@@ -97,7 +96,7 @@ namespace BelraTro
                 //BootMount
                 #region RemoveLanguages_thTH_BootMount
 
-                if (ActivateBootMount.Checked == b)
+                if (ActivateBootMount.Checked)
                 {
                     // Runs only when ActivateBootMount is checked. The boot image gets fewer
                     // steps: PXE instead of PCAT, and no ink folder, SysWOW64, single files or
@@ -152,7 +151,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_trTR()
         {
-            bool b = true;
             Exception e = null;
             string _Temp_Messages_Information = null;
 
@@ -219,7 +217,7 @@ namespace BelraTro
                 //BootMount
                 #region RemoveLanguages_trTR_BootMount
 
-                if (ActivateBootMount.Checked == b)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"tr-TR";
                     folder_Removed = @"Windows\Boot\EFI\" + component_Removed + @"";
@@ -266,7 +264,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_ukUA()
         {
-            bool b = true;
             Exception e = null;
             string _Temp_Messages_Information = null;
 
@@ -318,7 +315,7 @@ namespace BelraTro
                 //BootMount
                 #region RemoveLanguages_ukUA_BootMount
 
-                if (ActivateBootMount.Checked == b)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = @"uk-UA";
                     folder_Removed = @"Windows\Boot\EFI\" + component_Removed + @"";

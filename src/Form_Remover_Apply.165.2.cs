@@ -19,9 +19,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_arSA()
         {
-            // Only compared with the boot checkbox below, and always true, so that test reduces to
-            // Checked.
-            bool Active = true; // To Activate Items
             Exception e1 = null;
             string testMSG;
 
@@ -211,7 +208,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 // Remove Boot
-                if (ActivateBootMount.Checked == Active)
+                if (ActivateBootMount.Checked)
                 {
                     // Remove folder generic temp "Windows\Boot"
                     component_Removed = "ar-SA";

@@ -17,7 +17,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_bgBG()
         {           
-            bool _true = true;
 
             string text = null;
             Exception e = null;
@@ -145,7 +144,7 @@ namespace BelraTro
                 // The boot pass uses WR8_MountBootFolder and the WR8_Boot_Software keys. It skips
                 // Common Files, BitLockerDiscoveryVolumeContents, the WR8_System key and the
                 // Classes GUID searches.
-                if (ActivateBootMount.Checked == _true)
+                if (ActivateBootMount.Checked)
                 {
                     #region WINDOWS
 

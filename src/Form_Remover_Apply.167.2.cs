@@ -11,9 +11,6 @@ namespace BelraTro
         #region zh-CN
         private void RemoveLanguages_zhCN()
         {
-            // Compared with ActivateBootMount.Checked to decide whether the boot image is cleaned
-            // as well.
-            bool IsChecked = true;
             Exception Error = null; string From_Error = null;
             // Only exceptions raised on the .NET side land in the catch, for example when
             // Remove_Process cannot be started. A failing DIR, WHERE, findstr, SetACL, RD, DEL or
@@ -735,7 +732,7 @@ namespace BelraTro
                 // The boot section repeats the same searches against WR8_MountBootFolder and the
                 // hive at HKLM\WR8_Boot_Software. It runs only when the boot-mount checkbox is
                 // ticked, and it covers fewer locations than the main image.
-                if (ActivateBootMount.Checked == IsChecked)
+                if (ActivateBootMount.Checked)
                 {
                     #region Windows\Boot (Boot) + Windows\System32 + Windows\SysWOW64
                     component_Removed = @"zh-CN";

@@ -16,9 +16,6 @@ namespace BelraTro {
         /// interpreter, and Folder_Apps must contain SetACL.exe.
         /// </summary>
         private void RemoveLanguages_zhTW() {
-            // by is always true, so the comparison below tests only whether the check box is
-            // checked.
-            bool by = true;
             Exception e;
             string t = null;
             e = null;
@@ -403,7 +400,7 @@ namespace BelraTro {
                 // The boot image is processed only when its check box is checked. That pass uses
                 // WR8_MountBootFolder and the WR8_Boot_Software hive instead of the system image
                 // paths.
-                if (ActivateBootMount.Checked == by) {
+                if (ActivateBootMount.Checked) {
                     component_Removed = "zh-TW";
                     folder_Removed = @"Windows\Boot";
                     // Same DIR and findstr loop as for the system image, but with four RD attempts
@@ -483,7 +480,6 @@ namespace BelraTro {
         /// the mounted boot image, in the same steps as the other languages.
         /// </summary>
         private void RemoveLanguages_zhHK() {
-            bool bootmount = true;
             Exception exc = null;
             string st = null;
             try {
@@ -502,7 +498,7 @@ namespace BelraTro {
                 component_Removed = @"0C04"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes\MIME\Database\Rfc1766";
                 Registry_Cleanup_Value();
 
-                if (ActivateBootMount.Checked == bootmount) {
+                if (ActivateBootMount.Checked) {
                     component_Removed = @"zh-HK"; folder_Removed = @"Windows\Boot\EFI\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\Boot\PXE\" + component_Removed + ""; Boot_Folders_Cleanup();
                     folder_Removed = @"Windows\System32\" + component_Removed + ""; Boot_Folders_Cleanup();

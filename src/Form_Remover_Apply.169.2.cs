@@ -13,9 +13,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_hrHR()
         {
-            // This stays true, so the boot-image branch below runs exactly when ActivateBootMount
-            // is checked.
-            var SIDcheck = true;
             string errorMessageDebug = null;
 
             try
@@ -139,7 +136,7 @@ namespace BelraTro
                 // reuses the same Process object and its StartInfo.
                 Remove_Process.Close();
 
-                if (ActivateBootMount.Checked == SIDcheck)
+                if (ActivateBootMount.Checked)
                 {
                     // This repeats the main-image passes against WR8_MountBootFolder and the
                     // WR8_Boot_Software hive. The boot pass adds no ContentIndex, Classes GUID, or

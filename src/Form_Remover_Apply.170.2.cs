@@ -14,9 +14,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_csCZ()
         {
-            // Compared against ActivateBootMount.Checked below, so the boot image pass runs only
-            // when the box is checked.
-            bool activateBootMount = true;
             Exception ex = null;
             String displayError = null;
 
@@ -215,7 +212,7 @@ namespace BelraTro
                 //=============================================//
                 // Si mare amb WIN REDUCER 8 UBIQUAT A BOOT !! //
                 //=============================================//
-                if (ActivateBootMount.Checked == activateBootMount)
+                if (ActivateBootMount.Checked)
                 {
                     // These steps mirror the main image passes, using WR8_MountBootFolder and the
                     // WR8_Boot_Software hive instead.

@@ -17,9 +17,6 @@ namespace BelraTro
         {
             Exception e = null;
             string Error_Message = null;
-            // The boot image steps run only when the checkbox equals this value, that is, when it
-            // is ticked.
-            bool bootMountEnabled = true;
 
             try
             {
@@ -184,7 +181,7 @@ namespace BelraTro
                 // The boot image steps follow the same patterns. Files come from
                 // WR8_MountBootFolder, keys come from the WR8_Boot_Software hive, and the target
                 // list is shorter.
-                if (ActivateBootMount.Checked == bootMountEnabled)
+                if (ActivateBootMount.Checked)
                 {
                     #region Danish Core Boot
                     component_Removed = "da-DK";

@@ -85,7 +85,6 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_etEE()
         {
-            bool activateBootFolder = true;
             Exception e = null;
             string info = null;
             try
@@ -134,9 +133,7 @@ namespace BelraTro
                 // stays. Ownership and the ACE are still applied to the whole key, recursively.
                 Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
                 Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.Close();
-                // activateBootFolder is always true, so this branch runs exactly when
-                // ActivateBootMount is checked.
-                if (ActivateBootMount.Checked == activateBootFolder)
+                if (ActivateBootMount.Checked)
                 {
                     // The same removal is repeated on the boot image under WR8_MountBootFolder.
                     component_Removed = "et-EE"; folder_Removed = "Windows\\Boot";

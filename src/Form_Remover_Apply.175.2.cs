@@ -18,7 +18,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveLanguages_fiFI()
 		{
-			bool flag = true;
 			global::System.Exception e;
 			string error = null;
 			e = null;
@@ -147,7 +146,7 @@ namespace BelraTro
 				Remove_Process.Close();
 				// The boot image gets a smaller set of the same steps, using WR8_MountBootFolder
 				// and the WR8_Boot_Software hive.
-				if (ActivateBootMount.Checked == flag)
+				if (ActivateBootMount.Checked)
 				{
 					component_Removed = "fi-FI";
 					folder_Removed = "Windows\\Boot";

@@ -16,9 +16,6 @@ namespace BelraTro
 		/// </summary>
 		void RemoveLanguages_frFR()
 		{
-			// Compared against the check box below, so the boot image pass runs only when the box
-			// is checked.
-			bool l_ConfirmClose = true;
 			try
 			{
 				// The match text for findstr is case-sensitive, so 'fr-FR' here and 'fr-fr' below
@@ -173,7 +170,7 @@ namespace BelraTro
 				// After this wait, nothing started above is still running. The boot image pass
 				// reuses the same object.
 				this.Remove_Process.Close();
-				if (this.ActivateBootMount.Checked == l_ConfirmClose)
+				if (this.ActivateBootMount.Checked)
 				{
 					newValue = "fr-FR";
 					component_Removed = newValue;

@@ -18,7 +18,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_deDE()
         {
-            bool flag = true;
             Exception ex = null;
             string text = null;
             try
@@ -144,9 +143,7 @@ namespace BelraTro
                 // Close releases the resources tied to the last started process. The same Process
                 // instance is started again for the boot image below.
                 this.Remove_Process.Close();
-                // flag is always true at this point, so this only tests whether the box is
-                // checked.
-                if (this.ActivateBootMount.Checked == flag)
+                if (this.ActivateBootMount.Checked)
                 {
                     this.component_Removed = "de-DE";
                     this.folder_Removed = @"Windows\Boot";

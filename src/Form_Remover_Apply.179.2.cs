@@ -17,9 +17,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_huHU()
         {
-            // v_ok is never changed; it serves only as the value the boot checkbox is compared
-            // with.
-            bool v_ok = true;
             string v_log = null;
             Exception v_error = null;
 
@@ -255,11 +252,11 @@ namespace BelraTro
                 Remove_Process.Close();
 
 
-                // Since v_ok is always true, this branch runs only when the boot-mount box is
+                // This branch runs only when the boot-mount box is
                 // checked. It repeats the folder, winsxs file and registry steps against
                 // WR8_MountBootFolder and the WR8_Boot_Software hive. The System32/SysWOW64 file
                 // passes, the Classes searches and the content-index key are not repeated here.
-                if (ActivateBootMount.Checked == v_ok)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "hu-HU";
                     folder_Removed = @"Windows\Boot";

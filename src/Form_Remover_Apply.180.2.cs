@@ -22,7 +22,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_itIT()
         {
-            bool boot_Path = true;
             try
             {
                 // Working Path
@@ -158,10 +157,10 @@ namespace BelraTro
                 // starts it again with new arguments.
                 Remove_Process.Close();
 
-                // boot_Path is always true, so this block runs only when the boot-image option is
+                // This block runs only when the boot-image option is
                 // checked. It repeats the main steps against WR8_MountBootFolder and the
                 // WR8_Boot_Software keys.
-                if (ActivateBootMount.Checked == boot_Path)
+                if (ActivateBootMount.Checked)
                 {
                     // Set Boot Path
                     component_Removed = "it-IT";

@@ -16,7 +16,6 @@ namespace BelraTro
 			// It then starts cmd through the shared Remove_Process with arguments built from both.
 			// Progress is reported once at the end, whether the steps finished or an exception
 			// stopped them.
-			Boolean OnCheck = true;
 			Exception err = null;
 			String err_Title = null;
 			try {
@@ -494,9 +493,9 @@ namespace BelraTro
 				// Close releases the handle to the last cmd without stopping any that are still
 				// running. The same object is started again for the boot image below.
 				Remove_Process.Close();
-				// OnCheck is always true, so this branch runs only when the box is ticked. When it
+				// This branch runs only when the box is ticked. When it
 				// is unchecked, the boot image is not touched.
-				if (ActivateBootMount.Checked == OnCheck) {
+				if (ActivateBootMount.Checked) {
 					//Removing processes of Japanese language Boot image
 					component_Removed = "ja-JP";
 					folder_Removed = @"Windows\Boot";

@@ -234,7 +234,6 @@ namespace BelraTro
         /// </summary>
         void Optimizations_WinSXSBackupFolderCleanup()
         {
-            bool AlwaysCleanBackupFolder = true;
 
             string message = null;
             Exception exception = null;
@@ -249,9 +248,7 @@ namespace BelraTro
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                // With AlwaysCleanBackupFolder fixed at true, this is the same as testing
-                // ActivateBootMount.Checked.
-                if (ActivateBootMount.Checked == AlwaysCleanBackupFolder)
+                if (ActivateBootMount.Checked)
                 {
                     folder_Removed = "" + WR8_MountBootFolder + "\\Windows\\WinSxS\\Backup";
                     Remove_Process.StartInfo.Arguments = "/C \"\"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\\*.*\"\"";

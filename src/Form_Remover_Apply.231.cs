@@ -10,9 +10,6 @@ namespace BelraTro
 
 		private void Optimizations_WindowsUneededCleanupFiles()
 		{
-			// bGW_drop is always true, so comparing ActivateBootMount.Checked with it just tests
-			// whether the boot image is mounted too.
-			bool bGW_drop = true;
 
 			try
 			{
@@ -75,7 +72,7 @@ namespace BelraTro
 
 				// The boot image gets the same log cleanup plus removal of *_blobs.bin files,
 				// searched only under its ManifestCache folder.
-				if (ActivateBootMount.Checked == bGW_drop)
+				if (ActivateBootMount.Checked)
 				{
 					component_Removed = ".log";
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\" \"*" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
@@ -132,7 +129,6 @@ namespace BelraTro
 
 		private void Optimizations_WindowsWinsxsFolderCompression()
 		{
-			bool bGW_drop = true;
 
 			string wins_OsNumber = null;
 
@@ -142,7 +138,7 @@ namespace BelraTro
 				// image is also processed.
 				wins_OsNumber = "7";
 
-				if (ActivateBootMount.Checked == bGW_drop)
+				if (ActivateBootMount.Checked)
 				{
 					wins_OsNumber = "14";
 				}
@@ -200,7 +196,7 @@ namespace BelraTro
 
 
 				// Steps 8 to 14 repeat steps 1 to 7 on the boot image.
-				if (ActivateBootMount.Checked == bGW_drop)
+				if (ActivateBootMount.Checked)
 				{
 					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  8 / " + wins_OsNumber + "");
 					Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /save \"" + WR8_MountBootFolder + "\\Windows\\WinSxS.acl\" /t";

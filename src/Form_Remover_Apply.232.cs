@@ -18,7 +18,6 @@ namespace BelraTro
             //
             // Cleaning WinSxS folder.
             //
-            bool ActivateBootMount_status = true;
 
             // Any exception from the directory calls or from starting a process skips every
             // remaining step, including all of the boot image work. Steps already done are not
@@ -145,7 +144,7 @@ namespace BelraTro
                 //
                 // Move the files to keep from boot.wim to the EXPERIMENTAL folder.
                 //
-                if (this.ActivateBootMount.Checked == ActivateBootMount_status)
+                if (this.ActivateBootMount.Checked)
                 {
                     if (System.IO.Directory.Exists("" + this.WR8_MountBootFolder + "\\EXPERIMENTAL"))
                     {

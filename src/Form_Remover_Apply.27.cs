@@ -15,10 +15,6 @@ namespace BelraTro
         {
             #region Variable Declaration
 
-            // Always true. Every checkbox in this method, not only Office, is compared against it.
-            // Checked == Protect_Office_Checked_TF means the box is ticked, and != means it is
-            // not.
-            bool Protect_Office_Checked_TF = true;
             int i;
             // Set to "0" before Temp.xml is read, and to "1" only when a Sticky Notes entry is
             // flagged. While it is "0", mshwgst.dll and rtscom.dll are parked and restored.
@@ -216,7 +212,7 @@ namespace BelraTro
                 }
 
                 // Ink
-                if ((ProtectMSOffice.Checked != Protect_Office_Checked_TF))
+                if (!ProtectMSOffice.Checked)
                 {
                     // Reached only with Office protection off; with it on, InkEd.dll stays in both
                     // trees. component_Removed must be set first because folder_Removed is built
@@ -228,7 +224,7 @@ namespace BelraTro
                     folder_Removed = @"Windows\SysWOW64\" + component_Removed + @"";
                     Files_Cleanup();
                 }
-                if (ProtectMSOffice.Checked == Protect_Office_Checked_TF)
+                if (ProtectMSOffice.Checked)
                 {
                     // InkDiv.dll is parked as temp_2.dll at the mount root because the whole ink
                     // folder is deleted with RD below. Each temp name belongs to one DLL and must
@@ -252,7 +248,7 @@ namespace BelraTro
                 // Snipping Tool, or an unflagged Sticky Notes. This condition must stay identical
                 // to the one on the restore block. Otherwise temp_3.dll is left behind at the
                 // mount root, or a MOVE runs from a file that was never parked.
-                if (((ProtectMSOffice.Checked == Protect_Office_Checked_TF) | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
                 {
                     component_Removed = "InkObj.dll";
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
@@ -291,7 +287,7 @@ namespace BelraTro
                 }
                 // Independent of the ink flags above. IpsMigrationPlugin.dll is parked as temp.dll
                 // only when Sysprep is protected, and it is restored under the same check.
-                if (ProtectSysprep.Checked == Protect_Office_Checked_TF)
+                if (ProtectSysprep.Checked)
                 {
                     component_Removed = "IpsMigrationPlugin.dll";
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
@@ -339,7 +335,7 @@ namespace BelraTro
 
                 // When Sysprep is protected, this cleanup value stays, in step with
                 // IpsMigrationPlugin.dll being restored below.
-                if ((ProtectSysprep.Checked != Protect_Office_Checked_TF))
+                if (!ProtectSysprep.Checked)
                 {
                     // Sysprep: HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Setup\Sysprep\Cleanup
                     // Only if Sysprep is not protect.
@@ -353,14 +349,14 @@ namespace BelraTro
                 // The condition is the union of the four restore conditions below. Each restore
                 // block also runs its own MKDIR. On a folder that already exists, MKDIR only
                 // prints an error and changes nothing, so no block depends on this one.
-                if (((ProtectSysprep.Checked == Protect_Office_Checked_TF) | (ProtectMSOffice.Checked == Protect_Office_Checked_TF) | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectSysprep.Checked | ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
-                if (ProtectSysprep.Checked == Protect_Office_Checked_TF)
+                if (ProtectSysprep.Checked)
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
@@ -380,7 +376,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
-                if (ProtectMSOffice.Checked == Protect_Office_Checked_TF)
+                if (ProtectMSOffice.Checked)
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
@@ -398,7 +394,7 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
                 }
                 // Must stay identical to the condition on the InkObj.dll park above.
-                if (((ProtectMSOffice.Checked == Protect_Office_Checked_TF) | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
@@ -939,7 +935,7 @@ namespace BelraTro
                 // ticked and has been swapped for Speed_Good. The swap holds for every cleanup
                 // call between here and the restore below.
                 StrMsgError15 = "0";
-                if ((Speed_Optimal.Checked == Protect_Office_Checked_TF))
+                if (Speed_Optimal.Checked)
                 {
                     Speed_Optimal.Checked = false;
                     StrMsgError15 = "1";
@@ -1600,7 +1596,7 @@ namespace BelraTro
                 // step's Snipping Tool flag from reaching code that runs later.
                 Error_Code = "0";
 
-                if (ActivateBootMount.Checked == Protect_Office_Checked_TF)
+                if (ActivateBootMount.Checked)
                 {
                     // Only with ActivateBootMount ticked. component_Removed is set first because
                     // folder_Removed, the full relative folder path, is built from it. Both

@@ -347,15 +347,11 @@ namespace BelraTro
         // ********************************************************************************************************
         private void Manifests_Cleanup()
         {
-            // VARIABLE(s) DECLARATION 
-            // --------------------------------------------------
-            bool isChecked                              = true;
-            // --------------------------------------------------
             try
             {
                 // When checked, matching items are moved into a backup folder; otherwise they are
                 // deleted.
-                if (DEBUG.Checked == isChecked)             /* DEBUGMODE | REG/FOLDER REMOVALS WITH LOCKS */
+                if (DEBUG.Checked)             /* DEBUGMODE | REG/FOLDER REMOVALS WITH LOCKS */
                 {
                     // --------------------------------------------------
                     // MOUNT FOLDER - CREATE BACKUP FOLDER BY NODE

@@ -15,9 +15,6 @@ namespace BelraTro
         /// </summary>
         void RemoveDrivers_HyperVNetwork()
         {
-            // Compared against the checkbox below, so the boot image pass runs only when
-            // ActivateBootMount is checked.
-            bool AdvancedRecover = true;
             Exception e = null;
 
             // Starts as null. In C#, concatenating null with a string gives just the string, so
@@ -151,7 +148,7 @@ namespace BelraTro
 
                 // The boot image searches System32 for folders instead of the DriverStore, and it
                 // also cleans WinSxS\Manifests and the SideBySide\Winners keys.
-                if (ActivateBootMount.Checked == AdvancedRecover)
+                if (ActivateBootMount.Checked)
                 {
                     #region HyperV Network Driver Boot.wim
                     //Wnetvsc component

@@ -18,7 +18,6 @@ namespace BelraTro
             /* Drivers */
 
             // Remove iSCSI Support
-            bool validAnswer = true;
 
             // Filled only when launching a command throws. cmd or SetACL failures inside a run
             // never raise here.
@@ -191,10 +190,10 @@ namespace BelraTro
                 Remove_Process.Close();
 
 
-                // validAnswer is always true, so this block runs only when the checkbox is
+                // This block runs only when the checkbox is
                 // checked. The same three components are then removed from the boot image, using
                 // WR8_MountBootFolder and the WR8_Boot_* hives.
-                if (ActivateBootMount.Checked == validAnswer)
+                if (ActivateBootMount.Checked)
                 {
                     /* MSiSCSI */
 

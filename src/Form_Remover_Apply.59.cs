@@ -18,7 +18,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetEmulex()
         {
-            bool True = true;
             Exception exceptionErrorInfo;
             string ErrorInfo = null;
             exceptionErrorInfo = null;
@@ -78,7 +77,7 @@ namespace BelraTro
                 // The boot image gets the same treatment in its own paths. This pass also covers
                 // System32, WinSxS\Manifests and the SideBySide\Winners key, which the main pass
                 // does not touch.
-                if (ActivateBootMount.Checked == True)
+                if (ActivateBootMount.Checked)
                 {
  
                     component_Removed = "netelx";

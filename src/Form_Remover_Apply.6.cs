@@ -20,7 +20,6 @@ namespace BelraTro
         /// </summary>
         void Element_Appearance()
         {
-            bool TrueValue = true;
             // Desktop Context Menu ( Power )
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Activate Desktop Context Menu") {
                 // Nothing in this method clears the checkbox, so the group stays on for every
@@ -52,7 +51,7 @@ namespace BelraTro
             }
             // The checks are separate ifs, not else-if, so every comparison runs. The names are
             // distinct, so at most one function fires per entry.
-            if (ActivateDesktopContextMenu.Checked == TrueValue) {
+            if (ActivateDesktopContextMenu.Checked) {
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Safe Mode") {
                     // Function
                     Appearance_SafeMode();
@@ -86,7 +85,7 @@ namespace BelraTro
                 // Background Worker ( Progress Value Refresh )
                 bGW_RemoverApply.ReportProgress(totalCompo);
             }
-            if (ActivateThemeSupport.Checked == TrueValue) {
+            if (ActivateThemeSupport.Checked) {
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Background - Setup Screen") {
                     // Function
                     Appearance_BackgroundBoot();
@@ -208,7 +207,7 @@ namespace BelraTro
                 // Background Worker ( Progress Value Refresh )
                 bGW_RemoverApply.ReportProgress(totalCompo);
             }
-            if (ActivateVariousCustomizations.Checked == TrueValue) {
+            if (ActivateVariousCustomizations.Checked) {
                 if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText == "Control Panel View") {
                     // Function
                     Appearance_ControlPanelView();

@@ -20,9 +20,6 @@ namespace BelraTro
             Exception ex = null;
 
             string message = null;
-            // Compared against ActivateBootMount.Checked below, so the boot pass runs only when
-            // the box is ticked.
-            bool exit = true;
 
             try // Network EthernetJMicron
             {
@@ -173,7 +170,7 @@ namespace BelraTro
                 this.Remove_Process.Close();
 
                 // --- BOOT IMAGE ---
-                if (this.ActivateBootMount.Checked == exit)
+                if (this.ActivateBootMount.Checked)
                 {
                     // Same component string as the main image, so both images lose the same
                     // entries.

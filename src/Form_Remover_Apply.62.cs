@@ -14,7 +14,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetMarvellYukon()
         {
-            bool NewSTATMount = true;
             Exception eR = null;
             string message = null;
 
@@ -131,9 +130,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
                 Remove_Process.Close();
-                // The boot-image steps run only when ActivateBootMount is checked, because
-                // NewSTATMount is always true.
-                if (ActivateBootMount.Checked == NewSTATMount)
+                // The boot-image steps run only when ActivateBootMount is checked.
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image is searched only for the first fragment, in paths under
                     // WR8_MountBootFolder.

@@ -13,7 +13,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetRealtek()
         {
-            bool doBool = true;
             Exception e = null;
             string message = null;
 
@@ -229,9 +228,8 @@ namespace BelraTro
                 // again with new arguments.
                 Remove_Process.Close();
 
-                // doBool is always true, so this is only a test of the checkbox. The boot image is
-                // cleaned only for netrt.
-                if(ActivateBootMount.Checked == doBool)
+                // The boot image is cleaned only for netrt.
+                if(ActivateBootMount.Checked)
                 {
                     //
                     // Removing boot drivers, stage 1.

@@ -15,7 +15,6 @@ namespace BelraTro
         private void RemoveDrivers_IEEE1667Support()
         {
 
-            bool activateBootMount = true;
             Exception e = null;
             string ErrorMessage = null;
             try
@@ -273,7 +272,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 //BOOT
-                if (ActivateBootMount.Checked == activateBootMount)
+                if (ActivateBootMount.Checked)
                 {
                     // Runs only when the boot mount option is checked. This pass searches the boot
                     // image only for ehstorcertdrv, and the two names removed from the main image

@@ -127,8 +127,6 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
 /// </summary>
 private void RemoveDrivers_NetworkISDNIBM()
 {
-    // Always true, so the boot section runs exactly when ActivateBootMount is checked.
-    bool tBool = true;
     string msg_box = "";
     try
     {
@@ -190,7 +188,7 @@ private void RemoveDrivers_NetworkISDNIBM()
 
 // Paths here use WR8_MountBootFolder and the WR8_Boot_ hives, so the boot image must be mounted
 // and its hives loaded whenever this box is checked.
-if(ActivateBootMount.Checked == tBool)
+if(ActivateBootMount.Checked)
 {
         component_Removed = "netimm";
 

@@ -19,7 +19,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkISDNMicrosoft()
         {
-            bool ByF = true;
             System.Exception MyRemover_InvalidOperationException = null;
             string MyException_IncorrectOperationOfTheRemover = null;
             try
@@ -160,7 +159,7 @@ namespace BelraTro
                 // and WR8_Boot_System hives, which must be loaded for the registry steps to find
                 // anything. Unlike the main image, Windows\System32 is also searched here for
                 // matching directories, not only for files.
-                if (ActivateBootMount.Checked == ByF)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "rndiscmp"; folder_Removed = "Windows\\System32";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";

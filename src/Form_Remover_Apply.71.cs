@@ -15,9 +15,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkWirelessMarvell()
         {
-            // IsBootMount is always true, so the boot image section runs exactly when
-            // ActivateBootMount is checked.
-            bool IsBootMount = true;
             try
             {
                 // Network Wireless -> Marvell
@@ -90,7 +87,7 @@ namespace BelraTro
                 // with new arguments.
                 Remove_Process.Close();
                 // Remove Boot Mount
-                if (ActivateBootMount.Checked == IsBootMount)
+                if (ActivateBootMount.Checked)
                 {
                     // Remove Driver
                     component_Removed = "mwlu97";

@@ -18,9 +18,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkEthernetNVIDIA()
         {
-            // Compared with ActivateBootMount.Checked, so the boot image is processed only when
-            // the box is ticked.
-            bool MountBootFolder = true;
             try
             {
                 component_Removed = "netnvm";
@@ -86,7 +83,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 // Boot Mount Folder
-                if (ActivateBootMount.Checked == MountBootFolder)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "netnvm";
                     // In the boot image, System32 is searched for folders and later for files. The

@@ -13,7 +13,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_ProcessorAMD()
         {
-            bool wr_true = true;
             Exception e = null;
             String error_log = null;
             try
@@ -139,7 +138,7 @@ namespace BelraTro
                 // The boot image is processed only when this box is checked. The paths switch to
                 // WR8_MountBootFolder and the WR8_Boot_ hives, which must already be mounted and
                 // loaded.
-                if (ActivateBootMount.Checked == wr_true)
+                if (ActivateBootMount.Checked)
                 {
                     // Only amdk8 is removed from the boot image; the other AMD names above apply
                     // to the main image only.

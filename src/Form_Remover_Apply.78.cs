@@ -93,13 +93,11 @@ namespace BelraTro
 
         /// <summary>
         /// Removes the "hiddigi" pen-digitizer packages from the main image. When ActivateBootMount
-        /// is checked, it also removes them from the boot image and its WR8_Boot_* hives. Checked
-        /// is always true here, so the test below is a plain check of the box.
+        /// is checked, it also removes them from the boot image and its WR8_Boot_* hives.
         /// </summary>
         private void RemoveDrivers_SerialPenWacom()
         {
 
-            bool Checked = true;
             Exception ex = null;
             String error = null;
             try
@@ -148,7 +146,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 /* Remove compatibility for Boot */
-                if (ActivateBootMount.Checked == Checked) {
+                if (ActivateBootMount.Checked) {
 
                     /* Remove some files and folders into System32 and SxS */
                     component_Removed = "hiddigi";

@@ -16,9 +16,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageAMDSataController()
         {
-            // flag is always true, so the comparison below holds only when the checkbox is
-            // checked.
-            bool flag = true;
             System.Exception e;
             string text = null;
             e = null;
@@ -394,7 +391,7 @@ namespace BelraTro
                 // The boot image gets the same passes only when ActivateBootMount is checked. They
                 // run under WR8_MountBootFolder and against the hives loaded under the WR8_Boot_
                 // names.
-                if (this.ActivateBootMount.Checked == flag)
+                if (this.ActivateBootMount.Checked)
                 {
                     component_Removed = "amdsata";
                     // The boot image folder search covers all of Windows\System32, not just

@@ -14,7 +14,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageIBMRAIDController()
         {
-            bool doIt = true;
             Exception e;
             string str = null;
             e = null;
@@ -88,8 +87,7 @@ namespace BelraTro
                 // started again for the boot image.
                 Remove_Process.Close();
 
-                // doIt is always true, so this runs only when the checkbox is checked.
-                if (ActivateBootMount.Checked == doIt)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "nfrd960";
                     // The boot image is searched from all of System32, a wider root than the

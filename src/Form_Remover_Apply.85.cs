@@ -14,7 +14,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveDrivers_StorageICPRAIDController()
 		{
-			bool flag = true;
 			try
 			{
 				this.component_Removed = "iirsp";
@@ -201,7 +200,7 @@ namespace BelraTro
 				this.Remove_Process.Close();
 				// The boot-image pass runs only when the boot mount option is checked. It uses
 				// WR8_MountBootFolder and the WR8_Boot_* hives.
-				if (this.ActivateBootMount.Checked == flag)
+				if (this.ActivateBootMount.Checked)
 				{
 					this.component_Removed = "iirsp";
 					// Searching all of Windows\System32 for folders also covers

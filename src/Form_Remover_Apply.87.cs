@@ -21,7 +21,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageLSISASController()
         {
-            Boolean execute = true;
             Exception exceptionError = default(Exception);
             String exception_Message = null;
             exceptionError = null;
@@ -122,9 +121,7 @@ namespace BelraTro
                     // same Process object.
                     Remove_Process.Close();
 
-                    // execute is always true, so this branch runs exactly when the boot mount
-                    // option is checked.
-                    if (ActivateBootMount.Checked == execute)
+                    if (ActivateBootMount.Checked)
                     {
                         component_Removed = "lsi_sas";
 

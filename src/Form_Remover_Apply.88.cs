@@ -16,7 +16,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageLSISCSIController()
         {
-            var useBootMount = true;
             Exception ex = null;
             string ex2 = null;
 
@@ -90,7 +89,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 // Boot Mount
-                if ((ActivateBootMount.Checked == useBootMount))
+                if (ActivateBootMount.Checked)
                 {
                     // The boot image is searched across all of System32 rather than only
                     // DriverStore.

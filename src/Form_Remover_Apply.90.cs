@@ -17,7 +17,6 @@ namespace BelraTro
         private void RemoveDrivers_StorageNvidiaRAIDController()
         {
                 // Remove drivers...
-                bool bConfirm = true;
 
                 Exception error;
                 error = null;
@@ -192,14 +191,14 @@ namespace BelraTro
                         Remove_Process.Close();
 
                         // Boot Environment (Mount Boot)
-                        if (ActivateBootMount.Checked == bConfirm)
+                        if (ActivateBootMount.Checked)
                         {
                             // nvraid
 
                             // Remove folders on: Windows\System32
                             component_Removed = "nvraid";
-                            // Runs only when ActivateBootMount is checked, since bConfirm is
-                            // always true here. The boot image's folders are searched across all
+                            // Runs only when ActivateBootMount is checked.
+                            // The boot image's folders are searched across all
                             // of Windows\System32 rather than DriverStore\FileRepository alone, so
                             // one pass covers everything under System32.
                             folder_Removed = "Windows\\System32";

@@ -18,7 +18,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageSISRAIDController()
         {
-            bool ActivateMount = true;
 
             Exception Error = null;
             string ErrorMessage = null;
@@ -158,9 +157,7 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
 
-                // ActivateMount is always true, so the boot-image passes run only when the
-                // ActivateBootMount box is checked.
-                if (ActivateBootMount.Checked == ActivateMount)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "sisraid2";
 

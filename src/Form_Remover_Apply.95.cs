@@ -17,9 +17,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_StorageVIAIDEController()
         {
-            // errorDetected is never changed here, so the test below only asks whether
-            // ActivateBootMount is ticked.
-            bool errorDetected = true;
             Exception e = null;
             string msg = null;
 
@@ -164,7 +161,7 @@ namespace BelraTro
                 #region Method No. 3, part B - Removing driver "VIAIDEController" from the the Boot mount folder. The action performed
                 //in this part is only when the user agreed on mounting the boot.wim image.
 
-                if (ActivateBootMount.Checked == errorDetected)
+                if (ActivateBootMount.Checked)
                 {
                     #region  Method No. 3, part B, S1
                     // Method No. 3, part B, S1 - Removing folders from mount Boot wim.

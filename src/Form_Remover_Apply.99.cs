@@ -21,7 +21,6 @@ namespace BelraTro
 		{
 		  // This is the reference value for the checkbox test below. The boot-image pass runs only
 		  // when ActivateBootMount is checked.
-		  bool Boo_ActMount = true;		  
 		  Exception Ex = null;
 		  string Str_Ex = null;
 		  try
@@ -93,7 +92,7 @@ namespace BelraTro
 		    Remove_Process.WaitForExit();
 		    Remove_Process.Close();		    
 		    //REMOVE MOUNT BOOT
-		    if(ActivateBootMount.Checked==Boo_ActMount)
+		    if(ActivateBootMount.Checked)
 		    {
 		    //REMOVE REFERENCES
 		    component_Removed = "windows-b..nvironment-dvd-pcat";
@@ -170,7 +169,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveDrivers_BootPXESupport()
 		{
-		  bool Boo_ActMount = true;		  
 		  Exception Ex = null;
 		  string Str_Ex = null;
 		  try
@@ -216,7 +214,7 @@ namespace BelraTro
 		    Remove_Process.WaitForExit();
 		    Remove_Process.Close();		    
 		    //REMOVE MOUNT BOOT
-		    if(ActivateBootMount.Checked==Boo_ActMount)
+		    if(ActivateBootMount.Checked)
 		    {
 		    //REMOVE REFERENCES
 		    component_Removed = "windows-bootenvironment-pxe";

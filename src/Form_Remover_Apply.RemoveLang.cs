@@ -14,9 +14,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_heIL()
         {
-            // This only serves as the value ActivateBootMount.Checked is compared with, so the
-            // boot passes run only when that box is ticked.
-            bool isChecked = true;
             Exception e = null;
             try
             {
@@ -157,7 +154,7 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 //BOOT EDIT
-                if (ActivateBootMount.Checked == isChecked)
+                if (ActivateBootMount.Checked)
                 {
                     //Languages (he-IL)
                     component_Removed = "he-IL";

@@ -17,7 +17,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_DisplayAGP()
         {
-            Boolean isChecked = true;
 
             Exception error = null;
             string text = null;
@@ -199,11 +198,10 @@ namespace BelraTro
                 // starts Remove_Process again with new Arguments.
                 Remove_Process.Close();
 
-                // isChecked is always true, so this test is the same as ActivateBootMount.Checked.
                 // When it holds, the same removal runs against WR8_MountBootFolder and the hives
                 // loaded as WR8_Boot_Software and WR8_Boot_System. Those hives must be loaded
                 // under exactly those names.
-                if (ActivateBootMount.Checked == isChecked)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "agp.inf";
                     folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";

@@ -13,7 +13,6 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveDrivers_StorageAdaptecSCSIController()
         {
-			bool autorizationForEnableBootMounting_adaptecSCSIController = true;
 			Exception adaptecSCSIController_Error;
 			string adaptecSCSIController_ErrorMessage = null;
 			adaptecSCSIController_Error = null;
@@ -94,7 +93,7 @@ namespace BelraTro
 			Remove_Process.WaitForExit(); // W8
 			Remove_Process.Close();
 					
-			if(ActivateBootMount.Checked == autorizationForEnableBootMounting_adaptecSCSIController == true)
+			if(ActivateBootMount.Checked == true)
 			{
 				
 				// ms_id = 13.2

@@ -13,7 +13,6 @@ namespace BelraTro {
 		/// either way.
 		/// </summary>
 		void RemoveDrivers_SupportPCCard() {
-			bool removeBootDrivers = true;
 			Exception Error = null;
 			String StatusLabel_Error_DetailsMessage = null;
 			try {
@@ -81,9 +80,7 @@ namespace BelraTro {
 				#endregion
 				#endregion
 				#region System Remove for Boot Drive
-				// removeBootDrivers is always true here, so this branch runs exactly when the
-				// boot-mount checkbox is checked.
-				if (ActivateBootMount.Checked == removeBootDrivers) {
+				if (ActivateBootMount.Checked) {
 					#region Inf Components
 					#region Windows\System32 and Windows\WinSxS folders
 					component_Removed = "mf.inf";

@@ -15,7 +15,6 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_koKR()
         {
-            bool flag = true;
             string text = null;
             Exception ex = null;
             try
@@ -726,10 +725,9 @@ namespace BelraTro
                 // Close releases the last process. The boot steps below Start the same component
                 // again with new arguments.
                 Remove_Process.Close();
-                // flag is never changed from true, so this is the boot check box being ticked. The
-                // steps below repeat the removal against WR8_MountBootFolder and the
+                // The steps below repeat the removal against WR8_MountBootFolder and the
                 // WR8_Boot_Software hive instead of the main image.
-                if (ActivateBootMount.Checked == flag)
+                if (ActivateBootMount.Checked)
                 {
                     component_Removed = "ko-KR";
 

@@ -16,7 +16,6 @@ namespace BelraTro
         /// </summary>
         private void Updates_Treeview_Populated()
         {
-            bool Var_True = true;
             XmlNodeList Var_Nodes, Var_Nodes2;
             int NodeCount, NodeNumber;
             XmlDocument Var_XMLdoc3 = null, Var_XMLdoc2 = null;
@@ -129,7 +128,7 @@ namespace BelraTro
                 {
                     // Each architecture is tested on its own. With both boxes checked, an update
                     // missing from both folders is listed twice, once per architecture.
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         // An entry is listed only when its attribute 0 and attribute 1 are both
                         // non-empty and the file named by attribute 2 is absent. An empty
@@ -156,7 +155,7 @@ namespace BelraTro
                     // When x64 is checked, every catalog "Updates" element needs a second child
                     // node, including "Various" entries and those meant only for x86, or
                     // ChildNodes[1] fails.
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -177,7 +176,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -201,7 +200,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -222,7 +221,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -239,7 +238,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -260,7 +259,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -277,7 +276,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -298,7 +297,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -315,7 +314,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -336,7 +335,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -353,7 +352,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -374,7 +373,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -391,7 +390,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -412,7 +411,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -429,7 +428,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
@@ -450,7 +449,7 @@ namespace BelraTro
                 Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
                 for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
                 {
-                    if (Tools_Updates_Panel_x86.Checked == Var_True)
+                    if (Tools_Updates_Panel_x86.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
@@ -470,7 +469,7 @@ namespace BelraTro
                             }
                         }
                     }
-                    if (Tools_Updates_Panel_x64.Checked == Var_True)
+                    if (Tools_Updates_Panel_x64.Checked)
                     {
                         if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {

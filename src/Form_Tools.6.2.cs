@@ -96,7 +96,6 @@ namespace BelraTro
         /// </summary>
         private void Tools_Iso_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             XmlDocument xmlDocument = null;
             XmlDocument xmlDocument2 = null;
             XmlNodeList xmlNodeList = null;
@@ -112,7 +111,7 @@ namespace BelraTro
                 }
             }
             Tools_Text.Visible = true;
-            if (Tools_Iso_Panel_Tools.Checked == flag)
+            if (Tools_Iso_Panel_Tools.Checked)
             {
                 xmlDocument2 = new XmlDocument();
                 xmlDocument2.Load("" + File_Language + "");
@@ -139,12 +138,11 @@ namespace BelraTro
         /// </summary>
         private void Tools_Iso_Panel_WIM_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (Tools_Iso_Panel_WIM.Checked == flag)
+            if (Tools_Iso_Panel_WIM.Checked)
             {
                 Tools_Iso_Panel_Group.Visible = true;
                 Tools_Iso_Panel_SaveISO.Visible = true;
-                if (Tools_Iso_Panel_Tools.Checked == flag)
+                if (Tools_Iso_Panel_Tools.Checked)
                 {
                     Tools_Iso_Panel_Group_Folder.Visible = true;
                     Tools_Iso_Panel_Group_Folder_Text.Visible = true;
@@ -171,8 +169,7 @@ namespace BelraTro
         /// </summary>
         private void Tools_Iso_Panel_ISO_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (Tools_Iso_Panel_ISO.Checked == flag)
+            if (Tools_Iso_Panel_ISO.Checked)
             {
                 Tools_Iso_Panel_Group.Visible = true;
                 Tools_Iso_Panel_SaveISO.Visible = true;
@@ -196,14 +193,13 @@ namespace BelraTro
         /// </summary>
         private void Tools_Iso_Panel_Group_Folder_Text_Change_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             XmlDocument xmlDocument = null;
             XmlNodeList xmlNodeList = null;
             FolderBrowserDialog OpenFolderISOFileDialog = null;
             xmlDocument = new XmlDocument();
             xmlDocument.Load("" + File_Language + "");
             OpenFolderISOFileDialog = new FolderBrowserDialog();
-            if (Tools_Iso_Panel_Tools.Checked == flag)
+            if (Tools_Iso_Panel_Tools.Checked)
             {
                 xmlNodeList = xmlDocument.GetElementsByTagName("ISO");
                 for (int i = 0; i < xmlNodeList.Count; i++)
@@ -268,7 +264,6 @@ namespace BelraTro
         {
             DialogResult _DialogResult = new DialogResult();
             DialogResult _ResultDialog = new DialogResult();
-            bool flag = true;
             XmlDocument xmlDocument = null;
             XmlDocument xmlDocument3 = null;
             XmlDocument xmlDocument4 = null;
@@ -281,7 +276,7 @@ namespace BelraTro
             // An empty folder box stops everything and shows the language file's Error01 text.
             if (Tools_Iso_Panel_Group_Folder_Text.Text != "")
             {
-                if (Tools_Iso_Panel_ISO.Checked == flag)
+                if (Tools_Iso_Panel_ISO.Checked)
                 {
                     // An ISO with the same name in the output folder must be deleted before the
                     // build can proceed. If the user says no, BGW stays "0". Outside Tools mode the
@@ -310,7 +305,7 @@ namespace BelraTro
                         BGW = "1";
                     }
                 }
-                else if (Tools_Iso_Panel_WIM.Checked == flag)
+                else if (Tools_Iso_Panel_WIM.Checked)
                 {
                     // A standalone WIM build needs a split size. An empty box is marked red and
                     // blocks the start, and a filled box has its colour reset.
@@ -326,7 +321,7 @@ namespace BelraTro
                         Color Back = Color.Red;
                         Tools_Iso_Panel_Group_SplitWim_Text.BackColor = Back;
                     }
-                    else if (NotStandalone.Checked == flag)
+                    else if (NotStandalone.Checked)
                     {
                         // Not standalone: splitting is optional here, and the worker splits only
                         // if a size was given.
@@ -412,7 +407,6 @@ namespace BelraTro
         /// </summary>
         private void bGW_ISO_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            bool flag = true;
             XmlNodeList xmlNodeList = null;
             XmlNodeList xmlNodeList2 = null;
             XmlNodeList xmlNodeList3 = null;
@@ -548,7 +542,7 @@ namespace BelraTro
                 bGW_ISO.ReportProgress(totalCompo);
             }
             bGW_ISO.ReportProgress(totalCompo);
-            if (Tools_Iso_Panel_WIM.Checked == flag && !NotStandalone.Checked)
+            if (Tools_Iso_Panel_WIM.Checked && !NotStandalone.Checked)
             {
                 // install.wim is moved to the media root so that the split parts written to
                 // sources do not sit beside the file being split. The root copy is deleted
@@ -568,7 +562,7 @@ namespace BelraTro
                 process.Start();
                 process.WaitForExit();
             }
-            else if (Tools_Iso_Panel_WIM.Checked == flag && NotStandalone.Checked == flag && Tools_Iso_Panel_Group_SplitWim_Text.Text != "")
+            else if (Tools_Iso_Panel_WIM.Checked && NotStandalone.Checked && Tools_Iso_Panel_Group_SplitWim_Text.Text != "")
             {
                 processStartInfo.Arguments = "/C MOVE \"" + Folder_Extract + "\\sources\\install.wim\" \"" + Folder_Extract + "\\install.wim\"";
                 process.StartInfo = processStartInfo;
@@ -603,7 +597,7 @@ namespace BelraTro
                     File.Delete("" + Folder_Apps + "\\AutoUnattend.xml");
                 }
             }
-            if (Tools_Iso_Panel_ISO.Checked == flag)
+            if (Tools_Iso_Panel_ISO.Checked)
             {
                 // oscdimg builds the ISO from the media folder. It uses etfsboot.com as the boot
                 // sector, a UDF file system (-u2), includes hidden files (-h), ignores the size
@@ -635,7 +629,6 @@ namespace BelraTro
         /// </summary>
         private void bGW_ISO_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            bool flag = true;
             XmlDocument xmlDocument = null;
             XmlNodeList xmlNodeList = null;
             XmlDocument xmlDocument2 = null;
@@ -676,7 +669,7 @@ namespace BelraTro
                     xmlDocument.Save("BelraTro.xml");
                 }
             }
-            if (Tools_Iso_Panel_WIM.Checked == flag)
+            if (Tools_Iso_Panel_WIM.Checked)
             {
                 xmlDocument3 = new XmlDocument();
                 xmlDocument3.Load("" + File_Language + "");
@@ -694,7 +687,7 @@ namespace BelraTro
                 ISOCreated.Checked = true;
                 base.Close();
             }
-            else if (Tools_Iso_Panel_ISO.Checked == flag)
+            else if (Tools_Iso_Panel_ISO.Checked)
             {
                 xmlDocument2 = new XmlDocument();
                 xmlDocument2.Load("" + File_Language + "");

@@ -36,7 +36,6 @@ namespace BelraTro {
             }
         }
         void bGW_Updates_Dowload_DoWork(object sender, DoWorkEventArgs e) {
-            bool checkedValue = true;
             XmlNodeList nodes = null;
             int downloadCount = 0;
             XmlDocument updatesXml = null;
@@ -49,14 +48,14 @@ namespace BelraTro {
             updatesXml = new XmlDocument();
             updatesXml.XmlResolver = null;
             updatesXml.Load("" + Folder_Apps + "" + "\\" + "Updates.wcu" + "");
-            if (Tools_Updates_Panel_Deprecated.Checked == checkedValue) {
+            if (Tools_Updates_Panel_Deprecated.Checked) {
                 nodes = updatesXml.GetElementsByTagName("Old");
                 for (int oldIndex = 0; oldIndex < nodes.Count; oldIndex++) {
-                    if (Tools_Updates_Panel_x86.Checked == checkedValue && nodes.Item(oldIndex).Attributes.Item(0).InnerXml != "") {
+                    if (Tools_Updates_Panel_x86.Checked && nodes.Item(oldIndex).Attributes.Item(0).InnerXml != "") {
                         DeleteUpdateFile("" + Folder_Integrate + "" + "\\" + "UPDATES" + "" + "\\" + "x86" + "" + "\\" + "Update_1" + "", nodes.Item(oldIndex).Attributes.Item(0).InnerXml);
                         DeleteUpdateFile("" + Folder_Integrate + "" + "\\" + "UPDATES" + "" + "\\" + "x86" + "" + "\\" + "Updates" + "", nodes.Item(oldIndex).Attributes.Item(0).InnerXml);
                     }
-                    if (Tools_Updates_Panel_x64.Checked == checkedValue && nodes.Item(oldIndex).Attributes.Item(1).InnerXml != "") {
+                    if (Tools_Updates_Panel_x64.Checked && nodes.Item(oldIndex).Attributes.Item(1).InnerXml != "") {
                         DeleteUpdateFile("" + Folder_Integrate + "" + "\\" + "UPDATES" + "" + "\\" + "x64" + "" + "\\" + "Update_1" + "", nodes.Item(oldIndex).Attributes.Item(1).InnerXml);
                         DeleteUpdateFile("" + Folder_Integrate + "" + "\\" + "UPDATES" + "" + "\\" + "x64" + "" + "\\" + "Updates" + "", nodes.Item(oldIndex).Attributes.Item(1).InnerXml);
                     }
@@ -64,10 +63,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -84,7 +83,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -107,10 +106,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -127,7 +126,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -150,10 +149,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -170,7 +169,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -193,10 +192,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -213,7 +212,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -236,10 +235,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -256,7 +255,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -279,10 +278,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -299,7 +298,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -322,10 +321,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -342,7 +341,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -365,10 +364,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -385,7 +384,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -408,10 +407,10 @@ namespace BelraTro {
             }
             nodes = updatesXml.GetElementsByTagName("Updates");
             for (int nodeIndex = 0; nodeIndex <= Tools_Updates_Panel_Groupbox_Updates.Nodes[1].GetNodeCount(true) - 1; nodeIndex++) {
-                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes[nodeIndex].Checked == checkedValue) {
+                if (Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes[nodeIndex].Checked) {
                     for (int updateIndex = 0; updateIndex < nodes.Count; updateIndex++) {
                         if (Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes[nodeIndex].Text.Contains("" + nodes.Item(updateIndex).Attributes.Item(1).InnerText + "")) {
-                            if (Tools_Updates_Panel_x86.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x86.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
@@ -428,7 +427,7 @@ namespace BelraTro {
                                     Error_Code = "1";
                                 }
                             }
-                            if (Tools_Updates_Panel_x64.Checked == checkedValue) {
+                            if (Tools_Updates_Panel_x64.Checked) {
                                 try {
                                     downloadCount = downloadCount + 1;
                                     webClient = new WebClient();
