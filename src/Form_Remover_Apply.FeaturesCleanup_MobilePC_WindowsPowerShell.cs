@@ -26,7 +26,7 @@ namespace BelraTro
         private void FeaturesCleanup_MobilePC()
         {
             Exception e = null;
-            string ex_Abort = "";
+            string errorMessage = "";
 
             try
             {
@@ -201,7 +201,7 @@ namespace BelraTro
                 #endregion
 
             }
-            catch (Exception ex) { e = ex; ex_Abort = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { e = ex; errorMessage = "" + e.Message + ""; RemoverApply_Error(); }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace BelraTro
         private void FeaturesCleanup_WindowsPowerShell()
         {
             Exception e = null;
-            string ex_Abort = "";
+            string errorMessage = "";
 
             try
             {
@@ -516,7 +516,7 @@ namespace BelraTro
                 #endregion
 
             }
-            catch (Exception ex) { e = ex; ex_Abort = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { e = ex; errorMessage = "" + e.Message + ""; RemoverApply_Error(); }
         }
     }
 }

@@ -17,7 +17,7 @@ namespace BelraTro
 
         private void RemoveFonts_StaticCacheforWindowsFonts()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             //windows-font-staticcache
             try
@@ -47,7 +47,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -59,7 +59,7 @@ namespace BelraTro
 
         private void RemoveFonts_BootFonts()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -76,7 +76,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -85,7 +85,7 @@ namespace BelraTro
 
         private void RemoveFonts_AharoniBold()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -106,7 +106,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -115,7 +115,7 @@ namespace BelraTro
 
         private void RemoveFonts_Aldhabi()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -136,7 +136,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -145,7 +145,7 @@ namespace BelraTro
 
         private void RemoveFonts_Andalus()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -166,7 +166,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -175,7 +175,7 @@ namespace BelraTro
 
         private void RemoveFonts_Angsana()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -211,7 +211,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -220,7 +220,7 @@ namespace BelraTro
 
         private void RemoveFonts_Aparajita()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -247,7 +247,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 
@@ -256,7 +256,7 @@ namespace BelraTro
 
         private void RemoveFonts_ArabicTypesetting()
         {
-            string resultText = null;
+            string errorMessage = null;
 
             try
             {
@@ -277,7 +277,7 @@ namespace BelraTro
             }
             catch (Exception exp)
             {
-                resultText = "" + exp.Message + "";
+                errorMessage = "" + exp.Message + "";
                 RemoverApply_Error();
             }
 

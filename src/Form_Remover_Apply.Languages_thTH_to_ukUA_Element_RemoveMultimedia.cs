@@ -13,7 +13,7 @@ namespace BelraTro
         private void RemoveLanguages_thTH()
         {
             Exception e = null;
-            string _Temp_Messages_Information = null;
+            string errorMessage = null;
 
             // One try covers the whole method. The first exception skips every remaining step,
             // including the boot image part, and progress is still reported afterwards.
@@ -132,7 +132,7 @@ namespace BelraTro
             catch (System.Exception E)
             {
                 e = E;
-                _Temp_Messages_Information = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 // The error is handled here and not rethrown, so the caller carries on with the
                 // next component.
                 RemoverApply_Error();
@@ -152,7 +152,7 @@ namespace BelraTro
         private void RemoveLanguages_trTR()
         {
             Exception e = null;
-            string _Temp_Messages_Information = null;
+            string errorMessage = null;
 
             try
             {
@@ -249,7 +249,7 @@ namespace BelraTro
             catch (System.Exception E)
             {
                 e = E;
-                _Temp_Messages_Information = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
 
@@ -265,7 +265,7 @@ namespace BelraTro
         private void RemoveLanguages_ukUA()
         {
             Exception e = null;
-            string _Temp_Messages_Information = null;
+            string errorMessage = null;
 
             try
             {
@@ -344,7 +344,7 @@ namespace BelraTro
             catch (System.Exception E)
             {
                 e = E;
-                _Temp_Messages_Information = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
 

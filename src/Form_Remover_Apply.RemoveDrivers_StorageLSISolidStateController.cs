@@ -8,7 +8,7 @@ namespace BelraTro
         private void RemoveDrivers_StorageLSISolidStateController()
         {
             Exception exception;
-            string t = null;
+            string errorMessage = null;
             exception = null;
             try
             {
@@ -121,10 +121,10 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                // The failure is kept in t and reported through RemoverApply_Error. Any steps
+                // The failure is kept in errorMessage and reported through RemoverApply_Error. Any steps
                 // already started are not undone.
                 exception = ex;
-                t = "" + exception.Message + "";
+                errorMessage = "" + exception.Message + "";
                 RemoverApply_Error();
             }
             // Progress is reported outside the try, so it is sent whether the removal succeeded or

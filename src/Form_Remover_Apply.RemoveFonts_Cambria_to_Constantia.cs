@@ -12,7 +12,7 @@ namespace BelraTro
             // component folders, their manifests, the SideBySide Winners keys, then the font files
             // and their Fonts registry values. The other three font methods follow the same
             // sequence.
-            string StatusText = null;
+            string errorMessage = null;
             Exception ExThr = null;
             try
             {
@@ -107,7 +107,7 @@ namespace BelraTro
                 // Any exception from building or starting a command ends the remaining steps of
                 // this font and goes to RemoverApply_Error.
                 ExThr = Ex;
-                StatusText = String.Concat("", ExThr.Message, "");
+                errorMessage = String.Concat("", ExThr.Message, "");
                 RemoverApply_Error();
             }
             // This runs after both the try and the catch, so the progress report is made whether
@@ -118,7 +118,7 @@ namespace BelraTro
         private void RemoveFonts_Candara()
         {
             // The Candara steps are the same as Cambria's, with its own component and file names.
-            string StatusText = null;
+            string errorMessage = null;
             Exception ExThr = null;
             try
             {
@@ -187,7 +187,7 @@ namespace BelraTro
             catch (Exception Ex)
             {
                 ExThr = Ex;
-                StatusText = String.Concat("", ExThr.Message, "");
+                errorMessage = String.Concat("", ExThr.Message, "");
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -196,7 +196,7 @@ namespace BelraTro
         private void RemoveFonts_Consolas()
         {
             // The Consolas steps are the same as Cambria's, with its own component and file names.
-            string StatusText = null;
+            string errorMessage = null;
             Exception ExThr = null;
             try
             {
@@ -266,7 +266,7 @@ namespace BelraTro
             catch (Exception Ex)
             {
                 ExThr = Ex;
-                StatusText = String.Concat("", ExThr.Message, "");
+                errorMessage = String.Concat("", ExThr.Message, "");
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -276,7 +276,7 @@ namespace BelraTro
         {
             // The Constantia steps are the same as Cambria's, with its own component and file
             // names.
-            string StatusText = null;
+            string errorMessage = null;
             Exception ExThr = null;
             try
             {
@@ -347,7 +347,7 @@ namespace BelraTro
             catch (Exception Ex)
             {
                 ExThr = Ex;
-                StatusText = String.Concat("", ExThr.Message, "");
+                errorMessage = String.Concat("", ExThr.Message, "");
                 RemoverApply_Error();
             }
             // This runs after both the try and the catch, so the progress report is made whether

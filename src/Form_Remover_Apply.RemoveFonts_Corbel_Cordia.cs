@@ -22,7 +22,7 @@ namespace BelraTro
             //////////////////////////
 
             // GLOBAL VARIABLES //
-            string logError = null;
+            string errorMessage = null;
             Exception logException = null;
 
             //////////////////////////
@@ -132,7 +132,7 @@ namespace BelraTro
             catch (Exception TryRemoveFonts_Corbel) // TRY_CATCH_CHECK // CONTINUE..
             {
                 logException = TryRemoveFonts_Corbel;
-                logError = "" + logException.Message + "";
+                errorMessage = "" + logException.Message + "";
                 // Only exceptions raised in this method, such as a failed Start, come here, and
                 // they skip every step after the one that threw. Exit codes are not read, so a
                 // failed RD, DEL or REG DELETE inside cmd never reaches this catch.
@@ -152,7 +152,7 @@ namespace BelraTro
             //////////////////////////
 
             // GLOBAL VARIABLES //
-            string logError = null;
+            string errorMessage = null;
             Exception logException = null;
 
             //////////////////////////
@@ -294,7 +294,7 @@ namespace BelraTro
             catch (Exception TryRemoveFonts_Cordia) // TRY_CATCH_CHECK // CONTINUE..
             {
                 logException = TryRemoveFonts_Cordia;
-                logError = "" + logException.Message + "";
+                errorMessage = "" + logException.Message + "";
                 RemoverApply_Error(); //EXCEPTION
             }
 

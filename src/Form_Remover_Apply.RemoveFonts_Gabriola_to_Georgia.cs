@@ -11,9 +11,9 @@ namespace BelraTro
             // Removes Gabriola in five steps: store folders, manifests, SideBySide keys, font
             // files, then the Fonts registry value. The image must be mounted at WR8_MountFolder,
             // and SetACL.exe must be in Folder_Apps.
-            string text5;
+            string errorMessage;
             Exception exception1;
-            text5 = null;
+            errorMessage = null;
             exception1 = null;
             try
             {
@@ -72,7 +72,7 @@ namespace BelraTro
                 // for this font and goes to RemoverApply_Error.
                 Exception exception = exception2;
                 exception1 = exception;
-                text5 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             // This runs after both success and failure, so each font reports progress once. The
@@ -87,9 +87,9 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_Gadugi()
         {
-            string text5;
+            string errorMessage;
             Exception exception1;
-            text5 = null;
+            errorMessage = null;
             exception1 = null;
             try
             {
@@ -128,7 +128,7 @@ namespace BelraTro
             {
                 Exception exception = exception2;
                 exception1 = exception;
-                text5 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             // Reported after success or failure, as for Gabriola.
@@ -140,9 +140,9 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_Gautami()
         {
-            string text5;
+            string errorMessage;
             Exception exception1;
-            text5 = null;
+            errorMessage = null;
             exception1 = null;
             try
             {
@@ -179,7 +179,7 @@ namespace BelraTro
             {
                 Exception exception = exception2;
                 exception1 = exception;
-                text5 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             // Reported after success or failure, as for Gabriola.
@@ -192,9 +192,9 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_Georgia()
         {
-            string text5;
+            string errorMessage;
             Exception exception1;
-            text5 = null;
+            errorMessage = null;
             exception1 = null;
             try
             {
@@ -241,7 +241,7 @@ namespace BelraTro
             {
                 Exception exception = exception2;
                 exception1 = exception;
-                text5 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             // Reported after success or failure, as for Gabriola.

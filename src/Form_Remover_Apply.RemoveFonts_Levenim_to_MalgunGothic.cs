@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveFonts_Levenim()
         {
             Exception exception_error = default(Exception);
-            string oopserror = null;
+            string errorMessage = null;
             exception_error = null;
             try
             {
@@ -87,7 +87,7 @@ namespace BelraTro
                 // failing. The exit codes of the shell commands are never read, so a failed RD,
                 // DEL or REG step goes unreported.
                 exception_error = excepcion_error;
-                oopserror = "" + exception_error.Message + "";
+                errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
             // This runs after the try and catch, so the worker advances once per font even when
@@ -101,7 +101,7 @@ namespace BelraTro
         private void RemoveFonts_Lily()
         {
             Exception exception_error = default(Exception);
-            string oopserror = null;
+            string errorMessage = null;
             exception_error = null;
             try
             {
@@ -162,7 +162,7 @@ namespace BelraTro
             catch (Exception excepcion_error)
             {
                 exception_error = excepcion_error;
-                oopserror = "" + exception_error.Message + "";
+                errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
             this.bGW_RemoverApply.ReportProgress(totalCompo);
@@ -174,7 +174,7 @@ namespace BelraTro
         private void RemoveFonts_LucidaConsole()
         {
             Exception exception_error = default(Exception);
-            string oopserror = null;
+            string errorMessage = null;
             exception_error = null;
             try
             {
@@ -216,7 +216,7 @@ namespace BelraTro
             catch (Exception excepcion_error)
             {
                 exception_error = excepcion_error;
-                oopserror = "" + exception_error.Message + "";
+                errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
             this.bGW_RemoverApply.ReportProgress(totalCompo);
@@ -228,7 +228,7 @@ namespace BelraTro
         private void RemoveFonts_LucidaSansUnicode()
         {
             Exception exception_error = default(Exception);
-            string oopserror = null;
+            string errorMessage = null;
             exception_error = null;
             try
             {
@@ -268,7 +268,7 @@ namespace BelraTro
             catch (Exception excepcion_error)
             {
                 exception_error = excepcion_error;
-                oopserror = "" + exception_error.Message + "";
+                errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
             this.bGW_RemoverApply.ReportProgress(totalCompo);
@@ -281,7 +281,7 @@ namespace BelraTro
         private void RemoveFonts_MalgunGothic()
         {
             Exception exception_error = default(Exception);
-            string oopserror = null;
+            string errorMessage = null;
             exception_error = null;
             try
             {
@@ -352,7 +352,7 @@ namespace BelraTro
             catch (Exception excepcion_error)
             {
                 exception_error = excepcion_error;
-                oopserror = "" + exception_error.Message + "";
+                errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
             this.bGW_RemoverApply.ReportProgress(totalCompo);

@@ -29,7 +29,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_MSSerifandSansSerif()
         {
-            string get_Errmsg = null;
+            string errorMessage = null;
             Exception ex = null;
             try
             {
@@ -164,7 +164,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                get_Errmsg = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // This runs outside the try, so progress is reported after both success and error.
@@ -181,7 +181,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_MVBoli()
         {
-            string get_Errmsg = null;
+            string errorMessage = null;
             Exception ex = null;
             try
             {
@@ -218,7 +218,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                get_Errmsg = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -233,7 +233,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_MyanmarText()
         {
-            string get_Errmsg = null;
+            string errorMessage = null;
             Exception ex = null;
             try
             {
@@ -276,7 +276,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                get_Errmsg = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

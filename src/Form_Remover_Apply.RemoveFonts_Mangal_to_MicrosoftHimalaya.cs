@@ -62,7 +62,7 @@ namespace BelraTro
                 // Any failure from a launch or a wait ends the remaining steps for this font and
                 // hands over to the shared error routine.
                 Log_WriteError = ex;
-                string Log_StringError = "" + (Log_WriteError as Exception).Message + "";
+                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
                 RemoverApply_Error();
             }
             // Called after the try/catch, so progress advances once per font whether it succeeded,
@@ -102,7 +102,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 Log_WriteError = ex;
-                string Log_StringError = "" + (Log_WriteError as Exception).Message + "";
+                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -170,7 +170,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 Log_WriteError = ex;
-                string Log_StringError = "" + (Log_WriteError as Exception).Message + "";
+                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -213,7 +213,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 Log_WriteError = ex;
-                string Log_StringError = "" + (Log_WriteError as Exception).Message + "";
+                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -17,7 +17,7 @@ namespace BelraTro
             // Each step builds one cmd.exe command line in the shared Remove_Process and starts
             // it. Only exceptions thrown in this method reach the catch; a command that fails
             // inside cmd.exe or SetACL does not.
-            string errorTitle = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -138,7 +138,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                errorTitle = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -152,7 +152,7 @@ namespace BelraTro
         private void RemoveFonts_MicrosoftUighur()
         {
             // This runs the same sequence as the Tai Le removal, using the Uighur names.
-            string errorTitle = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -246,7 +246,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                errorTitle = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -261,7 +261,7 @@ namespace BelraTro
         {
             // The component steps run twice, once per component name, followed by the font-file
             // step and three registry value steps.
-            string errorTitle = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -412,7 +412,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                errorTitle = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -427,7 +427,7 @@ namespace BelraTro
         {
             // This runs the same sequence as the Tai Le removal, with a single registry value step
             // at the end.
-            string errorTitle = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -507,7 +507,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                errorTitle = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 

@@ -245,7 +245,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string SupportMessage = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -343,7 +343,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string SupportMessage = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -409,7 +409,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string SupportMessage = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 

@@ -14,7 +14,7 @@ namespace BelraTro
             // manifests, side-by-side keys, font files, then the two font registry values. Each
             // step is a cmd line run through Remove_Process, which is reused with new Arguments
             // each time.
-            string log;
+            string errorMessage;
             Exception e = null;
 
             /* raavi */
@@ -112,7 +112,7 @@ namespace BelraTro
                 // already started keep going.
                 e = f;
 
-                log = "" + e.Message;
+                errorMessage = "" + e.Message;
 
                 RemoverApply_Error();
             }
@@ -128,7 +128,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_Rod()
         {
-            string log;
+            string errorMessage;
             Exception e = null;
 
             /* rod */
@@ -193,7 +193,7 @@ namespace BelraTro
             {
                 e = f;
 
-                log = "" + e.Message;
+                errorMessage = "" + e.Message;
 
                 RemoverApply_Error();
             }
@@ -209,7 +209,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_SakkalMajalla()
         {
-            string log;
+            string errorMessage;
             Exception e = null;
 
             /* sakkalmajalla */
@@ -312,7 +312,7 @@ namespace BelraTro
             {
                 e = f;
 
-                log = "" + e.Message;
+                errorMessage = "" + e.Message;
 
                 RemoverApply_Error();
             }
@@ -327,7 +327,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_ShonarBangla()
         {
-            string log;
+            string errorMessage;
             Exception e = null;
 
             /* shonar */
@@ -398,7 +398,7 @@ namespace BelraTro
             {
                 e = f;
 
-                log = "" + e.Message;
+                errorMessage = "" + e.Message;
 
                 RemoverApply_Error();
             }
@@ -411,7 +411,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveFonts_Shruti()
         {
-            string log;
+            string errorMessage;
             Exception e = null;
 
             /* shruti */
@@ -483,7 +483,7 @@ namespace BelraTro
             {
                 e = f;
 
-                log = "" + e.Message;
+                errorMessage = "" + e.Message;
 
                 RemoverApply_Error();
             }

@@ -16,7 +16,7 @@ namespace BelraTro
 		/// </summary>
 		void RemoveFonts_Vijaya()
 		{
-			string DoWhat = null; Exception theEx = null;
+			string errorMessage = null; Exception theEx = null;
 
 			try
 			{
@@ -84,7 +84,7 @@ namespace BelraTro
 			{
 				// Only exceptions raised by Start, WaitForExit or Close reach this handler. A
 				// command failing inside cmd does not throw.
-				DoWhat += e.Message +"";
+				errorMessage += e.Message +"";
 				RemoverApply_Error();
 			}
 				
@@ -100,7 +100,7 @@ namespace BelraTro
 		
 		void RemoveFonts_Vrinda()
 		{
-			string DoWhat = null; Exception theEx = null;
+			string errorMessage = null; Exception theEx = null;
 
 			try
 			{
@@ -138,7 +138,7 @@ namespace BelraTro
 			
 			catch (Exception e)
 			{
-				DoWhat += e.Message +"";
+				errorMessage += e.Message +"";
 				RemoverApply_Error();
 			}
 				
@@ -152,7 +152,7 @@ namespace BelraTro
 		
 		void RemoveFonts_Webdings()
 		{
-			string DoWhat = null; Exception theEx = null;
+			string errorMessage = null; Exception theEx = null;
 
 			try
 			{
@@ -187,7 +187,7 @@ namespace BelraTro
 			
 			catch (Exception e)
 			{
-				DoWhat += e.Message +"";
+				errorMessage += e.Message +"";
 				RemoverApply_Error();
 			}
 				
@@ -201,7 +201,7 @@ namespace BelraTro
 		
 		void RemoveFonts_Wingdings()
 		{
-			string DoWhat = null; Exception theEx = null;
+			string errorMessage = null; Exception theEx = null;
 
 			try
 			{
@@ -245,7 +245,7 @@ namespace BelraTro
 			
 			catch (Exception e)
 			{
-				DoWhat += e.Message +"";
+				errorMessage += e.Message +"";
 				RemoverApply_Error();
 			}
 				
@@ -259,7 +259,7 @@ namespace BelraTro
 		
 		void RemoveFonts_YuGothic()
 		{
-			string DoWhat = null; Exception theEx = null;
+			string errorMessage = null; Exception theEx = null;
 
 			try
 			{
@@ -306,7 +306,7 @@ namespace BelraTro
 			
 			catch (Exception e)
 			{
-				DoWhat += e.Message +"";
+				errorMessage += e.Message +"";
 				RemoverApply_Error();
 			}
 				

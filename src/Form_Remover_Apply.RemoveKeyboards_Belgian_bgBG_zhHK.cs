@@ -14,7 +14,7 @@ namespace BelraTro
 		{
 			Exception error = null;
 			
-			string erreur = null;
+			string errorMessage = null;
 			try
 			{
 				// The cleanup methods take no arguments and read component_Removed and
@@ -190,7 +190,7 @@ namespace BelraTro
 				// boot-image part, since both run inside one try. Steps already done are not
 				// undone.
 				error = ex;
-				erreur = ""+error.Message+"";
+				errorMessage = ""+error.Message+"";
 				RemoverApply_Error();
 			}
 			// This sits after the try/catch, so progress is reported once per method whether the
@@ -209,7 +209,7 @@ namespace BelraTro
 		{
 			Exception error = null;
 			
-			string erreur = null;
+			string errorMessage = null;
 			try
 			{
 				component_Removed = "0402";
@@ -426,7 +426,7 @@ namespace BelraTro
 				// A failure here stops the rest of the Bulgarian steps, and the boot-image steps
 				// as well if the failure came before them.
 				error = ex;
-				erreur = ""+error.Message+"";
+				errorMessage = ""+error.Message+"";
 				RemoverApply_Error();
 			}
 			bGW_RemoverApply.ReportProgress(totalCompo);
@@ -442,7 +442,7 @@ namespace BelraTro
 		{
 			Exception error = null;
 			
-			string erreur = null;
+			string errorMessage = null;
 			try
 			{
 				component_Removed = "0C04";
@@ -501,7 +501,7 @@ namespace BelraTro
 			{
 				// An exception ends this method early. Progress is still reported just below.
 				error = ex;
-				erreur = ""+error.Message+"";
+				errorMessage = ""+error.Message+"";
 				RemoverApply_Error();
 			}
 			bGW_RemoverApply.ReportProgress(totalCompo);

@@ -15,7 +15,7 @@ namespace BelraTro
 			// registry keys, layout DLLs, then layout IDs. It needs the image mounted at
 			// WR8_MountFolder and its hives loaded under HKLM\WR8_Software and HKLM\WR8_System. If
 			// a hive is not loaded, the registry steps find nothing to delete.
-			string LogOutput = String.Empty;
+			string errorMessage = String.Empty;
 			Exception downloadError = null;
 			
 			// An exception, such as a failed process start, skips every later step, and progress
@@ -190,7 +190,7 @@ namespace BelraTro
 				Remove_Process.Close();
 			} catch(Exception e) {
 				downloadError = e;
-				LogOutput += "" + e.Message + "";
+				errorMessage += "" + e.Message + "";
 				// The error handler runs before the progress report below, which is reached on
 				// success and failure alike.
 				RemoverApply_Error();
@@ -206,7 +206,7 @@ namespace BelraTro
 		{
 			// Same sequence as the Arabic removal, plus the Rfc1766, DosKeybCodes and Nls\Locale
 			// values. Layout IDs are touched in ControlSet001 only.
-			string LogOutput = String.Empty;
+			string errorMessage = String.Empty;
 			Exception downloadError = null;
 			
 			try
@@ -365,7 +365,7 @@ namespace BelraTro
 				Remove_Process.Close();
 			} catch(Exception e) {
 				downloadError = e;
-				LogOutput += "" + e.Message + "";
+				errorMessage += "" + e.Message + "";
 				RemoverApply_Error();
 			}
 			// Reported whether or not a step threw, matching the Arabic removal.

@@ -9,7 +9,7 @@ namespace BelraTro {
         /// running a process reaches the catch.
         /// </summary>
         private void RemoveKeyboards_heIL() { // Removes the 'Components' when 'Hebrew (IL) keyboard' is selected.
-            String warning; Exception error = null;
+            String errorMessage; Exception error = null;
             try {
                 // 1. Removing 'Hebrew (IL) keyboard' from the Offline Regional and Language (winsxs folder).
                 component_Removed = "040d_";
@@ -93,7 +93,7 @@ namespace BelraTro {
             }
             catch (Exception error2) {
                 // Any step after the one that threw is skipped, including Close.
-                error = error2; warning = "" + error.Message + "";
+                error = error2; errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             // Runs after both success and failure, so the background job always receives a report
@@ -105,7 +105,7 @@ namespace BelraTro {
         /// 0001040e, in both control sets, and two layout DLLs, KBDHU.DLL and KBDHU1.DLL.
         /// </summary>
         private void RemoveKeyboards_huHU() { // Removes the 'Components' when 'Hungarian (HU) keyboard' is selected.
-            String warning; Exception error = null;
+            String errorMessage; Exception error = null;
             try { // 1.a. Removing 'Hungarian (HU) keyboard' from the Offline Regional and Language (winsxs folder) #1.
                 // "040e_" serves steps 1.a to 1.c and must stay set until the registry queries in
                 // 1.c have been built.
@@ -208,7 +208,7 @@ namespace BelraTro {
                 Remove_Process.Close();
             }
             catch (Exception error2) {
-                error = error2; warning = "" + error.Message + "";
+                error = error2; errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -19,7 +19,7 @@ namespace BelraTro
         private void RemoveKeyboards_ltLT()
         {
             Exception e;
-            string Error = null;
+            string errorMessage = null;
             e = null;
             try
             {
@@ -172,7 +172,7 @@ namespace BelraTro
                 // Any exception skips every remaining step, and nothing already deleted is
                 // restored.
                 e = ex;
-                Error = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             // This runs after both the success and the failure path, so the job advances by

@@ -153,7 +153,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string Error19 = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -233,7 +233,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string Error20 = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 

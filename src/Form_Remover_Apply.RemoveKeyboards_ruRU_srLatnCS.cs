@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveKeyboards_ruRU()
         {
             System.Exception e = null;
-            string Message = null;
+            string errorMessage = null;
 
             // Only a failure to launch cmd.exe lands in the catch. Exit codes of the commands are
             // never read, so a failed delete leaves no trace here. An exception skips every later
@@ -221,7 +221,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                Message = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -240,7 +240,7 @@ namespace BelraTro
         private void RemoveKeyboards_srLatnCS()
         {
             System.Exception e = null;
-            string Message = null;
+            string errorMessage = null;
 
             try
             {
@@ -357,7 +357,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                Message = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 

@@ -16,7 +16,7 @@ namespace BelraTro
         private void RemoveKeyboards_skSK()
         {
             Exception error = null;
-            string lastEx = null;
+            string errorMessage = null;
 
             // Only exceptions thrown by Start itself reach the catch. A command failing inside the
             // shell just ends that shell, and its exit code is never read.
@@ -247,7 +247,7 @@ namespace BelraTro
             {
                 error = err;
 
-                lastEx = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 // Only the exception's message is kept. Execution then falls through to the final
                 // progress report, so the worker still sees totalCompo.
                 RemoverApply_Error();
@@ -267,7 +267,7 @@ namespace BelraTro
         {
             //Get Error Exception
             Exception error = null;
-            string lastEx = null;
+            string errorMessage = null;
 
             try
             {
@@ -386,7 +386,7 @@ namespace BelraTro
             {
                 error = err;
 
-                lastEx = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 // The method then still reports totalCompo, as in the success path.
                 RemoverApply_Error();
 

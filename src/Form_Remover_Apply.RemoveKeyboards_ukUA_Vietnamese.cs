@@ -25,7 +25,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveKeyboards_ukUA()
         {
-            string log = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -215,7 +215,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                log = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -232,7 +232,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveKeyboards_Vietnamese()
         {
-            string log = null;
+            string errorMessage = null;
             Exception error = null;
 
             try
@@ -351,7 +351,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                log = "" + error.Message + "";
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 

@@ -20,7 +20,7 @@ namespace BelraTro
         private void RemoveLanguages_arSA()
         {
             Exception e1 = null;
-            string testMSG;
+            string errorMessage;
 
             // An exception stops the remaining steps at that point. Items already deleted stay
             // deleted, and the catch hands over to the error routine.
@@ -291,7 +291,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e1 = ex;
-                testMSG = e1.Message + @"";
+                errorMessage = e1.Message + @"";
                 RemoverApply_Error();
             }
 

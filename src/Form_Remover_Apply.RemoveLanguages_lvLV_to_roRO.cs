@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveLanguages_lvLV()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 // folder_Removed is built from component_Removed, so component_Removed has to be
@@ -72,7 +72,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // This sits outside the try, so progress is reported even when a step threw and the
             // rest were skipped.
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -84,7 +84,7 @@ namespace BelraTro
         private void RemoveLanguages_ltLT()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"lt-LT"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -124,7 +124,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
@@ -135,7 +135,7 @@ namespace BelraTro
         private void RemoveLanguages_nbNO()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"nb-NO"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -184,7 +184,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
@@ -195,7 +195,7 @@ namespace BelraTro
         private void RemoveLanguages_plPL()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"pl-PL"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -248,7 +248,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
@@ -258,7 +258,7 @@ namespace BelraTro
         private void RemoveLanguages_ptBR()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"pt-BR"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -306,7 +306,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
@@ -317,7 +317,7 @@ namespace BelraTro
         private void RemoveLanguages_ptPT()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"pt-PT"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -365,7 +365,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
@@ -376,7 +376,7 @@ namespace BelraTro
         private void RemoveLanguages_roRO()
         {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try
             {
                 component_Removed = @"ro-RO"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
@@ -422,7 +422,7 @@ namespace BelraTro
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             // Reported whether or not a step failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }

@@ -20,7 +20,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eRu = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -145,7 +145,7 @@ namespace BelraTro
                 // A failure in any step skips every later step of this language, boot steps
                 // included. The method still returns normally, so the next language method runs.
                 eRu = e;
-                RemoveLang_DebugLog = "" + eRu.Message + "";
+                errorMessage = "" + eRu.Message + "";
                 RemoverApply_Error();
             }
             // This call sits outside the try, so it runs whether every step succeeded or one
@@ -166,7 +166,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eSrLatnCS = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -370,7 +370,7 @@ namespace BelraTro
             {
                 // A failure skips all remaining Serbian steps for both tags, boot steps included.
                 eSrLatnCS = e;
-                RemoveLang_DebugLog = "" + eSrLatnCS.Message + "";
+                errorMessage = "" + eSrLatnCS.Message + "";
                 RemoverApply_Error();
             }
             // Runs after success or failure alike, outside the try.
@@ -388,7 +388,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eSk = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -479,7 +479,7 @@ namespace BelraTro
             {
                 // A failure skips the remaining Slovak steps, boot steps included.
                 eSk = e;
-                RemoveLang_DebugLog = "" + eSk.Message + "";
+                errorMessage = "" + eSk.Message + "";
                 RemoverApply_Error();
             }
             // Runs after success or failure alike, outside the try.
@@ -497,7 +497,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eSl = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -588,7 +588,7 @@ namespace BelraTro
             {
                 // A failure skips the remaining Slovenian steps, boot steps included.
                 eSl = e;
-                RemoveLang_DebugLog = "" + eSl.Message + "";
+                errorMessage = "" + eSl.Message + "";
                 RemoverApply_Error();
             }
             // Runs after success or failure alike, outside the try.
@@ -606,7 +606,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eEs = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -713,7 +713,7 @@ namespace BelraTro
             {
                 // A failure skips the remaining Spanish steps, boot steps included.
                 eEs = e;
-                RemoveLang_DebugLog = "" + eEs.Message + "";
+                errorMessage = "" + eEs.Message + "";
                 RemoverApply_Error();
             }
             // Runs after success or failure alike, outside the try.
@@ -731,7 +731,7 @@ namespace BelraTro
             // DECLARATIONS
             //-----
             Exception eSv = null;
-            string RemoveLang_DebugLog = null;
+            string errorMessage = null;
 
             //-----
             // CODE
@@ -836,7 +836,7 @@ namespace BelraTro
             {
                 // A failure skips the remaining Swedish steps, boot steps included.
                 eSv = e;
-                RemoveLang_DebugLog = "" + eSv.Message + "";
+                errorMessage = "" + eSv.Message + "";
                 RemoverApply_Error();
             }
             // Runs after success or failure alike, outside the try.

@@ -17,7 +17,7 @@ namespace BelraTro {
         /// </summary>
         private void RemoveLanguages_zhTW() {
             Exception e;
-            string t = null;
+            string errorMessage = null;
             e = null;
             try {
                 // component_Removed and folder_Removed are fields that are reassigned before each
@@ -465,7 +465,7 @@ namespace BelraTro {
                 // pending, including the boot pass.
                 e = ex;
 
-                t = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
 
                 RemoverApply_Error();
             }
@@ -481,7 +481,7 @@ namespace BelraTro {
         /// </summary>
         private void RemoveLanguages_zhHK() {
             Exception exc = null;
-            string st = null;
+            string errorMessage = null;
             try {
                 component_Removed = @"zh-HK"; folder_Removed = @"Program Files\Common Files\microsoft shared\ink\" + component_Removed + "";
                 Folders_Cleanup();
@@ -511,7 +511,7 @@ namespace BelraTro {
                     Boot_Registry_Cleanup_Value();
                 }
             }
-            catch (Exception exc1) { exc = exc1; st += "" + exc.Message + ""; RemoverApply_Error(); }
+            catch (Exception exc1) { exc = exc1; errorMessage += "" + exc.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
     }

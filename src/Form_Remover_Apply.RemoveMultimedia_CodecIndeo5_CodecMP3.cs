@@ -18,7 +18,7 @@ namespace BelraTro
         /// </summary>
         void RemoveMultimedia_CodecIndeo5()
         {
-            string t = null;
+            string errorMessage = null;
 
             Exception E = null;
 
@@ -323,7 +323,7 @@ namespace BelraTro
                 // exit codes are not read.
                 E = ex;
 
-                t += "" + E.Message + "";
+                errorMessage += "" + E.Message + "";
 
                 RemoverApply_Error();
             }
@@ -341,7 +341,7 @@ namespace BelraTro
         /// </summary>
         void RemoveMultimedia_CodecMP3()
         {
-            string t = null;
+            string errorMessage = null;
 
             Exception E = null;
 
@@ -625,7 +625,7 @@ namespace BelraTro
             {
                 E = ex;
 
-                t += "" + E.Message + "";
+                errorMessage += "" + E.Message + "";
 
                 RemoverApply_Error();
             }

@@ -17,7 +17,7 @@ namespace BelraTro
         /// </summary>
         void RemoveMultimedia_CodecMP4()
         {
-            string reportErrorProcess = null;
+            string errorMessage = null;
             Exception oException = null;
             try
             {
@@ -106,7 +106,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 oException = ex;
-                reportErrorProcess = "" + oException.Message + "";
+                errorMessage = "" + oException.Message + "";
                 // Any exception skips the remaining steps, and Close is not reached.
                 RemoverApply_Error();
             }

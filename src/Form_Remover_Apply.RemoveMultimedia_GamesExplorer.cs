@@ -12,9 +12,9 @@ namespace BelraTro
         private void RemoveMultimedia_GamesExplorer()
         {
             //We declare the needed data
-            string old; Exception ExceptionObj = null;
+            string errorMessage; Exception ExceptionObj = null;
             //We clear the message of error
-            old = "";
+            errorMessage = "";
             // Removes the games explorer feature from the mounted image and always ends by
             // reporting totalCompo through bGW_RemoverApply, whether the steps ran or the catch
             // was taken. Each step overwrites the shared fields component_Removed and
@@ -666,9 +666,9 @@ namespace BelraTro
                 // steps and the Close call are skipped, but the progress report below still runs,
                 // so the job moves on.
                 ExceptionObj = ex;
-                // old starts empty, so after this line it holds only the message of this one
+                // errorMessage starts empty, so after this line it holds only the message of this one
                 // exception.
-                old += ""+ExceptionObj.Message+"";
+                errorMessage += ""+ExceptionObj.Message+"";
                 //We mark an error
                 RemoverApply_Error();
             }

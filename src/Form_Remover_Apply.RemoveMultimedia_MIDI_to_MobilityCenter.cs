@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveMultimedia_MIDISupport()
         {
             Exception e = null;
-            string t = null;
+            string errorMessage = null;
 
             try
             {
@@ -176,7 +176,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                t = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 // Only exceptions raised in this process reach this block, such as a failing
                 // Start. The exit codes of cmd, WHERE, SetACL, DEL and REG are never read, so a
                 // failed or empty search ends without an error.
@@ -196,7 +196,7 @@ namespace BelraTro
         private void RemoveMultimedia_Miracast()
         {
             Exception e = null;
-            string t = null;
+            string errorMessage = null;
 
             try
             {
@@ -222,7 +222,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                t = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -237,7 +237,7 @@ namespace BelraTro
         private void RemoveMultimedia_MobilePCMobilityCenter()
         {
             Exception e = null;
-            string t = null;
+            string errorMessage = null;
 
             try
             {
@@ -495,7 +495,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                t = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -10,7 +10,7 @@ namespace BelraTro {
         /// hive. Each step reuses the shared Remove_Process, with new arguments, through cmd.
         /// </summary>
         void RemoveMultimedia_PhotoViewer() {
-            string _warning = null;
+            string errorMessage = null;
             Exception error = null;
             try {     
                 
@@ -178,7 +178,7 @@ namespace BelraTro {
             catch (Exception e) {
                 error = e;
                 // The exception message is stored before RemoverApply_Error is called.
-                _warning = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             // Finally, when finished, apply the progress

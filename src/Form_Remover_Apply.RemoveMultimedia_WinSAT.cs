@@ -19,7 +19,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveMultimedia_WinSAT()
         {
-            string tStart = null; Exception eRemoveRemoverApplyStart = null;
+            string errorMessage = null; Exception eRemoveRemoverApplyStart = null;
             try
             {
                 // Registry_Cleanup is fed through component_Removed, which here holds the full key
@@ -436,7 +436,7 @@ namespace BelraTro
                 // denied or path not found, ends its process normally and never reaches this
                 // block. Any exception skips every step after the one that threw.
                 eRemoveRemoverApplyStart = ex;
-                tStart += eRemoveRemoverApplyStart.Message;
+                errorMessage += eRemoveRemoverApplyStart.Message;
                 RemoverApply_Error();
             }
             // Runs after both the normal and the failed path, so progress advances even when a

@@ -18,7 +18,7 @@ namespace BelraTro
             // Every command makes the Administrators group (well-known SID S-1-5-32-544) the
             // owner, grants it full control, and only then deletes, so that items whose existing
             // permissions block the current account can still be removed.
-            string log_Error = null; Exception exError = null;
+            string errorMessage = null; Exception exError = null;
             try {
 
 
@@ -350,7 +350,7 @@ namespace BelraTro
             // started. If an exception occurs earlier, this line is skipped.
             Remove_Process.Close();
 
-            } catch (Exception ex) { exError = ex; log_Error = ex.Message + ""; RemoverApply_Error(); }
+            } catch (Exception ex) { exError = ex; errorMessage = ex.Message + ""; RemoverApply_Error(); }
             // This call sits outside the try, so progress is reported whether the removal
             // completed or went through the catch. The BackgroundWorker must have
             // WorkerReportsProgress enabled, or the call throws.

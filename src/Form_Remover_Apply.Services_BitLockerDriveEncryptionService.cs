@@ -10,7 +10,7 @@ namespace BelraTro
     {
         private void Services_BitLockerDriveEncryptionService()
         {
-            string value = null;
+            string errorMessage = null;
 
             try
             {
@@ -829,7 +829,7 @@ namespace BelraTro
 
             catch (Exception ex)
             {
-                value = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

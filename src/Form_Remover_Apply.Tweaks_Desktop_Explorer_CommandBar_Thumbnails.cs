@@ -13,7 +13,7 @@ namespace BelraTro
         private void Tweaks_Desktop_HidePopupHelpTips()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -44,7 +44,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 // The error is flagged here and the method still falls through to the progress
                 // report below.
                 this.RemoverApply_Error();
@@ -60,7 +60,7 @@ namespace BelraTro
         private void Tweaks_Desktop_HideSwitcherBar()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -73,7 +73,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -86,7 +86,7 @@ namespace BelraTro
         private void Tweaks_Desktop_RemoveRecycleBinIcon()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -108,7 +108,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -121,7 +121,7 @@ namespace BelraTro
         private void Tweaks_Desktop_SaveUserCustomizedSettings()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -136,7 +136,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -148,7 +148,7 @@ namespace BelraTro
         private void Tweaks_Explorer_AutomaticallyExpandtoCurrentFolder()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -161,7 +161,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -174,7 +174,7 @@ namespace BelraTro
         private void Tweaks_Explorer_CommandBar_RemoveBurn()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -209,7 +209,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -222,7 +222,7 @@ namespace BelraTro
         private void Tweaks_Explorer_CommandBar_RemoveIncludeinLibrary()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -239,7 +239,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -252,7 +252,7 @@ namespace BelraTro
         private void Tweaks_Explorer_CommandBar_RemoveLibraryPane()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -269,7 +269,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -278,7 +278,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableFilesandFoldersDescriptions()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -291,7 +291,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -303,7 +303,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableThumbnails()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -316,7 +316,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -328,7 +328,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableThumbnailsCache()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -341,7 +341,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -354,7 +354,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableThumbnailsFileIcon()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -367,7 +367,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -379,7 +379,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableRecentlyOpenedProgramsList()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -392,7 +392,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -404,7 +404,7 @@ namespace BelraTro
         private void Tweaks_Explorer_DisableUserTracking()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -417,7 +417,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -430,7 +430,7 @@ namespace BelraTro
         private void Tweaks_Explorer_PreviewPaneShow()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -449,7 +449,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -462,7 +462,7 @@ namespace BelraTro
         private void Tweaks_Explorer_EnableConfirmationDialogtoApplytoallCurrentItems()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -474,7 +474,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -488,7 +488,7 @@ namespace BelraTro
         private void Tweaks_Explorer_EnableFileTransferDialogwithmoreDetails()
         {
             Exception exception1;
-            string text1 = null;
+            string errorMessage = null;
             exception1 = null;
 
             try {
@@ -499,7 +499,7 @@ namespace BelraTro
             }
             catch (Exception exception2) {
                 exception1 = exception2;
-                text1 = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 this.RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

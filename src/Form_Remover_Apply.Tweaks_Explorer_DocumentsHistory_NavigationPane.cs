@@ -12,7 +12,7 @@ namespace BelraTro
             // Each tweak method follows the same shape: one or more cmd runs in sequence, Close,
             // error hook on exception, then a progress report.
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -77,7 +77,7 @@ namespace BelraTro
                 e = _e;
                 // The message is kept in a local string and not passed on. RemoverApply_Error
                 // receives no arguments.
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 // After an exception, Close in the try is skipped, so the process handle stays
                 // open until a later Close.
                 this.RemoverApply_Error();
@@ -93,7 +93,7 @@ namespace BelraTro
         private void Tweaks_Explorer_PowerShellInsteadOfCommandPrompt()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -114,7 +114,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -126,7 +126,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RecentlyOpenedDocumentsHistory_DeleteonExit()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -146,7 +146,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -158,7 +158,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RecentlyOpenedDocumentsHistory_DoNotSave()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -189,7 +189,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -201,7 +201,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RemoveFavoritesfromNavigationPane()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -220,7 +220,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -232,7 +232,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RemoveHomegroupfromNavigationPane()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -247,7 +247,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -259,7 +259,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RemoveLibrariesfromNavigationPane()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -393,7 +393,7 @@ namespace BelraTro
                 Remove_Process.Close();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 
@@ -405,7 +405,7 @@ namespace BelraTro
         private void Tweaks_Explorer_RemoveNetworkfromNavigationPane()
         {
             System.Exception e = null;
-            string _stringaErrore = null;
+            string errorMessage = null;
 
             try {
                 
@@ -421,7 +421,7 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
             } catch (System.Exception _e) {
                 e = _e;
-                _stringaErrore = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 this.RemoverApply_Error();
             }
 

@@ -14,7 +14,7 @@ namespace BelraTro
 			// CrashControl keys of the mounted SYSTEM hive. Each REG call is awaited before the
 			// next Arguments are set, so the writes run one at a time.
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			// Exit codes are never read, so a REG command that fails, for a missing key or denied
 			// access, does not throw. The catch only sees failures to start the process.
 			try
@@ -68,7 +68,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			// Progress is reported outside the try, so a tweak whose commands failed still counts
@@ -83,7 +83,7 @@ namespace BelraTro
 		private void Tweaks_System_DisableUAC()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\System\" /F /V \"EnableLUA\" /T REG_DWORD /D 00000000";
@@ -97,7 +97,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -106,7 +106,7 @@ namespace BelraTro
 		private void Tweaks_System_DisableWindowsResourceProtection()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon\" /F /V \"SFCDisable\" /T REG_DWORD /D 0xffffff9d";
@@ -117,7 +117,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -126,7 +126,7 @@ namespace BelraTro
 		private void Tweaks_System_EnableLargeSystemCache()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\Session Manager\\Memory Management\" /F /V \"LargeSystemCache\" /T REG_DWORD /D 00000001";
@@ -137,7 +137,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -146,7 +146,7 @@ namespace BelraTro
 		private void Tweaks_System_ImproveDiskCheckTimeout()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				// AutoChkTimeout is counted in seconds, so the disk-check countdown becomes 5
@@ -159,7 +159,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -168,7 +168,7 @@ namespace BelraTro
 		private void Tweaks_System_ImproveShutdownSpeed()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				// This timeout is a string in milliseconds, so "2000" gives services 2 seconds to
@@ -181,7 +181,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -190,7 +190,7 @@ namespace BelraTro
 		private void Tweaks_System_ImproveWindowsShellResponse()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				// These Desktop values are REG_SZ strings, not DWORDs. The timeouts are in
@@ -236,7 +236,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -245,7 +245,7 @@ namespace BelraTro
 		private void Tweaks_System_ReduceLaunchDelayForDesktopStartupApps()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				// The delay is in milliseconds, so 0 starts desktop startup apps without waiting.
@@ -257,7 +257,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -271,7 +271,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_DisableNotifications()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "TaskbarNoNotification";
@@ -290,7 +290,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -299,7 +299,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_DisableAutomaticPromotionofNotificationIcons()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "NoSystraySystemPromotion";
@@ -312,7 +312,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -321,7 +321,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_DisableTaskbarGrouping()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "NoTaskGrouping";
@@ -334,7 +334,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -343,7 +343,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_RemoveLanguageBar()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "ShowStatus";
@@ -356,7 +356,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -365,7 +365,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_ShowallIcons()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "EnableAutoTray";
@@ -378,7 +378,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -387,7 +387,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_Unlock()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "TaskbarSizeMove";
@@ -400,7 +400,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -409,7 +409,7 @@ namespace BelraTro
 		private void Tweaks_Taskbar_UseSmallIcons()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.component_Removed = "TaskbarSmallIcons";
@@ -422,7 +422,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -431,7 +431,7 @@ namespace BelraTro
 		private void Tweaks_Terminal_AlwaysLaunchedwithAdministratorRights()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				// The value name is the program's path as seen on the installed system, not under
@@ -452,7 +452,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			this.bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -511,7 +511,7 @@ namespace BelraTro
 		private void Optimizations_CleanBootWim()
 		{
 			Exception e = null;
-			string Temp_Text = null;
+			string errorMessage = null;
 			try
 			{
 				this.ActivateBootMount.Checked = true;
@@ -519,7 +519,7 @@ namespace BelraTro
 			catch (Exception exception1)
 			{
 				e = exception1;
-				Temp_Text = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				this.RemoverApply_Error();
 			}
 		}
