@@ -196,10 +196,10 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception remove_Processultz)
+            catch (Exception ex)
             {
-                // Set remover_Error with remove_Processultz
-                remover_Error = remove_Processultz;
+                // Set remover_Error with ex
+                remover_Error = ex;
                 // Set remover_Error_String with the message of remover_Error
                 remover_Error_String = "[" + remover_Error.Message + "]";
                 // Call RemoverApply_Error function

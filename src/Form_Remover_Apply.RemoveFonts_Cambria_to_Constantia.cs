@@ -13,7 +13,7 @@ namespace BelraTro
             // and their Fonts registry values. The other three font methods follow the same
             // sequence.
             string errorMessage = null;
-            Exception ExThr = null;
+            Exception error = null;
             try
             {
                 component_Removed = "windows-font-truetype-cambria";
@@ -106,8 +106,8 @@ namespace BelraTro
             {
                 // Any exception from building or starting a command ends the remaining steps of
                 // this font and goes to RemoverApply_Error.
-                ExThr = Ex;
-                errorMessage = String.Concat("", ExThr.Message, "");
+                error = Ex;
+                errorMessage = String.Concat("", error.Message, "");
                 RemoverApply_Error();
             }
             // This runs after both the try and the catch, so the progress report is made whether
@@ -119,7 +119,7 @@ namespace BelraTro
         {
             // The Candara steps are the same as Cambria's, with its own component and file names.
             string errorMessage = null;
-            Exception ExThr = null;
+            Exception error = null;
             try
             {
                 // This text is matched as a substring of WinSxS folder paths, manifest file names
@@ -186,8 +186,8 @@ namespace BelraTro
             }
             catch (Exception Ex)
             {
-                ExThr = Ex;
-                errorMessage = String.Concat("", ExThr.Message, "");
+                error = Ex;
+                errorMessage = String.Concat("", error.Message, "");
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -197,7 +197,7 @@ namespace BelraTro
         {
             // The Consolas steps are the same as Cambria's, with its own component and file names.
             string errorMessage = null;
-            Exception ExThr = null;
+            Exception error = null;
             try
             {
                 // This text is matched as a substring of WinSxS folder paths, manifest file names
@@ -265,8 +265,8 @@ namespace BelraTro
             }
             catch (Exception Ex)
             {
-                ExThr = Ex;
-                errorMessage = String.Concat("", ExThr.Message, "");
+                error = Ex;
+                errorMessage = String.Concat("", error.Message, "");
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -277,7 +277,7 @@ namespace BelraTro
             // The Constantia steps are the same as Cambria's, with its own component and file
             // names.
             string errorMessage = null;
-            Exception ExThr = null;
+            Exception error = null;
             try
             {
                 // This is the shortened form with "..", matched as text in folder paths, manifest
@@ -346,8 +346,8 @@ namespace BelraTro
             }
             catch (Exception Ex)
             {
-                ExThr = Ex;
-                errorMessage = String.Concat("", ExThr.Message, "");
+                error = Ex;
+                errorMessage = String.Concat("", error.Message, "");
                 RemoverApply_Error();
             }
             // This runs after both the try and the catch, so the progress report is made whether

@@ -23,7 +23,7 @@ namespace BelraTro
 
             // GLOBAL VARIABLES //
             string errorMessage = null;
-            Exception logException = null;
+            Exception error = null;
 
             //////////////////////////
 
@@ -129,10 +129,10 @@ namespace BelraTro
 
 
             }
-            catch (Exception TryRemoveFonts_Corbel) // TRY_CATCH_CHECK // CONTINUE..
+            catch (Exception ex) // TRY_CATCH_CHECK // CONTINUE..
             {
-                logException = TryRemoveFonts_Corbel;
-                errorMessage = "" + logException.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 // Only exceptions raised in this method, such as a failed Start, come here, and
                 // they skip every step after the one that threw. Exit codes are not read, so a
                 // failed RD, DEL or REG DELETE inside cmd never reaches this catch.
@@ -153,7 +153,7 @@ namespace BelraTro
 
             // GLOBAL VARIABLES //
             string errorMessage = null;
-            Exception logException = null;
+            Exception error = null;
 
             //////////////////////////
 
@@ -291,10 +291,10 @@ namespace BelraTro
 
 
             }
-            catch (Exception TryRemoveFonts_Cordia) // TRY_CATCH_CHECK // CONTINUE..
+            catch (Exception ex) // TRY_CATCH_CHECK // CONTINUE..
             {
-                logException = TryRemoveFonts_Cordia;
-                errorMessage = "" + logException.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error(); //EXCEPTION
             }
 

@@ -81,12 +81,12 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception excepcion_error)
+            catch (Exception ex)
             {
                 // Only exceptions raised in this process reach this handler, such as Start
                 // failing. The exit codes of the shell commands are never read, so a failed RD,
                 // DEL or REG step goes unreported.
-                exception_error = excepcion_error;
+                exception_error = ex;
                 errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
@@ -159,9 +159,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception excepcion_error)
+            catch (Exception ex)
             {
-                exception_error = excepcion_error;
+                exception_error = ex;
                 errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
@@ -213,9 +213,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception excepcion_error)
+            catch (Exception ex)
             {
-                exception_error = excepcion_error;
+                exception_error = ex;
                 errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
@@ -265,9 +265,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception excepcion_error)
+            catch (Exception ex)
             {
-                exception_error = excepcion_error;
+                exception_error = ex;
                 errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }
@@ -349,9 +349,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception excepcion_error)
+            catch (Exception ex)
             {
-                exception_error = excepcion_error;
+                exception_error = ex;
                 errorMessage = "" + exception_error.Message + "";
                 RemoverApply_Error();
             }

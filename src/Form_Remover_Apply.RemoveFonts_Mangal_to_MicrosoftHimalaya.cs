@@ -12,7 +12,7 @@ namespace BelraTro
         /// </summary>
         void RemoveFonts_Mangal()
         {
-            Exception Log_WriteError = null;
+            Exception error = null;
             try
             {
                 component_Removed = "windows-font-truetype-mangal";
@@ -61,8 +61,8 @@ namespace BelraTro
             {
                 // Any failure from a launch or a wait ends the remaining steps for this font and
                 // hands over to the shared error routine.
-                Log_WriteError = ex;
-                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
+                error = ex;
+                string errorMessage = "" + (error as Exception).Message + "";
                 RemoverApply_Error();
             }
             // Called after the try/catch, so progress advances once per font whether it succeeded,
@@ -71,7 +71,7 @@ namespace BelraTro
         }
         void RemoveFonts_Marlett()
         {
-            Exception Log_WriteError = null;
+            Exception error = null;
             try
             {
                 component_Removed = "windows-font-truetype-marlett";
@@ -101,8 +101,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Log_WriteError = ex;
-                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
+                error = ex;
+                string errorMessage = "" + (error as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -114,7 +114,7 @@ namespace BelraTro
         /// </summary>
         void RemoveFonts_Meiryo()
         {
-            Exception Log_WriteError = null;
+            Exception error = null;
             try
             {
                 // When Office protection is on, Meiryo is left in place, but Close and the
@@ -169,8 +169,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Log_WriteError = ex;
-                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
+                error = ex;
+                string errorMessage = "" + (error as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -181,7 +181,7 @@ namespace BelraTro
         /// </summary>
         void RemoveFonts_MicrosoftHimalaya()
         {
-            Exception Log_WriteError = null;
+            Exception error = null;
             try
             {
                 component_Removed = "windows-f..e-microsofthimalaya";
@@ -212,8 +212,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Log_WriteError = ex;
-                string errorMessage = "" + (Log_WriteError as Exception).Message + "";
+                error = ex;
+                string errorMessage = "" + (error as Exception).Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -106,11 +106,11 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
                 // Any exception here skips the remaining steps for this font. Runs that have
                 // already started keep going.
-                e = f;
+                e = ex;
 
                 errorMessage = "" + e.Message;
 
@@ -189,9 +189,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                e = f;
+                e = ex;
 
                 errorMessage = "" + e.Message;
 
@@ -308,9 +308,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                e = f;
+                e = ex;
 
                 errorMessage = "" + e.Message;
 
@@ -394,9 +394,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                e = f;
+                e = ex;
 
                 errorMessage = "" + e.Message;
 
@@ -479,9 +479,9 @@ namespace BelraTro
 
                 Remove_Process.Close();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                e = f;
+                e = ex;
 
                 errorMessage = "" + e.Message;
 

@@ -16,7 +16,7 @@ namespace BelraTro
 			// WR8_MountFolder and its hives loaded under HKLM\WR8_Software and HKLM\WR8_System. If
 			// a hive is not loaded, the registry steps find nothing to delete.
 			string errorMessage = String.Empty;
-			Exception downloadError = null;
+			Exception ex = null;
 			
 			// An exception, such as a failed process start, skips every later step, and progress
 			// is still reported after the catch.
@@ -189,7 +189,7 @@ namespace BelraTro
 				// ReportProgress & Close
 				Remove_Process.Close();
 			} catch(Exception e) {
-				downloadError = e;
+				ex = e;
 				errorMessage += "" + e.Message + "";
 				// The error handler runs before the progress report below, which is reached on
 				// success and failure alike.
@@ -207,7 +207,7 @@ namespace BelraTro
 			// Same sequence as the Arabic removal, plus the Rfc1766, DosKeybCodes and Nls\Locale
 			// values. Layout IDs are touched in ControlSet001 only.
 			string errorMessage = String.Empty;
-			Exception downloadError = null;
+			Exception ex = null;
 			
 			try
 			{
@@ -364,7 +364,7 @@ namespace BelraTro
 				// ReportProgress & Close
 				Remove_Process.Close();
 			} catch(Exception e) {
-				downloadError = e;
+				ex = e;
 				errorMessage += "" + e.Message + "";
 				RemoverApply_Error();
 			}

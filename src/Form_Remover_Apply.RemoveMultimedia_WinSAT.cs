@@ -19,7 +19,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveMultimedia_WinSAT()
         {
-            string errorMessage = null; Exception eRemoveRemoverApplyStart = null;
+            string errorMessage = null; Exception error = null;
             try
             {
                 // Registry_Cleanup is fed through component_Removed, which here holds the full key
@@ -435,8 +435,8 @@ namespace BelraTro
                 // the cleanup helpers throwing. A command that fails inside cmd, such as access
                 // denied or path not found, ends its process normally and never reaches this
                 // block. Any exception skips every step after the one that threw.
-                eRemoveRemoverApplyStart = ex;
-                errorMessage += eRemoveRemoverApplyStart.Message;
+                error = ex;
+                errorMessage += error.Message;
                 RemoverApply_Error();
             }
             // Runs after both the normal and the failed path, so progress advances even when a
