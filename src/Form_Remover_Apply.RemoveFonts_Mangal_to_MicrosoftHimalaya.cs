@@ -62,7 +62,7 @@ namespace BelraTro
                 // Any failure from a launch or a wait ends the remaining steps for this font and
                 // hands over to the shared error routine.
                 error = ex;
-                string errorMessage = "" + (error as Exception).Message + "";
+                string errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             // Called after the try/catch, so progress advances once per font whether it succeeded,
@@ -102,7 +102,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                string errorMessage = "" + (error as Exception).Message + "";
+                string errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -170,7 +170,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                string errorMessage = "" + (error as Exception).Message + "";
+                string errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -213,7 +213,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 error = ex;
-                string errorMessage = "" + (error as Exception).Message + "";
+                string errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
