@@ -97,14 +97,14 @@ namespace BelraTro
         /// </summary>
         private void Appearance_Taskbar()
         {
-            string text;
-            string text2 = null;
+            string taskbarEdgeDigit;
+            string currentSettings = null;
             // The default blob is 80 hex digits, which is 40 bytes.
-            text2 = "28000000ffffffff02020000030000004e0000002200000000000000000000000000000022000000";
-            text = "3";
-            string text3 = "22";
+            currentSettings = "28000000ffffffff02020000030000004e0000002200000000000000000000000000000022000000";
+            taskbarEdgeDigit = "3";
+            string taskbarSizeByte = "22";
             Exception ex;
-            string text4;
+            string errorMessage;
             ex = null;
             StreamReader streamReader = null;
             try
@@ -121,13 +121,13 @@ namespace BelraTro
                     // Both this path and the one in the cmd line above are relative. They only
                     // point to the same file when cmd and this process share a working directory.
                     streamReader = new StreamReader("APPS\\Taskbar.txt");
-                    text2 = "" + streamReader.ReadToEnd() + "";
+                    currentSettings = "" + streamReader.ReadToEnd() + "";
                     streamReader.Close();
                     File.Delete("APPS\\Taskbar.txt");
                 }
-                if (text2 == "")
+                if (currentSettings == "")
                 {
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StuckRects2\" /F /V \"Settings\" /T REG_BINARY /D \"" + text2 + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StuckRects2\" /F /V \"Settings\" /T REG_BINARY /D \"" + currentSettings + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
@@ -136,69 +136,69 @@ namespace BelraTro
                 // Values outside 0–4 keep the default "3".
                 if (component_Removed != "")
                 {
-                    string text5 = component_Removed;
-                    if (text5 == "0")
+                    string edgeSelector = component_Removed;
+                    if (edgeSelector == "0")
                     {
-                        text = "3";
+                        taskbarEdgeDigit = "3";
                     }
-                    else if (text5 == "1")
+                    else if (edgeSelector == "1")
                     {
-                        text = "1";
+                        taskbarEdgeDigit = "1";
                     }
-                    else if (text5 == "2")
+                    else if (edgeSelector == "2")
                     {
-                        text = "0";
+                        taskbarEdgeDigit = "0";
                     }
-                    else if (text5 == "3")
+                    else if (edgeSelector == "3")
                     {
-                        text = "2";
+                        taskbarEdgeDigit = "2";
                     }
-                    else if (text5 == "4")
+                    else if (edgeSelector == "4")
                     {
-                        text = "3";
+                        taskbarEdgeDigit = "3";
                     }
                 }
                 else if (component_Removed == "")
                 {
-                    text = "3";
+                    taskbarEdgeDigit = "3";
                 }
                 // Maps the second selector to two hex digits, each step adding 0x24. "1"=0x22
                 // (34), "2"=0x46 (70), "3"=0x6a (106), "4"=0x8e (142), "5"=0xb2 (178). Other
                 // values keep 0x22.
                 if (folder_Removed != "")
                 {
-                    string text6 = folder_Removed;
-                    if (text6 == "1")
+                    string sizeSelector = folder_Removed;
+                    if (sizeSelector == "1")
                     {
-                        text3 = "22";
+                        taskbarSizeByte = "22";
                     }
-                    else if (text6 == "2")
+                    else if (sizeSelector == "2")
                     {
-                        text3 = "46";
+                        taskbarSizeByte = "46";
                     }
-                    else if (text6 == "3")
+                    else if (sizeSelector == "3")
                     {
-                        text3 = "6a";
+                        taskbarSizeByte = "6a";
                     }
-                    else if (text6 == "4")
+                    else if (sizeSelector == "4")
                     {
-                        text3 = "8e";
+                        taskbarSizeByte = "8e";
                     }
-                    else if (text6 == "5")
+                    else if (sizeSelector == "5")
                     {
-                        text3 = "b2";
+                        taskbarSizeByte = "b2";
                     }
                 }
                 else if (folder_Removed == "")
                 {
-                    text3 = "22";
+                    taskbarSizeByte = "22";
                 }
-                // The two selectors are spliced at fixed offsets. text becomes byte 12 as 0x0N,
-                // and text3 becomes byte 20. So text must stay one hex digit and text3 exactly
+                // The two selectors are spliced at fixed offsets. taskbarEdgeDigit becomes byte 12 as 0x0N,
+                // and taskbarSizeByte becomes byte 20. So taskbarEdgeDigit must stay one hex digit and taskbarSizeByte exactly
                 // two, or every later byte shifts and the value is no longer 40 bytes. Example:
                 // selectors "2" and "3" give
                 // "28000000ffffffff02020000000000004e0000006a00000000000000000000000000000022000000".
-                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StuckRects2\" /F /V \"Settings\" /T REG_BINARY /D \"28000000ffffffff020200000" + text + "0000004e000000" + text3 + "00000000000000000000000000000022000000\"";
+                Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKLM\\WR8_Default\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StuckRects2\" /F /V \"Settings\" /T REG_BINARY /D \"28000000ffffffff020200000" + taskbarEdgeDigit + "0000004e000000" + taskbarSizeByte + "00000000000000000000000000000022000000\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
@@ -206,7 +206,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                text4 = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -170,11 +170,11 @@ namespace BelraTro
                //GDIPLUS
                tempFolderContents = Directory.GetFiles(@"" + WR8_MountFolder + @"\Windows\WinSxS\Manifests\", "*windows.gdiplus_*_1.1.9600*");
                enumerator1 = tempFolderContents.GetEnumerator();
-               int tempAmount7 = tempFolderContents.Length;
+               int gdiplusManifestCount = tempFolderContents.Length;
                // Version 1.1.9600 takes precedence. The 1.0.9600 manifests are searched only when
                // no 1.1.9600 manifest exists, so the files of at most one of the two versions are
                // kept.
-               if (tempAmount7 > 0)
+               if (gdiplusManifestCount > 0)
                {
                    while (enumerator1.MoveNext())
                    {
@@ -204,13 +204,13 @@ namespace BelraTro
                }
                else
                {
-                   tempAmount7 = 0;
+                   gdiplusManifestCount = 0;
                    // This is the fallback pattern for 1.0.9600, reached only when no 1.1.9600
                    // manifest was found.
                    tempFolderContents = Directory.GetFiles(@"" + WR8_MountFolder + @"\Windows\WinSxS\Manifests\", "*windows.gdiplus_*_1.0.9600*");
                    enumerator1 = tempFolderContents.GetEnumerator();
-                   tempAmount7 = tempFolderContents.Length;
-                   if (tempAmount7 > 0)
+                   gdiplusManifestCount = tempFolderContents.Length;
+                   if (gdiplusManifestCount > 0)
                    {
                        while (enumerator1.MoveNext())
                        {
@@ -247,8 +247,8 @@ namespace BelraTro
                // folder or manifest is moved here and those files are deleted along with WinSxS.
                // The registry exports after this block run either way.
                enumerator1 = tempFolderContents.GetEnumerator();
-               int tempAmount3 = tempFolderContents.Length;
-               if (tempAmount3 > 0)
+               int servicingStackManifestCount = tempFolderContents.Length;
+               if (servicingStackManifestCount > 0)
                {
                    while (enumerator1.MoveNext())
                    {
@@ -656,8 +656,8 @@ namespace BelraTro
                    // only the manifests are moved. The gdiplus folders stay in WinSxS and are
                    // deleted with it.
                    enumerator3 = tempFolderContents.GetEnumerator();
-                   int tempAmount8 = tempFolderContents.Length;
-                   if (tempAmount8 > 0)
+                   int bootGdiplusManifestCount = tempFolderContents.Length;
+                   if (bootGdiplusManifestCount > 0)
                    {
                        while (enumerator3.MoveNext())
                        {
@@ -674,12 +674,12 @@ namespace BelraTro
 
                    else
                    {
-                       tempAmount8 = 0;
+                       bootGdiplusManifestCount = 0;
                        // This is the fallback for the boot image when no 1.1.9600 manifest exists.
                        tempFolderContents = Directory.GetFiles(@"" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "*windows.gdiplus_*_1.0.9600*");
                        enumerator3 = tempFolderContents.GetEnumerator();
-                       tempAmount8 = tempFolderContents.Length;
-                       if (tempAmount8 > 0)
+                       bootGdiplusManifestCount = tempFolderContents.Length;
+                       if (bootGdiplusManifestCount > 0)
                        {
                            while (enumerator3.MoveNext())
                            {
@@ -713,8 +713,8 @@ namespace BelraTro
                    // and only the manifests are moved. No DLLs are deleted in the
                    // boot image.
                    enumerator3 = tempFolderContents.GetEnumerator();
-                   int tempAmount4 = tempFolderContents.Length;
-                   if (tempAmount4 > 0)
+                   int bootServicingStackManifestCount = tempFolderContents.Length;
+                   if (bootServicingStackManifestCount > 0)
                    {
                        while (enumerator3.MoveNext())
                        {

@@ -185,8 +185,8 @@ namespace BelraTro
             bool Activate_Boot_Mount;
             Activate_Boot_Mount = true;
 
-            string Steps_Optimizations_Task; // Всего
-            Steps_Optimizations_Task = null;
+            string totalSteps; // Всего
+            totalSteps = null;
 
             // Exit codes of the commands are never read. A failing command does not reach the
             // catch below; only exceptions thrown in this method do, and they skip every later
@@ -195,59 +195,59 @@ namespace BelraTro
             {
                 // This is the total step count shown in the status text: 7 for the install image,
                 // or 14 when the boot image is also processed.
-                Steps_Optimizations_Task = "7";
+                totalSteps = "7";
                 if (ActivateBootMount.Checked == Activate_Boot_Mount)
                 {
-                    Steps_Optimizations_Task = "14";
+                    totalSteps = "14";
                 }
 
                 // The status reads as attribute 0, with the "Remove - " prefix stripped and
                 // upper-cased, then "-->", attribute 1, and the step. For example, "Remove - abc"
                 // with "x" gives "ABC --> x -  1 / 7". One-digit steps get an extra space so that
                 // steps 10 to 14 line up with them.
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  1 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  1 / " + totalSteps + @"");
 
                 // ACLS FROM WINSXS
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /save """ + WR8_MountFolder + @"\Windows\WinSxS.acl"" /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  2 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  2 / " + totalSteps + @"");
 
                 // takeown
                 Remove_Process.StartInfo.Arguments = @"/C takeown /f """ + WR8_MountFolder + @"\Windows\WinSxS"" /r";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  3 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  3 / " + totalSteps + @"");
 
                 // icacls
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /grant ""%USERDOMAIN%\%USERNAME%"":(F) /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  4 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  4 / " + totalSteps + @"");
 
                 // compact
                 Remove_Process.StartInfo.Arguments = @"/C compact /s:""" + WR8_MountFolder + @"\Windows\WinSxS"" /c /a /i *";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  5 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  5 / " + totalSteps + @"");
 
                 // SetOwner TrustedInstaller
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows\WinSxS"" /setowner ""NT SERVICE\TrustedInstaller"" /t";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  6 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  6 / " + totalSteps + @"");
 
                 // restore WinSxS permissions from saved ACL output
                 Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountFolder + @"\Windows"" /restore """ + WR8_MountFolder + @"\Windows\WinSxS.acl""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  7 / " + Steps_Optimizations_Task + @"");
+                RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  7 / " + totalSteps + @"");
 
                 // del
                 Remove_Process.StartInfo.Arguments = @"/C DEL /F /Q /A:A """ + WR8_MountFolder + @"\Windows\WinSxS.acl""";
@@ -258,49 +258,49 @@ namespace BelraTro
                 {
                     // Steps 8 to 14 repeat steps 1 to 7 on the boot image, in the same order and
                     // for the same reasons.
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  8 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  8 / " + totalSteps + @"");
 
                     // ACLS FROM WINSXS
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /save """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl"" /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  9 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" -  9 / " + totalSteps + @"");
 
                     // takeown
                     Remove_Process.StartInfo.Arguments = @"/C takeown /f """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /r";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 10 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 10 / " + totalSteps + @"");
 
                     // icacls
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /grant ""%USERDOMAIN%\%USERNAME%"":(F) /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 11 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 11 / " + totalSteps + @"");
 
                     // compact
                     Remove_Process.StartInfo.Arguments = @"/C compact /s:""" + WR8_MountBootFolder + @"\Windows\WinSxS"" /c /a /i *";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 12 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 12 / " + totalSteps + @"");
 
                     // SetOwner TrustedInstaller
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows\WinSxS"" /setowner ""NT SERVICE\TrustedInstaller"" /t";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 13 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 13 / " + totalSteps + @"");
 
                     // restore WinSxS permissions from saved ACL output
                     Remove_Process.StartInfo.Arguments = @"/C icacls """ + WR8_MountBootFolder + @"\Windows"" /restore """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl""";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 14 / " + Steps_Optimizations_Task + @"");
+                    RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Xml_Temp_BelraTro_List[i].Attributes.Item(0).InnerText.Replace("Remove - ", "").ToUpper() + " --> " + Xml_Temp_BelraTro_List[i].Attributes.Item(1).InnerText + @" - 14 / " + totalSteps + @"");
 
                     // del
                     Remove_Process.StartInfo.Arguments = @"/C DEL /F /Q /A:A """ + WR8_MountBootFolder + @"\Windows\WinSxS.acl""";
