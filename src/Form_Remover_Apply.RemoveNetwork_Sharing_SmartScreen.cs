@@ -20,8 +20,8 @@ namespace BelraTro
         private void RemoveNetwork_SharingShellExtensions()
         {
             int i = 0;
-            XmlDocument document = null;
-            XmlNodeList list = null;
+            XmlDocument tempXml = null;
+            XmlNodeList tempElements = null;
             Exception exception;
             string str;
             try
@@ -57,22 +57,22 @@ namespace BelraTro
                 // Error_Code is used here as a flag: "1" means the Temp.xml selection also removes
                 // the User Accounts control panel files.
                 Error_Code = "0";
-                document = new XmlDocument();
+                tempXml = new XmlDocument();
                 // Temp.xml is read from Folder_Apps. A missing or malformed file throws, which
                 // jumps to the catch and skips every later step.
-                document.Load("" + Folder_Apps + "\\Temp.xml");
-                list = document.GetElementsByTagName("Element");
-                while (i < list.Count)
+                tempXml.Load("" + Folder_Apps + "\\Temp.xml");
+                tempElements = tempXml.GetElementsByTagName("Element");
+                while (i < tempElements.Count)
                 {
                     // Attributes are read by position, not by name: 0 is the group, 1 is the item
                     // and 2 is the state. Reordering attributes in Temp.xml changes what matches.
                     // A missing attribute yields null and throws.
-                    if (list.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")
+                    if (tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")
                     {
                         // Both "true" and "OK" count as selected.
-                        if ((list.Item(i).Attributes.Item(2).InnerText == "true") || (list.Item(i).Attributes.Item(2).InnerText == "OK"))
+                        if ((tempElements.Item(i).Attributes.Item(2).InnerText == "true") || (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))
                         {
-                            if (list.Item(i).Attributes.Item(1).InnerText == "Control Panel - User Accounts (Files)")
+                            if (tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - User Accounts (Files)")
                             {
                                 Error_Code = "1";
                             }
