@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_DiagnosticsTroubleshootingWizard()
         {
-            string ERLOG = null;
+            string errorMessage = null;
 
             Exception RemoverApply_Error_LOG = null;
             try
@@ -146,8 +146,8 @@ namespace BelraTro
                 // Only failures of the calls in this process land here. Failures of the shell
                 // commands are never seen, because exit codes are not read.
                 RemoverApply_Error_LOG = ER;
-                // ERLOG starts null, so it holds just this method's message.
-                ERLOG = ERLOG + "" + RemoverApply_Error_LOG.Message + "";
+                // errorMessage starts null, so it holds just this method's message.
+                errorMessage = errorMessage + "" + RemoverApply_Error_LOG.Message + "";
                 RemoverApply_Error();
             }
             // This sits outside the try, so progress is reported whether or not a step threw.

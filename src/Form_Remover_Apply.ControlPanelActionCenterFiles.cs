@@ -15,7 +15,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_ControlPanelActionCenterFiles()
         {
-            string exC = null;
+            string errorMessage = null;
 
             Exception returnException = null;
 
@@ -1188,7 +1188,7 @@ namespace BelraTro
                 // normally.
                 returnException = exception;
 
-                exC = "" + returnException.Message + "";
+                errorMessage = "" + returnException.Message + "";
 
                 RemoverApply_Error();
             }

@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_ControlPanelDeviceCenterFiles()
         {
-            string CMD_Log = null;
+            string errorMessage = null;
 
             System.Exception attemp = null;
 
@@ -147,7 +147,7 @@ namespace BelraTro
                 // After an exception, the commands left in the try block are skipped, including
                 // Close. Commands already started keep running.
                 attemp = e;
-                CMD_Log = CMD_Log + "" + e.Message + "";
+                errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -163,7 +163,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_ControlPanelDeviceManager()
         {
-            string CMD_Log = null;
+            string errorMessage = null;
 
             System.Exception attemp = null;
 
@@ -198,7 +198,7 @@ namespace BelraTro
             catch (Exception e)
             {
                 attemp = e;
-                CMD_Log = CMD_Log + "" + e.Message + "";
+                errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -212,7 +212,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_ControlPanelDeviceManagerFiles()
         {
-            string CMD_Log = null;
+            string errorMessage = null;
 
             System.Exception attemp = null;
 
@@ -354,7 +354,7 @@ namespace BelraTro
             catch (Exception e)
             {
                 attemp = e;
-                CMD_Log = CMD_Log + "" + e.Message + "";
+                errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -367,7 +367,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_ControlPanelDiagnosticsTroubleshooting()
         {
-            string CMD_Log = null;
+            string errorMessage = null;
 
             System.Exception attemp = null;
 
@@ -400,7 +400,7 @@ namespace BelraTro
             catch (Exception e)
             {
                 attemp = e;
-                CMD_Log = CMD_Log + "" + e.Message + "";
+                errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
 

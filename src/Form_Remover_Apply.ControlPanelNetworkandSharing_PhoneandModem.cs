@@ -13,7 +13,7 @@ namespace BelraTro
 
             System.Exception e = null;
 
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -53,7 +53,7 @@ namespace BelraTro
                 // no exit code is read.
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             // Runs whether or not the block threw, so progress is reported once per item either
@@ -71,7 +71,7 @@ namespace BelraTro
         {
 
             System.Exception e = null;
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -147,7 +147,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -162,7 +162,7 @@ namespace BelraTro
 
             System.Exception e = null;
 
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -189,7 +189,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -204,7 +204,7 @@ namespace BelraTro
 
             System.Exception e = null;
 
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -229,7 +229,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -244,7 +244,7 @@ namespace BelraTro
 
             System.Exception e = null;
 
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -275,7 +275,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -289,7 +289,7 @@ namespace BelraTro
         {
 
             System.Exception e = null;
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -354,7 +354,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -369,7 +369,7 @@ namespace BelraTro
 
             System.Exception e = null;
 
-            string textBox1_Text = null;
+            string errorMessage = null;
 
             try
             {
@@ -390,7 +390,7 @@ namespace BelraTro
             {
                 e = exc;
 
-                textBox1_Text = @"" + e.Message + @"";
+                errorMessage = @"" + e.Message + @"";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);

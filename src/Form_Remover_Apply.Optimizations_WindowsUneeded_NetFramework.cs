@@ -111,7 +111,7 @@ namespace BelraTro
 			}
 			catch (Exception e)
 			{
-				string RemoverApply_Error_Text_ = "" + e.Message + "";
+				string errorMessage = "" + e.Message + "";
 
 				RemoverApply_Error();
 			}
@@ -238,7 +238,7 @@ namespace BelraTro
 			}
 			catch (Exception e)
 			{
-				string RemoverApply_Error_Text_ = "" + e.Message + "";
+				string errorMessage = "" + e.Message + "";
 
 				RemoverApply_Error();
 			}
@@ -311,7 +311,7 @@ namespace BelraTro
 			}
 			catch (Exception e)
 			{
-				string RemoverApply_Error_Text_ = "" + e.Message + "";
+				string errorMessage = "" + e.Message + "";
 
 				RemoverApply_Error();
 			}

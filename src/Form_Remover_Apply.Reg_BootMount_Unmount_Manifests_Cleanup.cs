@@ -94,7 +94,7 @@ namespace BelraTro
             XmlNodeList XmlList     = null;
             int o, t;
             //
-            string Error            = null;
+            string errorMessage            = null;
             Exception error         = null;
             StreamWriter oEr        = null;
             //
@@ -178,7 +178,7 @@ namespace BelraTro
             catch (Exception error1)
             {
                 error                                           = error1;
-                Error                                           = "" + error.Message + "";
+                errorMessage                                           = "" + error.Message + "";
                 // --------------------------------------------------
                 if (File.Exists(Folder_Apps + "\\Boot_Edition.xml") == true)
                 {
@@ -207,7 +207,7 @@ namespace BelraTro
             XmlNodeList XmlList     = null;
             int i, o, t;
             //
-            string Error            = null;
+            string errorMessage            = null;
             Exception error         = null;
             StreamWriter oEr        = null;
             // --------------------------------------------------
@@ -320,7 +320,7 @@ namespace BelraTro
             catch (Exception error1)
             {
                 error                                           = error1;
-                Error                                           = "" + error.Message + "";
+                errorMessage                                           = "" + error.Message + "";
                 // --------------------------------------------------
                 if (File.Exists(Folder_Apps + "\\Boot_Edition.xml") == true)
                 {
@@ -469,7 +469,7 @@ namespace BelraTro
             catch (Exception error1)
             {
                 // --------------------------------------------------
-                string Error                            = null;
+                string errorMessage                            = null;
                 Exception error                         = null;
                 string Error1                           = null;
                 Exception error2                        = null;
@@ -478,7 +478,7 @@ namespace BelraTro
                 error                                   = error1;
                 //
                 error2                                  = null;
-                Error                                   = "" + error.Message + "";
+                errorMessage                                   = "" + error.Message + "";
                 Error1                                  = "ERROR : Code 01";
                 // --------------------------------------------------
                 oEr                                     = File.AppendText("BelraTro.log");

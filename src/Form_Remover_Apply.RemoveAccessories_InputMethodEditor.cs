@@ -20,7 +20,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_InputMethodEditor()
         {
-            string Out;
+            string errorMessage;
             try
             {
                 // component_Removed and folder_Removed are fields, not locals. Each step
@@ -377,11 +377,11 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                // Out gathers only the exception message. Exception handling here is limited to
+                // errorMessage gathers only the exception message. Exception handling here is limited to
                 // RemoverApply_Error, and the method still goes on to report progress.
-                Out = "";
-                Out += e.Message;
-                Out += "";
+                errorMessage = "";
+                errorMessage += e.Message;
+                errorMessage += "";
                 // Only exceptions from this process itself (starting cmd, setting arguments,
                 // waiting) reach this point. Failures of SetACL, DEL, RD or REG inside cmd do not
                 // throw and are never seen here.

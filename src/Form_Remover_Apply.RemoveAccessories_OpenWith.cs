@@ -12,7 +12,7 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveAccessories_OpenWith()
 		{
-			string errorType = null;
+			string errorMessage = null;
 			Exception newError = null;
 			try
 			{
@@ -186,7 +186,7 @@ namespace BelraTro
 			catch (Exception ex)
 			{
 				newError = ex;
-				errorType = ("" + (newError.Message + ""));
+				errorMessage = ("" + (newError.Message + ""));
 				RemoverApply_Error();
 			}
 			// Runs on both the success path and the error path, so the background job's progress

@@ -27,7 +27,7 @@ namespace BelraTro
 		private void RemoveAccessories_Paint()
 		{
 			Exception ex = null;
-			string log = null;
+			string errorMessage = null;
 			try
 			{
 				component_Removed = "windows-mspaint";
@@ -151,7 +151,7 @@ namespace BelraTro
 			catch (Exception ex2)
 			{
 				ex = ex2;
-				log = "" + ex.Message + "";
+				errorMessage = "" + ex.Message + "";
 				// On any exception the remaining steps of this method are skipped. The error
 				// handler runs before progress is reported.
 				RemoverApply_Error();
@@ -169,7 +169,7 @@ namespace BelraTro
         private void RemoveAccessories_PreviousVersions()
         {
             Exception exception1;
-            string Print_NotificationMessage = null;
+            string errorMessage = null;
             exception1 = null;
             try
             {
@@ -277,7 +277,7 @@ namespace BelraTro
             catch (Exception exception1Temp)
             {
                 exception1 = exception1Temp;
-                Print_NotificationMessage = "" + exception1.Message + "";
+                errorMessage = "" + exception1.Message + "";
                 RemoverApply_Error();
             }
 
@@ -288,7 +288,7 @@ namespace BelraTro
 		private void RemoveAccessories_PrivateCharacterEditor()
 		{
 			Exception ex = null;
-			string log = null;
+			string errorMessage = null;
 			try
 			{
 				// The private character editor follows the same pattern as Paint: component store
@@ -323,7 +323,7 @@ namespace BelraTro
 			catch (Exception ex2)
 			{
 				ex = ex2;
-				log = "" + ex.Message + "";
+				errorMessage = "" + ex.Message + "";
 				RemoverApply_Error();
 			}
 			bGW_RemoverApply.ReportProgress(totalCompo);
@@ -336,7 +336,7 @@ namespace BelraTro
 		private void RemoveAccessories_RecoveryDriveCreator()
 		{
 			Exception ex = null;
-			string log = null;
+			string errorMessage = null;
 			try
 			{
 				component_Removed = "windows-recoverydrive";
@@ -377,7 +377,7 @@ namespace BelraTro
 			catch (Exception ex2)
 			{
 				ex = ex2;
-				log = "" + ex.Message + "";
+				errorMessage = "" + ex.Message + "";
 				RemoverApply_Error();
 			}
 			bGW_RemoverApply.ReportProgress(totalCompo);
@@ -389,7 +389,7 @@ namespace BelraTro
 		private void RemoveAccessories_SystemRestore()
 		{
 			Exception ex = null;
-			string log = null;
+			string errorMessage = null;
 			try
 			{
 				component_Removed = "windows-systemrestore-main";
@@ -412,7 +412,7 @@ namespace BelraTro
 			catch (Exception ex2)
 			{
 				ex = ex2;
-				log = "" + ex.Message + "";
+				errorMessage = "" + ex.Message + "";
 				RemoverApply_Error();
 			}
 			bGW_RemoverApply.ReportProgress(totalCompo);

@@ -200,7 +200,7 @@ namespace BelraTro
             catch (Exception _ex)
             {
                 ex = _ex;
-                string Ex = "" + ex.Message + "";
+                string errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -351,7 +351,7 @@ namespace BelraTro
             catch (Exception _ex)
             {
                 ex = _ex;
-                string Ex = "" + ex.Message + "";
+                string errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -492,7 +492,7 @@ namespace BelraTro
             catch (Exception _ex)
             {
                 ex = _ex;
-                string Ex = "" + ex.Message + "";
+                string errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

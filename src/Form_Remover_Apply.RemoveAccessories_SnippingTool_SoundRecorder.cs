@@ -19,7 +19,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_SnippingTool()
         {
-            string debugerr = null;
+            string errorMessage = null;
             try
             {
                 /* 1/6 DEL & DIR - REMOVE FOLDER AND FILES FROM COMPONENT */
@@ -204,7 +204,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                debugerr += e.Message;
+                errorMessage += e.Message;
                 // Reached when Process.Start or any other call throws. The remaining steps of this
                 // method are skipped.
                 RemoverApply_Error();
@@ -221,7 +221,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_SoundRecorder()
         {
-            string debugerr = null;
+            string errorMessage = null;
             try
             {
                 /* 1/8 DEL & DIR - REMOVE FOLDER AND FILES FROM COMPONENT */
@@ -417,7 +417,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                debugerr += e.Message;
+                errorMessage += e.Message;
                 RemoverApply_Error();
             }
             // Reported even after an error, so the removal job's progress still advances past this

@@ -19,7 +19,7 @@ namespace BelraTro
         private void RemoveAccessories_SpellChecking()
         {
             Exception exception_Remove;
-            string native_Remove;
+            string errorMessage;
             exception_Remove = null;
             try
             {
@@ -302,7 +302,7 @@ namespace BelraTro
                 // and the components after that point are not processed. Failures of the commands
                 // inside the interpreter raise nothing and never reach this block.
                 exception_Remove = exception_Remove_Object;
-                native_Remove = "" + exception_Remove.Message + "";
+                errorMessage = "" + exception_Remove.Message + "";
                 this.RemoverApply_Error();
             }
             // This line runs on both the success path and the catch path, so the worker receives

@@ -10,7 +10,7 @@ namespace BelraTro
 
         void RemoveFonts_DilleniaUPC()
         {
-            string ex = null;
+            string errorMessage = null;
             Exception ex2 = null;
             try
             {
@@ -73,7 +73,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex2 = ex1;
-                ex = "" + ex2.Message + "";
+                errorMessage = "" + ex2.Message + "";
                 RemoverApply_Error();
             }
 
@@ -86,7 +86,7 @@ namespace BelraTro
 
         void RemoveFonts_DokChampa()
         {
-            string ex = null;
+            string errorMessage = null;
             Exception ex2 = null;
             try
             {
@@ -127,7 +127,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex2 = ex1;
-                ex = "" + ex2.Message + "";
+                errorMessage = "" + ex2.Message + "";
                 RemoverApply_Error();
             }
 
@@ -140,7 +140,7 @@ namespace BelraTro
 
         void RemoveFonts_Ebrima()
         {
-            string ex = null;
+            string errorMessage = null;
             Exception ex2 = null;
             try
             {
@@ -188,7 +188,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex2 = ex1;
-                ex = "" + ex2.Message + "";
+                errorMessage = "" + ex2.Message + "";
                 RemoverApply_Error();
             }
 
@@ -201,7 +201,7 @@ namespace BelraTro
 
         void RemoveFonts_EstrangeloEdessa()
         {
-            string ex = null;
+            string errorMessage = null;
             Exception ex2 = null;
             try
             {
@@ -238,7 +238,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex2 = ex1;
-                ex = "" + ex2.Message + "";
+                errorMessage = "" + ex2.Message + "";
                 RemoverApply_Error();
             }
 
@@ -251,7 +251,7 @@ namespace BelraTro
 
         void RemoveFonts_Eucrosia()
         {
-            string ex = null;
+            string errorMessage = null;
             Exception ex2 = null;
             try
             {
@@ -314,7 +314,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex2 = ex1;
-                ex = "" + ex2.Message + "";
+                errorMessage = "" + ex2.Message + "";
                 RemoverApply_Error();
             }
 

@@ -8,7 +8,7 @@ namespace BelraTro
     {
         private void RemoveFonts_SimHei()
         {
-            string localLog_Destination = null;
+            string errorMessage = null;
             Exception ex = null;
 
             try
@@ -47,7 +47,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex = ex1;
-                localLog_Destination = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -56,7 +56,7 @@ namespace BelraTro
 
         private void RemoveFonts_SimplifiedArabic()
         {
-            string localLog_Destination = null;
+            string errorMessage = null;
             Exception ex = null;
 
             try
@@ -107,7 +107,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex = ex1;
-                localLog_Destination = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -116,7 +116,7 @@ namespace BelraTro
 
         private void RemoveFonts_SimSun()
         {
-            string localLog_Destination = null;
+            string errorMessage = null;
             Exception ex = null;
 
             try
@@ -166,7 +166,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex = ex1;
-                localLog_Destination = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -175,7 +175,7 @@ namespace BelraTro
 
         private void RemoveFonts_Sitka()
         {
-            string localLog_Destination = null;
+            string errorMessage = null;
             Exception ex = null;
 
             try
@@ -232,7 +232,7 @@ namespace BelraTro
             catch (Exception ex1)
             {
                 ex = ex1;
-                localLog_Destination = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

@@ -15,7 +15,7 @@ namespace BelraTro
         private void RemoveLanguages_csCZ()
         {
             Exception ex = null;
-            String displayError = null;
+            String errorMessage = null;
 
             // Only exceptions thrown by the Process calls reach the catch block, for example when
             // cmd.exe cannot be started.
@@ -294,7 +294,7 @@ namespace BelraTro
                 // The error is passed on through RemoverApply_Error. Execution then continues to
                 // the progress report below.
                 ex = error;
-                displayError = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

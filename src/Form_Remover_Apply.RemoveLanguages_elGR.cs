@@ -249,7 +249,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                string tmp = @"" + (e.Message) + @"";
+                string errorMessage = @"" + (e.Message) + @"";
                 // Only a failure to start or wait on a process lands here; a command that fails
                 // inside cmd does not throw. Processes already started keep running after this
                 // point.

@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         void RemoveLanguages_enUS()
         {
-            string info = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -70,7 +70,7 @@ namespace BelraTro
                 // Exit codes of the cmd commands are never checked, so only exceptions thrown in
                 // this method land here. Any steps after the failing call are skipped.
                 e = ex;
-                info = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             // This is reached on success and after a caught exception, so progress is reported as
@@ -86,7 +86,7 @@ namespace BelraTro
         void RemoveLanguages_etEE()
         {
             Exception e = null;
-            string info = null;
+            string errorMessage = null;
             try
             {
                 // "et-EE" is matched case-sensitively by findstr. The WinSxS steps later switch to
@@ -174,7 +174,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                info = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -246,7 +246,7 @@ namespace BelraTro
 			{
 				// The message is put in a local variable only. RemoverApply_Error is the only
 				// error action taken, and the remaining steps are skipped.
-				string newValue = string.Empty + e.Message + "";
+				string errorMessage = string.Empty + e.Message + "";
 				this.RemoverApply_Error();
 			}
 			// ReportProgress throws InvalidOperationException unless bGW_RemoverApply has

@@ -17,7 +17,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveLanguages_huHU()
         {
-            string v_log = null;
+            string errorMessage = null;
             Exception v_error = null;
 
             try
@@ -360,7 +360,7 @@ namespace BelraTro
                 // RemoverApply_Error is then called once.
                 v_error = ex;
 
-                v_log += "" + v_error.Message + "";
+                errorMessage += "" + v_error.Message + "";
 
                 RemoverApply_Error();
             }

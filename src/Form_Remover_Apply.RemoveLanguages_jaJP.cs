@@ -17,7 +17,7 @@ namespace BelraTro
 			// Progress is reported once at the end, whether the steps finished or an exception
 			// stopped them.
 			Exception err = null;
-			String err_Title = null;
+			String errorMessage = null;
 			try {
 				//Removing leftover files of Japanese language
 				component_Removed = "windows-d..me-japanese-setting";
@@ -550,7 +550,7 @@ namespace BelraTro
 				// to launch the process. A command that fails inside cmd does not throw. Any
 				// exception skips every remaining step, including the boot image pass.
 				err = err_Remover;
-				err_Title = "" + err.Message + "";
+				errorMessage = "" + err.Message + "";
 				RemoverApply_Error();
 			}
 			// This runs after both success and a caught exception, so totalCompo is always

@@ -17,7 +17,7 @@ namespace BelraTro
         {
             // Both stay null unless a call in the try block throws; only the catch block assigns
             // them.
-            string LogMessage = null;
+            string errorMessage = null;
             Exception REMOVE_ERROR = null;
 
             //Do the removal
@@ -769,7 +769,7 @@ namespace BelraTro
                 // cannot launch its program. A failed SetACL, DIR, WHERE, REG or DEL inside
                 // cmd.exe never throws and never reaches this handler.
                 REMOVE_ERROR = REMOVE_ERROR_EXCEPTION;
-                LogMessage = "" + REMOVE_ERROR.Message + "";
+                errorMessage = "" + REMOVE_ERROR.Message + "";
                 // The catch does not return, so the progress report below still runs after a
                 // failure. Commands started before the failing call may already have changed the
                 // image.

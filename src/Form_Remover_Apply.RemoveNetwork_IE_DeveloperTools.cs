@@ -10,7 +10,7 @@ namespace BelraTro
 			// Remove Internet Explorer Developer Tools (F12)
 			//
 			System.Exception exception3;
-			string t = null;
+			string errorMessage = null;
 			exception3 = null;
 			try
 			{
@@ -95,9 +95,9 @@ namespace BelraTro
 			catch (System.Exception ex)
 			{
 				exception3 = ex;
-				// The message is kept in t before the error is flagged. Close is skipped on this
+				// The message is kept in errorMessage before the error is flagged. Close is skipped on this
 				// path.
-				t = "" + exception3.Message + "";
+				errorMessage = "" + exception3.Message + "";
 				RemoverApply_Error();
 			}
 			// Progress is reported whether or not an exception occurred.

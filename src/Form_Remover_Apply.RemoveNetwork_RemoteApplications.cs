@@ -17,7 +17,7 @@ namespace BelraTro
 		private void RemoveNetwork_RemoteApplications()
 		{
 			Exception ex;
-			string num;
+			string errorMessage;
 			ex = null;
 			try
 			{
@@ -289,7 +289,7 @@ namespace BelraTro
 				// hands the failure to RemoverApply_Error. Commands that have already started keep
 				// running in their own processes.
 				Exception exception = exception1;
-				num = string.Concat("", exception.Message, "");
+				errorMessage = string.Concat("", exception.Message, "");
 				this.RemoverApply_Error();
 			}
 			// This runs after both the normal and the error path, so totalCompo is reported even

@@ -67,7 +67,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 // An exception from starting or waiting on a process skips every remaining step of
                 // this routine, including the registry deletion.
                 RemoverApply_Error();
@@ -111,7 +111,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -148,7 +148,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -185,7 +185,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -221,7 +221,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -257,7 +257,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -294,7 +294,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -334,7 +334,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -372,7 +372,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string loggerini = "" + e.Message + "";
+                string errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 

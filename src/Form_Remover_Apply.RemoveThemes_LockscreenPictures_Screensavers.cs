@@ -24,7 +24,7 @@ namespace BelraTro
             string path_x64 = null;
             Exception ex = null;
             int file_Count;
-            string Text_Format = null;
+            string errorMessage = null;
             try
             {
                 #region _____img10_____
@@ -264,7 +264,7 @@ namespace BelraTro
                 // Any exception skips every remaining step of this method and goes to
                 // RemoverApply_Error.
                 ex = err;
-                Text_Format = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // Outside the try block, so progress is reported after both success and failure.
@@ -285,7 +285,7 @@ namespace BelraTro
         private void RemoveThemes_ScreensaversBlank()
         {
             Exception ex = null;
-            string Text_Format = null;
+            string errorMessage = null;
             try
             {
                 #region _____Blank_____
@@ -343,7 +343,7 @@ namespace BelraTro
             catch (Exception err)
             {
                 ex = err;
-                Text_Format = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -360,7 +360,7 @@ namespace BelraTro
         private void RemoveThemes_ScreensaversBubbles()
         {
             Exception ex = null;
-            string Text_Format = null;
+            string errorMessage = null;
             try
             {
                 #region _____Bubbles_____
@@ -414,7 +414,7 @@ namespace BelraTro
             catch (Exception err)
             {
                 ex = err;
-                Text_Format = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -430,7 +430,7 @@ namespace BelraTro
         private void RemoveThemes_ScreensaversMystify()
         {
             Exception ex = null;
-            string Text_Format = null;
+            string errorMessage = null;
             try
             {
                 #region _____Mystify_____
@@ -482,7 +482,7 @@ namespace BelraTro
             catch (Exception err)
             {
                 ex = err;
-                Text_Format = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

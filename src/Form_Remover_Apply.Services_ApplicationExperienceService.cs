@@ -17,7 +17,7 @@ namespace BelraTro
         /// </summary>
         void Services_ApplicationExperienceService()
         {
-            string regkey_null = null;
+            string errorMessage = null;
             Exception ex_osha = null;
 
             try
@@ -783,7 +783,7 @@ namespace BelraTro
                 ex_osha = ex;
                 // Concatenating null with a string yields just the string, so this holds the
                 // exception message.
-                regkey_null = null + ex_osha.Message + "";
+                errorMessage = null + ex_osha.Message + "";
 
                 // Only exceptions thrown in this process arrive here, such as a failed registry
                 // write or a Start that cannot launch. Failures inside the launched commands do

@@ -11,7 +11,7 @@ namespace BelraTro {
         void Services_FamilySafetyService()
         {
             // Windows 8.1 Services
-            string data = null;
+            string errorMessage = null;
             Exception exception = null;
             // Only exceptions raised in this process reach the catch: reading the list, the
             // registry writes, or launching a command. Failures inside the shell commands never
@@ -1322,7 +1322,7 @@ namespace BelraTro {
                 // Any exception stops the remaining steps of this option. Steps already run, or
                 // commands already started, are not undone.
                 exception = e;
-                data = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 // The error handler is called once per failed item; the progress report below
                 // still follows.
                 RemoverApply_Error();

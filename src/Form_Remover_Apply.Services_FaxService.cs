@@ -15,7 +15,7 @@ namespace BelraTro{
         /// up to run cmd.exe, since every argument string starts with /C.
         /// </summary>
         private void Services_FaxService() {
-            String T; Exception E = null;
+            String errorMessage; Exception E = null;
             // Only failures on the .NET side reach the handler, such as a missing XML attribute, a
             // registry write the process may not make, or cmd.exe failing to launch. Errors from
             // SetACL, REG, DEL and RD stay inside the cmd processes. Their exit codes are never
@@ -464,7 +464,7 @@ namespace BelraTro{
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { E = ex; T = "" + E.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { E = ex; errorMessage = "" + E.Message + ""; RemoverApply_Error(); }
             // This sits outside the try, so progress is reported after every choice, including no
             // match and after an error. The BackgroundWorker must have WorkerReportsProgress set,
             // or ReportProgress throws InvalidOperationException.

@@ -20,7 +20,7 @@ namespace BelraTro {
             // since every argument string below is a cmd /C line. The image's hives must already
             // be loaded under HKLM\WR8_System and HKLM\WR8_Software.
             Exception EXP = null;
-            string TXTD = null;
+            string errorMessage = null;
             #region
 
             try {
@@ -1420,7 +1420,7 @@ namespace BelraTro {
                 // already started are not stopped. Exceptions can come from a missing item or
                 // attribute, a failed registry write, or Start failing to launch its process.
                 EXP = ex;
-                TXTD = "" + "" + EXP.Message + "" + "";
+                errorMessage = "" + "" + EXP.Message + "" + "";
 
                 RemoverApply_Error();
             }

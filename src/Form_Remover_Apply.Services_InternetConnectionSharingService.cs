@@ -17,7 +17,7 @@ namespace BelraTro
         /// </summary>
         private void Services_InternetConnectionSharingService()
         {
-            string err_Title = null;
+            string errorMessage = null;
             Exception ex = null;
 
             try
@@ -442,7 +442,7 @@ namespace BelraTro
                 // registry writes and starting processes. A command that fails inside a child
                 // process never reaches this catch, because exit codes are never read.
                 ex = ex1;
-                err_Title = @"" + ex.Message + @"";
+                errorMessage = @"" + ex.Message + @"";
                 RemoverApply_Error();
             }
             // Runs after success and after a caught failure alike. It is outside the try, so if

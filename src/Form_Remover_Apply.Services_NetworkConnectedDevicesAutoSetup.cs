@@ -14,7 +14,7 @@ namespace BelraTro
         /// </summary>
         void Services_NetworkConnectedDevicesAutoSetupService()
         {
-            string x = null;
+            string errorMessage = null;
             Exception ex = default(Exception);
 
             try
@@ -105,7 +105,7 @@ namespace BelraTro
             catch (Exception ex_vb6)
             {
                 ex = ex_vb6;
-                x = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // This runs after the catch as well, so a failed step still advances the progress.

@@ -21,9 +21,9 @@ namespace BelraTro
         /// </summary>
         private void Services_OptimizeDrivesService()
         {
-            string Error_Log;
+            string errorMessage;
             Exception ex = default(Exception);
-            Error_Log = null;
+            errorMessage = null;
             try
             {
                 // The service key name is built from this field, so it must be set before the mode
@@ -242,7 +242,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                Error_Log = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 // An exception skips every remaining removal step; steps already started are not
                 // undone.
                 RemoverApply_Error();

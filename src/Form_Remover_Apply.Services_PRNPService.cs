@@ -16,10 +16,10 @@ namespace BelraTro
         private void Services_PRNPService()
         {
             Exception Q_Error;
-            string Q_Output_Log;
+            string errorMessage;
 
             Q_Error = null;
-            Q_Output_Log = null;
+            errorMessage = null;
 
             try
             {
@@ -647,7 +647,7 @@ namespace BelraTro
                 // not read here. Only exceptions raised in this process, such as from the registry
                 // or from Process.Start, get here.
                 Q_Error = ex;
-                Q_Output_Log = string.Concat(Q_Output_Log, Q_Error.Message, "\n");
+                errorMessage = string.Concat(errorMessage, Q_Error.Message, "\n");
 
                 RemoverApply_Error();
             }

@@ -13,7 +13,7 @@ using Microsoft.Win32;
 		/// scenario keys.
 		/// </summary>
 		private void Services_ProgramCompatibilityAssistantService() {//Program Compatibility Assistant Service
-			string output = null;
+			string errorMessage = null;
 			Exception ex = null;
 			try {
 				// For options 1 to 4 this is the service key name. The remove path reuses the
@@ -346,7 +346,7 @@ using Microsoft.Win32;
 				}
 			} catch (Exception ex_variable) {
 				ex = ex_variable;
-				output = @"" + ex.Message + @"";
+				errorMessage = @"" + ex.Message + @"";
 				// Only exceptions raised in this process arrive here, such as a failed launch or a
 				// registry write error. A shell command that fails just exits and does not reach
 				// this handler.

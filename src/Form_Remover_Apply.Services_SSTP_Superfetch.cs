@@ -4,7 +4,7 @@ namespace BelraTro
     {
         private void Services_SSTPService()
         {
-            string ErrorReporter = null;
+            string errorMessage = null;
 
             try
             {
@@ -158,7 +158,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                ErrorReporter = ErrorReporter + e.Message + @"";
+                errorMessage = errorMessage + e.Message + @"";
                 RemoverApply_Error();
             }
 
@@ -167,7 +167,7 @@ namespace BelraTro
 
         private void Services_SuperfetchService()
         {
-            string ErrorReporter = null;
+            string errorMessage = null;
 
             try
             {
@@ -304,7 +304,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                ErrorReporter = ErrorReporter + e.Message + @"";
+                errorMessage = errorMessage + e.Message + @"";
                 RemoverApply_Error();
             }
 

@@ -19,8 +19,8 @@ namespace BelraTro
         /// </summary>
         void Services_SmartCardServices()
         {
-            string setSta;
-            setSta = null;
+            string errorMessage;
+            errorMessage = null;
             Exception lastError = default(Exception);
             // One try covers all five options. Whatever completed before an exception stays
             // applied, so option 5 can leave the image partly stripped.
@@ -890,7 +890,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                setSta = e.Message + "";
+                errorMessage = e.Message + "";
                 // Only exceptions thrown in this process reach here, such as a rejected SetValue
                 // or a Process.Start that cannot launch. A cmd whose commands fail still exits
                 // normally, and its exit code is never read. Steps after the failing one do not

@@ -422,7 +422,7 @@ namespace BelraTro
       // Generic try/catch
       catch (Exception e)
       {
-        string abort_Error_Status = "" + e.Message + "";
+        string errorMessage = "" + e.Message + "";
         // This is reached by registry API errors, by a missing fourth attribute, or by a process
         // that cannot be started. Failures inside the shell commands never get here.
         // component_Removed and folder_Removed still hold the step that was in progress, and

@@ -14,7 +14,7 @@ namespace BelraTro
         /// </summary>
         private void Services_WindowsConnectNowService()
         {
-            Exception e; string t = null;
+            Exception e; string errorMessage = null;
             try
             {
                 // Set Services in registry
@@ -238,7 +238,7 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception e2) { e = e2; t = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e2) { e = e2; errorMessage = "" + e.Message + ""; RemoverApply_Error(); }
             // Progress is reported outside the try, so it is sent for every selected mode,
             // including a failed one.
             bGW_RemoverApply.ReportProgress(totalCompo);

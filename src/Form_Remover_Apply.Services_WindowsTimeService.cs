@@ -12,7 +12,7 @@ namespace BelraTro
         private void Services_WindowsTimeService()
         {
             Exception e;
-            string t = null;
+            string errorMessage = null;
             e = null;
             try
             {
@@ -153,7 +153,7 @@ namespace BelraTro
                 }
             } catch (Exception ex) {
                 e = ex;
-                t = (e.Message + "");
+                errorMessage = (e.Message + "");
                 // A failure at any step stops the remaining steps. Work already started in the
                 // image is not undone.
                 RemoverApply_Error();
