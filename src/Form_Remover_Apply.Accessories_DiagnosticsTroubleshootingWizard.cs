@@ -15,7 +15,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            Exception RemoverApply_Error_LOG = null;
+            Exception ex = null;
             try
             {
                 component_Removed = "windows-msdt";
@@ -145,9 +145,9 @@ namespace BelraTro
             {
                 // Only failures of the calls in this process land here. Failures of the shell
                 // commands are never seen, because exit codes are not read.
-                RemoverApply_Error_LOG = ER;
+                ex = ER;
                 // errorMessage starts null, so it holds just this method's message.
-                errorMessage = errorMessage + "" + RemoverApply_Error_LOG.Message + "";
+                errorMessage = errorMessage + "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // This sits outside the try, so progress is reported whether or not a step threw.

@@ -17,7 +17,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            Exception returnException = null;
+            Exception ex = null;
 
             // Only exceptions raised in this process reach the catch, such as the interpreter
             // failing to start or a wait failing. A SetACL, DEL, RD or REG command that fails
@@ -1186,9 +1186,9 @@ namespace BelraTro
                 // The exception and its message are kept, and RemoverApply_Error is called.
                 // Nothing is rethrown, so the caller carries on as if the method had returned
                 // normally.
-                returnException = exception;
+                ex = exception;
 
-                errorMessage = "" + returnException.Message + "";
+                errorMessage = "" + ex.Message + "";
 
                 RemoverApply_Error();
             }

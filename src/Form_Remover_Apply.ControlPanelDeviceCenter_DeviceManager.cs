@@ -15,7 +15,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            System.Exception attemp = null;
+            System.Exception ex = null;
 
             try
             {
@@ -146,7 +146,7 @@ namespace BelraTro
             {
                 // After an exception, the commands left in the try block are skipped, including
                 // Close. Commands already started keep running.
-                attemp = e;
+                ex = e;
                 errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
@@ -165,7 +165,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            System.Exception attemp = null;
+            System.Exception ex = null;
 
             try
             {
@@ -197,7 +197,7 @@ namespace BelraTro
 
             catch (Exception e)
             {
-                attemp = e;
+                ex = e;
                 errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
@@ -214,7 +214,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            System.Exception attemp = null;
+            System.Exception ex = null;
 
             try
             {
@@ -353,7 +353,7 @@ namespace BelraTro
 
             catch (Exception e)
             {
-                attemp = e;
+                ex = e;
                 errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }
@@ -369,7 +369,7 @@ namespace BelraTro
         {
             string errorMessage = null;
 
-            System.Exception attemp = null;
+            System.Exception ex = null;
 
             try
             {
@@ -399,7 +399,7 @@ namespace BelraTro
 
             catch (Exception e)
             {
-                attemp = e;
+                ex = e;
                 errorMessage = errorMessage + "" + e.Message + "";
                 RemoverApply_Error();
             }

@@ -22,9 +22,9 @@ namespace BelraTro
             System.Xml.XmlNodeList elemList3;
             System.Xml.XmlDocument doc4 = null;
             elemList3 = null;
-            System.Exception exc16;
+            System.Exception error;
             string StrMsgError15 = null;
-            exc16 = null;
+            error = null;
 
             #endregion
 
@@ -1613,8 +1613,8 @@ namespace BelraTro
                 // Only exceptions raised in this process get here: an unreadable Temp.xml, a
                 // missing attribute, a process that cannot start, or whatever a helper throws.
                 // Commands that start but fail do not reach this point.
-                exc16 = (exc);
-                StrMsgError15 = "" + exc16.Message + "";
+                error = (exc);
+                StrMsgError15 = "" + error.Message + "";
                 RemoverApply_Error();
             }
 

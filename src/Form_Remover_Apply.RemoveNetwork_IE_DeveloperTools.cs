@@ -9,9 +9,9 @@ namespace BelraTro
 			//
 			// Remove Internet Explorer Developer Tools (F12)
 			//
-			System.Exception exception3;
+			System.Exception error;
 			string errorMessage = null;
-			exception3 = null;
+			error = null;
 			try
 			{
 				component_Removed = "windows-ie-f12";
@@ -94,10 +94,10 @@ namespace BelraTro
 			}
 			catch (System.Exception ex)
 			{
-				exception3 = ex;
+				error = ex;
 				// The message is kept in errorMessage before the error is flagged. Close is skipped on this
 				// path.
-				errorMessage = "" + exception3.Message + "";
+				errorMessage = "" + error.Message + "";
 				RemoverApply_Error();
 			}
 			// Progress is reported whether or not an exception occurred.

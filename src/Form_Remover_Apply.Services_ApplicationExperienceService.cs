@@ -18,7 +18,7 @@ namespace BelraTro
         void Services_ApplicationExperienceService()
         {
             string errorMessage = null;
-            Exception ex_osha = null;
+            Exception error = null;
 
             try
             {
@@ -780,10 +780,10 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ex_osha = ex;
+                error = ex;
                 // Concatenating null with a string yields just the string, so this holds the
                 // exception message.
-                errorMessage = null + ex_osha.Message + "";
+                errorMessage = null + error.Message + "";
 
                 // Only exceptions thrown in this process arrive here, such as a failed registry
                 // write or a Start that cannot launch. Failures inside the launched commands do

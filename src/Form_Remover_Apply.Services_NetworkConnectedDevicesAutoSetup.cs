@@ -102,9 +102,9 @@ namespace BelraTro
                 }
             }
 
-            catch (Exception ex_vb6)
+            catch (Exception error)
             {
-                ex = ex_vb6;
+                ex = error;
                 errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }

@@ -139,10 +139,10 @@ namespace BelraTro
                 }
 
             }
-            catch (Exception exception14)
+            catch (Exception ex)
             {
 
-                e = exception14;
+                e = ex;
                 str2 = "" + e.Message + "";
 
                 // str2 is filled but not used. Error handling is left to RemoverApply_Error.
@@ -254,10 +254,10 @@ namespace BelraTro
                 }
 
             }
-            catch (Exception exception14)
+            catch (Exception ex)
             {
 
-                e = exception14;
+                e = ex;
                 str2 = "" + e.Message + "";
 
                 RemoverApply_Error();

@@ -1676,9 +1676,9 @@ namespace BelraTro
 					this.Remove_Process.Close();
 				}
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				e = arg;
+				e = ex;
 				text = e.Message;
 				// Any exception ends the removal here: a registry write, a missing node, or a
 				// process that cannot be started. Steps after the failing one are not run, and

@@ -608,12 +608,12 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception eh)
+            catch (Exception ex)
             {
                 // RemoverApply_Error is called without arguments. Execution then falls through to
                 // the progress report, so progress reaches totalCompo whether or not a step
                 // failed.
-                Exception Exception_Error = eh;
+                Exception Exception_Error = ex;
                 string Exception_Message = "" + Exception_Error.Message + "";
 
                 // Prepare Error Code Program

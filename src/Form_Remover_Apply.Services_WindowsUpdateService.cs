@@ -23,7 +23,7 @@ namespace BelraTro
         /// </summary>
         private void Services_WindowsUpdateService()
         {
-            System.Exception Error_Message = null;
+            System.Exception error = null;
             string Error_String = null;
             // ################- Services Settings -####################
             try
@@ -1110,9 +1110,9 @@ namespace BelraTro
             }
             catch (System.Exception ex)
             {
-                Error_Message = ex;
+                error = ex;
                 Error_String = "";
-                Error_String = Error_String + Error_Message.Message.ToString();
+                Error_String = Error_String + error.Message.ToString();
                 Error_String = Error_String + "";
                 // Only failures raised in this method reach here: reading the XML entry, writing a
                 // registry value, or starting a process. Failures of SetACL, RD, DEL or REG inside
