@@ -582,27 +582,27 @@ namespace BelraTro
                 Error_Code = "0";
                 // Error_Code serves here as a flag. It is set to "1" only if Temp.xml marks
                 // "Immersive Control Panel" for removal under "Remove - Modern UI Apps".
-                XmlDocument docX = new XmlDocument();
+                XmlDocument tempXml = new XmlDocument();
                 // Temp.xml is read from Folder_Apps. If it is missing or malformed, the load
                 // throws, and the catch skips ELSCore, the FileMaps and ELS folder cleanup, and
                 // the event log value.
-                docX.Load("" + Folder_Apps + "\\Temp.xml");
-                XmlNodeList nX = docX.GetElementsByTagName("Element");
-                int iX = 0;
-                while (iX < nX.Count)
+                tempXml.Load("" + Folder_Apps + "\\Temp.xml");
+                XmlNodeList tempElements = tempXml.GetElementsByTagName("Element");
+                int index = 0;
+                while (index < tempElements.Count)
                 {
                     // Attributes are read by position, not by name. Position 0 is the group, 1 is
                     // the item name and 2 is the state. Reordering the attributes in Temp.xml
                     // changes what is matched.
-                    if (nX.Item(iX).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")
+                    if (tempElements.Item(index).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")
                     {
                         // Either "true" or "OK" in the state attribute counts as selected.
-                        if (nX.Item(iX).Attributes.Item(2).InnerText == "true" || nX.Item(iX).Attributes.Item(2).InnerText == "OK")
+                        if (tempElements.Item(index).Attributes.Item(2).InnerText == "true" || tempElements.Item(index).Attributes.Item(2).InnerText == "OK")
                         {
                             // An Element with fewer than three attributes gets a null from Item
                             // and throws here. That ends this component's remaining steps through
                             // the catch.
-                            if (nX.Item(iX).Attributes.Item(1).InnerText == "Immersive Control Panel")
+                            if (tempElements.Item(index).Attributes.Item(1).InnerText == "Immersive Control Panel")
                             {
                                 Error_Code = "1";
                             }
@@ -610,7 +610,7 @@ namespace BelraTro
                     }
                     // The scan does not stop at a match and visits every Element. Later elements
                     // cannot clear the flag once it is set.
-                    iX++;
+                    index++;
                 }
 
                 // ELSCore.dll is deleted only when modern apps are not protected and the Immersive

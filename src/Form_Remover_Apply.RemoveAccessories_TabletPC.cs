@@ -18,10 +18,10 @@ namespace BelraTro
             int i;
             // Set to "0" before Temp.xml is read, and to "1" only when a Sticky Notes entry is
             // flagged. While it is "0", mshwgst.dll and rtscom.dll are parked and restored.
-            string Sticky_Notes_Error_Flag = null;
-            System.Xml.XmlNodeList elemList3;
-            System.Xml.XmlDocument doc4 = null;
-            elemList3 = null;
+            string stickyNotesSelected = null;
+            System.Xml.XmlNodeList tempElements;
+            System.Xml.XmlDocument tempXml = null;
+            tempElements = null;
             System.Exception error;
             string StrMsgError15 = null;
             error = null;
@@ -159,35 +159,35 @@ namespace BelraTro
                 // entries also stay. Error_Code is a class member shared with other steps, and
                 // here it stands for the Snipping Tool flag.
                 Error_Code = "0";
-                Sticky_Notes_Error_Flag = "0";
+                stickyNotesSelected = "0";
                 // A missing or malformed Temp.xml throws into the catch. By then the manifest,
                 // package and servicing steps above have already run, but no ink file has been
                 // parked yet.
-                doc4 = new System.Xml.XmlDocument();
+                tempXml = new System.Xml.XmlDocument();
                 // Load the file.
-                doc4.Load(Folder_Apps + @"\Temp.xml");
+                tempXml.Load(Folder_Apps + @"\Temp.xml");
                 // Matches "Element" tags at any depth, in document order. An empty list leaves
                 // both flags at "0".
-                elemList3 = doc4.GetElementsByTagName("Element");
+                tempElements = tempXml.GetElementsByTagName("Element");
 
                 // No break. Every element is examined, and a flag only ever moves from "0" to "1",
                 // so duplicate entries or their order change nothing.
-                for (i = 0; i < elemList3.Count; i++)
+                for (i = 0; i < tempElements.Count; i++)
                 {
                     // Attributes are read by position, not by name: the first is the group, the
                     // second the item and the third its state. Reordering them in Temp.xml changes
                     // what matches. An element with too few attributes makes Item return null, the
                     // InnerText call throws, and the step ends in the catch.
-                    if (elemList3.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")
+                    if (tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")
                     {
 
                         // Snipping Tool
-                        if ((elemList3.Item(i).Attributes.Item(2).InnerText == "true") | (elemList3.Item(i).Attributes.Item(2).InnerText == "OK"))
+                        if ((tempElements.Item(i).Attributes.Item(2).InnerText == "true") | (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))
                         {
                             // Reached only when the third attribute is exactly "true" or "OK",
                             // compared case-sensitively. The single | evaluates both comparisons,
                             // which with these plain string tests gives the same result as ||.
-                            if (elemList3.Item(i).Attributes.Item(1).InnerText == "Snipping Tool")
+                            if (tempElements.Item(i).Attributes.Item(1).InnerText == "Snipping Tool")
                             {
                                 // "1" lets wisptis.exe, the Communicator and Shape Collector
                                 // entries and the Journal and TPG keys go. It also stops tpcps.dll
@@ -197,14 +197,14 @@ namespace BelraTro
                         }
 
                         // Sticky Notes
-                        if ((elemList3.Item(i).Attributes.Item(2).InnerText == "true") | (elemList3.Item(i).Attributes.Item(2).InnerText == "OK"))
+                        if ((tempElements.Item(i).Attributes.Item(2).InnerText == "true") | (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))
                         {
-                            if (elemList3.Item(i).Attributes.Item(1).InnerText == "Sticky Notes")
+                            if (tempElements.Item(i).Attributes.Item(1).InnerText == "Sticky Notes")
                             {
                                 // "1" stops mshwgst.dll and rtscom.dll from being kept. InkObj.dll
                                 // is still kept if Office is protected or the Snipping Tool entry
                                 // is unflagged.
-                                Sticky_Notes_Error_Flag = "1";
+                                stickyNotesSelected = "1";
                             }
                         }
 
@@ -248,7 +248,7 @@ namespace BelraTro
                 // Snipping Tool, or an unflagged Sticky Notes. This condition must stay identical
                 // to the one on the restore block. Otherwise temp_3.dll is left behind at the
                 // mount root, or a MOVE runs from a file that was never parked.
-                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (stickyNotesSelected == "0")))
                 {
                     component_Removed = "InkObj.dll";
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
@@ -270,7 +270,7 @@ namespace BelraTro
 
                     // Sticky Notes keeps two DLLs, parked as temp_5.dll and temp_6.dll. Both must
                     // come back under the same condition further down.
-                    if (Sticky_Notes_Error_Flag == "0")
+                    if (stickyNotesSelected == "0")
                     {
                         component_Removed = "mshwgst.dll";
                         folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
@@ -349,7 +349,7 @@ namespace BelraTro
                 // The condition is the union of the four restore conditions below. Each restore
                 // block also runs its own MKDIR. On a folder that already exists, MKDIR only
                 // prints an error and changes nothing, so no block depends on this one.
-                if ((ProtectSysprep.Checked | ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectSysprep.Checked | ProtectMSOffice.Checked | (Error_Code == "0") | (stickyNotesSelected == "0")))
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
@@ -394,7 +394,7 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
                 }
                 // Must stay identical to the condition on the InkObj.dll park above.
-                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (Sticky_Notes_Error_Flag == "0")))
+                if ((ProtectMSOffice.Checked | (Error_Code == "0") | (stickyNotesSelected == "0")))
                 {
                     folder_Removed = @"Program Files\Common Files\microsoft shared\ink";
                     Remove_Process.StartInfo.Arguments = "/C MKDIR \"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
@@ -422,7 +422,7 @@ namespace BelraTro
                         Remove_Process.WaitForExit();
                     }
 
-                    if (Sticky_Notes_Error_Flag == "0")
+                    if (stickyNotesSelected == "0")
                     {
                         component_Removed = "mshwgst.dll";
                         folder_Removed = @"Program Files\Common Files\microsoft shared\ink";

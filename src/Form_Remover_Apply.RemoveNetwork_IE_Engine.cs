@@ -18,7 +18,7 @@ namespace BelraTro
         {
             int i;
             XmlNodeList elements;
-            XmlDocument settingsDocument = null;
+            XmlDocument tempXml = null;
 
             elements = null;
 
@@ -60,12 +60,12 @@ namespace BelraTro
 
                 Error_Code = "0";
 
-                settingsDocument = new XmlDocument();
+                tempXml = new XmlDocument();
                 // A missing or malformed Temp.xml throws at this point and jumps to the catch
                 // block. The ieframe.dll deletions above have already run by then, and nothing
                 // below runs.
-                settingsDocument.Load("" + Folder_Apps + "\\Temp.xml");
-                elements = settingsDocument.GetElementsByTagName("Element");
+                tempXml.Load("" + Folder_Apps + "\\Temp.xml");
+                elements = tempXml.GetElementsByTagName("Element");
                 for (i = 0; i < elements.Count; i++)
                 {
                     // Attributes are read by position: 0 is the group, 1 is the item name and 2 is

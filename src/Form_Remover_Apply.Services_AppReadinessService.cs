@@ -16,7 +16,7 @@ namespace BelraTro
         {
             int j;
             XmlNodeList nodeList = null;
-            XmlDocument dociXml = null;
+            XmlDocument tempXml = null;
             string errorMessage = null;
             try
             {
@@ -50,11 +50,11 @@ namespace BelraTro
                 if (this.Xml_Temp_BelraTro_List.Item(this.i).Attributes.Item(3).InnerText == "5")
                 {
                     this.Error_Code = "0";
-                    dociXml = new System.Xml.XmlDocument();
+                    tempXml = new System.Xml.XmlDocument();
                     // If Temp.xml is missing or malformed, Load throws and nothing is removed, but
                     // progress is still reported.
-                    dociXml.Load(@"" + this.Folder_Apps + @"\Temp.xml");
-                    nodeList = dociXml.GetElementsByTagName("Element");
+                    tempXml.Load(@"" + this.Folder_Apps + @"\Temp.xml");
+                    nodeList = tempXml.GetElementsByTagName("Element");
                     for (j = 0; j < nodeList.Count; j += 1)
                     {
                         // Attributes are read by position, so Temp.xml must keep category, name

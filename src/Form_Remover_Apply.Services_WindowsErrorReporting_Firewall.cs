@@ -306,27 +306,27 @@ namespace BelraTro
                     // Temp.xml is read from Folder_Apps. A missing or malformed file throws here,
                     // and then none of the later removal steps run, although the WinSxS, policy
                     // and task steps above have already been started.
-                    XmlDocument Xml_Temp_BelraTro_xmlDoc_98765 = new XmlDocument();
-                    Xml_Temp_BelraTro_xmlDoc_98765.Load("" + Folder_Apps + "\\Temp.xml");
-                    XmlNodeList Xml_Temp_BelraTro_xmlNode = Xml_Temp_BelraTro_xmlDoc_98765.GetElementsByTagName("Element");
+                    XmlDocument tempXml = new XmlDocument();
+                    tempXml.Load("" + Folder_Apps + "\\Temp.xml");
+                    XmlNodeList tempElements = tempXml.GetElementsByTagName("Element");
                     // Every Element is checked. The flag is only ever raised, never lowered, so
                     // one matching element is enough.
-                    for (int j = 0; j < Xml_Temp_BelraTro_xmlNode.Count; j++)
+                    for (int j = 0; j < tempElements.Count; j++)
                     {
                         // Attributes are read by position, not by name. Index 0 is compared with
                         // System, 1 with the entry name, and 2 with true or OK. Each Element needs
                         // at least three attributes in that order. With fewer, Item returns null
                         // and the InnerText access throws, which sends control to the catch.
-                        if (Xml_Temp_BelraTro_xmlNode.Item(j).Attributes.Item(0).InnerText == "System")
+                        if (tempElements.Item(j).Attributes.Item(0).InnerText == "System")
                         {
-                            if (Xml_Temp_BelraTro_xmlNode.Item(j).Attributes.Item(2).InnerText == "true" || Xml_Temp_BelraTro_xmlNode.Item(j).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(j).Attributes.Item(2).InnerText == "true" || tempElements.Item(j).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (Xml_Temp_BelraTro_xmlNode.Item(j).Attributes.Item(1).InnerText == "Local Temporary Folder")
+                                if (tempElements.Item(j).Attributes.Item(1).InnerText == "Local Temporary Folder")
                                 {
                                     // OEM - ONLY OTS COMPONENT!
                                     Error_Code = "1";
                                 }
-                                if (Xml_Temp_BelraTro_xmlNode.Item(j).Attributes.Item(1).InnerText == "Windows Temporary Folder")
+                                if (tempElements.Item(j).Attributes.Item(1).InnerText == "Windows Temporary Folder")
                                 {
                                     // OEM - ONLY OTS COMPONENT!
                                     Error_Code = "1";

@@ -17,7 +17,7 @@ namespace BelraTro
         /// </summary>
         private void bGW_RemoverApply_DoWork(object sender, DoWorkEventArgs e)
         {
-            XmlNodeList Xml_Lang_Elt;
+            XmlNodeList languageRemoverNodes;
 
             // The step counter restarts at zero on every run. totalCompo is reset separately in
             // RemoverApply_Variables.
@@ -29,21 +29,21 @@ namespace BelraTro
             {
                 RemoverApply_Variables();
 
-                XmlDocument XMLfil = new XmlDocument();
+                XmlDocument languageXml = new XmlDocument();
 
-                XMLfil.Load(File_Language);
-                Xml_Lang_Elt = XMLfil.GetElementsByTagName("Remover");
+                languageXml.Load(File_Language);
+                languageRemoverNodes = languageXml.GetElementsByTagName("Remover");
 
                 // Matches on the attribute name "Wait", not its value. This first pass shows the
                 // text of the first attribute; the last pass shows the second. Each pass adds one
                 // step per "Wait" element, and the fixed +2 in RemoverApply_Variables covers
                 // exactly one such element.
-                for (int j = 0; j < Xml_Lang_Elt.Count; j++)
+                for (int j = 0; j < languageRemoverNodes.Count; j++)
                 {
-                    if (Xml_Lang_Elt.Item(j).Attributes.Item(0).Name == "Wait")
+                    if (languageRemoverNodes.Item(j).Attributes.Item(0).Name == "Wait")
                     {
                         individualCompo = individualCompo + 1;
-                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Lang_Elt.Item(j).Attributes.Item(0).InnerText.ToUpper());
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, languageRemoverNodes.Item(j).Attributes.Item(0).InnerText.ToUpper());
                     }
                 }
 
@@ -348,16 +348,16 @@ namespace BelraTro
                 Reg_WindowsUnmount();
                 Reg_BootUnmount();
 
-                Xml_Lang_Elt = XMLfil.GetElementsByTagName("Remover");
+                languageRemoverNodes = languageXml.GetElementsByTagName("Remover");
 
                 // Uses the second attribute of the "Wait" element, unlike the first pass, which
                 // used the first.
-                for (int k = 0; k < Xml_Lang_Elt.Count; k++)
+                for (int k = 0; k < languageRemoverNodes.Count; k++)
                 {
-                    if (Xml_Lang_Elt.Item(k).Attributes.Item(0).Name == "Wait")
+                    if (languageRemoverNodes.Item(k).Attributes.Item(0).Name == "Wait")
                     {
                         individualCompo = individualCompo + 1;
-                        RemoverApply_Status(individualCompo + " / " + totalCompo, Xml_Lang_Elt.Item(k).Attributes.Item(1).InnerText.ToUpper());
+                        RemoverApply_Status(individualCompo + " / " + totalCompo, languageRemoverNodes.Item(k).Attributes.Item(1).InnerText.ToUpper());
                     }
                 }
 
