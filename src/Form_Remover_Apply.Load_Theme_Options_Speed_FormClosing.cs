@@ -242,7 +242,7 @@ namespace BelraTro
      
 		void Form_Remover_Apply_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			FileStream Delete_ToolsISO = null;				
+			FileStream toolsIsoMarker = null;				
 			
 			// The close is refused while the worker runs. Otherwise an empty ToolsISO file is
 			// created, or truncated if present: in Folder_Apps when that folder exists, else in
@@ -253,16 +253,16 @@ namespace BelraTro
 						
 			} else if ( Directory.Exists("" + Folder_Apps + "") )	{
 			
-				Delete_ToolsISO = File.Create("" + Folder_Apps + "\\ToolsISO");
+				toolsIsoMarker = File.Create("" + Folder_Apps + "\\ToolsISO");
 				
 				// Closed at once so the file handle is released.
-				Delete_ToolsISO.Close();
+				toolsIsoMarker.Close();
 				
 			} else {
 			
-				Delete_ToolsISO = File.Create("ToolsISO");
+				toolsIsoMarker = File.Create("ToolsISO");
 				
-				Delete_ToolsISO.Close();
+				toolsIsoMarker.Close();
 				
 			}
 		}

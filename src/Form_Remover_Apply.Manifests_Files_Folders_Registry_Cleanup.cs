@@ -14,14 +14,14 @@ namespace BelraTro
         void Manifests_Cleanup_System()
         {
             //Removes dependency references to this component from the manifests and from pending.xml.
-            string[] listaManifest = null;
-            System.Collections.IEnumerator listaManifest_enumerator = null;
-            XmlNodeList foldersxml = null;
-            XmlDocument Manifesto_File = null;
-            foldersxml = null;
-            String manifesto_extract =null;
-            XmlDocument Manifesto_File_Second = null;
-            XmlNodeList foldersxml_second = null;
+            string[] manifestFiles = null;
+            System.Collections.IEnumerator manifestEnumerator = null;
+            XmlNodeList dependencyNodes = null;
+            XmlDocument manifestXml = null;
+            dependencyNodes = null;
+            String manifestPath =null;
+            XmlDocument manifestXmlSecond = null;
+            XmlNodeList dependencyNodesSecond = null;
             string pendingpath = null;
             pendingpath = null;
             XmlDocument pendingFile = null;
@@ -30,31 +30,31 @@ namespace BelraTro
             {
                 if (folder_Removed == "windows-foundation_" || folder_Removed == "windowsfoundation" || folder_Removed == "windows-c..features-deployment" || folder_Removed == "windows-g..admfiles-deployment")
                 {
-                    listaManifest = Directory.GetFiles("" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "*" + folder_Removed + "*");
-                    listaManifest_enumerator = listaManifest.GetEnumerator();
-                    int num7 = listaManifest.Length;
-                    if (num7 > 0)
+                    manifestFiles = Directory.GetFiles("" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "*" + folder_Removed + "*");
+                    manifestEnumerator = manifestFiles.GetEnumerator();
+                    int manifestCount = manifestFiles.Length;
+                    if (manifestCount > 0)
                     {
-                        while (listaManifest_enumerator.MoveNext())
+                        while (manifestEnumerator.MoveNext())
                         {
-                            manifesto_extract = (string)listaManifest_enumerator.Current;
-                            Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + manifesto_extract + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + manifesto_extract + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent";
+                            manifestPath = (string)manifestEnumerator.Current;
+                            Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + manifestPath + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + manifestPath + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent";
                             Remove_Process.Start();
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
-                            Manifesto_File = new XmlDocument();
-                            Manifesto_File.Load("" + manifesto_extract + "");
-                            foldersxml = Manifesto_File.GetElementsByTagName("dependency");
-                            int e = 0;
-                            while (e < foldersxml.Count)
+                            manifestXml = new XmlDocument();
+                            manifestXml.Load("" + manifestPath + "");
+                            dependencyNodes = manifestXml.GetElementsByTagName("dependency");
+                            int index = 0;
+                            while (index < dependencyNodes.Count)
                             {
-                                if (foldersxml[e].ChildNodes[0].ChildNodes[0].Attributes.Item(0).InnerText.Contains("" + component_Removed + "") || foldersxml[e].ChildNodes[0].ChildNodes[0].Attributes.Item(3).InnerText.Contains("" + component_Removed + ""))
+                                if (dependencyNodes[index].ChildNodes[0].ChildNodes[0].Attributes.Item(0).InnerText.Contains("" + component_Removed + "") || dependencyNodes[index].ChildNodes[0].ChildNodes[0].Attributes.Item(3).InnerText.Contains("" + component_Removed + ""))
                                 {
-                                    foldersxml[e].ParentNode.RemoveChild(foldersxml[e]);
-                                    Manifesto_File.Save("" + manifesto_extract + "");
+                                    dependencyNodes[index].ParentNode.RemoveChild(dependencyNodes[index]);
+                                    manifestXml.Save("" + manifestPath + "");
                                     continue;
                                 }
-                                ++e;
+                                ++index;
                             }
                         }
                     }
@@ -62,31 +62,31 @@ namespace BelraTro
 
                 if (folder_Removed == "windows-c..oyment-languagepack")
                 {
-                    listaManifest = Directory.GetFiles("" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "*" + folder_Removed + "*" + Language_Extract.ToLower() + "*");
-                    listaManifest_enumerator = listaManifest.GetEnumerator();
-                    int num7 = listaManifest.Length;
-                    if (num7 > 0)
+                    manifestFiles = Directory.GetFiles("" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "*" + folder_Removed + "*" + Language_Extract.ToLower() + "*");
+                    manifestEnumerator = manifestFiles.GetEnumerator();
+                    int manifestCount = manifestFiles.Length;
+                    if (manifestCount > 0)
                     {
-                        while (listaManifest_enumerator.MoveNext())
+                        while (manifestEnumerator.MoveNext())
                         {
-                            manifesto_extract = (string)listaManifest_enumerator.Current;
-                            Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + manifesto_extract + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + manifesto_extract + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent";
+                            manifestPath = (string)manifestEnumerator.Current;
+                            Remove_Process.StartInfo.Arguments = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + manifestPath + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + manifestPath + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent";
                             Remove_Process.Start();
                             Remove_Process.WaitForExit();
                             Remove_Process.Close();
-                            Manifesto_File_Second = new XmlDocument();
-                            Manifesto_File_Second.Load("" + manifesto_extract + "");
-                            foldersxml_second = Manifesto_File_Second.GetElementsByTagName("dependency");
-                            int e = 0;
-                            while (e < foldersxml_second.Count)
+                            manifestXmlSecond = new XmlDocument();
+                            manifestXmlSecond.Load("" + manifestPath + "");
+                            dependencyNodesSecond = manifestXmlSecond.GetElementsByTagName("dependency");
+                            int index = 0;
+                            while (index < dependencyNodesSecond.Count)
                             {
-                                if (foldersxml_second[e].ChildNodes[0].ChildNodes[0].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
+                                if (dependencyNodesSecond[index].ChildNodes[0].ChildNodes[0].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
                                 {
-                                    foldersxml_second[e].ParentNode.RemoveChild(foldersxml_second[e]);
-                                    Manifesto_File_Second.Save("" + manifesto_extract + "");
+                                    dependencyNodesSecond[index].ParentNode.RemoveChild(dependencyNodesSecond[index]);
+                                    manifestXmlSecond.Save("" + manifestPath + "");
                                     continue;
                                 }
-                                ++e;
+                                ++index;
                             }
                         }
                     }
@@ -104,64 +104,64 @@ namespace BelraTro
                         pendingFile = new XmlDocument();
                         pendingFile.Load("" + pendingpath + "");
                         XmlNodeList nodexml = pendingFile.GetElementsByTagName("Install");
-                        int e = 0;
-                        while (e < nodexml.Count)
+                        int index = 0;
+                        while (index < nodexml.Count)
                         {
-                            if (nodexml[e].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
+                            if (nodexml[index].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
                             {
-                                nodexml[e].ParentNode.RemoveChild(nodexml[e]);
+                                nodexml[index].ParentNode.RemoveChild(nodexml[index]);
                                 pendingFile.Save("" + pendingpath + "");
                                 continue;
                             }
-                            ++e;
+                            ++index;
                         }
                         nodexml = pendingFile.GetElementsByTagName("Uninstall");
-                        e = 0;
-                        while (e < nodexml.Count)
+                        index = 0;
+                        while (index < nodexml.Count)
                         {
-                            if (nodexml[e].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
+                            if (nodexml[index].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
                             {
-                                nodexml[e].ParentNode.RemoveChild(nodexml[e]);
+                                nodexml[index].ParentNode.RemoveChild(nodexml[index]);
                                 pendingFile.Save("" + pendingpath + "");
                                 continue;
                             }
-                            ++e;
+                            ++index;
                         }
                         nodexml = pendingFile.GetElementsByTagName("Unpin");
-                        e = 0;
-                        while (e < nodexml.Count)
+                        index = 0;
+                        while (index < nodexml.Count)
                         {
-                            if (nodexml[e].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
+                            if (nodexml[index].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
                             {
-                                nodexml[e].ParentNode.RemoveChild(nodexml[e]);
+                                nodexml[index].ParentNode.RemoveChild(nodexml[index]);
                                 pendingFile.Save("" + pendingpath + "");
                                 continue;
                             }
-                            ++e;
+                            ++index;
                         }
                         nodexml = pendingFile.GetElementsByTagName("Change");
-                        e = 0;
-                        while (e < nodexml.Count)
+                        index = 0;
+                        while (index < nodexml.Count)
                         {
-                            if (nodexml[e].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
+                            if (nodexml[index].Attributes.Item(0).InnerText.Contains("" + component_Removed + ""))
                             {
-                                nodexml[e].ParentNode.RemoveChild(nodexml[e]);
+                                nodexml[index].ParentNode.RemoveChild(nodexml[index]);
                                 pendingFile.Save("" + pendingpath + "");
                                 continue;
                             }
-                            ++e;
+                            ++index;
                         }
                         nodexml = pendingFile.GetElementsByTagName("Action");
-                        e = 0;
-                        while (e < nodexml.Count)
+                        index = 0;
+                        while (index < nodexml.Count)
                         {
-                            if (nodexml[e].Attributes.Item(3).InnerText.Contains("" + component_Removed + ""))
+                            if (nodexml[index].Attributes.Item(3).InnerText.Contains("" + component_Removed + ""))
                             {
-                                nodexml[e].ParentNode.RemoveChild(nodexml[e]);
+                                nodexml[index].ParentNode.RemoveChild(nodexml[index]);
                                 pendingFile.Save("" + pendingpath + "");
                                 continue;
                             }
-                            ++e;
+                            ++index;
                         }
                     }
                 }
@@ -173,8 +173,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec2_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec2_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 02");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 02");
                 log_sw.Flush();
                 log_sw.Close();
             }
@@ -268,8 +268,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec3_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec3_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 03");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 03");
                 log_sw.Flush();
                 log_sw.Close();
             }
@@ -310,8 +310,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec4_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec4_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 04");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 04");
                 log_sw.Flush();
                 log_sw.Close();
             }
@@ -352,8 +352,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec5_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec5_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 05");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 05");
                 log_sw.Flush();
                 log_sw.Close();
             }
@@ -394,8 +394,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec6_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec6_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 06");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 06");
                 log_sw.Flush();
                 log_sw.Close();
             }
@@ -421,8 +421,8 @@ namespace BelraTro
 
                 caughtExMessage = "" + caughtEx.Message + "";
                 log_sw = File.AppendText("BelraTro.log");
-                DateTime Xec7_dt = DateTime.Now;
-                log_sw.WriteLine("ERROR : " + Xec7_dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 07");
+                DateTime errorTime = DateTime.Now;
+                log_sw.WriteLine("ERROR : " + errorTime + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : Code 07");
                 log_sw.Flush();
                 log_sw.Close();
             }

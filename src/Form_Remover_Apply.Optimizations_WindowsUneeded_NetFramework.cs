@@ -130,22 +130,22 @@ namespace BelraTro
 		private void Optimizations_WindowsWinsxsFolderCompression()
 		{
 
-			string wins_OsNumber = null;
+			string totalSteps = null;
 
 			try
 			{
 				// Total step count shown in the label: 7 for the main image, 14 when the boot
 				// image is also processed.
-				wins_OsNumber = "7";
+				totalSteps = "7";
 
 				if (ActivateBootMount.Checked)
 				{
-					wins_OsNumber = "14";
+					totalSteps = "14";
 				}
 
 				// The label keeps growing, e.g. "text -  1 / 7 -  2 / 7". Single-digit steps carry
 				// an extra space so they line up with "10 / 14".
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  1 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  1 / " + totalSteps + "");
 				// Saves the permissions of the whole WinSxS tree to a file next to it, outside the
 				// folder being changed, so step 6 can put them back. The names stored start with
 				// "WinSxS", which is why the restore targets the Windows folder.
@@ -153,41 +153,41 @@ namespace BelraTro
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  2 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  2 / " + totalSteps + "");
 				// Ownership and then full control for the current user are needed before compact
 				// can rewrite the files.
 				Remove_Process.StartInfo.Arguments = "/C takeown /f \"" + WR8_MountFolder + "\\Windows\\WinSxS\" /r";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  3 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  3 / " + totalSteps + "");
 				// cmd expands %USERDOMAIN%\%USERNAME% to the account running the tool.
 				Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountFolder + "\\Windows\\WinSxS\" /grant \"%USERDOMAIN%\\%USERNAME%\":(F) /t";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  4 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  4 / " + totalSteps + "");
 				// /s recurses, /c compresses, /a includes hidden and system files, and /i keeps
 				// going after errors.
 				Remove_Process.StartInfo.Arguments = "/C compact /s:\"" + WR8_MountFolder + "\\Windows\\WinSxS\" /c /a /i *";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  5 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  5 / " + totalSteps + "");
 				// icacls /save records permissions but not the owner, so ownership is handed back
 				// to TrustedInstaller separately.
 				Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountFolder + "\\Windows\\WinSxS\" /setowner \"NT SERVICE\\TrustedInstaller\" /t";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  6 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  6 / " + totalSteps + "");
 				// Restoring on the parent folder matches the relative "WinSxS..." names in the
 				// saved file.
 				Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountFolder + "\\Windows\" /restore \"" + WR8_MountFolder + "\\Windows\\WinSxS.acl\"";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  7 / " + wins_OsNumber + "");
+				RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  7 / " + totalSteps + "");
 				// The saved permission file is removed so it does not stay in the image.
 				Remove_Process.StartInfo.Arguments = "/C DEL /F /Q /A:A \"" + WR8_MountFolder + "\\Windows\\WinSxS.acl\"";
 				Remove_Process.Start();
@@ -198,37 +198,37 @@ namespace BelraTro
 				// Steps 8 to 14 repeat steps 1 to 7 on the boot image.
 				if (ActivateBootMount.Checked)
 				{
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  8 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  8 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /save \"" + WR8_MountBootFolder + "\\Windows\\WinSxS.acl\" /t";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  9 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " -  9 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C takeown /f \"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /r";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 10 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 10 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /grant \"%USERDOMAIN%\\%USERNAME%\":(F) /t";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 11 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 11 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C compact /s:\"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /c /a /i *";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 12 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 12 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountBootFolder + "\\Windows\\WinSxS\" /setowner \"NT SERVICE\\TrustedInstaller\" /t";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 13 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 13 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C icacls \"" + WR8_MountBootFolder + "\\Windows\" /restore \"" + WR8_MountBootFolder + "\\Windows\\WinSxS.acl\"";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();
 
-					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 14 / " + wins_OsNumber + "");
+					RemoverApply_Status(Remover_Apply_Text_Number.Text, "" + Remover_Apply_Text.Text + " - 14 / " + totalSteps + "");
 					Remove_Process.StartInfo.Arguments = "/C DEL /F /Q /A:A \"" + WR8_MountBootFolder + "\\Windows\\WinSxS.acl\"";
 					Remove_Process.Start();
 					Remove_Process.WaitForExit();

@@ -89,14 +89,14 @@ namespace BelraTro
         private void BootMount()
         {
             //
-            Process oProcess = null;
+            Process imageXProcess = null;
             XmlDocument XmlDoc      = null;
             XmlNodeList XmlList     = null;
             int o, t;
             //
             string errorMessage            = null;
             Exception error         = null;
-            StreamWriter oEr        = null;
+            StreamWriter logWriter        = null;
             //
             component_Removed       = "";
 
@@ -112,17 +112,17 @@ namespace BelraTro
             // GET SETUP IMAGE INDEX OF BOOT.WIM
             try
             {
-                oProcess                                        = new System.Diagnostics.Process();
-                oProcess.StartInfo.FileName                     = "cmd.exe";
-                oProcess.StartInfo.UseShellExecute              = false;
-                oProcess.StartInfo.CreateNoWindow               = true;
-                oProcess.StartInfo.RedirectStandardOutput       = true;
+                imageXProcess                                        = new System.Diagnostics.Process();
+                imageXProcess.StartInfo.FileName                     = "cmd.exe";
+                imageXProcess.StartInfo.UseShellExecute              = false;
+                imageXProcess.StartInfo.CreateNoWindow               = true;
+                imageXProcess.StartInfo.RedirectStandardOutput       = true;
                 // The XML reaches the file through cmd's ">" redirection; the redirected output
                 // stream is never read.
-                oProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
-                oProcess.Start();
-                oProcess.WaitForExit();
-                oProcess.Close();
+                imageXProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
+                imageXProcess.Start();
+                imageXProcess.WaitForExit();
+                imageXProcess.Close();
                 //
                 if (File.Exists(Folder_Apps + "\\Boot_Edition.xml") == true)
                 {
@@ -185,11 +185,11 @@ namespace BelraTro
                     File.Delete(Folder_Apps + "\\Boot_Edition.xml");
                 }
                 // --------------------------------------------------
-                oEr                                             = File.AppendText("BelraTro.log");
-                oEr.WriteLine("ERROR : An error has been detected while trying to create the folder \"MOUNT\\TEMP_Boot\" == > Your Boot.wim file has not been customized and/or reduced");
-                oEr.Flush();
-                oEr.Close();
-                oEr.Dispose();
+                logWriter                                             = File.AppendText("BelraTro.log");
+                logWriter.WriteLine("ERROR : An error has been detected while trying to create the folder \"MOUNT\\TEMP_Boot\" == > Your Boot.wim file has not been customized and/or reduced");
+                logWriter.Flush();
+                logWriter.Close();
+                logWriter.Dispose();
                 // --------------------------------------------------
                 component_Removed       = "";
                 // --------------------------------------------------
@@ -202,14 +202,14 @@ namespace BelraTro
         private void BootUnmount()
         {
             //
-            Process oProcess        = null;
+            Process imageXProcess        = null;
             XmlDocument XmlDoc      = null;
             XmlNodeList XmlList     = null;
             int i, o, t;
             //
             string errorMessage            = null;
             Exception error         = null;
-            StreamWriter oEr        = null;
+            StreamWriter logWriter        = null;
             // --------------------------------------------------
             component_Removed       = "";
             folder_Removed          = "";
@@ -222,17 +222,17 @@ namespace BelraTro
             // GET SETUP IMAGE INDEX OF BOOT.WIM
             try
             {
-                oProcess                                        = new System.Diagnostics.Process();
-                oProcess.StartInfo.FileName                     = "cmd.exe";     
-                oProcess.StartInfo.UseShellExecute              = false; 
-                oProcess.StartInfo.CreateNoWindow               = true; 
-                oProcess.StartInfo.RedirectStandardOutput       = true;
+                imageXProcess                                        = new System.Diagnostics.Process();
+                imageXProcess.StartInfo.FileName                     = "cmd.exe";     
+                imageXProcess.StartInfo.UseShellExecute              = false; 
+                imageXProcess.StartInfo.CreateNoWindow               = true; 
+                imageXProcess.StartInfo.RedirectStandardOutput       = true;
                 // The info is read before the commit because the index lookup below depends on it.
                 // This file is deleted again only in the non-empty branch or in the catch.
-                oProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
-                oProcess.Start();
-                oProcess.WaitForExit();
-                oProcess.Close();
+                imageXProcess.StartInfo.Arguments                    = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\Sources\\boot.wim\" > \"" + Folder_Apps + "\\Boot_Edition.xml\"\"";
+                imageXProcess.Start();
+                imageXProcess.WaitForExit();
+                imageXProcess.Close();
                 //
                 Remove_Process.StartInfo.Arguments              = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /unmount /commit \"" + WR8_MountBootFolder + "\"\"";
                 Remove_Process.Start();
@@ -327,11 +327,11 @@ namespace BelraTro
                     File.Delete(Folder_Apps + "\\Boot_Edition.xml");
                 }
                 // --------------------------------------------------
-                oEr                                             = File.AppendText("BelraTro.log");
-                oEr.WriteLine("ERROR : An error has been detected while trying to delete the folder \"MOUNT\\TEMP_Boot\" == > Your Boot.wim file has not been customized and/or reduced");
-                oEr.Flush();
-                oEr.Close();
-                oEr.Dispose();
+                logWriter                                             = File.AppendText("BelraTro.log");
+                logWriter.WriteLine("ERROR : An error has been detected while trying to delete the folder \"MOUNT\\TEMP_Boot\" == > Your Boot.wim file has not been customized and/or reduced");
+                logWriter.Flush();
+                logWriter.Close();
+                logWriter.Dispose();
                 // --------------------------------------------------
                 component_Removed                               = "";
                 folder_Removed                                  = "";
@@ -386,8 +386,8 @@ namespace BelraTro
                             // --------------------------------------------------
                             String[] Manifests      = Directory.GetFiles(WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "*" + component_Removed + "*");
                             System.Collections.IEnumerator m        = Manifests.GetEnumerator();
-                            String XmlStr;
-                            String WinSxSStr;
+                            String manifestPath;
+                            String componentFolderName;
                             //
                             if (Manifests.Length > 0)
                             {
@@ -395,16 +395,16 @@ namespace BelraTro
                                 while (m.MoveNext())
                                 {
                                     // --------------------------------------------------
-                                    XmlStr                                      = (string)m.Current;
+                                    manifestPath                                      = (string)m.Current;
                                     // The manifest file name without its folder and ".manifest" is
                                     // the component's folder name under WinSxS. For example,
                                     // "...\Manifests\x86_abc_1.0.manifest" gives "x86_abc_1.0" and
                                     // the folder "...\WinSxS\x86_abc_1.0". Replace is
                                     // case-sensitive, so the prefix must match the path GetFiles
                                     // returns exactly.
-                                    WinSxSStr                                   = "" + XmlStr.ToString().Replace(WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "").Replace(".manifest", "") + "";
+                                    componentFolderName                                   = "" + manifestPath.ToString().Replace(WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\", "").Replace(".manifest", "") + "";
                                     // --------------------------------------------------
-                                    folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\" + WinSxSStr + "";
+                                    folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\" + componentFolderName + "";
                                     // S-1-5-32-544 and S-1-5-32-545 are the well-known
                                     // Administrators and Users groups. Ownership goes to
                                     // Administrators and both get full control before RD, so the
@@ -414,7 +414,7 @@ namespace BelraTro
                                     Remove_Process.Start();
                                     Remove_Process.WaitForExit();
                                     // --------------------------------------------------
-                                    folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\" + WinSxSStr + ".manifest";
+                                    folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\Manifests\\" + componentFolderName + ".manifest";
                                     Remove_Process.StartInfo.Arguments          = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\"";
                                     Remove_Process.Start();
                                     Remove_Process.WaitForExit();
@@ -422,7 +422,7 @@ namespace BelraTro
                                     if (Directory.Exists(WR8_MountFolder + "\\Windows\\WinSxS\\Backup") == true)
                                     {
                                         // --------------------------------------------------
-                                        folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\Backup\\" + WinSxSStr + ".manifest";
+                                        folder_Removed                              = "" + WR8_MountFolder + "\\Windows\\WinSxS\\Backup\\" + componentFolderName + ".manifest";
                                         Remove_Process.StartInfo.Arguments          = "/C " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"" + folder_Removed + "\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -ace \"n:S-1-5-32-545;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"" + folder_Removed + "\"";
                                         Remove_Process.Start();
                                     }
@@ -473,7 +473,7 @@ namespace BelraTro
                 Exception error                         = null;
                 string Error1                           = null;
                 Exception error2                        = null;
-                StreamWriter oEr                        = null;
+                StreamWriter logWriter                        = null;
                 //
                 error                                   = error1;
                 //
@@ -481,13 +481,13 @@ namespace BelraTro
                 errorMessage                                   = "" + error.Message + "";
                 Error1                                  = "ERROR : Code 01";
                 // --------------------------------------------------
-                oEr                                     = File.AppendText("BelraTro.log");
+                logWriter                                     = File.AppendText("BelraTro.log");
                 // Writes a line such as "<time> ==> <second attribute of node i> : ERROR : Code
                 // 01". The exception text itself is not written.
-                oEr.WriteLine("" + DateTime.Now + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : " + Error1 + "");
-                oEr.Flush();
-                oEr.Close();
-                oEr.Dispose();
+                logWriter.WriteLine("" + DateTime.Now + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText + " : " + Error1 + "");
+                logWriter.Flush();
+                logWriter.Close();
+                logWriter.Dispose();
                 // --------------------------------------------------
             }
             // --------------------------------------------------
