@@ -52,7 +52,7 @@ namespace BelraTro
             // 
             // Remover_Apply_Text
             // 
-            Remover_Apply_Text.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+            Remover_Apply_Text.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             Remover_Apply_Text.BackColor = Color.Transparent;
             Remover_Apply_Text.Font = new Font("Arial", 10.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
             Remover_Apply_Text.ForeColor = Color.Black;
@@ -64,7 +64,7 @@ namespace BelraTro
             // 
             // Updates_Download_Progress
             // 
-            Updates_Download_Progress.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            Updates_Download_Progress.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             Updates_Download_Progress.ForeColor = Color.Gold;
             Updates_Download_Progress.Location = new Point(12, 113);
             Updates_Download_Progress.MarqueeAnimationSpeed = 25;
@@ -75,7 +75,7 @@ namespace BelraTro
             // 
             // Form_Color_Blue
             // 
-            Form_Color_Blue.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Form_Color_Blue.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Form_Color_Blue.AutoSize = true;
             Form_Color_Blue.Enabled = false;
             Form_Color_Blue.Font = new Font("Arial", 5.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
@@ -89,7 +89,7 @@ namespace BelraTro
             // 
             // Form_Color_Green
             // 
-            Form_Color_Green.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Form_Color_Green.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Form_Color_Green.AutoSize = true;
             Form_Color_Green.Enabled = false;
             Form_Color_Green.Font = new Font("Arial", 5.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
@@ -103,7 +103,7 @@ namespace BelraTro
             // 
             // Form_Color_Red
             // 
-            Form_Color_Red.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Form_Color_Red.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Form_Color_Red.AutoSize = true;
             Form_Color_Red.Enabled = false;
             Form_Color_Red.Font = new Font("Arial", 5.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
@@ -124,7 +124,7 @@ namespace BelraTro
             // 
             // Remover_Apply_Text_Number
             // 
-            Remover_Apply_Text_Number.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+            Remover_Apply_Text_Number.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             Remover_Apply_Text_Number.BackColor = Color.Transparent;
             Remover_Apply_Text_Number.Font = new Font("Arial", 10.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
             Remover_Apply_Text_Number.ForeColor = Color.Black;
@@ -136,7 +136,7 @@ namespace BelraTro
             // 
             // Options_AlwaysOnTop_Check
             // 
-            Options_AlwaysOnTop_Check.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Options_AlwaysOnTop_Check.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Options_AlwaysOnTop_Check.BackColor = Color.Transparent;
             Options_AlwaysOnTop_Check.BackgroundImageLayout = ImageLayout.Stretch;
             Options_AlwaysOnTop_Check.CheckAlign = ContentAlignment.MiddleCenter;
@@ -154,7 +154,7 @@ namespace BelraTro
             // 
             // Options_AlwaysOnTop_Text
             // 
-            Options_AlwaysOnTop_Text.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Options_AlwaysOnTop_Text.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Options_AlwaysOnTop_Text.AutoSize = true;
             Options_AlwaysOnTop_Text.BackColor = Color.Transparent;
             Options_AlwaysOnTop_Text.Cursor = Cursors.Hand;
@@ -167,7 +167,7 @@ namespace BelraTro
             // 
             // Options_UpDown
             // 
-            Options_UpDown.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Options_UpDown.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Options_UpDown.BackColor = Color.Transparent;
             Options_UpDown.BackgroundImageLayout = ImageLayout.Stretch;
             Options_UpDown.Cursor = Cursors.Hand;
@@ -180,7 +180,7 @@ namespace BelraTro
             // 
             // Options_Folders_OFF
             // 
-            Options_Folders_OFF.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Options_Folders_OFF.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Options_Folders_OFF.AutoSize = true;
             Options_Folders_OFF.Enabled = false;
             Options_Folders_OFF.Font = new Font("Arial", 5.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
@@ -193,7 +193,7 @@ namespace BelraTro
             // 
             // Options_Folders_ON
             // 
-            Options_Folders_ON.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+            Options_Folders_ON.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             Options_Folders_ON.AutoSize = true;
             Options_Folders_ON.Enabled = false;
             Options_Folders_ON.Font = new Font("Arial", 5.0f, FontStyle.Regular, GraphicsUnit.Point, System.Convert.ToByte(0));
@@ -206,7 +206,7 @@ namespace BelraTro
             // 
             // ProtectWindowsSearch
             // 
-            ProtectWindowsSearch.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectWindowsSearch.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectWindowsSearch.AutoSize = true;
             ProtectWindowsSearch.BackColor = Color.Transparent;
             ProtectWindowsSearch.BackgroundImageLayout = ImageLayout.None;
@@ -225,7 +225,7 @@ namespace BelraTro
             // 
             // ProtectVMware
             // 
-            ProtectVMware.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectVMware.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectVMware.AutoSize = true;
             ProtectVMware.BackColor = Color.Transparent;
             ProtectVMware.BackgroundImageLayout = ImageLayout.None;
@@ -244,7 +244,7 @@ namespace BelraTro
             // 
             // ProtectVirtualBox
             // 
-            ProtectVirtualBox.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectVirtualBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectVirtualBox.AutoSize = true;
             ProtectVirtualBox.BackColor = Color.Transparent;
             ProtectVirtualBox.BackgroundImageLayout = ImageLayout.None;
@@ -263,7 +263,7 @@ namespace BelraTro
             // 
             // ProtectSysprep
             // 
-            ProtectSysprep.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectSysprep.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectSysprep.AutoSize = true;
             ProtectSysprep.BackColor = Color.Transparent;
             ProtectSysprep.BackgroundImageLayout = ImageLayout.None;
@@ -282,7 +282,7 @@ namespace BelraTro
             // 
             // ProtectWindowsActivationGUI
             // 
-            ProtectWindowsActivationGUI.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectWindowsActivationGUI.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectWindowsActivationGUI.AutoSize = true;
             ProtectWindowsActivationGUI.BackColor = Color.Transparent;
             ProtectWindowsActivationGUI.BackgroundImageLayout = ImageLayout.None;
@@ -301,7 +301,7 @@ namespace BelraTro
             // 
             // ProtectImportantFiles
             // 
-            ProtectImportantFiles.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectImportantFiles.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectImportantFiles.AutoSize = true;
             ProtectImportantFiles.BackColor = Color.Transparent;
             ProtectImportantFiles.BackgroundImageLayout = ImageLayout.None;
@@ -320,7 +320,7 @@ namespace BelraTro
             // 
             // ProtectMSOffice
             // 
-            ProtectMSOffice.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectMSOffice.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectMSOffice.AutoSize = true;
             ProtectMSOffice.BackColor = Color.Transparent;
             ProtectMSOffice.BackgroundImageLayout = ImageLayout.None;
@@ -339,7 +339,7 @@ namespace BelraTro
             // 
             // ProtectMetroUIApps
             // 
-            ProtectMetroUIApps.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectMetroUIApps.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectMetroUIApps.AutoSize = true;
             ProtectMetroUIApps.BackColor = Color.Transparent;
             ProtectMetroUIApps.BackgroundImageLayout = ImageLayout.None;
@@ -358,7 +358,7 @@ namespace BelraTro
             // 
             // ActivateThemeSupport
             // 
-            ActivateThemeSupport.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ActivateThemeSupport.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ActivateThemeSupport.AutoSize = true;
             ActivateThemeSupport.BackColor = Color.Transparent;
             ActivateThemeSupport.BackgroundImageLayout = ImageLayout.None;
@@ -377,7 +377,7 @@ namespace BelraTro
             // 
             // ActivateBootMount
             // 
-            ActivateBootMount.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ActivateBootMount.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ActivateBootMount.AutoSize = true;
             ActivateBootMount.BackColor = Color.Transparent;
             ActivateBootMount.BackgroundImageLayout = ImageLayout.None;
@@ -396,7 +396,7 @@ namespace BelraTro
             // 
             // ActivateDesktopContextMenu
             // 
-            ActivateDesktopContextMenu.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ActivateDesktopContextMenu.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ActivateDesktopContextMenu.AutoSize = true;
             ActivateDesktopContextMenu.BackColor = Color.Transparent;
             ActivateDesktopContextMenu.BackgroundImageLayout = ImageLayout.None;
@@ -415,7 +415,7 @@ namespace BelraTro
             // 
             // Removed_SnippingTool
             // 
-            Removed_SnippingTool.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Removed_SnippingTool.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Removed_SnippingTool.AutoSize = true;
             Removed_SnippingTool.BackColor = Color.Transparent;
             Removed_SnippingTool.BackgroundImageLayout = ImageLayout.None;
@@ -434,7 +434,7 @@ namespace BelraTro
             // 
             // ActivateVariousCustomizations
             // 
-            ActivateVariousCustomizations.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ActivateVariousCustomizations.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ActivateVariousCustomizations.AutoSize = true;
             ActivateVariousCustomizations.BackColor = Color.Transparent;
             ActivateVariousCustomizations.BackgroundImageLayout = ImageLayout.None;
@@ -461,7 +461,7 @@ namespace BelraTro
             // 
             // ProtectWindowsFeaturesandNetFramework
             // 
-            ProtectWindowsFeaturesandNetFramework.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            ProtectWindowsFeaturesandNetFramework.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             ProtectWindowsFeaturesandNetFramework.AutoSize = true;
             ProtectWindowsFeaturesandNetFramework.BackColor = Color.Transparent;
             ProtectWindowsFeaturesandNetFramework.BackgroundImageLayout = ImageLayout.None;
@@ -482,7 +482,7 @@ namespace BelraTro
             // 
             // Removed_StickyNotes
             // 
-            Removed_StickyNotes.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Removed_StickyNotes.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Removed_StickyNotes.AutoSize = true;
             Removed_StickyNotes.BackColor = Color.Transparent;
             Removed_StickyNotes.BackgroundImageLayout = ImageLayout.None;
@@ -501,7 +501,7 @@ namespace BelraTro
             // 
             // Speed
             // 
-            Speed.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Speed.AutoSize = true;
             Speed.BackColor = Color.Transparent;
             Speed.Location = new Point(190, 162);
@@ -512,7 +512,7 @@ namespace BelraTro
             // 
             // Speed_Default
             // 
-            Speed_Default.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Default.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Speed_Default.AutoSize = true;
             Speed_Default.BackColor = Color.Transparent;
             Speed_Default.Cursor = Cursors.Hand;
@@ -526,7 +526,7 @@ namespace BelraTro
             // 
             // Speed_Good
             // 
-            Speed_Good.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Good.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Speed_Good.AutoSize = true;
             Speed_Good.BackColor = Color.Transparent;
             Speed_Good.Cursor = Cursors.Hand;
@@ -540,7 +540,7 @@ namespace BelraTro
             // 
             // Speed_Optimal
             // 
-            Speed_Optimal.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+            Speed_Optimal.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             Speed_Optimal.AutoSize = true;
             Speed_Optimal.BackColor = Color.Transparent;
             Speed_Optimal.Cursor = Cursors.Hand;

@@ -24,7 +24,7 @@ namespace BelraTro
                 this.component_Removed = "";
                 // When the list file is absent nothing is removed and no error is raised. The
                 // method falls through to the progress report.
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     // The enumerator starts as null so the finally can tell whether ReadLines ever
                     // got far enough to need disposing.
@@ -34,7 +34,7 @@ namespace BelraTro
                         // ReadLines reads lazily and keeps the file open while enumerating. The
                         // finally below disposes the enumerator so the handle is released even
                         // when DISM or a line throws mid-loop.
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -100,12 +100,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -148,12 +148,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -193,12 +193,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -238,12 +238,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -283,12 +283,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -330,12 +330,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -377,12 +377,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -422,12 +422,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -467,12 +467,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -512,12 +512,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {
@@ -559,12 +559,12 @@ namespace BelraTro
             try
             {
                 this.component_Removed = "";
-                if (System.IO.File.Exists(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt"))))
+                if (System.IO.File.Exists((("" + this.Folder_Apps) + "\\ModernUI.txt")))
                 {
                     System.Collections.Generic.IEnumerator<string> enumerator = null;
                     try
                     {
-                        for (enumerator = System.IO.File.ReadLines(((string)(("" + this.Folder_Apps) + "\\ModernUI.txt")))
+                        for (enumerator = System.IO.File.ReadLines((("" + this.Folder_Apps) + "\\ModernUI.txt"))
                                     .GetEnumerator();
                              enumerator.MoveNext(); )
                         {

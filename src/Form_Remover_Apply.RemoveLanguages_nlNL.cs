@@ -251,7 +251,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 Exception e = ex;
-                string message = System.Convert.ToString("" + e.Message + "");
+                string message = "" + e.Message + "";
 
                 // An exception from any step ends the sequence here, so all later steps, including
                 // the boot image, are skipped.
