@@ -12,7 +12,7 @@ namespace BelraTro
         private void Appearance_CursorHelp()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -54,7 +54,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -64,7 +64,7 @@ namespace BelraTro
         private void Appearance_CursorLink()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -106,7 +106,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -116,7 +116,7 @@ namespace BelraTro
         private void Appearance_CursorMove()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -158,7 +158,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -168,7 +168,7 @@ namespace BelraTro
         private void Appearance_CursorPen()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -210,7 +210,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -220,7 +220,7 @@ namespace BelraTro
         private void Appearance_CursorResizeDiagonal1()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -262,7 +262,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -272,7 +272,7 @@ namespace BelraTro
         private void Appearance_CursorResizeDiagonal2()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -314,7 +314,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -324,7 +324,7 @@ namespace BelraTro
         private void Appearance_CursorResizeHorizontal()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -366,7 +366,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -376,7 +376,7 @@ namespace BelraTro
         private void Appearance_CursorResizeVertical()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -418,7 +418,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -428,7 +428,7 @@ namespace BelraTro
         private void Appearance_CursorText()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -470,7 +470,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -480,7 +480,7 @@ namespace BelraTro
         private void Appearance_CursorUnavailable()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -522,7 +522,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -532,7 +532,7 @@ namespace BelraTro
         private void Appearance_CursorUp()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -574,7 +574,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 
@@ -584,7 +584,7 @@ namespace BelraTro
         private void Appearance_CursorWorking()
         {
 	        Exception e;
-	        String t = null;
+	        String errorMessage = null;
 	        e = null;
 
             try
@@ -626,7 +626,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-				t = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
             }
 

@@ -15,7 +15,7 @@ namespace BelraTro
             // Replaces imageres.dll in the mounted image with the file named in attribute 3 of the
             // current list item. Progress is reported in every case: when the swap runs, when it
             // is skipped and when it throws.
-            string e = null;
+            string errorMessage = null;
 
             try
             {
@@ -65,7 +65,7 @@ namespace BelraTro
             }
             catch (System.Exception y)
             {
-                e = y.Message;
+                errorMessage = y.Message;
                 // RemoverApply_Error handles the failure. Execution then falls through to the
                 // progress report instead of rethrowing.
                 RemoverApply_Error();
@@ -79,7 +79,7 @@ namespace BelraTro
         void Appearance_Shell32()
         {
             // Same sequence as Appearance_Imageres, applied to shell32.dll.
-            string e = null;
+            string errorMessage = null;
 
             try
             {
@@ -115,7 +115,7 @@ namespace BelraTro
             }
             catch (System.Exception y)
             {
-                e = y.Message;
+                errorMessage = y.Message;
                 // The error path continues to the progress report below.
                 RemoverApply_Error();
             }
@@ -128,7 +128,7 @@ namespace BelraTro
         {
             // Writes MotionAccentId_v1.00 under HKLM\WR8_Default. The image's default-user hive
             // must already be loaded at that name for the value to land in the image.
-            string e = null;
+            string errorMessage = null;
 
             try
             {
@@ -305,7 +305,7 @@ namespace BelraTro
             }
             catch (System.Exception y)
             {
-                e = y.Message;
+                errorMessage = y.Message;
                 // A thrown exception reaches this point. A failed REG ADD inside the shell does
                 // not, because its exit code is never read.
                 RemoverApply_Error();
@@ -321,7 +321,7 @@ namespace BelraTro
             // Writes AccentColor into the same loaded hive key as the background setting. Only
             // "01" to "18" are handled here, so "19" and "20", which the background method
             // accepts, write nothing.
-            string e = null;
+            string errorMessage = null;
 
             try
             {
@@ -476,7 +476,7 @@ namespace BelraTro
             }
             catch (System.Exception y)
             {
-                e = y.Message;
+                errorMessage = y.Message;
                 // As in the other methods, RemoverApply_Error is called and the step still reports
                 // progress below.
                 RemoverApply_Error();

@@ -247,7 +247,7 @@ namespace BelraTro
             // whether or not a step fails.
             Exception ex = null;
             string DesktopContextMenu_Power_Exist = null;
-            string SubCommands_Exist = null;
+            string errorMessage = null;
 
             try {
                 // Add Desktop Context Menu ( Power ) Command
@@ -318,7 +318,7 @@ namespace BelraTro
             catch (Exception ex2) {
                 ex = ex2;
 
-                SubCommands_Exist += "" + ex.Message + "";
+                errorMessage += "" + ex.Message + "";
                 // Only exceptions land here. A REG command that exits with a nonzero code does not
                 // throw, so it is not caught. After an exception the remaining steps of this entry
                 // are skipped.
@@ -337,7 +337,7 @@ namespace BelraTro
         {
             string DesktopContextMenu_Power_Exist = null;
             Exception ex = null;
-            string SubCommands_Exist = null;
+            string errorMessage = null;
 
             try {
                 // Add Desktop Context Menu ( Power ) Command
@@ -404,7 +404,7 @@ namespace BelraTro
             catch (Exception ex2) {
                 ex = ex2;
 
-                SubCommands_Exist += "" + ex.Message + "";
+                errorMessage += "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -420,7 +420,7 @@ namespace BelraTro
         {
             string DesktopContextMenu_Power_Exist = null;
             Exception ex = null;
-            string SubCommands_Exist = null;
+            string errorMessage = null;
 
             try {
                 // Add Desktop Context Menu ( Power ) Command
@@ -482,7 +482,7 @@ namespace BelraTro
             catch (Exception ex2) {
                 ex = ex2;
 
-                SubCommands_Exist += "" + ex.Message + "";
+                errorMessage += "" + ex.Message + "";
                 RemoverApply_Error();
             }
 
@@ -498,7 +498,7 @@ namespace BelraTro
         {
             string DesktopContextMenu_Power_Exist = null;
             Exception ex = null;
-            string SubCommands_Exist = null;
+            string errorMessage = null;
 
             try {
                 // Add Desktop Context Menu ( Power ) Command
@@ -561,7 +561,7 @@ namespace BelraTro
             catch (Exception ex2) {
                 ex = ex2;
 
-                SubCommands_Exist += "" + ex.Message + "";
+                errorMessage += "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

@@ -16,7 +16,7 @@ namespace BelraTro
 		private void RemoveAccessories_WebcamExperience()
 		{
 			Exception ex;
-			string empty;
+			string errorMessage;
 			ex = null;
 			try
 			{
@@ -123,7 +123,7 @@ namespace BelraTro
 			catch (Exception exception)
 			{
 				ex = exception;
-				empty = string.Concat(string.Concat("", ex.Message), "");
+				errorMessage = string.Concat(string.Concat("", ex.Message), "");
 				this.RemoverApply_Error();
 			}
 			// This sits outside the try, so progress is reported after a failure as well as after
@@ -140,7 +140,7 @@ namespace BelraTro
 		private void RemoveAccessories_WelcomeCenter()
 		{
 			Exception ex;
-			string empty;
+			string errorMessage;
 			ex = null;
 			try
 			{
@@ -170,7 +170,7 @@ namespace BelraTro
 			catch (Exception exception)
 			{
 				ex = exception;
-				empty = string.Concat(string.Concat("", ex.Message), "");
+				errorMessage = string.Concat(string.Concat("", ex.Message), "");
 				this.RemoverApply_Error();
 			}
 			// Reported whether or not the removal threw, so the caller always sees this component

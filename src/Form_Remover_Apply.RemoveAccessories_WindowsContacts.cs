@@ -16,7 +16,7 @@ namespace BelraTro
 /// </summary>
 private void RemoveAccessories_WindowsContacts()
 		{
-			string ex = null;
+			string errorMessage = null;
 
 			try
 			{
@@ -218,7 +218,7 @@ private void RemoveAccessories_WindowsContacts()
 			{
 				// Any exception thrown by Start or WaitForExit, such as a missing executable,
 				// skips every step after it. Whatever was already deleted stays deleted.
-				ex = ex2.Message + "";
+				errorMessage = ex2.Message + "";
 				RemoverApply_Error();
 			}
 			// This call runs after both success and failure, so the job always advances by

@@ -75,7 +75,7 @@ namespace BelraTro {
                                                      "REG DELETE \"" + folder_Removed + "\" /F";
                 // Close frees the resources of the last started process.
                 Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.Close();
-            } catch (Exception e) { string Log_Text = "" + e.Message + ""; RemoverApply_Error(); }
+            } catch (Exception e) { string errorMessage = "" + e.Message + ""; RemoverApply_Error(); }
             // This runs after the catch, so progress is reported whether the removal succeeded or
             // failed.
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -245,7 +245,7 @@ namespace BelraTro {
                                                      "REG DELETE \"%X\" /F";
                 // The last search is awaited before Close.
                 Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.Close();
-            } catch (Exception e) { string Log_Text = "" + e.Message + ""; RemoverApply_Error(); }
+            } catch (Exception e) { string errorMessage = "" + e.Message + ""; RemoverApply_Error(); }
             // Progress is reported even if an exception was caught above.
             bGW_RemoverApply.ReportProgress(totalCompo);
         }

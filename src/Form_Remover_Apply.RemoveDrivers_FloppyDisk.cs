@@ -17,10 +17,10 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_FloppyDisk()
         {
-            // Filled only by the catch block below: e holds the exception and t collects its
+            // Filled only by the catch block below: e holds the exception and errorMessage collects its
             // message text.
             Exception e = null;
-            string t = null;
+            string errorMessage = null;
             try
             {
                 // Every pattern is a plain substring of the full path or key name, so it matches
@@ -330,7 +330,7 @@ namespace BelraTro
             catch (Exception ereg)
             {
                 e = ereg;
-                t += e.Message + "";
+                errorMessage += e.Message + "";
                 // Reports the failure through the form's shared error handler.
                 RemoverApply_Error();
             }

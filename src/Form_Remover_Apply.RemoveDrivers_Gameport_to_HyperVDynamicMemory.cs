@@ -159,7 +159,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                String exception = "" + e.Message + "";
+                String errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -219,7 +219,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                String exception = "" + e.Message + "";
+                String errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -277,7 +277,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                String exception = "" + e.Message + "";
+                String errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 
@@ -333,7 +333,7 @@ namespace BelraTro
             }
             catch (Exception e)
             {
-                String exception = "" + e.Message + "";
+                String errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
 

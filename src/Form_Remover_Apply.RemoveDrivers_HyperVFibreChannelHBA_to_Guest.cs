@@ -58,8 +58,8 @@ Remove_Process.Close();
             }
             catch (Exception e)
             {
-                string ICErr = "";
-                ICErr = "" + e.Message + "";
+                string errorMessage = "";
+                errorMessage = "" + e.Message + "";
                 // The exception message is not passed on. RemoverApply_Error is the only signal
                 // that this component failed.
                 RemoverApply_Error();
@@ -94,8 +94,8 @@ Remove_Process.Close();
             }
             catch (Exception e)
             {
-                string ICErr = "";
-                ICErr = "" + e.Message + "";
+                string errorMessage = "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -137,8 +137,8 @@ Remove_Process.Close();
             }
             catch (Exception e)
             {
-                string ICErr = "";
-                ICErr = "" + e.Message + "";
+                string errorMessage = "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);
@@ -169,8 +169,8 @@ Remove_Process.Close();
             }
             catch (Exception e)
             {
-                string ICErr = "";
-                ICErr = "" + e.Message + "";
+                string errorMessage = "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(this.totalCompo);

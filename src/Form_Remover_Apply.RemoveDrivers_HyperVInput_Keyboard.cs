@@ -12,7 +12,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_HyperVInput()
         {
-            string json;
+            string errorMessage;
             Exception ex = null;
             try
             {
@@ -137,7 +137,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                json = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // Runs after both the success and the error path, so the progress bar advances even
@@ -153,7 +153,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_HyperVKeyboard()
         {
-            string json;
+            string errorMessage;
             Exception ex = null;
             try
             {
@@ -265,7 +265,7 @@ namespace BelraTro
             catch (Exception ex2)
             {
                 ex = ex2;
-                json = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
             // Reported whether or not an exception was caught above.

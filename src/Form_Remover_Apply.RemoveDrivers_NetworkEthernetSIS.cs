@@ -21,7 +21,7 @@ namespace BelraTro
         {
 
             Exception e;
-            string StringTextLog = null;
+            string errorMessage = null;
             e = null;
 
             try
@@ -240,7 +240,7 @@ namespace BelraTro
                 // launch the command. A cmd, SetACL, RD, DEL or REG command that fails inside the
                 // shell does not throw.
                 e = e1;
-                StringTextLog = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 // The error handler runs before progress is reported, so a failed step still
                 // advances the count below.
                 RemoverApply_Error();

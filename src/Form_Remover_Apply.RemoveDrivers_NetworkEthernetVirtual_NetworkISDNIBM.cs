@@ -13,7 +13,7 @@ namespace BelraTro
 /// </summary>
 private void RemoveDrivers_NetworkEthernetVirtual()
 {
-    string msg_box = "";
+    string errorMessage = "";
     // Only exceptions from starting or waiting on cmd reach the catch. Failures inside SetACL, RD,
     // DEL or REG raise nothing here and are not checked. An exception skips every later step of
     // the method.
@@ -109,7 +109,7 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
     }
     catch (Exception ex)
     {
-        msg_box = "" + ex.Message + "";
+        errorMessage = "" + ex.Message + "";
         RemoverApply_Error();
     }
 
@@ -127,7 +127,7 @@ if((ProtectVirtualBox.Checked == true)&&(ProtectVMware.Checked == true)){}else{
 /// </summary>
 private void RemoveDrivers_NetworkISDNIBM()
 {
-    string msg_box = "";
+    string errorMessage = "";
     try
     {
 // ISDN
@@ -252,7 +252,7 @@ if(ActivateBootMount.Checked)
     }
     catch (Exception ex)
     {
-        msg_box = "" + ex.Message + "";
+        errorMessage = "" + ex.Message + "";
         RemoverApply_Error();
     }
 

@@ -20,7 +20,7 @@ namespace BelraTro
         private void RemoveDrivers_NetworkISDNMicrosoft()
         {
             System.Exception MyRemover_InvalidOperationException = null;
-            string MyException_IncorrectOperationOfTheRemover = null;
+            string errorMessage = null;
             try
             {
                 // component_Removed and folder_Removed are fields shared by every step of this
@@ -260,7 +260,7 @@ namespace BelraTro
                 // including the whole boot-image block. The message is kept and RemoverApply_Error
                 // is called.
                 MyRemover_InvalidOperationException = MyRemover_InvalidOperationExceptionOperationException;
-                MyException_IncorrectOperationOfTheRemover = "" + MyRemover_InvalidOperationException.Message + "";
+                errorMessage = "" + MyRemover_InvalidOperationException.Message + "";
                 RemoverApply_Error();
             }
             // This line runs after both the normal path and the catch, so totalCompo is reported

@@ -14,7 +14,7 @@ namespace BelraTro
 		private void RemoveDrivers_NetworkWirelessAtheros()
 		{
 			Exception e = null;
-			string Log = null;
+			string errorMessage = null;
 			try
 			{
 				// component_Removed and folder_Removed are fields shared with the rest of the
@@ -97,7 +97,7 @@ namespace BelraTro
 				// Any exception stops the remaining steps at the point it was thrown. Earlier
 				// deletions stay done.
 				e = exception;
-				Log = string.Concat(string.Concat("", e.Message), "");
+				errorMessage = string.Concat(string.Concat("", e.Message), "");
 				this.RemoverApply_Error();
 			}
 			// Progress is reported whether or not an exception occurred. The reported value is
@@ -112,7 +112,7 @@ namespace BelraTro
 		private void RemoveDrivers_NetworkWirelessBroadcom()
 		{
 			Exception e = null;
-			string Log = null;
+			string errorMessage = null;
 			try
 			{
 				// First name. Each name repeats the folder, file and registry passes in full.
@@ -202,7 +202,7 @@ namespace BelraTro
 				// Once an exception is caught, none of the later names or steps in this method
 				// run.
 				e = exception;
-				Log = string.Concat(string.Concat("", e.Message), "");
+				errorMessage = string.Concat(string.Concat("", e.Message), "");
 				this.RemoverApply_Error();
 			}
 			// Reported on both the success and the error path, so the caller's progress moves

@@ -17,7 +17,7 @@ namespace BelraTro
             // from the image under WR8_MountFolder, using SetACL.exe from Folder_Apps. Every step
             // reuses Remove_Process with new arguments and overwrites the shared fields
             // component_Removed and folder_Removed.
-            string Text_Status = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -195,7 +195,7 @@ namespace BelraTro
             catch (Exception e11)
             {
                 e = e11;
-                Text_Status = (@"" + e.Message + @"");
+                errorMessage = (@"" + e.Message + @"");
                 // On any exception the remaining steps are skipped and Close is not reached.
                 // Progress is still reported after the catch, so the job's progress advances
                 // whether or not the removal finished.
@@ -216,7 +216,7 @@ namespace BelraTro
         {
             // Removes the printer driver in two passes. "_prnbrcl" covers WinSxS and the registry,
             // and "prnbrcl" covers FileRepository, Inf and DriverStore.
-            string Text_Status = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -291,7 +291,7 @@ namespace BelraTro
             catch (Exception e12)
             {
                 e = e12;
-                Text_Status = (@"" + e.Message + @"");
+                errorMessage = (@"" + e.Message + @"");
                 RemoverApply_Error();
             }
 
@@ -310,7 +310,7 @@ namespace BelraTro
             // Removes the scanner driver the same way as the printer, in two passes.
             // "_wiabr00b.inf" covers WinSxS and the registry, and "wiabr00b" covers
             // FileRepository, Inf and DriverStore.
-            string Text_Status = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -376,7 +376,7 @@ namespace BelraTro
             catch (Exception e13)
             {
                 e = e13;
-                Text_Status = (@"" + e.Message + @"");
+                errorMessage = (@"" + e.Message + @"");
                 // On failure the remaining steps are skipped and RemoverApply_Error is called.
                 // Progress is still reported after the catch.
                 RemoverApply_Error();

@@ -26,7 +26,7 @@ namespace BelraTro
                 // the shared fields component_Removed and folder_Removed and leaves the last
                 // values in them.
                 Exception e = null;
-                String addToFileLog = null;
+                String errorMessage = null;
 
                 #endregion
 
@@ -134,7 +134,7 @@ namespace BelraTro
                 catch (Exception eRror)
                 {
                     e = eRror;
-                    addToFileLog = String.Concat("", e.Message, "");
+                    errorMessage = String.Concat("", e.Message, "");
 
                     // A failure goes through RemoverApply_Error. Execution then still reaches
                     // ReportProgress.
@@ -156,7 +156,7 @@ namespace BelraTro
                 // first phase matches the literal string "_wiaca00j.inf", so in winsxs only paths
                 // and key names containing that exact text are removed.
                 Exception e = null;
-                String addToFileLog = null;
+                String errorMessage = null;
 
                 #endregion
 
@@ -232,7 +232,7 @@ namespace BelraTro
                 catch (Exception eRror)
                 {
                     e = eRror;
-                    addToFileLog = String.Concat("", e.Message, "");
+                    errorMessage = String.Concat("", e.Message, "");
 
                     RemoverApply_Error();
                 }
@@ -249,7 +249,7 @@ namespace BelraTro
                 // Same two-phase removal as the Canon printer, for the Dell printer, using
                 // "_prndlcl" in winsxs and the registry and "prndlcl" in the driver folders.
                 Exception e = null;
-                String addToFileLog = null;
+                String errorMessage = null;
 
                 #endregion
 
@@ -312,7 +312,7 @@ namespace BelraTro
                 catch (Exception eRror)
                 {
                     e = eRror;
-                    addToFileLog = String.Concat("", e.Message, "");
+                    errorMessage = String.Concat("", e.Message, "");
 
                     RemoverApply_Error();
                 }
@@ -331,7 +331,7 @@ namespace BelraTro
                 #region
 
                 Exception e = null;
-                String addToFileLog = null;
+                String errorMessage = null;
 
                 #endregion
 
@@ -409,7 +409,7 @@ namespace BelraTro
                 catch (Exception eRror)
                 {
                     e = eRror;
-                    addToFileLog = String.Concat("", e.Message, "");
+                    errorMessage = String.Concat("", e.Message, "");
 
                     RemoverApply_Error();
                 }

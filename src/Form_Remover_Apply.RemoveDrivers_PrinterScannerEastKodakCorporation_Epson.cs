@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_PrinterEastKodakCorporation()
         {
-            string Error_Name = null;
+            string errorMessage = null;
             Exception error = null;
             try
             {
@@ -136,7 +136,7 @@ namespace BelraTro
                 // Only exceptions thrown by Process.Start or WaitForExit reach this block. A
                 // command that fails inside cmd does not throw, and its exit code is never read.
                 error = error0;
-                Error_Name = error.Message;
+                errorMessage = error.Message;
                 RemoverApply_Error();
             }
             // Runs after success and after failure, so progress advances for this driver group
@@ -149,7 +149,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_ScannerEastKodakCorporation()
         {
-            string Error_Name = null;
+            string errorMessage = null;
             Exception error = null;
             try
             {
@@ -246,7 +246,7 @@ namespace BelraTro
             catch (Exception error0)
             {
                 error = error0;
-                Error_Name = error.Message;
+                errorMessage = error.Message;
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -257,7 +257,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_PrinterEpson()
         {
-            string Error_Name = null;
+            string errorMessage = null;
             Exception error = null;
             try
             {
@@ -352,7 +352,7 @@ namespace BelraTro
             catch (Exception error0)
             {
                 error = error0;
-                Error_Name = error.Message;
+                errorMessage = error.Message;
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -363,7 +363,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_ScannerEpson()
         {
-            string Error_Name = null;
+            string errorMessage = null;
             Exception error = null;
             try
             {
@@ -457,7 +457,7 @@ namespace BelraTro
             catch (Exception error0)
             {
                 error = error0;
-                Error_Name = error.Message;
+                errorMessage = error.Message;
                 RemoverApply_Error();
             }
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -77,7 +77,7 @@ namespace BelraTro
         // ===========================================
         private void RemoveDrivers_ScannerLexmark()
         {
-            string _EventRetVal_ = "";
+            string errorMessage = "";
             Exception e = null;
 
             // Any exception here skips the remaining steps for this component, but progress is
@@ -149,7 +149,7 @@ namespace BelraTro
                 // A failure is passed to RemoverApply_Error and not rethrown, so the job moves on
                 // to the next component.
                 e = _e;
-                _EventRetVal_ = ("" + e.Message);
+                errorMessage = ("" + e.Message);
                 RemoverApply_Error();
             }
             // Return Progress
@@ -161,7 +161,7 @@ namespace BelraTro
         // ===========================================
         private void RemoveDrivers_PrinterNEC()
         {
-            string _EventRetVal_ = "";
+            string errorMessage = "";
             Exception e = null;
 
             try
@@ -210,7 +210,7 @@ namespace BelraTro
                 // The error goes to RemoverApply_Error, and progress for this component is still
                 // reported.
                 e = _e;
-                _EventRetVal_ = ("" + e.Message);
+                errorMessage = ("" + e.Message);
                 RemoverApply_Error();
             }
             // Return Progress
@@ -222,7 +222,7 @@ namespace BelraTro
         // ===========================================
         private void RemoveDrivers_PrinterOKI()
         {
-            string _EventRetVal_ = "";
+            string errorMessage = "";
             Exception e = null;
 
             try
@@ -271,7 +271,7 @@ namespace BelraTro
                 // The error goes to RemoverApply_Error, and progress for this component is still
                 // reported.
                 e = _e;
-                _EventRetVal_ = ("" + e.Message);
+                errorMessage = ("" + e.Message);
                 RemoverApply_Error();
             }
             // Return Progress
@@ -283,7 +283,7 @@ namespace BelraTro
         // ===========================================
         private void RemoveDrivers_PrinterRicoh()
         {
-            string _EventRetVal_ = "";
+            string errorMessage = "";
             Exception e = null;
 
             try
@@ -332,7 +332,7 @@ namespace BelraTro
                 // The error goes to RemoverApply_Error, and progress for this component is still
                 // reported.
                 e = _e;
-                _EventRetVal_ = ("" + e.Message);
+                errorMessage = ("" + e.Message);
                 RemoverApply_Error();
             }
             // Return Progress

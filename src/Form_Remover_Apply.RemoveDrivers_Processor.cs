@@ -14,7 +14,7 @@ namespace BelraTro
         private void RemoveDrivers_ProcessorAMD()
         {
             Exception e = null;
-            String error_log = null;
+            String errorMessage = null;
             try
             {
                 #region Criação de Diretorios para serem revessados
@@ -196,7 +196,7 @@ namespace BelraTro
                 // cannot be started. A cmd that exits with an error, a missing folder or a refused
                 // delete raises nothing and goes unreported.
                 e = ex;
-                error_log += @"" + e.Message + @"";
+                errorMessage += @"" + e.Message + @"";
                 this.RemoverApply_Error();
             }
             // Progress is reported after the catch, so the job advances whether or not a step
@@ -220,7 +220,7 @@ namespace BelraTro
         private void RemoveDrivers_ProcessorIntelAtom()
         {
             Exception e = null;
-            String error_log = null;
+            String errorMessage = null;
             try
             {
                 #region Criação de Diretorios para serem revessados
@@ -281,7 +281,7 @@ namespace BelraTro
             catch (System.Exception ex)
             {
                 e = ex;
-                error_log += @"" + e.Message + @"";
+                errorMessage += @"" + e.Message + @"";
                 this.RemoverApply_Error();
             }
             // As in the AMD method, progress is reported even after an exception was handled.

@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveDrivers_SCSISupport()
         {
             Exception ex = null;
-            string value = null;
+            string errorMessage = null;
             // All steps share one try block. An exception stops every remaining step, including
             // those for later components, but work that already ran stays done.
             try
@@ -896,10 +896,10 @@ namespace BelraTro
                 // exit codes of cmd, SetACL, RD, DEL and REG are never read, so a failed delete
                 // inside a command line is not caught.
                 ex = ex2;
-                object text = value;
-                // value is still null here, and string.Concat treats null as empty. The result is
+                object text = errorMessage;
+                // errorMessage is still null here, and string.Concat treats null as empty. The result is
                 // therefore just ex.Message.
-                value = string.Concat(new object[]
+                errorMessage = string.Concat(new object[]
                 {
                     text,
                     ex.Message,

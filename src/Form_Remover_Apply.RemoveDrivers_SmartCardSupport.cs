@@ -11,7 +11,7 @@ namespace BelraTro
         // [Techs_Smartcards_All] =================================================
         private void RemoveDrivers_SmartCardSupport()
         {
-            string erro = null;
+            string errorMessage = null;
             Exception e = null;
 
             // One try covers all three components, so an exception in any step skips every later
@@ -434,7 +434,7 @@ namespace BelraTro
                 // SetACL, RD, DEL or REG command inside the shell does not throw and is not
                 // reported.
                 e = ex;
-                erro = "" + e.Message + "";
+                errorMessage = "" + e.Message + "";
                 RemoverApply_Error();
             }
             // Atualiza do ProgressBar

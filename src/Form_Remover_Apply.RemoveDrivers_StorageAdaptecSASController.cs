@@ -12,7 +12,7 @@ namespace BelraTro
 		{
             //REMOVE FUNCTION - ADAPTEC
             Exception e = default(Exception);
-            string str_TextBox1_Log = null;
+            string errorMessage = null;
             e = null;
             try {
                 this.component_Removed = "adp80xx";
@@ -119,7 +119,7 @@ namespace BelraTro
                 // The failure message is only collected in a local string. Reporting the error is
                 // left to RemoverApply_Error.
                 e = ex;
-                str_TextBox1_Log = str_TextBox1_Log + "" + e.Message + "";
+                errorMessage = errorMessage + "" + e.Message + "";
                 this.RemoverApply_Error();
             }
             // Progress is reported whether or not an exception was caught, so the background

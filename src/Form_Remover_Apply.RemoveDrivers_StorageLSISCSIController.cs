@@ -17,7 +17,7 @@ namespace BelraTro
         private void RemoveDrivers_StorageLSISCSIController()
         {
             Exception ex = null;
-            string ex2 = null;
+            string errorMessage = null;
 
             try
             {
@@ -149,7 +149,7 @@ namespace BelraTro
                 // An exception from any Start call skips all remaining steps, including the boot
                 // image steps.
                 ex = ex1;
-                ex2 = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
                 RemoverApply_Error();
             }
 

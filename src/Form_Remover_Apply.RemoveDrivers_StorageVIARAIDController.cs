@@ -14,7 +14,7 @@ namespace BelraTro
 		{
 
 			Exception e = null;
-			string outp = null;
+			string errorMessage = null;
 
 			/////////////////
 
@@ -204,7 +204,7 @@ namespace BelraTro
 				// The message is kept and the error routine runs. Any pass not yet launched is
 				// skipped.
 				e = er;
-				outp = "" + e.Message + "";
+				errorMessage = "" + e.Message + "";
 				RemoverApply_Error();
 			}
 

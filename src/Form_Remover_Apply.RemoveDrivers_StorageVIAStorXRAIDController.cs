@@ -12,9 +12,9 @@ namespace BelraTro
         /// </summary>
         void RemoveDrivers_StorageVIAStorXRAIDController()
         {
-            Exception exception; string windowTitle;
+            Exception exception; string errorMessage;
 
-            windowTitle = null; exception = null;
+            errorMessage = null; exception = null;
             try
             {
                 // Matched as a plain substring. Any file, folder or key whose path or name
@@ -120,7 +120,7 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }   
-            catch (Exception e) { exception = e; windowTitle = ("" + e.Message + ""); RemoverApply_Error(); }
+            catch (Exception e) { exception = e; errorMessage = ("" + e.Message + ""); RemoverApply_Error(); }
             // Runs whether or not an exception was caught, so progress advances even after a
             // failed removal.
             bGW_RemoverApply.ReportProgress(totalCompo);

@@ -14,7 +14,7 @@ namespace BelraTro {
 		/// </summary>
 		void RemoveDrivers_SupportPCCard() {
 			Exception Error = null;
-			String StatusLabel_Error_DetailsMessage = null;
+			String errorMessage = null;
 			try {
 				#region Inf Components
 				#region Windows\WinSxS\
@@ -138,7 +138,7 @@ namespace BelraTro {
 				#endregion
 			} catch (Exception e1) {
 				Error = e1;
-				StatusLabel_Error_DetailsMessage = "" + e1.Message + "";
+				errorMessage = "" + e1.Message + "";
 				RemoverApply_Error();
 			}
 			// This runs even after an exception was caught, so the progress bar advances whether

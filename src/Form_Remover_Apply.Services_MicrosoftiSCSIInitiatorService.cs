@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         private void Services_MicrosoftiSCSIInitiatorService ()
         {
-            Exception errorMessage = null; string errorMessage2 = null;
+            Exception error = null; string errorMessage = null;
 
             // Only exceptions raised in this process reach the catch, such as a failed registry
             // write or cmd not starting. A command that fails inside cmd does not throw, so a
@@ -696,10 +696,10 @@ namespace BelraTro
                     Remove_Process.Start(); Remove_Process.WaitForExit(); Remove_Process.Close();
                 }
             }
-            catch (Exception Error)
+            catch (Exception ex)
             {
-                errorMessage = Error;
-                errorMessage2 = errorMessage.Message + "";
+                error = ex;
+                errorMessage = error.Message + "";
                 // Any exception skips every remaining step. Commands already started keep running.
                 RemoverApply_Error();
             }

@@ -81,7 +81,7 @@ namespace BelraTro
             }
             catch (System.Exception e)
             {
-                string text_Try_Catch_main = @"" + e.Message + @"";
+                string errorMessage = @"" + e.Message + @"";
 
                 RemoverApply_Error();
             }
