@@ -63,9 +63,9 @@ namespace BelraTro
                 // paths.
                 Remove_Process.Close();
             }
-            catch (System.Exception y)
+            catch (System.Exception ex)
             {
-                errorMessage = y.Message;
+                errorMessage = ex.Message;
                 // RemoverApply_Error handles the failure. Execution then falls through to the
                 // progress report instead of rethrowing.
                 RemoverApply_Error();
@@ -113,9 +113,9 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (System.Exception y)
+            catch (System.Exception ex)
             {
-                errorMessage = y.Message;
+                errorMessage = ex.Message;
                 // The error path continues to the progress report below.
                 RemoverApply_Error();
             }
@@ -303,9 +303,9 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (System.Exception y)
+            catch (System.Exception ex)
             {
-                errorMessage = y.Message;
+                errorMessage = ex.Message;
                 // A thrown exception reaches this point. A failed REG ADD inside the shell does
                 // not, because its exit code is never read.
                 RemoverApply_Error();
@@ -474,9 +474,9 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (System.Exception y)
+            catch (System.Exception ex)
             {
-                errorMessage = y.Message;
+                errorMessage = ex.Message;
                 // As in the other methods, RemoverApply_Error is called and the step still reports
                 // progress below.
                 RemoverApply_Error();

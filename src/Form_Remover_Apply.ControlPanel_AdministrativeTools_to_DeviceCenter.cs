@@ -46,8 +46,8 @@ namespace BelraTro
                 // instance.
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             // This call sits outside the try, so progress is reported with totalCompo even when a
             // step threw. An exception from Start skips only the remaining steps of this item.
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -76,8 +76,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -100,8 +100,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -142,8 +142,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -166,8 +166,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -245,8 +245,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -273,8 +273,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -295,8 +295,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception Errorespec)
-            { ErrorMesage += Errorespec.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex)
+            { ErrorMesage += ex.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
     }

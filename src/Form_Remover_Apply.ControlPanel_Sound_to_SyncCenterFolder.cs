@@ -14,7 +14,7 @@ namespace BelraTro
             private void RemoveAccessories_ControlPanelSound()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -53,8 +53,8 @@ namespace BelraTro
                 // Only the .NET side throws here, for example when cmd cannot be started. A
                 // command that finds nothing or fails inside cmd still ends normally, because exit
                 // codes are not read. Any throw skips every remaining step in the method.
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }
@@ -73,7 +73,7 @@ namespace BelraTro
         private void RemoveAccessories_ControlPanelSoundFiles()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -144,8 +144,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }
@@ -162,7 +162,7 @@ namespace BelraTro
         private void RemoveAccessories_ControlPanelSpeechRecognition()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -190,8 +190,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }
@@ -208,7 +208,7 @@ namespace BelraTro
         private void RemoveAccessories_ControlPanelStorageSpaces()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -231,8 +231,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }
@@ -248,7 +248,7 @@ namespace BelraTro
         private void RemoveAccessories_ControlPanelStorageSpacesFiles()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -334,8 +334,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }
@@ -353,7 +353,7 @@ namespace BelraTro
         private void RemoveAccessories_ControlPanelSyncCenterFolder()
         {
             string exceptionMessage = "";
-            Exception ExcepMsg = null;
+            Exception error = null;
             
             try
             {
@@ -376,8 +376,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                ExcepMsg = ex;
-                exceptionMessage = ExcepMsg.Message;
+                error = ex;
+                exceptionMessage = error.Message;
 
                 RemoverApply_Error();
             }

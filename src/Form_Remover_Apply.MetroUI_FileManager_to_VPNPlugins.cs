@@ -15,7 +15,7 @@ namespace BelraTro
             // its class and file-type keys, package registrations and servicing entries. The
             // cleanup calls take no arguments and read component_Removed and folder_Removed as set
             // just before them, so each pair of assignments must come before its call.
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -94,7 +94,7 @@ namespace BelraTro
                 // set just above.
                 Registry_Cleanup_Recursive_Features();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             // This sits outside the try/catch, so progress is reported even when a step threw. A
             // throw skips every later step of this method, and RemoverApply_Error runs first.
             bGW_RemoverApply.ReportProgress(totalCompo);
@@ -106,7 +106,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUIImmersiveControlPanel()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -145,7 +145,7 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\ShellCompatibility\\InboxApp";
                 Registry_Cleanup_Value();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -154,7 +154,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUILockscreenCamera()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -185,7 +185,7 @@ namespace BelraTro
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Wow6432Node\\CLSID\\{CD4B3FEA-68B0-4983-B10B-A0670D0A6D23}";
                 Registry_Cleanup();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUILockscreenSlideShow()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -277,7 +277,7 @@ namespace BelraTro
                 component_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\WDI\\Scenarios\\{fd5aa730-b53f-4b39-84e5-cb4303621d74}\\Instrumentation\\{a3c0d58a-9fe5-4f24-a2ce-e16de8baa0d2};*";
                 Registry_Cleanup();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -287,7 +287,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUIMediaViewer()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -329,7 +329,7 @@ namespace BelraTro
                 // by the previous step.
                 Registry_Cleanup_Recursive_Features();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -338,7 +338,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUISlidetoShutdown()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -358,7 +358,7 @@ namespace BelraTro
                 folder_Removed = "Windows\\SysWOW64\\" + Language_Extract + "\\" + component_Removed + "";
                 Files_Cleanup();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         /// <summary>
@@ -367,7 +367,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveAccessories_MetroUIVPNPlugins()
         {
-            Exception exe = null;
+            Exception ex = null;
             String err = null;
             try
             {
@@ -427,7 +427,7 @@ namespace BelraTro
                 // previous step.
                 Registry_Cleanup_Recursive_Features();
             }
-            catch (Exception e) { exe = e; err = "" + e.Message + ""; RemoverApply_Error(); }
+            catch (Exception e) { ex = e; err = "" + e.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         // SECTION: Remove Accessories (METRO UI) END

@@ -18,9 +18,9 @@ namespace BelraTro
 		/// </summary>
 		private void RemoveAccessories_WindowsMail()
 		{
-			Exception t;
+			Exception error;
 			string text = null;
-			t = null;
+			error = null;
 			// Only exceptions raised by the Process calls in this method reach the catch below. A
 			// command that starts but fails inside raises nothing here, because no exit code or
 			// output is read back. Examples are a locked file, a folder this image lacks, or a
@@ -1932,8 +1932,8 @@ namespace BelraTro
 				// Exceptions here come from Start or WaitForExit, for instance when the configured
 				// program cannot be started. All later steps are skipped and RemoverApply_Error is
 				// called.
-				t = ex;
-				text = text + "" + t.Message + "";
+				error = ex;
+				text = text + "" + error.Message + "";
 				this.RemoverApply_Error();
 			}
 			// This runs after success and failure alike, so the worker always receives one

@@ -327,9 +327,9 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ereg)
+            catch (Exception ex)
             {
-                e = ereg;
+                e = ex;
                 errorMessage += e.Message + "";
                 // Reports the failure through the form's shared error handler.
                 RemoverApply_Error();

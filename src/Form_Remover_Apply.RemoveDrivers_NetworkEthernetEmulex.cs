@@ -122,10 +122,10 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception Sobreescribiendo)
+            catch (Exception ex)
             {
                 // Any exception skips all remaining steps, including the boot image pass.
-                exceptionErrorInfo = Sobreescribiendo;
+                exceptionErrorInfo = ex;
                 ErrorInfo = "" + exceptionErrorInfo.Message + "";
                 RemoverApply_Error();
             }

@@ -190,9 +190,9 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception eRemovIex)
+            catch (Exception ex)
             {
-                eR = eRemovIex;
+                eR = ex;
                 message = eR.Message + "";
                 // The exception and its message are kept in locals before the error handler runs.
                 RemoverApply_Error();

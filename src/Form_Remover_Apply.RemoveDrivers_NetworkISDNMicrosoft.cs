@@ -19,7 +19,7 @@ namespace BelraTro
         /// </summary>
         private void RemoveDrivers_NetworkISDNMicrosoft()
         {
-            System.Exception MyRemover_InvalidOperationException = null;
+            System.Exception error = null;
             string errorMessage = null;
             try
             {
@@ -254,13 +254,13 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (System.Exception MyRemover_InvalidOperationExceptionOperationException)
+            catch (System.Exception ex)
             {
                 // Any exception thrown while starting or waiting ends all remaining steps,
                 // including the whole boot-image block. The message is kept and RemoverApply_Error
                 // is called.
-                MyRemover_InvalidOperationException = MyRemover_InvalidOperationExceptionOperationException;
-                errorMessage = "" + MyRemover_InvalidOperationException.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
             // This line runs after both the normal path and the catch, so totalCompo is reported

@@ -192,9 +192,9 @@ namespace BelraTro
                 Remove_Process.Close();
 
             }
-            catch (Exception e11)
+            catch (Exception ex)
             {
-                e = e11;
+                e = ex;
                 errorMessage = (@"" + e.Message + @"");
                 // On any exception the remaining steps are skipped and Close is not reached.
                 // Progress is still reported after the catch, so the job's progress advances
@@ -288,9 +288,9 @@ namespace BelraTro
                 Remove_Process.Close();
 
             }
-            catch (Exception e12)
+            catch (Exception ex)
             {
-                e = e12;
+                e = ex;
                 errorMessage = (@"" + e.Message + @"");
                 RemoverApply_Error();
             }
@@ -373,9 +373,9 @@ namespace BelraTro
                 Remove_Process.Close();
 
             }
-            catch (Exception e13)
+            catch (Exception ex)
             {
-                e = e13;
+                e = ex;
                 errorMessage = (@"" + e.Message + @"");
                 // On failure the remaining steps are skipped and RemoverApply_Error is called.
                 // Progress is still reported after the catch.
