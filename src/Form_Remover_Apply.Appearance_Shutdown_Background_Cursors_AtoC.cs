@@ -6,15 +6,15 @@ namespace BelraTro
     {
         private void Appearance_Shutdown()
         {
-            string RKey = null; Exception error = null; string txt_TempError = null;
+            string powerSubCommands = null; Exception error = null; string errorMessage = null;
             try
             {
                 Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\Shutdown", "", Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText, Microsoft.Win32.RegistryValueKind.String);
                 Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\Shutdown\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-28\"";Remove_Process.Start(); Remove_Process.WaitForExit();
                 Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\Shutdown\\command\" /F /V \"\" /T REG_SZ /D \"shutdown.exe -s -f -t 00\""; Remove_Process.Start(); Remove_Process.WaitForExit();
 
-                RKey = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
-                if (RKey == "")
+                powerSubCommands = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                if (powerSubCommands == "")
                 {
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"MUIVerb\" /T REG_SZ /D \"Power\""; Remove_Process.Start(); Remove_Process.WaitForExit();
@@ -26,25 +26,25 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"MUIVerb\" /T REG_SZ /D \"Power\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"Position\" /T REG_SZ /D \"bottom\""; Remove_Process.Start(); Remove_Process.WaitForExit();
-                    RKey = "" + RKey + "" + "Shutdown" + ";"; Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D \"" + RKey + "\""; Remove_Process.Start(); Remove_Process.WaitForExit();
+                    powerSubCommands = "" + powerSubCommands + "" + "Shutdown" + ";"; Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D \"" + powerSubCommands + "\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                 }
 
                 Remove_Process.Close();
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_HybridShutdown()
         {
-            string RKey = null; Exception error = null; string txt_TempError = null;
+            string powerSubCommands = null; Exception error = null; string errorMessage = null;
             try
             {
                 Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\HybridShutdown", "", Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText, Microsoft.Win32.RegistryValueKind.String);
                 Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\HybridShutdown\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-28\"";Remove_Process.Start(); Remove_Process.WaitForExit();
                 Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore\\shell\\HybridShutdown\\command\" /F /V \"\" /T REG_SZ /D \"shutdown.exe -s -f -hybrid -t 00\""; Remove_Process.Start(); Remove_Process.WaitForExit();
 
-                RKey = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
-                if (RKey == "")
+                powerSubCommands = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                if (powerSubCommands == "")
                 {
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"MUIVerb\" /T REG_SZ /D \"Power\""; Remove_Process.Start(); Remove_Process.WaitForExit();
@@ -56,18 +56,18 @@ namespace BelraTro
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"MUIVerb\" /T REG_SZ /D \"Power\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"Position\" /T REG_SZ /D \"bottom\""; Remove_Process.Start(); Remove_Process.WaitForExit();
-                    RKey = "" + RKey + "" + "HybridShutdown" + ";"; Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D \"" + RKey + "\""; Remove_Process.Start(); Remove_Process.WaitForExit();
+                    powerSubCommands = "" + powerSubCommands + "" + "HybridShutdown" + ";"; Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D \"" + powerSubCommands + "\""; Remove_Process.Start(); Remove_Process.WaitForExit();
                 }
 
                 Remove_Process.Close();
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
 
         private void Appearance_BackgroundBoot()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -81,12 +81,12 @@ namespace BelraTro
                     if (System.IO.File.Exists("" + Folder_Apps + "" + "\\ResHacker.log" + "")) { System.IO.File.Delete("" + Folder_Apps + "" + "\\ResHacker.log" + ""); }
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_BackgroundBootWindow()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -98,12 +98,12 @@ namespace BelraTro
                     if (System.IO.File.Exists("" + Folder_Apps + "" + "\\ResHacker.log" + "")) { System.IO.File.Delete("" + Folder_Apps + "" + "\\ResHacker.log" + ""); }
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_BackgroundLockscreen()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -114,14 +114,14 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_BackgroundLogo()
         {
             System.IO.StreamWriter SW = null;
             System.IO.FileInfo FILE_Temp = null; string ResHacker_SCRIPT = null;
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -142,12 +142,12 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_BackgroundWallpaper()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -158,12 +158,12 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_CursorArrow()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -177,12 +177,12 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_CursorBusy()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -196,12 +196,12 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
         private void Appearance_CursorCross()
         {
-            Exception error = null; string txt_TempError = null;
+            Exception error = null; string errorMessage = null;
             try
             {
                 if (System.IO.File.Exists("" + Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText + ""))
@@ -215,7 +215,7 @@ namespace BelraTro
                     Remove_Process.Close();
                 }
             }
-            catch (Exception ex) { error = ex; txt_TempError = "" + error.Message + ""; RemoverApply_Error(); }
+            catch (Exception ex) { error = ex; errorMessage = "" + error.Message + ""; RemoverApply_Error(); }
             bGW_RemoverApply.ReportProgress(totalCompo);
         }
     }

@@ -246,7 +246,7 @@ namespace BelraTro
             // the desktop background, which lists the verb in SubCommands. Progress is reported
             // whether or not a step fails.
             Exception ex = null;
-            string DesktopContextMenu_Power_Exist = null;
+            string powerSubCommands = null;
             string errorMessage = null;
 
             try {
@@ -274,10 +274,10 @@ namespace BelraTro
                 Remove_Process.Close();
 
                 // Desktop Context Menu Support ( Power )
-                DesktopContextMenu_Power_Exist = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                powerSubCommands = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
                 // The icon, MUIVerb and Position values are written in both branches, so they are
                 // rewritten on every call. /F overwrites them without a prompt.
-                if (DesktopContextMenu_Power_Exist == "") {
+                if (powerSubCommands == "") {
 
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\"";
                     Remove_Process.Start();
@@ -309,7 +309,7 @@ namespace BelraTro
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + (DesktopContextMenu_Power_Exist + "Safemode;").Replace("\"", "") + "\"";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + (powerSubCommands + "Safemode;").Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.Close();
@@ -335,7 +335,7 @@ namespace BelraTro
         /// </summary>
         void Appearance_Hibernate()
         {
-            string DesktopContextMenu_Power_Exist = null;
+            string powerSubCommands = null;
             Exception ex = null;
             string errorMessage = null;
 
@@ -356,10 +356,10 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
                 // Desktop Context Menu Support ( Power )
-                DesktopContextMenu_Power_Exist = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                powerSubCommands = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
                 // A null result (no Power key) fails this test and takes the else branch.
                 // Appending to null gives just "Hibernate;", the same list the if branch writes.
-                if (DesktopContextMenu_Power_Exist == "") {
+                if (powerSubCommands == "") {
 
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\"";
                     Remove_Process.Start();
@@ -393,8 +393,8 @@ namespace BelraTro
                     // Example: "Safemode;" becomes "Safemode;Hibernate;". The name is appended
                     // without checking whether it is already listed. It must match the
                     // CommandStore key name written above.
-                    DesktopContextMenu_Power_Exist += "" + "" + "Hibernate" + ";";
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + DesktopContextMenu_Power_Exist.Replace("\"", "") + "\"";
+                    powerSubCommands += "" + "" + "Hibernate" + ";";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + powerSubCommands.Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
@@ -418,7 +418,7 @@ namespace BelraTro
         /// </summary>
         void Appearance_Logout()
         {
-            string DesktopContextMenu_Power_Exist = null;
+            string powerSubCommands = null;
             Exception ex = null;
             string errorMessage = null;
 
@@ -439,8 +439,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
                 // Desktop Context Menu Support ( Power )
-                DesktopContextMenu_Power_Exist = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
-                if (DesktopContextMenu_Power_Exist == "") {
+                powerSubCommands = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                if (powerSubCommands == "") {
 
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\"";
                     Remove_Process.Start();
@@ -472,8 +472,8 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
 
                     // Example: "Safemode;Hibernate;" becomes "Safemode;Hibernate;SignOut;".
-                    DesktopContextMenu_Power_Exist += "" + "" + "SignOut" + ";";
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + DesktopContextMenu_Power_Exist.Replace("\"", "") + "\"";
+                    powerSubCommands += "" + "" + "SignOut" + ";";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + powerSubCommands.Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
@@ -496,7 +496,7 @@ namespace BelraTro
         /// </summary>
         void Appearance_Restart()
         {
-            string DesktopContextMenu_Power_Exist = null;
+            string powerSubCommands = null;
             Exception ex = null;
             string errorMessage = null;
 
@@ -518,8 +518,8 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
                 // Desktop Context Menu Support ( Power )
-                DesktopContextMenu_Power_Exist = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
-                if (DesktopContextMenu_Power_Exist == "") {
+                powerSubCommands = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power", "SubCommands", "");
+                if (powerSubCommands == "") {
 
                     Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"icon\" /T REG_SZ /D \"shell32.dll,-221\"";
                     Remove_Process.Start();
@@ -551,8 +551,8 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
 
                     // Example: "Hibernate;" becomes "Hibernate;Restart;".
-                    DesktopContextMenu_Power_Exist += "" + "" + "Restart" + ";";
-                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + DesktopContextMenu_Power_Exist.Replace("\"", "") + "\"";
+                    powerSubCommands += "" + "" + "Restart" + ";";
+                    Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\DesktopBackground\\Shell\\Power\" /F /V \"SubCommands\" /T REG_SZ /D " + "\"" + powerSubCommands.Replace("\"", "") + "\"";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }

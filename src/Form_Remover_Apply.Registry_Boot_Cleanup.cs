@@ -99,14 +99,14 @@ namespace BelraTro
             // the first key starting with HKEY_LOCAL_MACHINE is used. When the output runs out
             // without one, the method ends and no key is changed.
             System.IO.StreamReader sr = proc.StandardOutput;
-            string lineA = "";
+            string outputLine = "";
             while (true)
             {
-               lineA = sr.ReadLine();
-               if (lineA == null)
+               outputLine = sr.ReadLine();
+               if (outputLine == null)
                { proc.WaitForExit(); proc.Close(); return; }
-               if (lineA.StartsWith("\"HKEY_LOCAL_MACHINE"))
-               {  folder_Removed = "" + lineA + "";
+               if (outputLine.StartsWith("\"HKEY_LOCAL_MACHINE"))
+               {  folder_Removed = "" + outputLine + "";
                   break; }
             }
             proc.WaitForExit();
@@ -154,25 +154,25 @@ namespace BelraTro
                // The pattern matches the component name anywhere in the file name. If there are no
                // matches, the loop is skipped.
                string[] NameManifest_List = Directory.GetFiles("" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "*" + component_Removed + "*");
-               var List_temp_placeholders = NameManifest_List.GetEnumerator();
+               var manifestEnumerator = NameManifest_List.GetEnumerator();
                int count = NameManifest_List.Length;
                if (count > 0)
                {
-                  while (List_temp_placeholders.MoveNext())
+                  while (manifestEnumerator.MoveNext())
                   {
-                     string Item = List_temp_placeholders.Current.ToString();
+                     string manifestPath = manifestEnumerator.Current.ToString();
                      // This strips the manifest folder and the ".manifest" extension. For example,
                      // Manifests\abc.manifest gives abc. That name is then used as the WinSxS
                      // folder, the backup manifest and the SideBySide Winners key.
-                     string Removed_Manifest_Temp = "" + Item.ToString().Replace("" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "").Replace(".manifest", "");
-                     folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\" + Removed_Manifest_Temp + "";
+                     string manifestName = "" + manifestPath.ToString().Replace("" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\", "").Replace(".manifest", "");
+                     folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\" + manifestName + "";
                      // S-1-5-32-545 is BUILTIN\Users. On boot image paths both groups get full
                      // access, where the install image registry methods grant it only to
                      // Administrators.
                      Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -ace ""n:S-1-5-32-545;p:full"" -rec cont_obj -silent & RD /S /Q """ + folder_Removed + @"""";
                      Remove_Process.Start();
 
-                     folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\" + Removed_Manifest_Temp + ".manifest";
+                     folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\Manifests\" + manifestName + ".manifest";
                      // /A:A matches only files whose archive attribute is set.
                      Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -ace ""n:S-1-5-32-545;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A """ + folder_Removed + @"""";
                      Remove_Process.Start();
@@ -182,13 +182,13 @@ namespace BelraTro
                      // single file there is not checked.
                      if (Directory.Exists("" + WR8_MountBootFolder + @"\Windows\WinSxS\Backup") == true)
                      {
-                        folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\Backup\" + Removed_Manifest_Temp + ".manifest";
+                        folder_Removed = "" + WR8_MountBootFolder + @"\Windows\WinSxS\Backup\" + manifestName + ".manifest";
                         Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -ace ""n:S-1-5-32-545;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A """ + folder_Removed + @"""";
                         Remove_Process.Start();
                      }
 
 
-                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners\" + Removed_Manifest_Temp + @"";
+                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners\" + manifestName + @"";
                      Remove_Process.StartInfo.Arguments = @"/C " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -ace ""n:S-1-5-32-545;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
                      Remove_Process.Start();
 

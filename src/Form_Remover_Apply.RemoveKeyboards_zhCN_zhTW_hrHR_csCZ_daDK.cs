@@ -161,10 +161,10 @@ namespace BelraTro
 				// The kbdcr manifest and KBDCR.DLL are removed only when no "Remove - Keyboards"
 				// entry named "Slovenian (Slovenia)" has its third attribute set to "true". The
 				// manifest named just above is removed in every case.
-				string IsCheckUncheck = null;
-				XmlDocument TempTask = new XmlDocument();
-				TempTask.Load("" + Folder_Apps + @"\Temp.xml");
-				XmlNodeList nodes = TempTask.GetElementsByTagName("Remove - Keyboards");
+				string slovenianKeyboardSelected = null;
+				XmlDocument tempXml = new XmlDocument();
+				tempXml.Load("" + Folder_Apps + @"\Temp.xml");
+				XmlNodeList nodes = tempXml.GetElementsByTagName("Remove - Keyboards");
 				for (int i = 0; i < nodes.Count; i++)
 				{
 					// Attributes are read by position, so each Temp.xml entry must keep the
@@ -173,10 +173,10 @@ namespace BelraTro
 					// skips every remaining step of this method.
 					if (nodes.Item(+i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes.Item(+i).Attributes.Item(2).InnerXml == "true")
 					{
-						IsCheckUncheck = "1";
+						slovenianKeyboardSelected = "1";
 					}
 				}
-				if (IsCheckUncheck != "1")
+				if (slovenianKeyboardSelected != "1")
 				{
 					component_Removed = "kbdcr_";
 					Manifests_Cleanup();
@@ -190,7 +190,7 @@ namespace BelraTro
 				}
 				// Reset so the boot-image check below decides from its own reading of Temp.xml
 				// rather than inheriting this result.
-				IsCheckUncheck = null;
+				slovenianKeyboardSelected = null;
 
 				component_Removed = "0000041a";
 				folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layout\DosKeybCodes";
@@ -218,17 +218,17 @@ namespace BelraTro
 					// Temp.xml is read a second time here, so it must still exist and parse when
 					// the boot block runs. If it can't be read, the rest of the boot steps are
 					// skipped.
-					XmlDocument TempTask2 = new XmlDocument();
-					TempTask2.Load("" + Folder_Apps + @"\Temp.xml");
-					XmlNodeList nodes2 = TempTask2.GetElementsByTagName("Remove - Keyboards");
+					XmlDocument bootTempXml = new XmlDocument();
+					bootTempXml.Load("" + Folder_Apps + @"\Temp.xml");
+					XmlNodeList nodes2 = bootTempXml.GetElementsByTagName("Remove - Keyboards");
 					for (int i = 0; i < nodes2.Count; i++)
 					{
 						if (nodes2.Item(+i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes2.Item(+i).Attributes.Item(2).InnerXml == "true")
 						{
-							IsCheckUncheck = "1";
+							slovenianKeyboardSelected = "1";
 						}
 					}
-					if (IsCheckUncheck != "1")
+					if (slovenianKeyboardSelected != "1")
 					{
 						component_Removed = "kbdcr_";
 						Boot_Manifests_Cleanup();
@@ -238,7 +238,7 @@ namespace BelraTro
 						folder_Removed = @"Windows\SysWOW64\" + component_Removed + "";
 						Boot_Files_Cleanup();
 					}
-					IsCheckUncheck = null;
+					slovenianKeyboardSelected = null;
 					
 					component_Removed = "0000041a";
 					folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_System\ControlSet001\Control\Keyboard Layout\DosKeybCodes";
