@@ -7,8 +7,8 @@ namespace BelraTro
     {
         private void Appearance_ModernUIColorBackground()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -158,8 +158,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -168,8 +168,8 @@ namespace BelraTro
 
         private void Appearance_ModernUIColorLogin()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -319,8 +319,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -329,8 +329,8 @@ namespace BelraTro
 
         private void Appearance_BackgroundPicturePassword()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -381,8 +381,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -391,8 +391,8 @@ namespace BelraTro
 
         private void Appearance_WindowsTheme()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -416,8 +416,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -426,8 +426,8 @@ namespace BelraTro
 
         private void Appearance_ControlPanelView()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -469,8 +469,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 
@@ -479,8 +479,8 @@ namespace BelraTro
 
         private void Appearance_MouseSensitivity()
         {
-            Exception Exp_ERR = null;
-            string str_Exp_ERR = null;
+            Exception error = null;
+            string errorMessage = null;
 
             try
             {
@@ -492,8 +492,8 @@ namespace BelraTro
             }
             catch (Exception ex)
             {
-                Exp_ERR = ex;
-                str_Exp_ERR = "" + Exp_ERR.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
                 RemoverApply_Error();
             }
 

@@ -13,7 +13,7 @@ namespace BelraTro
         /// </summary>
         void RemoveAccessories_ControlPanelSyncCenterFolderFiles()
         {
-            string errorVariable = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -221,7 +221,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                errorVariable += e.Message;
+                errorMessage += e.Message;
                 RemoverApply_Error();
             }
 
@@ -235,7 +235,7 @@ namespace BelraTro
         /// </summary>
         void RemoveAccessories_ControlPanelSystem()
         {
-            string errorVariable = null;
+            string errorMessage = null;
             Exception e = null;
             try
             {
@@ -260,7 +260,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 e = ex;
-                errorVariable += e.Message;
+                errorMessage += e.Message;
                 RemoverApply_Error();
             }
 

@@ -35,7 +35,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             // The relative name puts the log in the process's current directory.
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
@@ -67,7 +67,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 09");
@@ -131,7 +131,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 10");
@@ -203,7 +203,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 11");
@@ -271,7 +271,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 12");
@@ -301,7 +301,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 13");
@@ -330,7 +330,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 14");
@@ -360,7 +360,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 15");
@@ -390,7 +390,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 16");
@@ -418,7 +418,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 17");
@@ -447,7 +447,7 @@ namespace BelraTro
          }
          catch (Exception ex)
          {
-            string messageX = "" + ex.Message + "";
+            string errorMessage = "" + ex.Message + "";
             StreamWriter WR8_Log = File.AppendText("BelraTro.log");
             DateTime dt = DateTime.Now;
             WR8_Log.WriteLine("ERROR : " + dt + " ==> " + Xml_Temp_BelraTro_List.Item(i).Attributes[1].InnerText + " : Code 18");

@@ -15,7 +15,7 @@ namespace BelraTro
         /// </summary>
         void RemoveAccessories_Imapi()
         {
-            string msgExec = null; Exception exEx = null;
+            string errorMessage = null; Exception exEx = null;
             try
             {
                 // Manifests_Cleanup reads its target from component_Removed, so each name is set
@@ -765,7 +765,7 @@ namespace BelraTro
                 // Any exception from any step above lands here. The steps after the failing one
                 // are never attempted for this component, and nothing is retried.
                 exEx = ex;
-                msgExec = @"" + exEx.Message + "";
+                errorMessage = @"" + exEx.Message + "";
                 // This reports the failure without rethrowing, so the method still reaches the
                 // progress report below.
                 RemoverApply_Error();

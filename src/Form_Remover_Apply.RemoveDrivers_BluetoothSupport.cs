@@ -17,8 +17,8 @@ namespace BelraTro
 	    private void RemoveDrivers_BluetoothSupport()
 		{
 	    	// maneja excepciones
-	    	string lgMessage = null;
-	    	// err and lgMessage stay null unless the catch block runs. They exist only so the
+	    	string errorMessage = null;
+	    	// err and errorMessage stay null unless the catch block runs. They exist only so the
 	    	// catch block can keep the exception and its message text.
 	    	Exception err = null;
 	    	// Each of the ten groups below runs the same three stages in this order. First,
@@ -604,7 +604,7 @@ namespace BelraTro
 				// after the failing one is skipped.
 				err = exc;
 	    		// asigna valor a la cadena de excepciones
-	    		lgMessage = "" + err.Message + "";
+	    		errorMessage = "" + err.Message + "";
 	    		// RemoverApply_Error runs at most once per call, and only after a failure.
 	    		RemoverApply_Error();
 	    	}
