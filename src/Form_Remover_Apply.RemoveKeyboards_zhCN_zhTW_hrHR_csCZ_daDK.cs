@@ -171,7 +171,7 @@ namespace BelraTro
 					// display name as its second attribute and the state as its third. An entry
 					// with fewer attributes gives a null item, and the exception that follows
 					// skips every remaining step of this method.
-					if (nodes.Item(+i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes.Item(+i).Attributes.Item(2).InnerXml == "true")
+					if (nodes.Item(i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes.Item(i).Attributes.Item(2).InnerXml == "true")
 					{
 						slovenianKeyboardSelected = "1";
 					}
@@ -223,7 +223,7 @@ namespace BelraTro
 					XmlNodeList nodes2 = bootTempXml.GetElementsByTagName("Remove - Keyboards");
 					for (int i = 0; i < nodes2.Count; i++)
 					{
-						if (nodes2.Item(+i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes2.Item(+i).Attributes.Item(2).InnerXml == "true")
+						if (nodes2.Item(i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes2.Item(i).Attributes.Item(2).InnerXml == "true")
 						{
 							slovenianKeyboardSelected = "1";
 						}

@@ -658,7 +658,7 @@ namespace BelraTro
             {
                 // A failing SetValue or Process.Start ends the step at that point. Commands
                 // already launched keep running.
-                error = Convert.ToString(e.Message);
+                error = e.Message;
                 RemoverApply_Error();
             }
 
