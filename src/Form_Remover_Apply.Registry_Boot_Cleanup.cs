@@ -83,7 +83,7 @@ namespace BelraTro
 
       private void Registry_Cleanup_Recursive_Features()
       {
-         Process proc = null;
+         Process cmdProcess = null;
          try
          {
             // This run only lists keys. Their quoted paths are printed on standard output for the
@@ -92,25 +92,25 @@ namespace BelraTro
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
             startInfo.RedirectStandardOutput = true;
-            proc = new System.Diagnostics.Process();
-            proc.StartInfo = startInfo;
-            proc.Start();
+            cmdProcess = new System.Diagnostics.Process();
+            cmdProcess.StartInfo = startInfo;
+            cmdProcess.Start();
             // Standard output is read before WaitForExit because the output is redirected. Only
             // the first key starting with HKEY_LOCAL_MACHINE is used. When the output runs out
             // without one, the method ends and no key is changed.
-            System.IO.StreamReader sr = proc.StandardOutput;
+            System.IO.StreamReader sr = cmdProcess.StandardOutput;
             string outputLine = "";
             while (true)
             {
                outputLine = sr.ReadLine();
                if (outputLine == null)
-               { proc.WaitForExit(); proc.Close(); return; }
+               { cmdProcess.WaitForExit(); cmdProcess.Close(); return; }
                if (outputLine.StartsWith("\"HKEY_LOCAL_MACHINE"))
                {  folder_Removed = "" + outputLine + "";
                   break; }
             }
-            proc.WaitForExit();
-            proc.Close();
+            cmdProcess.WaitForExit();
+            cmdProcess.Close();
 
             // Ownership and full access are set on the whole PackageDetect key first, because the
             // value delete below needs them and runs in its own cmd call.

@@ -131,11 +131,11 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception error0)
+            catch (Exception ex)
             {
                 // Only exceptions thrown by Process.Start or WaitForExit reach this block. A
                 // command that fails inside cmd does not throw, and its exit code is never read.
-                error = error0;
+                error = ex;
                 errorMessage = error.Message;
                 RemoverApply_Error();
             }
@@ -243,9 +243,9 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception error0)
+            catch (Exception ex)
             {
-                error = error0;
+                error = ex;
                 errorMessage = error.Message;
                 RemoverApply_Error();
             }
@@ -349,9 +349,9 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception error0)
+            catch (Exception ex)
             {
-                error = error0;
+                error = ex;
                 errorMessage = error.Message;
                 RemoverApply_Error();
             }
@@ -454,9 +454,9 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();
             }
-            catch (Exception error0)
+            catch (Exception ex)
             {
-                error = error0;
+                error = ex;
                 errorMessage = error.Message;
                 RemoverApply_Error();
             }
