@@ -32,33 +32,33 @@ namespace BelraTro
         private void Remover_Panel_Appearance_ActivateDesktopContextMenu_MouseHover(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
-            string Tip_Actived = null;
+            XmlNodeList languageNodes = null;
+            string tipFound = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
-            Tip_Actived = "0";
+            languageNodes = null;
+            tipFound = "0";
             
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Tips");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
+            languageNodes = Xml_Document.GetElementsByTagName("Tips");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
                 // Attributes are read by position as key, title and body. A matching Tips element
                 // with fewer than three attributes throws here, and with several matches the last
                 // one wins.
-                if (Xml_Node.Item(Counter).Attributes.Item(0).InnerText == "Activate Desktop Context Menu") {
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
-                    Tip_Actived = "1";
+                if (languageNodes.Item(Counter).Attributes.Item(0).InnerText == "Activate Desktop Context Menu") {
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
+                    tipFound = "1";
                 }
             }
             // When no tip matched, the first and third attribute values of the Remover element
             // whose first attribute is named Informations are shown.
-            if (Tip_Actived == "0") {
-                Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-                for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
-                    if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
-                        this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                        this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
+            if (tipFound == "0") {
+                languageNodes = Xml_Document.GetElementsByTagName("Remover");
+                for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
+                    if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
+                        this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                        this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
                     }
                 }
             }
@@ -67,18 +67,18 @@ namespace BelraTro
         private void Remover_Panel_Appearance_ActivateDesktopContextMenu_MouseLeave(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
+            XmlNodeList languageNodes = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
+            languageNodes = null;
             
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
+            languageNodes = Xml_Document.GetElementsByTagName("Remover");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
                 // Leaving restores the first and second attribute values of that Remover element.
-                if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
+                if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
                 }
             }
         }

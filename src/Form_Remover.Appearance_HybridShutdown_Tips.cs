@@ -14,33 +14,33 @@ namespace BelraTro
         private void Remover_Panel_Appearance_HybridShutdown_MouseHover(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
-            string Tip_Actived = null;
+            XmlNodeList languageNodes = null;
+            string tipFound = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
-            Tip_Actived = "0";
+            languageNodes = null;
+            tipFound = "0";
             
             // The file is reparsed on every hover, and a load failure throws from the handler.
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Tips");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
+            languageNodes = Xml_Document.GetElementsByTagName("Tips");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
                 // Attributes are positional: key, title, body. A matching element with fewer than
                 // three attributes throws, and the last match wins.
-                if (Xml_Node.Item(Counter).Attributes.Item(0).InnerText == "Shutdown (Hybrid)") {
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
-                    Tip_Actived = "1";
+                if (languageNodes.Item(Counter).Attributes.Item(0).InnerText == "Shutdown (Hybrid)") {
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
+                    tipFound = "1";
                 }
             }
             // With no match, the first and third values of the Remover element whose first
             // attribute is named Informations are shown.
-            if (Tip_Actived == "0") {
-                Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-                for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
-                    if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
-                        this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                        this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
+            if (tipFound == "0") {
+                languageNodes = Xml_Document.GetElementsByTagName("Remover");
+                for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
+                    if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
+                        this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                        this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
                     }
                 }
             }
@@ -49,18 +49,18 @@ namespace BelraTro
         private void Remover_Panel_Appearance_HybridShutdown_MouseLeave(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
+            XmlNodeList languageNodes = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
+            languageNodes = null;
             
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
-                if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
+            languageNodes = Xml_Document.GetElementsByTagName("Remover");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
+                if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
                     // Leave shows its first and second values again.
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
                 }
             }
         }

@@ -132,21 +132,21 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_ActivateThemeSupport_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
             // With no resolver, DTDs and external entities referenced by the language file are not
             // fetched. Only the file itself is read.
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
             // GetElementsByTagName matches Tips elements at any depth of the document, and the
             // name comparison is case-sensitive.
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 // Attributes are read by position, not by name. The first is the lookup key, the
                 // second is the group box title and the third is the body text. Every Tips element
@@ -156,30 +156,30 @@ namespace BelraTro
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    // T acts as a found flag. Once it is "1", the Remover fallback below is
+                    // tipFound acts as a found flag. Once it is "1", the Remover fallback below is
                     // skipped.
-                    T = "1";
+                    tipFound = "1";
                 }
             }
             // The Remover element is consulted only when no Tips entry carries this key. A
             // language file that lacks this tip still replaces whatever text the previous hover
             // left behind.
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
                     // The Remover element is recognised by its first attribute being named
                     // Informations, and that attribute's value becomes the group box caption. If
                     // several elements match, the last one in document order wins.
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
                         // The hover fallback shows the third attribute of the Remover element,
                         // while the MouseLeave handlers restore the second. The Remover element
                         // therefore needs at least three attributes, and the text shown for an
                         // option without a tip can differ from the default text.
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -191,21 +191,21 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_ActivateThemeSupport_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
                     // The second attribute of the Remover element holds the default body text, and
                     // the hover fallback uses the third.
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -217,17 +217,17 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_LorreTecThemePack_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 // There is no break, so if two Tips elements share this key, the later one in the
                 // file is what stays visible.
@@ -235,18 +235,18 @@ namespace BelraTro
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -258,19 +258,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_LorreTecThemePack_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -282,33 +282,33 @@ namespace BelraTro
     private void Remover_Panel_Appearance_WinReducerThemePack_MouseHover(object sender, EventArgs e)
     {
       XmlDocument Document = null;
-      XmlNodeList Language_Tip = null;
-      string LanguageFound = null;
-      LanguageFound = "0";
+      XmlNodeList languageNodes = null;
+      string tipFound = null;
+      tipFound = "0";
       Document = new XmlDocument();
       Document.XmlResolver = null;
       Document.Load("" + File_Language + "");
-      Language_Tip = Document.GetElementsByTagName("Tips");
-      for (int i = 0; i < Language_Tip.Count; i++)
+      languageNodes = Document.GetElementsByTagName("Tips");
+      for (int i = 0; i < languageNodes.Count; i++)
       {
         // Equality here is ordinal and case-sensitive, so a translated file has to keep this label
         // in English even when the heading and body are translated.
-        if (Language_Tip.Item(i).Attributes.Item(0).InnerText == "WinReducer Theme Pack")
+        if (languageNodes.Item(i).Attributes.Item(0).InnerText == "WinReducer Theme Pack")
         {
-          Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(1).InnerText + "";
-          Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(2).InnerText + "";
-          LanguageFound = "1";
+          Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+          Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+          tipFound = "1";
         }
       }
-      if (LanguageFound == "0")
+      if (tipFound == "0")
       {
-        Language_Tip = Document.GetElementsByTagName("Remover");
-        for (int i = 0; i < Language_Tip.Count; i++)
+        languageNodes = Document.GetElementsByTagName("Remover");
+        for (int i = 0; i < languageNodes.Count; i++)
         {
-          if (Language_Tip.Item(i).Attributes.Item(0).Name == "Informations")
+          if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
           {
-            Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(0).InnerText + "";
-            Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(2).InnerText + "";
+            Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+            Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
           }
         }
       }
@@ -320,17 +320,17 @@ namespace BelraTro
     private void Remover_Panel_Appearance_WinReducerThemePack_MouseLeave(object sender, EventArgs e)
     {
       XmlDocument Document = null;
-      XmlNodeList Language_Tip = null;
+      XmlNodeList languageNodes = null;
       Document = new XmlDocument();
       Document.XmlResolver = null;
       Document.Load("" + File_Language + "");
-      Language_Tip = Document.GetElementsByTagName("Remover");
-      for (int i = 0; i < Language_Tip.Count; i++)
+      languageNodes = Document.GetElementsByTagName("Remover");
+      for (int i = 0; i < languageNodes.Count; i++)
       {
-        if (Language_Tip.Item(i).Attributes.Item(0).Name == "Informations")
+        if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
         {
-          Informations.Text = "" + Language_Tip.Item(i).Attributes.Item(0).InnerText + "";
-          Informations_Text.Text = "" + Language_Tip.Item(i).Attributes.Item(1).InnerText + "";
+          Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+          Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
         }
       }
     }
@@ -342,34 +342,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundBoot_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Setup Screen")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -380,19 +380,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundBoot_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -402,34 +402,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundBootWindow_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Setup Screen Window")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -440,19 +440,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundBootWindow_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -463,34 +463,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundLockscreen_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Lockscreen")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -501,19 +501,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundLockscreen_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -524,34 +524,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundLogo_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Logo (System CPL)")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -562,19 +562,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundLogo_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -584,34 +584,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundPicturePassword_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Picture Password")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -622,19 +622,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundPicturePassword_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -644,34 +644,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundWallpaper_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Background - Desktop Wallpaper")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -682,19 +682,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_BackgroundWallpaper_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -705,34 +705,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseArrow_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Cursor - Arrow")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -743,19 +743,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseArrow_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -765,34 +765,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseBusy_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Cursor - Busy")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -803,19 +803,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseBusy_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -825,34 +825,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseCross_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Cursor - Cross")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -863,19 +863,19 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseCross_MouseLeave(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-            foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageNodes = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            foreach (System.Xml.XmlNode removerNode in languageNodes)
             {
-                if (information_name.Attributes.Item(0).Name == "Informations")
+                if (removerNode.Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + information_name.Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + removerNode.Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -885,34 +885,34 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Appearance_MouseHelp_MouseHover(object sender, EventArgs e)
         {
-            System.Xml.XmlNodeList Xml_Load_Node = null;
-            System.Xml.XmlDocument Xml_Store_Document = null;
-            string T = null;
-            Xml_Load_Node = null;
-            Xml_Store_Document = null;
-            T = "0";
-            Xml_Store_Document = new System.Xml.XmlDocument();
-            Xml_Store_Document.XmlResolver = null;
-            Xml_Store_Document.Load("" + File_Language + "");
-            Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Tips");
-            foreach (System.Xml.XmlNode info in Xml_Load_Node)
+            System.Xml.XmlNodeList languageNodes = null;
+            System.Xml.XmlDocument languageXml = null;
+            string tipFound = null;
+            languageNodes = null;
+            languageXml = null;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
+            foreach (System.Xml.XmlNode info in languageNodes)
             {
                 if (info.Attributes.Item(0).InnerText == "Cursor - Help")
                 {
                     Informations.Text = "" + info.Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = "" + info.Attributes.Item(2).InnerText + "";
-                    T = "1";
+                    tipFound = "1";
                 }
             }
-            if (T == "0")
+            if (tipFound == "0")
             {
-                Xml_Load_Node = Xml_Store_Document.GetElementsByTagName("Remover");
-                foreach (System.Xml.XmlNode information_name in Xml_Load_Node)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                foreach (System.Xml.XmlNode removerNode in languageNodes)
                 {
-                    if (information_name.Attributes.Item(0).Name == "Informations")
+                    if (removerNode.Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + information_name.Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + information_name.Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + removerNode.Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + removerNode.Attributes.Item(2).InnerText + "";
                     }
                 }
             }

@@ -14,34 +14,34 @@ namespace BelraTro
         private void Remover_Panel_Appearance_Shutdown_MouseHover(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
-            string Tip_Actived = null;
+            XmlNodeList languageNodes = null;
+            string tipFound = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
-            Tip_Actived = "0";
+            languageNodes = null;
+            tipFound = "0";
             
             // The file is read again on each hover, and a missing or malformed language file
             // throws here.
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Tips");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
-                if (Xml_Node.Item(Counter).Attributes.Item(0).InnerText == "Shutdown") {
+            languageNodes = Xml_Document.GetElementsByTagName("Tips");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
+                if (languageNodes.Item(Counter).Attributes.Item(0).InnerText == "Shutdown") {
                     // The second attribute goes to the title and the third to the body. A later
                     // duplicate key overrides.
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
-                    Tip_Actived = "1";
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
+                    tipFound = "1";
                 }
             }
             // The fallback uses the first and third values of the Remover element whose first
             // attribute is named Informations.
-            if (Tip_Actived == "0") {
-                Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-                for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
-                    if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
-                        this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                        this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(2).InnerText, "");
+            if (tipFound == "0") {
+                languageNodes = Xml_Document.GetElementsByTagName("Remover");
+                for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
+                    if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
+                        this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                        this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(2).InnerText, "");
                     }
                 }
             }
@@ -50,18 +50,18 @@ namespace BelraTro
         private void Remover_Panel_Appearance_Shutdown_MouseLeave(System.Object sender, System.EventArgs e)
         {
             XmlDocument Xml_Document = null;
-            XmlNodeList Xml_Node = null;
+            XmlNodeList languageNodes = null;
             Xml_Document = new XmlDocument();
-            Xml_Node = null;
+            languageNodes = null;
             
             Xml_Document.Load(string.Concat("", this.File_Language, ""));
             
-            Xml_Node = Xml_Document.GetElementsByTagName("Remover");
-            for (int Counter = 0; Counter < Xml_Node.Count; Counter++) {
+            languageNodes = Xml_Document.GetElementsByTagName("Remover");
+            for (int Counter = 0; Counter < languageNodes.Count; Counter++) {
                 // Leave restores its first and second values.
-                if (Xml_Node.Item(Counter).Attributes.Item(0).Name == "Informations") {
-                    this.Informations.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(0).InnerText, "");
-                    this.Informations_Text.Text = string.Concat("", Xml_Node.Item(Counter).Attributes.Item(1).InnerText, "");
+                if (languageNodes.Item(Counter).Attributes.Item(0).Name == "Informations") {
+                    this.Informations.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(0).InnerText, "");
+                    this.Informations_Text.Text = string.Concat("", languageNodes.Item(Counter).Attributes.Item(1).InnerText, "");
                 }
             }
         }

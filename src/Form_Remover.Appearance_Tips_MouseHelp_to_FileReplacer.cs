@@ -15,28 +15,28 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseHelp_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
 				// The match is on the attribute's name, not its value, so Informations must be the
 				// first attribute of that Remover element. Every Remover element needs at least
 				// one attribute, or Item(0) returns null and this line throws. Later matches
 				// overwrite earlier ones.
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
 					// If the matching element has only one attribute, Item(1) returns null and
 					// this line throws after the title is already set.
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -51,42 +51,42 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseLink_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
+			languageXml = new System.Xml.XmlDocument();
 			// With no resolver set, loading does not fetch DTDs or external entities that the
 			// language file refers to.
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
 			// GetElementsByTagName finds Tips elements at any depth, in document order.
-			List = XD.GetElementsByTagName("Tips");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
 			// The loop never stops early. If two Tips elements share a key, the later one sets the
 			// text. If there are no Tips elements, nothing is set here and the fallback below
 			// runs.
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
 				// Attributes are read by position, not by name, so reordering them in a Tips
 				// element changes which text lands in which label. An element with no attributes
 				// makes Item(0) return null, and this line then throws.
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Link")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Link")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
 					// A matching Tips element needs at least three attributes. Otherwise Item(2)
 					// returns null and this line throws after the title has already been set.
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					// Result is a string flag: it becomes "1" once any key matches and otherwise
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					// tipFound is a string flag: it becomes "1" once any key matches and otherwise
 					// stays "0".
-					Result = "1";
+					tipFound = "1";
 				}
 			
 				b++;
@@ -94,18 +94,18 @@ namespace BelraTro
 			// When the file has no tip for this key, the default help text is shown instead. If
 			// the file has no usable Remover element either, both labels keep whatever they showed
 			// before.
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
 						// In this fallback the body comes from the third attribute of the Remover
 						// element.
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -118,22 +118,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseLink_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -145,43 +145,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseMove_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Move")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Move")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -194,22 +194,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseMove_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -220,43 +220,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MousePen_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Pen")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Pen")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -269,22 +269,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MousePen_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -296,43 +296,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseResizeDiagonal1_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Diagonal 1")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Diagonal 1")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -345,22 +345,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseResizeDiagonal1_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -371,43 +371,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseResizeDiagonal2_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Diagonal 2")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Diagonal 2")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -420,22 +420,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseResizeDiagonal2_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -446,43 +446,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseResizeHorizontal_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Horizontal")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Horizontal")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -495,22 +495,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseResizeHorizontal_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -521,43 +521,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseResizeVertical_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Vertical")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Resize Vertical")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -570,22 +570,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseResizeVertical_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -596,43 +596,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseText_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Text")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Text")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -645,22 +645,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseText_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -671,43 +671,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseUnavailable_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Unavailable")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Unavailable")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -720,22 +720,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseUnavailable_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -746,43 +746,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseUp_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Up")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Up")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -795,22 +795,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseUp_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -821,43 +821,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_MouseWorking_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Cursor - Working")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Cursor - Working")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -870,22 +870,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_MouseWorking_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -897,43 +897,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_FileReplacer_Imageres_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Imageres.dll")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Imageres.dll")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -946,22 +946,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_FileReplacer_Imageres_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;
@@ -973,43 +973,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Appearance_FileReplacer_Shell32_MouseHover(Object sender, EventArgs e)
 		{
-			System.Xml.XmlNodeList List;
+			System.Xml.XmlNodeList languageNodes;
 			Int32 i, b;
-			System.Xml.XmlDocument XD;
-			String Result;
+			System.Xml.XmlDocument languageXml;
+			String tipFound;
 			
-			XD = null;
-			List = null;
+			languageXml = null;
+			languageNodes = null;
 			
-			Result = "0";
+			tipFound = "0";
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Tips");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
 			
 			b = 0;
-			while (b < List.Count)
+			while (b < languageNodes.Count)
 			{
-				if (List.Item(b).Attributes.Item(0).InnerText == "Shell32.dll")
+				if (languageNodes.Item(b).Attributes.Item(0).InnerText == "Shell32.dll")
 				{
-					Informations.Text = List.Item(b).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = List.Item(b).Attributes.Item(2).InnerText + "";
-					Result = "1";
+					Informations.Text = languageNodes.Item(b).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(b).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 			
 				b++;
 			}
-			if (Result == "0")
+			if (tipFound == "0")
 			{
-				List = XD.GetElementsByTagName("Remover");
+				languageNodes = languageXml.GetElementsByTagName("Remover");
 				i = 0;
-				while (i < List.Count)
+				while (i < languageNodes.Count)
 				{
-					if (List.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = List.Item(i).Attributes.Item(2).InnerText + "";
+						Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText + "";
 					}
 				
 					i++;
@@ -1022,22 +1022,22 @@ namespace BelraTro
 		private void Remover_Panel_Appearance_FileReplacer_Shell32_MouseLeave(Object sender, EventArgs e)
 		{
 			Int32 i;
-			System.Xml.XmlNodeList List = null;
-			System.Xml.XmlDocument XD = null;
+			System.Xml.XmlNodeList languageNodes = null;
+			System.Xml.XmlDocument languageXml = null;
 			
-			List = null;
+			languageNodes = null;
 			
-			XD = new System.Xml.XmlDocument();
-			XD.XmlResolver = null;
-			XD.Load(File_Language + "");
-			List = XD.GetElementsByTagName("Remover");
+			languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
 			i = 0;
-			while (i < List.Count)
+			while (i < languageNodes.Count)
 			{
-				if (List.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = List.Item(i).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = List.Item(i).Attributes.Item(1).InnerText + "";
+					Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText + "";
 				}
 			
 				i++;

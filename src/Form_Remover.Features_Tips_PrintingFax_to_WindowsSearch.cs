@@ -20,29 +20,29 @@ namespace BelraTro
         {
             // Restores the default text when the pointer leaves the printing and fax panel. Here
             // the default body is read from the second attribute of the matching Remover element.
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             // The file is reloaded on each call, so a Load failure throws out of this handler.
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
             // The counter is advanced at the end of the body, not in the header. Every Remover
             // element is visited, so if several qualify, the last one's text stays.
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
                 // An element with no attributes makes Item(0) null, and reading Name from it
                 // throws.
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -52,17 +52,17 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_RemoteAccessConnection_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
             // Stays "0" until a Tips entry matches. The default text is written only while it is
             // still "0", so a matched tip is never overwritten.
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             // The language file is parsed again from disk on every hover, so edits to it show
@@ -71,54 +71,54 @@ namespace BelraTro
             xmlDoc.Load("" + File_Language + "");
             // GetElementsByTagName collects every Tips element at any depth, in document order. If
             // the file has none, the loop does not run and the default text is used.
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
             // Every Tips element needs at least one attribute. An element with none makes
             // Attributes.Item(0) null, and reading InnerText from it throws inside the event
             // handler.
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
                 // A Tips entry matches on the value of its first attribute, compared ordinally and
                 // case-sensitively with the English feature name. That key must stay identical in
                 // every language file; only the second and third attributes hold translated text.
                 // The loop never breaks, so if two Tips share a key, the later one in document
                 // order wins.
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Remote Access Connection")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Remote Access Connection")
                 {
                     // The second attribute of the matched Tips entry is the title shown in
                     // Informations, and the third is the body shown in Informations_Text.
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
                     // Set inside the loop and never reset, so one match anywhere in the file is
                     // enough to skip the default text.
-                    File_Control = "1";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
             // Reached with "0" when the file has no Tips elements or none with this key.
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
                 // The default text comes from the same loaded document, so the file is not read a
                 // second time. If no Remover element qualifies, both labels keep whatever text
                 // they already had.
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
                     // A Remover element matches on the name of its first attribute, not its value.
                     // Attributes are read by position, so moving "Informations" away from first
                     // place in the language file stops the default text from being found.
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
                         // The default body here comes from the third attribute, so a matching
                         // Remover element needs at least three attributes. Past the last attribute
                         // Item returns null, and reading InnerText from that null throws.
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -129,24 +129,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_RemoteAccessConnection_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -156,44 +156,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_RemoteDifferentialAPI_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Remote Differential Compression API")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Remote Differential Compression API")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -204,24 +204,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_RemoteDifferentialAPI_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -231,44 +231,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SimpleTCP_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Simple TCP")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Simple TCP")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -278,24 +278,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SimpleTCP_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -305,44 +305,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SNMP_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Simple Network Management Protocol (SNMP)")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Simple Network Management Protocol (SNMP)")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -352,24 +352,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SNMP_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -379,44 +379,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SMB1_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "SMB1 Protocol")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "SMB1 Protocol")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -426,24 +426,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_SMB1_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -453,44 +453,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Telnet_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Telnet Client and Server")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Telnet Client and Server")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -500,24 +500,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Telnet_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -527,44 +527,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_TFTP_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Trivial File Transfer Protocol (TFTP)")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Trivial File Transfer Protocol (TFTP)")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -574,24 +574,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_TFTP_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -601,44 +601,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_TIFF_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Tagged Image File Format IFilter (TIFF iFilter)")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Tagged Image File Format IFilter (TIFF iFilter)")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -648,24 +648,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_TIFF_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -675,44 +675,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsDefender_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Windows Defender")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Windows Defender")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -722,24 +722,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsDefender_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -749,44 +749,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsMediaPlayer_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Windows Media Player")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Windows Media Player")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -796,24 +796,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsMediaPlayer_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -823,44 +823,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsMobilePC_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Windows Mobile PC")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Windows Mobile PC")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -870,24 +870,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsMobilePC_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -897,44 +897,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsPowershell_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Windows PowerShell")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Windows PowerShell")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -944,24 +944,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsPowershell_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
 
@@ -971,44 +971,44 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsSearch_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XMLNode;
-            int Informations_Counter;
-            int Informations_Counterr;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             XmlDocument xmlDoc;
 
             xmlDoc = null;
-            XMLNode = null;
+            languageNodes = null;
 
-            string File_Control = "0";
+            string tipFound = "0";
 
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (tipIndex = 0; tipIndex < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText == "Windows Search")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Windows Search")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(2).InnerText + "";
-                    File_Control = "1";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
 
-                Informations_Counter++;
+                tipIndex++;
             }
 
-            if (File_Control == "0")
+            if (tipFound == "0")
             {
-                XMLNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (Informations_Counterr = 0; Informations_Counterr < XMLNode.Count; )
+                for (removerIndex = 0; removerIndex < languageNodes.Count; )
                 {
-                    if (XMLNode.Item(Informations_Counterr).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XMLNode.Item(Informations_Counterr).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    Informations_Counterr++;
+                    removerIndex++;
                 }
             }
         }
@@ -1018,24 +1018,24 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_WindowsSearch_MouseLeave(object sender, EventArgs e)
         {
-            int Informations_Counter;
+            int index;
 
-            XmlNodeList XMLNode;
+            XmlNodeList languageNodes;
             XmlDocument xmlDoc = null;
 
-            XMLNode = null;
+            languageNodes = null;
             xmlDoc = new XmlDocument();
             xmlDoc.Load("" + File_Language + "");
-            XMLNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (Informations_Counter = 0; Informations_Counter < XMLNode.Count; )
+            for (index = 0; index < languageNodes.Count; )
             {
-                if (XMLNode.Item(Informations_Counter).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XMLNode.Item(Informations_Counter).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                Informations_Counter++;
+                index++;
             }
         }
     }

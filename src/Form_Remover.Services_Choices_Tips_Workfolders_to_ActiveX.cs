@@ -17,58 +17,58 @@ namespace BelraTro
         private void Remover_Panel_Features_Workfolders_MouseHover(object sender, EventArgs e)
         {
             //Read Xml file
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             // A fresh XmlDocument is loaded from File_Language on every hover, so edits to the
             // language file show up without a restart. A missing or malformed file throws from
             // Load, and nothing in this handler catches it.
-            xmlnode = null;
-            string NotFound = null;
-            NotFound = "0";
+            languageNodes = null;
+            string tipFound = null;
+            tipFound = "0";
             XmlDocument xml = null;
             xml = new XmlDocument();
             // Appending an empty string only makes sure a string reaches Load. A null
             // File_Language becomes an empty path, and Load then throws.
             xml.Load(File_Language + "");
-            xmlnode = xml.GetElementsByTagName("Tips");
+            languageNodes = xml.GetElementsByTagName("Tips");
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
                 // Tips elements are matched by the text of their first attribute, whatever that
                 // attribute is named. The loop does not stop at the first match, so if the
                 // language file repeats a key, the last matching element decides the text shown.
-                if (xmlnode.Item(i).Attributes.Item(0).InnerText == "Work Folders")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Work Folders")
                 {
                     // By position, the second attribute becomes the heading and the third becomes
                     // the body. Every Tips element must carry at least three attributes, because
                     // Item returns null past the end and the next InnerText access then throws
                     // NullReferenceException.
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(2).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     // The flag is a string rather than a bool. Only "0" sends the handler to the
                     // default text below.
-                    NotFound = "1";
+                    tipFound = "1";
                 }
                 i++;
             }
             // If no Tips key matched, the panel falls back to the Remover element whose first
             // attribute is named "Informations". An empty or absent Tips list also ends up here.
-            if (NotFound == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xml.GetElementsByTagName("Remover");
+                languageNodes = xml.GetElementsByTagName("Remover");
                 int t = 0;
-                while (t < xmlnode.Count)
+                while (t < languageNodes.Count)
                 {
                     // This compares the attribute's name, not its value. Remover elements with any
                     // other first attribute are skipped, and each one must have at least one
                     // attribute.
-                    if (xmlnode.Item(t).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(t).Attributes.Item(0).Name == "Informations")
                     {
                         // The value of the "Informations" attribute itself becomes the heading,
                         // and the third attribute becomes the body. The element therefore needs at
                         // least three attributes on this path. If several Remover elements match,
                         // the last one wins.
-                        Informations.Text = "" + xmlnode.Item(t).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + xmlnode.Item(t).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(t).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(t).Attributes.Item(2).InnerText + "";
                     }
                     t++;
                 }
@@ -78,25 +78,25 @@ namespace BelraTro
         private void Remover_Panel_Features_Workfolders_MouseLeave(object sender, EventArgs e)
         {
             // Xml Load
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
             // Leaving the control restores the default text from the Remover element whose first
             // attribute is named "Informations". This does not depend on what the hover handler
             // showed.
-            xmlnode = xml.GetElementsByTagName("Remover");
+            languageNodes = xml.GetElementsByTagName("Remover");
             //Loop
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
-                if (xmlnode.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
                     // Here the body comes from the second attribute, so the Remover element needs
                     // at least two attributes on this path.
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
                 i++;
             }
@@ -105,40 +105,40 @@ namespace BelraTro
         private void Remover_Panel_Features_XPS_MouseHover(object sender, EventArgs e)
         {
             //Read Xml file
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
-            string NotFound = null;
-            NotFound = "0";
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
+            string tipFound = null;
+            tipFound = "0";
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
-            xmlnode = xml.GetElementsByTagName("Tips");
+            languageNodes = xml.GetElementsByTagName("Tips");
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
                 // This key must match the first attribute of a Tips element in every language file
                 // exactly, including case and spaces. Otherwise the default Remover text is shown
                 // instead of this tip.
-                if (xmlnode.Item(i).Attributes.Item(0).InnerText == "XPS Viewer and Printer")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "XPS Viewer and Printer")
                 {
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(2).InnerText + "";
-                    NotFound = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
                 i++;
             }
             // Same fallback as the other hover handlers. The body is taken from the third
             // attribute of the "Informations" Remover element.
-            if (NotFound == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xml.GetElementsByTagName("Remover");
+                languageNodes = xml.GetElementsByTagName("Remover");
                 int t = 0;
-                while (t < xmlnode.Count)
+                while (t < languageNodes.Count)
                 {
-                    if (xmlnode.Item(t).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(t).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode.Item(t).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + xmlnode.Item(t).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(t).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(t).Attributes.Item(2).InnerText + "";
                     }
                     t++;
                 }
@@ -148,22 +148,22 @@ namespace BelraTro
         private void Remover_Panel_Features_XPS_MouseLeave(object sender, EventArgs e)
         {
             // Xml Load
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
             // Same default restore as the other leave handlers. The heading comes from the first
             // attribute and the body from the second.
-            xmlnode = xml.GetElementsByTagName("Remover");
+            languageNodes = xml.GetElementsByTagName("Remover");
             //Loop
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
-                if (xmlnode.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
                 i++;
             }
@@ -1178,37 +1178,37 @@ namespace BelraTro
         private void Remover_Panel_Services_ActiveX_MouseHover(object sender, EventArgs e)
         {
             //Read Xml file
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
-            string NotFound = null;
-            NotFound = "0";
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
+            string tipFound = null;
+            tipFound = "0";
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
-            xmlnode = xml.GetElementsByTagName("Tips");
+            languageNodes = xml.GetElementsByTagName("Tips");
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
                 // The match is on the exact text "ActiveX Service". Renaming the key in one
                 // language file only drops that language back to the default text.
-                if (xmlnode.Item(i).Attributes.Item(0).InnerText == "ActiveX Service")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "ActiveX Service")
                 {
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(2).InnerText + "";
-                    NotFound = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
                 i++;
             }
-            if (NotFound == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xml.GetElementsByTagName("Remover");
+                languageNodes = xml.GetElementsByTagName("Remover");
                 int t = 0;
-                while (t < xmlnode.Count)
+                while (t < languageNodes.Count)
                 {
-                    if (xmlnode.Item(t).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(t).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode.Item(t).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + xmlnode.Item(t).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(t).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(t).Attributes.Item(2).InnerText + "";
                     }
                     t++;
                 }
@@ -1218,22 +1218,22 @@ namespace BelraTro
         private void Remover_Panel_Services_ActiveX_MouseLeave(object sender, EventArgs e)
         {
             // Xml Load
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
             // Every leave handler reloads the file and rescans all Remover elements. The cost
             // grows with the file size on each pointer exit.
-            xmlnode = xml.GetElementsByTagName("Remover");
+            languageNodes = xml.GetElementsByTagName("Remover");
             //Loop
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
-                if (xmlnode.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
                 i++;
             }
@@ -1242,39 +1242,39 @@ namespace BelraTro
         private void Remover_Panel_Services_ApplicationExperience_MouseHover(object sender, EventArgs e)
         {
             //Read Xml file
-            XmlNodeList xmlnode = null;
-            xmlnode = null;
-            string NotFound = null;
-            NotFound = "0";
+            XmlNodeList languageNodes = null;
+            languageNodes = null;
+            string tipFound = null;
+            tipFound = "0";
             XmlDocument xml = null;
             xml = new XmlDocument();
             xml.Load(File_Language + "");
-            xmlnode = xml.GetElementsByTagName("Tips");
+            languageNodes = xml.GetElementsByTagName("Tips");
             int i = 0;
-            while (i < xmlnode.Count)
+            while (i < languageNodes.Count)
             {
                 // The key includes the word "Service". A language file that lists this tip under a
                 // shorter name will not match, and the default text is shown instead.
-                if (xmlnode.Item(i).Attributes.Item(0).InnerText == "Application Experience Service")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Application Experience Service")
                 {
-                    Informations.Text = "" + xmlnode.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + xmlnode.Item(i).Attributes.Item(2).InnerText + "";
-                    NotFound = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
                 i++;
             }
-            if (NotFound == "0")
+            if (tipFound == "0")
             {
                 // Reached only when no Tips element carries the key above. The last Remover
                 // element whose first attribute is named "Informations" sets both labels.
-                xmlnode = xml.GetElementsByTagName("Remover");
+                languageNodes = xml.GetElementsByTagName("Remover");
                 int t = 0;
-                while (t < xmlnode.Count)
+                while (t < languageNodes.Count)
                 {
-                    if (xmlnode.Item(t).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(t).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode.Item(t).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + xmlnode.Item(t).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(t).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(t).Attributes.Item(2).InnerText + "";
                     }
                     t++;
                 }

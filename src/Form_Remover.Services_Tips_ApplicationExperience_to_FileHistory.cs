@@ -15,38 +15,38 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_ApplicationExperience_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
             // With no resolver, DTDs and external entities referenced by the language file are not
             // fetched while it loads.
-            Document_XML.XmlResolver = null;
+            languageXml.XmlResolver = null;
                     // Load throws if the file is missing or is not well-formed XML. Nothing here
                     // catches that, so the exception escapes the event handler.
-                    Document_XML.Load(@"" + this.File_Language + "");
+                    languageXml.Load(@"" + this.File_Language + "");
 
             // Matches every Remover element anywhere in the document, in document order, not just
             // direct children of the root.
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-                    int elenco;
-                    elenco = 0;
-                    while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+                    int index;
+                    index = 0;
+                    while (index < languageNodes.Count)
                     {
                         // Selection is by attribute name, not value. The element's first
                         // attribute, in document order, must be named Informations. An element
                         // with no attributes makes Item(0) null, and reading Name then throws.
-                        if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                        if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                         {
                            // The heading is that first attribute's value and the body is the
                            // second attribute's value. The loop does not stop at a match, so if
                            // several Remover elements qualify, the last one's text is what stays
                            // on screen.
-                           this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                           this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                           this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                           this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                         }
-                        elenco++;
+                        index++;
                     }
         }
 
@@ -56,64 +56,64 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_AppReadiness_MouseHover(object sender , System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
+            string tipFound;
             // Works as a found flag. It is "0" until a Tips element matches and "1" afterwards; no
             // other values are ever stored.
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
             // Every Tips element in the document is scanned. Each one needs at least three
             // attributes in the order key, heading, body.
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key is the first attribute's value, compared ordinally and case-sensitively
                 // with this exact English name. A language file whose key differs by even one
                 // character falls through to the default text.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "App Readiness Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "App Readiness Service")
                 {
                     // Attribute 1 is the heading and attribute 2 is the body. If either is absent,
                     // Item returns null and reading InnerText throws.
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
                     // There is no break here. A later Tips element with the same key overwrites
                     // the text set on this pass, but the flag stays "1".
-                    variable = "1";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
             // The fallback runs only when no tip matched, so a matched tip is never replaced by
             // the default text.
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
                     // Same name-based selection as the leave handlers. The Remover element's first
                     // attribute must be named Informations.
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
                         // The body here comes from the third attribute. The Informations element
                         // therefore needs at least three attributes, or Item(2) is null and
                         // InnerText throws.
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -124,27 +124,27 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_AppReadiness_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
                     // With several qualifying Remover elements, each one overwrites the last, so
                     // the final one in document order is what remains.
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -154,51 +154,51 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BackgroundIntelligentTransferService_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
             // The whole language file is parsed on each hover. MouseHover fires once per rest of
             // the pointer, not on every movement, which keeps the number of parses per visit
             // small.
-            Document_XML.Load(@"" + File_Language + "");
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key must equal this full service name. The short acronym form would not
                 // match, and the default text would show instead.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Background Intelligent Transfer Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Background Intelligent Transfer Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -209,25 +209,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BackgroundIntelligentTransferService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -237,48 +237,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_Beep_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key includes the trailing word "Service". A language file keyed without it
                 // falls through to the Remover text.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Beep Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Beep Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -288,25 +288,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_Beep_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -316,48 +316,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BitLockerDriveEncryptionService_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The comparison is case-sensitive. The capital L inside BitLocker must match the
                 // language file exactly.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "BitLocker Drive Encryption Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "BitLocker Drive Encryption Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -368,25 +368,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BitLockerDriveEncryptionService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -398,48 +398,48 @@ namespace BelraTro
         {
             // The initializer is overwritten before any read. The list is assigned from
             // GetElementsByTagName below.
-            System.Xml.XmlNodeList Proceso = null;
+            System.Xml.XmlNodeList languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // Matched with plain string equality. Extra spaces or a different word order in
                 // the language file's key will not match.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Block Level Backup Engine Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Block Level Backup Engine Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -450,25 +450,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BlockLevelBackupEngineService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -478,48 +478,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BluetoothSupportService_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // If two Tips elements carry this key, the one later in the document supplies the
                 // text that stays visible.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Bluetooth Support Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Bluetooth Support Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -530,25 +530,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BluetoothSupportService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -558,48 +558,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BranchCache_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key is "BranchCache Service", with "Service" included, even though the
                 // handler name omits it.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "BranchCache Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "BranchCache Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -610,25 +610,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_BranchCache_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -638,48 +638,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_ComEventSystemService_MouseHover(object sender , System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The plus sign is a literal character of the key. The comparison is plain
                 // equality, not a pattern, so the language file must contain "COM+" exactly.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "COM+ Event System Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "COM+ Event System Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -690,25 +690,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_ComEventSystemService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -718,48 +718,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_ComSystemApplication_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key ends in "Application Service", while the handler name stops at
                 // Application. Only the full string matches.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "COM+ System Application Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "COM+ System Application Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -770,25 +770,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_ComSystemApplication_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -798,48 +798,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_DiagnosticPolicyServices_MouseHover(object sender , System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key uses the plural "Services". A language file that writes the singular
                 // will not match, and the default text is shown.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Diagnostic Policy Services")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Diagnostic Policy Services")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -850,25 +850,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_DiagnosticPolicyServices_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -877,48 +877,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FamilySafety_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The key is "Family Safety Service". The case and the spacing must match the
                 // language file exactly.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Family Safety Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Family Safety Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -929,25 +929,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FamilySafety_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -956,48 +956,48 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FaxService_MouseHover(object sender , System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // The short key "Fax Service" still needs an exact, case-sensitive match.
                 // Lowercase "service" would fall through to the default text.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "Fax Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Fax Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -1008,25 +1008,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FaxService_MouseLeave(object sender , System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
 
@@ -1036,49 +1036,49 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FileHistoryService_MouseHover(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
+            System.Xml.XmlNodeList languageNodes;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = null;
-            Proceso = null;
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = null;
+            languageNodes = null;
 
-            string variable;
-            variable = "0";
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + File_Language + "");
+            string tipFound;
+            tipFound = "0";
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            int tipIndex;
+            tipIndex = 0;
+            while (tipIndex < languageNodes.Count)
             {
                 // If this key is missing from the language file, the fallback below sets the
                 // heading to the Informations attribute's value and the body to that element's
                 // third attribute.
-                if (Proceso.Item(elenco).Attributes.Item(0).InnerText == "File History Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "File History Service")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(2).InnerText + "";
-                    variable = "1";
+                    this.Informations.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
-                elenco++;
+                tipIndex++;
             }
 
-            if (variable == "0")
+            if (tipFound == "0")
             {
-                Proceso = Document_XML.GetElementsByTagName("Remover");
-                int elemento;
-                elemento = 0;
-                while (elemento < Proceso.Count)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                int removerIndex;
+                removerIndex = 0;
+                while (removerIndex < languageNodes.Count)
                 {
-                    if (Proceso.Item(elemento).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = @"" + Proceso.Item(elemento).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = @"" + Proceso.Item(elemento).Attributes.Item(2).InnerText + "";
+                        Informations.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = @"" + languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
-                    elemento++;
+                    removerIndex++;
                 }
             }
         }
@@ -1089,25 +1089,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_FileHistoryService_MouseLeave(object sender, System.EventArgs e)
         {
-            System.Xml.XmlNodeList Proceso;
-            Proceso = null;
+            System.Xml.XmlNodeList languageNodes;
+            languageNodes = null;
 
-            System.Xml.XmlDocument Document_XML = null;
-            Document_XML = new System.Xml.XmlDocument();
-            Document_XML.XmlResolver = null;
-            Document_XML.Load(@"" + this.File_Language + "");
+            System.Xml.XmlDocument languageXml = null;
+            languageXml = new System.Xml.XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + this.File_Language + "");
 
-            Proceso = Document_XML.GetElementsByTagName("Remover");
-            int elenco;
-            elenco = 0;
-            while (elenco < Proceso.Count)
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            int index;
+            index = 0;
+            while (index < languageNodes.Count)
             {
-                if (Proceso.Item(elenco).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    this.Informations.Text = @"" + Proceso.Item(elenco).Attributes.Item(0).InnerText + "";
-                    this.Informations_Text.Text = @"" + Proceso.Item(elenco).Attributes.Item(1).InnerText + "";
+                    this.Informations.Text = @"" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    this.Informations_Text.Text = @"" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
-                elenco++;
+                index++;
             }
         }
     }

@@ -14,13 +14,13 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 			// A string flag: "0" means no matching tip was found yet, and "1" means at least one
 			// was applied.
-			String anyTIPS = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			// With no resolver, the parser does not fetch external DTDs or entities, so loading a
 			// language file never reaches out to other files or the network.
@@ -29,39 +29,39 @@ namespace BelraTro
 			// gets a string rather than null. A missing or malformed file still throws here.
 			xml.Load(File_Language + "");
 			// This matches elements named Tips at any depth, in document order.
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
 			// The loop has no break, so when several Tips entries share a name, the last one in
 			// the file decides the text.
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
 				// Attributes are read by position, not by name. In the language file, each Tips
 				// element must list the key first, then the title, then the body. Reordering them
 				// in the XML changes what is shown. An element with no attributes makes Item(0)
 				// return null, and InnerText then throws. The comparison is exact and
 				// case-sensitive.
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Remote Desktop Services") {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Remote Desktop Services") {
 					// The second attribute becomes the panel title.
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 					// The third attribute becomes the panel body.
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
+			if (tipFound == "0") {
 				// This fallback runs only when no tip matched, so a known service keeps its own
 				// text.
-				xmlNode = xml.GetElementsByTagName ("Remover");
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
 					// This tests the attribute's name, not its value. Only a Remover element whose
 					// first attribute is called Informations qualifies.
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
 						// The value of the Informations attribute itself is used as the title.
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
 						// The body comes from the third attribute of the Remover element.
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -76,7 +76,7 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
@@ -84,15 +84,15 @@ namespace BelraTro
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
 			// If no Remover element qualifies, the labels keep whatever text the hover left there.
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
 				// Matching is by the first attribute's name. The last qualifying element wins
 				// because the loop does not stop.
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
 					// The body comes from the second attribute of the Remover element.
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -105,35 +105,35 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
 				// The attribute order is key, title, then body. An exact, case-sensitive match is
 				// required.
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Remote Registry Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Remote Registry Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
+			if (tipFound == "0") {
 				// This fallback applies only when no tip matched.
-				xmlNode = xml.GetElementsByTagName ("Remover");
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -146,18 +146,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -169,32 +169,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Secondary Logon Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Secondary Logon Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -207,18 +207,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -230,32 +230,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Security Center Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Security Center Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -268,18 +268,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -292,32 +292,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Sensor Monitoring Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Sensor Monitoring Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -330,18 +330,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -354,32 +354,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Smart Card Services") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Smart Card Services") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -392,18 +392,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -416,32 +416,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "SNMP Trap Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "SNMP Trap Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -454,18 +454,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -477,32 +477,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "SSDP Discovery Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "SSDP Discovery Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -515,18 +515,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -539,32 +539,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Secure Socket Tunneling Protocol Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Secure Socket Tunneling Protocol Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -577,18 +577,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -600,32 +600,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Superfetch Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Superfetch Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -638,18 +638,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -662,32 +662,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "System Event Notification Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "System Event Notification Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -700,18 +700,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -723,32 +723,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Telephony Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Telephony Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -761,18 +761,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}
@@ -784,32 +784,32 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
-			String anyTIPS = null;
+			XmlNodeList languageNodes = null;
+			String tipFound = null;
 
 			// TIPS
-			anyTIPS = "0";
+			tipFound = "0";
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName("Tips");
+			languageNodes = xml.GetElementsByTagName("Tips");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).InnerText == "Telnet Service") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
-					anyTIPS = "1";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).InnerText == "Telnet Service") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
+					tipFound = "1";
 				}
 			}
 
 			// CONFIG
-			if (anyTIPS == "0") {
-				xmlNode = xml.GetElementsByTagName ("Remover");
+			if (tipFound == "0") {
+				languageNodes = xml.GetElementsByTagName ("Remover");
 
-				for (Int32 i = 0; i < xmlNode.Count; i++) {
-					if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-						Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-						Informations_Text.Text = xmlNode.Item (i).Attributes.Item (2).InnerText + "";
+				for (Int32 i = 0; i < languageNodes.Count; i++) {
+					if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+						Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+						Informations_Text.Text = languageNodes.Item (i).Attributes.Item (2).InnerText + "";
 					}
 				}
 			}
@@ -822,18 +822,18 @@ namespace BelraTro
 		{
 			// TIPS Variáveis
 			XmlDocument xml = null;
-			XmlNodeList xmlNode = null;
+			XmlNodeList languageNodes = null;
 
 			// TIPS
 			xml = new XmlDocument();
 			xml.XmlResolver = null;
 			xml.Load(File_Language + "");
-			xmlNode = xml.GetElementsByTagName ("Remover");
+			languageNodes = xml.GetElementsByTagName ("Remover");
 
-			for (Int32 i = 0; i < xmlNode.Count; i++) {
-				if (xmlNode.Item (i).Attributes.Item (0).Name == "Informations") {
-					Informations.Text = xmlNode.Item (i).Attributes.Item (0).InnerText + "";
-					Informations_Text.Text = xmlNode.Item (i).Attributes.Item (1).InnerText + "";
+			for (Int32 i = 0; i < languageNodes.Count; i++) {
+				if (languageNodes.Item (i).Attributes.Item (0).Name == "Informations") {
+					Informations.Text = languageNodes.Item (i).Attributes.Item (0).InnerText + "";
+					Informations_Text.Text = languageNodes.Item (i).Attributes.Item (1).InnerText + "";
 				}
 			}
 		}

@@ -14,9 +14,9 @@ namespace BelraTro {
         private void Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_MouseHover(object sender, EventArgs e) {
             // Flag kept as a string. "0" means no tip has matched yet and "1" means at least one
             // has. Only "0" triggers the fallback below.
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             // With no resolver, a DTD or external entity named in the language file is not fetched
@@ -28,40 +28,40 @@ namespace BelraTro {
             // nothing in this handler catches it.
             xmlDoc.Load(File_Language);
             // GetElementsByTagName finds Tips elements at any depth, in document order.
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
             // With no Tips elements the loop body never runs and the flag stays "0".
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // Attributes are read by position, not by name, so every Tips element must list
                 // the key first. An element with no attributes gives a null first attribute and
                 // throws here. The comparison is exact and case-sensitive, so the key must match
                 // the file character for character.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Touch Keyboard and Handwriting Panel Service") {
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Touch Keyboard and Handwriting Panel Service") {
                     // A matching element needs at least three attributes. A missing second or
                     // third one reads as null and throws.
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     // The loop does not stop at a match. If several Tips elements share this key,
                     // the last one in the file decides what stays on screen.
-                    Update_Test = "1";
+                    tipFound = "1";
                 }
             }
 
             // Reuses the document loaded above, so the tip and the fallback come from the same
             // file contents.
-            if (Update_Test == "0") {
+            if (tipFound == "0") {
                 // This replaces the Tips list. The variable is not read again after this point.
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
+                for (int i = 0; i < languageNodes.Count; i++) {
                     // Here the attribute's name is tested, not its value. Only Remover elements
                     // whose first attribute is named Informations qualify. If none qualifies, both
                     // labels keep whatever text they held before.
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
                         // Every qualifying Remover element overwrites the labels, so the last one
                         // in document order wins.
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -74,7 +74,7 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             // As on hover, a DTD or external entity in the language file is not resolved.
@@ -83,14 +83,14 @@ namespace BelraTro {
             // hover.
             xmlDoc.Load(File_Language);
             // Tips elements are not consulted here, so leaving always aims at the general text.
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // The first attribute must be named Informations and stand first in the element.
                 // With no qualifying element, the labels keep the tip that the hover put there.
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -101,33 +101,33 @@ namespace BelraTro {
         /// to the language file.
         /// </summary>
         private void Remover_Panel_Services_UPnPDeviceHost_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // An exact, case-sensitive match on the first attribute. Whitespace or case
                 // differences in the file mean no tip and a fallback to the general text.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "UPnP Device Host Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "UPnP Device Host Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
             // Runs only when no Tips element matched above.
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -138,17 +138,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_UPnPDeviceHost_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -157,33 +157,33 @@ namespace BelraTro {
         /// Hover handler for the Volume Shadow Copy option, keyed on "Volume Shadow Copy Service".
         /// </summary>
         private void Remover_Panel_Services_VolumeShadowCopy_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // The last matching Tips element wins, because the loop keeps scanning after a
                 // match.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Volume Shadow Copy Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Volume Shadow Copy Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
             // Falls back only when the flag is still "0".
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -194,17 +194,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_VolumeShadowCopy_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -214,31 +214,31 @@ namespace BelraTro {
         /// tip-then-fallback order as the others.
         /// </summary>
         private void Remover_Panel_Services_WindowsConnectNow_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // A Tips element with fewer than three attributes throws once this key matches.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Connect Now Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Connect Now Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -249,17 +249,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsConnectNow_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -268,32 +268,32 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Biometric Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsBiometricService_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // The key is compared as a whole string. A partial or prefixed value in the file
                 // does not match.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Biometric Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Biometric Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -304,17 +304,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsBiometricService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -323,32 +323,32 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Defender Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsDefenderService_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Defender Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Defender Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
             // Shares the document loaded at the start of this handler, so the file is read only
             // once per event.
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -359,17 +359,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsDefenderService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -378,32 +378,32 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Error Reporting Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsErrorReportingService_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // Attribute position, not name, picks the key, so reordering attributes in the
                 // language file changes what is compared.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Error Reporting Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Error Reporting Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -414,17 +414,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsErrorReportingService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -433,31 +433,31 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Firewall Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsFirewall_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Firewall Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Firewall Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
             // If neither a tip nor an Informations element exists, the labels are left unchanged.
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -468,17 +468,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsFirewall_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -489,32 +489,32 @@ namespace BelraTro {
         /// string.
         /// </summary>
         private void Remover_Panel_Services_WindowsSearchService_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // This is the only key that differs from the handler's name. A translator adding a
                 // Search tip must use this text.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Indexing Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Indexing Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -525,17 +525,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsSearchService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -544,31 +544,31 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Store Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsStoreService_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // An element with no attributes throws here before any comparison is made.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Store Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Store Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -579,17 +579,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsStoreService_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -598,32 +598,32 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Time Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsTime_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
             // Each hover parses the whole language file again, so a large file costs a full read
             // per event.
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Time Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Time Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -634,17 +634,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsTime_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -653,31 +653,31 @@ namespace BelraTro {
         /// Hover handler keyed on "Windows Update Service".
         /// </summary>
         private void Remover_Panel_Services_WindowsUpdate_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
+            for (int i = 0; i < languageNodes.Count; i++) {
                 // An exact, case-sensitive comparison, like the other handlers.
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "Windows Update Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Windows Update Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -688,17 +688,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WindowsUpdate_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }
@@ -708,32 +708,32 @@ namespace BelraTro {
         /// match the file.
         /// </summary>
         private void Remover_Panel_Services_WLANAutoConfig_MouseHover(object sender, EventArgs e) {
-            string Update_Test = "0";
+            string tipFound = "0";
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Tips");
+            languageNodes = xmlDoc.GetElementsByTagName("Tips");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).InnerText == "WLAN AutoConfig Service") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
-                    Update_Test = "1";
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "WLAN AutoConfig Service") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
+                    tipFound = "1";
                 }
             }
 
             // The fallback scans Remover elements in document order, and the last one with a first
             // attribute named Informations wins.
-            if (Update_Test == "0") {
-                xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            if (tipFound == "0") {
+                languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-                for (int i = 0; i < xmlNode.Count; i++) {
-                    if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                        Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                        Informations_Text.Text = xmlNode.Item(i).Attributes.Item(2).InnerText;
+                for (int i = 0; i < languageNodes.Count; i++) {
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                        Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                        Informations_Text.Text = languageNodes.Item(i).Attributes.Item(2).InnerText;
                     }
                 }
             }
@@ -744,17 +744,17 @@ namespace BelraTro {
         /// </summary>
         private void Remover_Panel_Services_WLANAutoConfig_MouseLeave(object sender, EventArgs e) {
             XmlDocument xmlDoc = null;
-            XmlNodeList xmlNode = null;
+            XmlNodeList languageNodes = null;
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(File_Language);
-            xmlNode = xmlDoc.GetElementsByTagName("Remover");
+            languageNodes = xmlDoc.GetElementsByTagName("Remover");
 
-            for (int i = 0; i < xmlNode.Count; i++) {
-                if (xmlNode.Item(i).Attributes.Item(0).Name == "Informations") {
-                    Informations.Text = xmlNode.Item(i).Attributes.Item(0).InnerText;
-                    Informations_Text.Text = xmlNode.Item(i).Attributes.Item(1).InnerText;
+            for (int i = 0; i < languageNodes.Count; i++) {
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations") {
+                    Informations.Text = languageNodes.Item(i).Attributes.Item(0).InnerText;
+                    Informations_Text.Text = languageNodes.Item(i).Attributes.Item(1).InnerText;
                 }
             }
         }

@@ -17,8 +17,8 @@ namespace BelraTro
             // The hover and leave handlers below all follow this same pattern. They differ only in
             // the tip key, or in which fallback attribute they read.
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             // With a null resolver, Load does not fetch external DTDs or entities the file refers
             // to. Only the file's own content is parsed.
@@ -29,41 +29,41 @@ namespace BelraTro
             xmldoc.Load("" + File_Language + "");
             // Every "Tips" element in the whole document is matched, at any depth, not just direct
             // children of the root.
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
             // The loop does not stop at the first match. If two tips share a key, the last one in
             // document order is the one left on screen.
-            for (int i = 0; i < xmlnode.Count; i++)
+            for (int i = 0; i < languageNodes.Count; i++)
             {
                 // Attributes are read by position, not by name. In each "Tips" element the key
                 // must be the first attribute, the title the second and the body the third. An
                 // element with fewer attributes throws here or below.
-                if (xmlnode[i].Attributes[0].InnerText == "Folders - Pictures")
+                if (languageNodes[i].Attributes[0].InnerText == "Folders - Pictures")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     // A string used as a flag: "0" means no tip matched, "1" means the tip was
                     // found and the fallback must be skipped.
-                    poruka = "1";
+                    tipFound = "1";
                 }
             }
             // Reached only when no tip carries this key. The panel then shows the general text
             // instead of keeping what was shown before.
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
                     // The match is on the name of the first attribute, not its value. A "Remover"
                     // element qualifies only when "Informations" is written as its first
                     // attribute.
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
                         // The title is the value of that same first attribute.
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
                         // This fallback takes the body from the third attribute. The leave
                         // handlers read the second attribute instead, so a "Remover" element must
                         // carry at least three attributes for this path to work.
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -76,21 +76,21 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_Pictures_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
             // Only "Remover" elements are searched here. The "Tips" entries play no part in
             // restoring the panel.
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
                     // Title from the first attribute and body from the second. The last qualifying
                     // "Remover" element in the file wins.
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -102,30 +102,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_Videos_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Folders - Videos")
+                if (languageNodes[i].Attributes[0].InnerText == "Folders - Videos")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -137,17 +137,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_Videos_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -159,30 +159,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_SavedGames_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Folders - Saved Games")
+                if (languageNodes[i].Attributes[0].InnerText == "Folders - Saved Games")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -194,17 +194,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_SavedGames_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -215,30 +215,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_Searches_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Folders - Searches")
+                if (languageNodes[i].Attributes[0].InnerText == "Folders - Searches")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -250,17 +250,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_UserFolders_Searches_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -272,30 +272,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_IETemp_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Internet Explorer Temporary Folder")
+                if (languageNodes[i].Attributes[0].InnerText == "Internet Explorer Temporary Folder")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -308,17 +308,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_IETemp_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -329,30 +329,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_LocalTemp_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Local Temporary Folder")
+                if (languageNodes[i].Attributes[0].InnerText == "Local Temporary Folder")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -365,17 +365,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_LocalTemp_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -386,30 +386,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_WindowsTemp_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "Windows Temporary Folder")
+                if (languageNodes[i].Attributes[0].InnerText == "Windows Temporary Folder")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -422,17 +422,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_SystemFolders_WindowsTemp_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }
@@ -443,30 +443,30 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_WPI_Methods_OEMFolder_MouseHover(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
-            string poruka = "0";
+            XmlNodeList languageNodes = null;
+            string tipFound = "0";
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Tips");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Tips");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].InnerText == "OEM Prepared Folder")
+                if (languageNodes[i].Attributes[0].InnerText == "OEM Prepared Folder")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
-                    poruka = "1";
+                    Informations.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
+                    tipFound = "1";
                 }
             }
-            if (poruka == "0")
+            if (tipFound == "0")
             {
-                xmlnode = xmldoc.GetElementsByTagName("Remover");
-                for (int i = 0; i < xmlnode.Count; i++)
+                languageNodes = xmldoc.GetElementsByTagName("Remover");
+                for (int i = 0; i < languageNodes.Count; i++)
                 {
-                    if (xmlnode[i].Attributes[0].Name == "Informations")
+                    if (languageNodes[i].Attributes[0].Name == "Informations")
                     {
-                        Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                        Informations_Text.Text = "" + xmlnode[i].Attributes[2].InnerText + "";
+                        Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                        Informations_Text.Text = "" + languageNodes[i].Attributes[2].InnerText + "";
                     }
                 }
             }
@@ -478,17 +478,17 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_WPI_Methods_OEMFolder_MouseLeave(object sender, EventArgs e)
         {
             XmlDocument xmldoc = null;
-            XmlNodeList xmlnode = null;
+            XmlNodeList languageNodes = null;
             xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
             xmldoc.Load("" + File_Language + "");
-            xmlnode = xmldoc.GetElementsByTagName("Remover");
-            for (int i = 0; i < xmlnode.Count; i++)
+            languageNodes = xmldoc.GetElementsByTagName("Remover");
+            for (int i = 0; i < languageNodes.Count; i++)
             {
-                if (xmlnode[i].Attributes[0].Name == "Informations")
+                if (languageNodes[i].Attributes[0].Name == "Informations")
                 {
-                    Informations.Text = "" + xmlnode[i].Attributes[0].InnerText + "";
-                    Informations_Text.Text = "" + xmlnode[i].Attributes[1].InnerText + "";
+                    Informations.Text = "" + languageNodes[i].Attributes[0].InnerText + "";
+                    Informations_Text.Text = "" + languageNodes[i].Attributes[1].InnerText + "";
                 }
             }
         }

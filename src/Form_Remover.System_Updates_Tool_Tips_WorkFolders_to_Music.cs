@@ -15,32 +15,32 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_WorkFoldersService_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
+            languageXml = new XmlDocument();
             // No resolver means external DTDs and entities named in the language file are never
             // fetched.
-            XmlFile.XmlResolver = null;
+            languageXml.XmlResolver = null;
             // The file is read again on every hover, so edits to it show up at once. A missing or
             // malformed file throws here, inside a UI event handler.
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Attributes are read by position, not by name, so their order in the language file
             // matters. A "Tips" element with fewer than three attributes makes Item return null
             // and throws on InnerText. The match is case-sensitive. The loop does not stop at the
             // first hit, so when a key appears twice, the last one wins.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Work Folders Service") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Work Folders Service") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
             // Runs only when no tip matched. Here the "Remover" element is found by the name of
             // its first attribute rather than its value. The hover fallback takes the body from
             // the third attribute (index 2).
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         /// <summary>
         /// Restores the general "Remover" text when the pointer leaves the item. Every leave
@@ -48,58 +48,58 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Services_WorkFoldersService_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
             // Leave takes the body from the second attribute (index 1), while the hover fallbacks
             // use index 2. If no "Remover" element has "Informations" as its first attribute, both
             // labels keep whatever they showed before. Any element with no attributes throws on
             // Item(0).
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
         private void Remover_Panel_Services_WWANAutoConfig_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly, spaces included.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "WWAN AutoConfig Service") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "WWAN AutoConfig Service") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_Services_WWANAutoConfig_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         /// <summary>
@@ -108,12 +108,12 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_System_Updates_Tool_Click(object sender, EventArgs e)
         {
-            FileStream FileInformations = null;
-            FileStream FileName = null;
+            FileStream flagStream = null;
+            FileStream fallbackFlagStream = null;
             Form_Tools Tools = null;
 
-            FileName = null;
-            FileInformations = null;
+            fallbackFlagStream = null;
+            flagStream = null;
             Tools = null;
 
             // A null or empty Folder_Apps makes Directory.Exists return false, so the flag then
@@ -122,16 +122,16 @@ namespace BelraTro
             {
                 // File.Create truncates an existing flag to zero bytes. Only the file's presence
                 // carries meaning.
-                FileInformations = File.Create("" + Folder_Apps + "\\ToolsUpdates");
+                flagStream = File.Create("" + Folder_Apps + "\\ToolsUpdates");
                 // Closed at once so no handle stays open when the tools window starts.
-                FileInformations.Close();
+                flagStream.Close();
             }
             else
             {
                 // A relative path, so it resolves against the current working directory, which is
                 // not necessarily the program's folder.
-                FileName = File.Create("ToolsUpdates");
-                FileName.Close();
+                fallbackFlagStream = File.Create("ToolsUpdates");
+                fallbackFlagStream.Close();
             }
 
             // Hidden before the dialog opens so only the tools window is visible while it runs.
@@ -162,403 +162,403 @@ namespace BelraTro
 
         private void Remover_Panel_System_Drivers_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly, spaces included.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Integrate - Drivers") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Integrate - Drivers") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Drivers_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
         private void Remover_Panel_System_NetFramework35_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file character for character, spelling included.
             // Changing it on only one side makes the hover fall back to the general text.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Integrate - Net Framwork 3.5") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Integrate - Net Framwork 3.5") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_NetFramework35_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Updates_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // The same key is used by the Updates tool hover below, which reads a different
             // attribute of the same element.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Integrate - Updates") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Integrate - Updates") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Updates_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Updates_Tool_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // The Tips element for this key must have at least four attributes. The body here
             // comes from the fourth (index 3), while the Updates item above shows the third, so
             // both items share one title with different bodies.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Integrate - Updates") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(3).InnerText + ""; Setting = "1"; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Integrate - Updates") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(3).InnerText + ""; tipFound = "1"; } }
             // Like the other hover fallbacks, this reads the body from index 2, while the leave
             // handler reads index 1.
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Updates_Tool_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Contacts_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Contacts") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Contacts") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Contacts_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Desktop_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Desktop") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Desktop") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Desktop_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Documents_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Documents") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Documents") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Documents_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Downloads_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Downloads") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Downloads") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Downloads_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Favorites_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Favorites") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Favorites") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Favorites_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Links_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Links") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Links") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Links_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
 
         private void Remover_Panel_System_Tab_UserFolders_Music_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            string Setting = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            string tipFound = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
-            Setting = "0";
+            languageXml = null;
+            languageNodes = null;
+            tipFound = "0";
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             // Key must match the language file exactly.
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).InnerText == "Folders - Music") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; Setting = "1"; } }
-            if (Setting == "0") { Root = XmlFile.GetElementsByTagName("Remover"); for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(2).InnerText + ""; } } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Folders - Music") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; tipFound = "1"; } }
+            if (tipFound == "0") { languageNodes = languageXml.GetElementsByTagName("Remover"); for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + ""; } } }
         }
         private void Remover_Panel_System_Tab_UserFolders_Music_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Root = null;
-            XmlDocument XmlFile = null;
-            int Cicle = 0;
+            XmlNodeList languageNodes = null;
+            XmlDocument languageXml = null;
+            int index = 0;
 
-            XmlFile = null;
-            Root = null;
+            languageXml = null;
+            languageNodes = null;
 
-            XmlFile = new XmlDocument();
-            XmlFile.XmlResolver = null;
-            XmlFile.Load("" + File_Language + "");
-            Root = XmlFile.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (Cicle = 0; Cicle < Root.Count; Cicle++) { if (Root.Item(Cicle).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + Root.Item(Cicle).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + Root.Item(Cicle).Attributes.Item(1).InnerText + ""; } }
+            for (index = 0; index < languageNodes.Count; index++) { if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations") { Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + ""; Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + ""; } }
         }
     }
 }

@@ -17,10 +17,10 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Unattended_UserAccount_Text_TextChanged(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line05 = null;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageNodes = null;
 			
 			if (Remover_Panel_Unattended_UserAccount_Text.Text != "" && Remover_Panel_Unattended_Activated_Check.Checked)
 			{
@@ -37,29 +37,29 @@ namespace BelraTro
 				{
 					Remover_Panel_Unattended_ComputerName_Text.BackColor = Color.Red;
 					Remover_Panel_Unattended_UserAccount_Text.BackColor = Color.Red;
-					Line06 = new XmlDocument();
+					languageXml = new XmlDocument();
 					// With no resolver, the parser does not fetch external DTDs or entities that
 					// the language file refers to.
-					Line06.XmlResolver = null;
+					languageXml.XmlResolver = null;
 					// The language file is read from disk on every call. A missing or malformed
 					// file throws out of this event handler.
-					Line06.Load("" + File_Language + "");
-					Line05 = Line06.GetElementsByTagName("Remover");
-					Line04 = 0;
+					languageXml.Load("" + File_Language + "");
+					languageNodes = languageXml.GetElementsByTagName("Remover");
+					index = 0;
 					
-					while (Line04 < Line05.Count)
+					while (index < languageNodes.Count)
 					{
 						// The lookup goes by the name of the attribute at position 0, so
 						// reordering attributes in the language file breaks it. An element with no
 						// attributes makes Item(0) null and throws here. Each matching element
 						// shows its own box, so a duplicated Error01 entry shows the message
 						// twice.
-						if (Line05.Item(Line04).Attributes.Item(0).Name == "Error01")
+						if (languageNodes.Item(index).Attributes.Item(0).Name == "Error01")
 						{
-							MessageBox.Show("" + Line05.Item(Line04).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+							MessageBox.Show("" + languageNodes.Item(index).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						}
 						
-						Line04 = Line04 + 1;
+						index = index + 1;
 					}
 				}
 				else
@@ -165,52 +165,52 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_AutomaticRemovingProcess_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// The loop does not stop at the first match, so if several Tips elements share
 				// this key, the last one wins.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Automatic Removing Process")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Automatic Removing Process")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					// "1" records that a tip was found and skips the fallback below.
-					Line11 = "1";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
 			// When no tip matched, the panel falls back to the Remover element whose first
 			// attribute is named Informations, taking its third attribute as the body. MouseLeave
 			// takes the second attribute instead, so that element needs at least three attributes,
 			// in that order.
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
@@ -221,26 +221,26 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_AutomaticRemovingProcess_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
@@ -251,46 +251,46 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_ISO_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "AutoRemove_ISO")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "AutoRemove_ISO")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
 			// The lookup and the fallback both read Remover elements of the same loaded document.
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
@@ -301,26 +301,26 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_ISO_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
@@ -329,71 +329,71 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "AutoRemove_EXPERT")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "AutoRemove_EXPERT")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Panel_Presets_AutomaticRemovingProcess_EXPERT_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
@@ -403,484 +403,484 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_ProtectImportantFiles_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			ToolTip Line09 = null;
-			XmlNodeList Line05;
-			string Line12 = null;
-			XmlDocument Line06 = null;
-			Line05 = null;
-			Line09 = new ToolTip();
+			int index;
+			ToolTip toolTip = null;
+			XmlNodeList languageNodes;
+			string tipFound = null;
+			XmlDocument languageXml = null;
+			languageNodes = null;
+			toolTip = new ToolTip();
 			// 30000 ms keeps the ten-line list visible for 30 seconds. The 500 ms values set the
 			// wait before the tooltip first shows and before it shows again.
-			Line09.AutoPopDelay = 30000;
-			Line09.InitialDelay = 500;
-			Line09.ReshowDelay = 500;
-			Line09.SetToolTip(Remover_Panel_Presets_ProtectImportantFiles, "- Program Files\\Internet Explorer\\ieproxy.dll\n- Windows\\System32\\ieframe.dll\n- Windows\\System32\\mshtml.dll\n- Windows\\Fonts\\marlett.ttf\n- Windows\\Fonts\\msgothic.ttc\n- Windows\\System32\\vssapi.dll\n- Windows\\System32\\vsstrace.dll\n- Windows\\System32\\wuapi.dll\n- Windows\\System32\\wmasf.dll\n- Windows\\System32\\WMVCORE.dll");
-			// Line12 plays the same found/not-found role as Line11 in the other hover handlers.
-			Line12 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			toolTip.AutoPopDelay = 30000;
+			toolTip.InitialDelay = 500;
+			toolTip.ReshowDelay = 500;
+			toolTip.SetToolTip(Remover_Panel_Presets_ProtectImportantFiles, "- Program Files\\Internet Explorer\\ieproxy.dll\n- Windows\\System32\\ieframe.dll\n- Windows\\System32\\mshtml.dll\n- Windows\\Fonts\\marlett.ttf\n- Windows\\Fonts\\msgothic.ttc\n- Windows\\System32\\vssapi.dll\n- Windows\\System32\\vsstrace.dll\n- Windows\\System32\\wuapi.dll\n- Windows\\System32\\wmasf.dll\n- Windows\\System32\\WMVCORE.dll");
+			// tipFound plays the same found/not-found role as tipFound in the other hover handlers.
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect Important Files")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect Important Files")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line12 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
 			// Same fallback as the other presets: the third attribute of the Informations element.
-			if (Line12 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Presets_ProtectImportantFiles_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Presets_ProtectMetroUIApps_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// The key must read "Protect ModernUI Apps", which differs from the control's
 				// name.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect ModernUI Apps")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect ModernUI Apps")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Presets_ProtectMetroUIApps_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Presets_ProtectMSOffice_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// The key text must match exactly, including spaces and case, or the fallback text
 				// is shown.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect MS Office")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect MS Office")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Presets_ProtectMSOffice_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Panel_Presets_ProtectMSAccount_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// Keyed as "Protect MS Online Account", not by the control's name.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect MS Online Account")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect MS Online Account")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Panel_Presets_ProtectMSAccount_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Presets_ProtectSysprep_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// Same Tips layout: attribute 1 is the title and attribute 2 is the body.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect Sysprep")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect Sysprep")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Presets_ProtectSysprep_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Presets_ProtectVirtualBox_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// As with every key here, a translation must keep this first-attribute text in
 				// English for the match to succeed.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect VirtualBox")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect VirtualBox")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
 		
 		private void Remover_Presets_ProtectVirtualBox_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 		
 		private void Remover_Presets_WMwarePlayerandWorkstation_MouseHover(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			string Line11 = null;
-			Line06 = null;
-			Line05 = null;
-			Line11 = "0";
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Tips");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			string tipFound = null;
+			languageXml = null;
+			languageNodes = null;
+			tipFound = "0";
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Tips");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
 				// The full phrase must match. A shorter key in the language file falls through to
 				// the default text.
-				if (Line05.Item(Line04).Attributes.Item(0).InnerText == "Protect VMware Player and Workstation")
+				if (languageNodes.Item(index).Attributes.Item(0).InnerText == "Protect VMware Player and Workstation")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
-					Line11 = "1";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
+					tipFound = "1";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 			
-			if (Line11 == "0")
+			if (tipFound == "0")
 			{
-				Line05 = Line06.GetElementsByTagName("Remover");
-				Line04 = 0;
+				languageNodes = languageXml.GetElementsByTagName("Remover");
+				index = 0;
 				
-				while (Line04 < Line05.Count)
+				while (index < languageNodes.Count)
 				{
-					if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-						Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(2).InnerText + "";
+						Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(2).InnerText + "";
 					}
 					
-					Line04 = Line04 + 1;
+					index = index + 1;
 				}
 			}
 		}
@@ -890,26 +890,26 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_WMwarePlayerandWorkstation_MouseLeave(object sender, EventArgs e)
 		{
-			int Line04;
-			XmlNodeList Line05;
-			XmlDocument Line06 = null;
-			Line06 = null;
-			Line05 = null;
-			Line06 = new XmlDocument();
-			Line06.XmlResolver = null;
-			Line06.Load("" + File_Language + "");
-			Line05 = Line06.GetElementsByTagName("Remover");
-			Line04 = 0;
+			int index;
+			XmlNodeList languageNodes;
+			XmlDocument languageXml = null;
+			languageXml = null;
+			languageNodes = null;
+			languageXml = new XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load("" + File_Language + "");
+			languageNodes = languageXml.GetElementsByTagName("Remover");
+			index = 0;
 			
-			while (Line04 < Line05.Count)
+			while (index < languageNodes.Count)
 			{
-				if (Line05.Item(Line04).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = "" + Line05.Item(Line04).Attributes.Item(0).InnerText + "";
-					Informations_Text.Text = "" + Line05.Item(Line04).Attributes.Item(1).InnerText + "";
+					Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 				
-				Line04 = Line04 + 1;
+				index = index + 1;
 			}
 		}
 	}

@@ -42,40 +42,40 @@ namespace BelraTro
         // If a user hover with the mouse over the Label then a Informations/Tips will be shown.
         private void Remover_Panel_Unattended_ActivateAutoActivation_MouseHover(object sender, EventArgs e)
         {
-            int indexAttribute, indexRemover;
+            int tipIndex, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // The Tips key is "Activate Auto Activation". This hover tip works even while the
                 // label is disabled, as it is when no serial is entered.
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Activate Auto Activation")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Activate Auto Activation")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }

@@ -15,58 +15,58 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_Administrator_Autologon_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            string Selected;
-            Selected = "0";
+            string tipFound;
+            tipFound = "0";
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
+            XmlDocument languageXml = new XmlDocument();
             // With no resolver, references in the language file to external DTDs or entities are
             // not fetched while loading.
-            Retrieve_File_Lang_XML.XmlResolver = null;
+            languageXml.XmlResolver = null;
             // The language file is read again on every hover and leave, so edits to it show up
             // without a restart, at the cost of one file load per mouse event. A missing or
             // malformed file makes Load throw inside the event handler.
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
             // The loop does not stop at the first match. If the language file holds the same key
             // twice, the last entry is what stays on screen.
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
                 // Tips entries are matched on the value of their first attribute, which is the
                 // English key and not the translated title. Attribute 1 then gives the title and
                 // attribute 2 the body. Attributes are read by position, so reordering them in the
                 // language file changes what is shown. An entry with fewer than three attributes
                 // makes Item return null, and reading InnerText then throws.
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Activate Autologon")
+                if (languageNodes.Item(Count).Attributes.Item(0).InnerText == "Activate Autologon")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
 
-                    Selected = "1";
+                    tipFound = "1";
                 }
             }
 
-            // Selected is a string flag that stays "0" until a matching tip is found. Only then is
+            // tipFound is a string flag that stays "0" until a matching tip is found. Only then is
             // the general Remover text used as a fallback.
-            if (Selected == "0")
+            if (tipFound == "0")
             {
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < languageNodes.Count; Count++)
                 {
                     // Here the match is on the attribute's name, not its value. The hover fallback
                     // takes the body from attribute 2 of this element, while the MouseLeave
                     // handlers restore attribute 1, so hover and leave show different bodies from
                     // the same element.
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                        Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                        Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                        Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
                     }
                 }
             }
@@ -77,25 +77,25 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_Administrator_Autologon_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                 {
                     // Default panel text uses attribute 0 of the Remover element named
                     // Informations as the title and attribute 1 as the body. If no such element
                     // exists, the labels keep whatever the last hover put there.
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
                 }
             }
         }
@@ -106,40 +106,40 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_User_Autologon_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            string Selected;
-            Selected = "0";
+            string tipFound;
+            tipFound = "0";
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Activate Autologon")
+                if (languageNodes.Item(Count).Attributes.Item(0).InnerText == "Activate Autologon")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
 
-                    Selected = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (Selected == "0")
+            if (tipFound == "0")
             {
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < languageNodes.Count; Count++)
                 {
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                        Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                        Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                        Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
                     }
                 }
             }
@@ -150,22 +150,22 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_User_Autologon_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
                 }
             }
         }
@@ -176,40 +176,40 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_TurnOffPasswordExpiration_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            string Selected;
-            Selected = "0";
+            string tipFound;
+            tipFound = "0";
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Turn Off Password Expiration")
+                if (languageNodes.Item(Count).Attributes.Item(0).InnerText == "Turn Off Password Expiration")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
 
-                    Selected = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (Selected == "0")
+            if (tipFound == "0")
             {
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < languageNodes.Count; Count++)
                 {
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                        Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                        Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                        Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
                     }
                 }
             }
@@ -217,22 +217,22 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_TurnOffPasswordExpiration_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
                 }
             }
         }
@@ -242,40 +242,40 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_eDrive_Provisionning_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            string Selected;
-            Selected = "0";
+            string tipFound;
+            tipFound = "0";
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Disable Encrypted Disk Provisioning")
+                if (languageNodes.Item(Count).Attributes.Item(0).InnerText == "Disable Encrypted Disk Provisioning")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
 
-                    Selected = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (Selected == "0")
+            if (tipFound == "0")
             {
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < languageNodes.Count; Count++)
                 {
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                        Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                        Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                        Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
                     }
                 }
             }
@@ -283,22 +283,22 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_eDrive_Provisionning_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
                 }
             }
         }
@@ -308,40 +308,40 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Unattended_eDrive_TCG_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            string Selected;
-            Selected = "0";
+            string tipFound;
+            tipFound = "0";
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Disable TCG Security Activation")
+                if (languageNodes.Item(Count).Attributes.Item(0).InnerText == "Disable TCG Security Activation")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
 
-                    Selected = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (Selected == "0")
+            if (tipFound == "0")
             {
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < languageNodes.Count; Count++)
                 {
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                        Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(2).InnerText + "");
+                        Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                        Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(2).InnerText + "");
                     }
                 }
             }
@@ -349,22 +349,22 @@ namespace BelraTro
 
         private void Remover_Panel_Unattended_eDrive_TCG_MouseLeave(object sender, EventArgs e)
         {
-            XmlNodeList Retrieve_File_Lang_Nodes;
+            XmlNodeList languageNodes;
 
-            Retrieve_File_Lang_Nodes = null;
+            languageNodes = null;
 
-            XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-            Retrieve_File_Lang_XML.XmlResolver = null;
-            Retrieve_File_Lang_XML.Load(@"" + File_Language + "");
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
 
-            Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Remover");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+            for (int Count = 0; Count < languageNodes.Count; Count++)
             {
-                if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(Count).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText + "");
-                    Informations_Text.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText + "");
+                    Informations.Text = (@"" + languageNodes.Item(Count).Attributes.Item(0).InnerText + "");
+                    Informations_Text.Text = (@"" + languageNodes.Item(Count).Attributes.Item(1).InnerText + "");
                 }
             }
         }
@@ -376,9 +376,9 @@ namespace BelraTro
         private void Remover_Panel_Unattended_Activated_Check_CheckedChanged(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
             // If CheckBox is Checked.
             if (Remover_Panel_Unattended_Activated_Check.Checked)
@@ -386,19 +386,19 @@ namespace BelraTro
                 // The language file is loaded only on the checked path, so unchecking never
                 // touches the disk and cannot fail on a bad file. On the checked path, a load
                 // error throws before any control is enabled.
-                File = new XmlDocument();
-                File.Load("" + File_Language + "");
-                List = File.GetElementsByTagName("Remover");
+                languageXml = new XmlDocument();
+                languageXml.Load("" + File_Language + "");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (index = 0; index < List.Count; index++)
+                for (index = 0; index < languageNodes.Count; index++)
                 {
                 // One notice is shown for each Remover element whose first attribute is named
                 // Activate. Its attribute 1 is the message and its attribute 0 is the caption.
                 // CheckedChanged also fires when Checked is set from code, so setting the box to
                 // true from code shows the notice too.
-                if (List.Item(index).Attributes.Item(0).Name == "Activate")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Activate")
                 {
-                    MessageBox.Show("" + List.Item(index).Attributes.Item(1).InnerText + "", "" + List.Item(index).Attributes.Item(0).InnerText + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("" + languageNodes.Item(index).Attributes.Item(1).InnerText + "", "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 }
 
@@ -583,38 +583,38 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
                 // The Tips key for this label is "Unattended". Attribute 1 is the title and
                 // attribute 2 the text. When several elements share the key, the last match wins.
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Unattended")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "Unattended")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(2).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -624,20 +624,20 @@ namespace BelraTro
         private void Remover_Panel_Unattended_Activated_Text_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -650,38 +650,38 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
                 // The Tips key is "Serial Number", matched exactly and case-sensitively. When it
                 // is absent, the fallback below shows the default title and the no-tip text.
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "Serial Number")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "Serial Number")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(2).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -691,20 +691,20 @@ namespace BelraTro
         private void Remover_Panel_Unattended_SerialNumber_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -1048,23 +1048,23 @@ namespace BelraTro
         {
             if (Remover_Panel_Unattended_Language_Check.Text != "")
             {
-                XmlNodeList Retrieve_File_Lang_Nodes;
-                Retrieve_File_Lang_Nodes = null;
+                XmlNodeList tempElements;
+                tempElements = null;
 
-                XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-                Retrieve_File_Lang_XML.XmlResolver = null;
-                Retrieve_File_Lang_XML.Load(@"" + Folder_Apps + "\\" + "Temp.xml");
+                XmlDocument tempXml = new XmlDocument();
+                tempXml.XmlResolver = null;
+                tempXml.Load(@"" + Folder_Apps + "\\" + "Temp.xml");
 
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Element");
+                tempElements = tempXml.GetElementsByTagName("Element");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < tempElements.Count; Count++)
                 {
                     // The comparison is exact and case-sensitive. With no matching entry the Id
                     // box keeps its previous value; with several matches the last one wins.
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Remove - Languages" &&
-                        Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText == @"" + Remover_Panel_Unattended_Language_Check.Text + "")
+                    if (tempElements.Item(Count).Attributes.Item(0).InnerText == "Remove - Languages" &&
+                        tempElements.Item(Count).Attributes.Item(1).InnerText == @"" + Remover_Panel_Unattended_Language_Check.Text + "")
                     {
-                        Remover_Panel_Unattended_Language_Id.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(3).InnerText + "");
+                        Remover_Panel_Unattended_Language_Id.Text = (@"" + tempElements.Item(Count).Attributes.Item(3).InnerText + "");
                     }
                 }
             }
@@ -1086,23 +1086,23 @@ namespace BelraTro
         {
             if (Remover_Panel_Unattended_Keyboard_Check.Text != "")
             {
-                XmlNodeList Retrieve_File_Lang_Nodes;
-                Retrieve_File_Lang_Nodes = null;
+                XmlNodeList tempElements;
+                tempElements = null;
 
-                XmlDocument Retrieve_File_Lang_XML = new XmlDocument();
-                Retrieve_File_Lang_XML.XmlResolver = null;
-                Retrieve_File_Lang_XML.Load(@"" + Folder_Apps + "\\" + "Temp.xml");
+                XmlDocument tempXml = new XmlDocument();
+                tempXml.XmlResolver = null;
+                tempXml.Load(@"" + Folder_Apps + "\\" + "Temp.xml");
 
-                Retrieve_File_Lang_Nodes = Retrieve_File_Lang_XML.GetElementsByTagName("Element");
+                tempElements = tempXml.GetElementsByTagName("Element");
 
-                for (int Count = 0; Count < Retrieve_File_Lang_Nodes.Count; Count++)
+                for (int Count = 0; Count < tempElements.Count; Count++)
                 {
                     // As with languages, a missing entry leaves the previous keyboard id in place
                     // and duplicate names resolve to the last match.
-                    if (Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(0).InnerText == "Remove - Keyboards" &&
-                        Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(1).InnerText == @"" + Remover_Panel_Unattended_Keyboard_Check.Text + "")
+                    if (tempElements.Item(Count).Attributes.Item(0).InnerText == "Remove - Keyboards" &&
+                        tempElements.Item(Count).Attributes.Item(1).InnerText == @"" + Remover_Panel_Unattended_Keyboard_Check.Text + "")
                     {
-                        Remover_Panel_Unattended_Keyboard_Id.Text = (@"" + Retrieve_File_Lang_Nodes.Item(Count).Attributes.Item(3).InnerText + "");
+                        Remover_Panel_Unattended_Keyboard_Id.Text = (@"" + tempElements.Item(Count).Attributes.Item(3).InnerText + "");
                     }
                 }
             }

@@ -21,11 +21,11 @@ namespace BelraTro
 
             // Stays "0" until a Tips element matches. The fallback below runs only while the flag
             // is still exactly "0".
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             // With no resolver, Load does not fetch any external DTD or entity that the language
@@ -54,13 +54,13 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
             // Reached only when no Tips element matched the key. This way both labels still get
             // text from a language file that has no tip for this option.
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -122,11 +122,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -142,11 +142,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -194,11 +194,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -214,11 +214,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -266,11 +266,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -288,11 +288,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -340,11 +340,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -362,11 +362,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -416,11 +416,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -436,11 +436,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -489,11 +489,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -509,11 +509,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -561,11 +561,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -581,11 +581,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -634,11 +634,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -654,11 +654,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -706,11 +706,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -728,11 +728,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -782,11 +782,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -802,11 +802,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -854,11 +854,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -874,11 +874,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
@@ -928,11 +928,11 @@ namespace BelraTro
         {
             XmlNodeList xnList = null;
 
-            string var_runtime_exist_Node = "0";
+            string tipFound = "0";
 
             xnList = null;
 
-            var_runtime_exist_Node = "0";
+            tipFound = "0";
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -948,11 +948,11 @@ namespace BelraTro
                     Informations.Text = @"" + xnList.Item(i).Attributes.Item(1).InnerText + "";
                     Informations_Text.Text = @"" + xnList.Item(i).Attributes.Item(2).InnerText + "";
 
-                    var_runtime_exist_Node = "1";
+                    tipFound = "1";
                 }
             }
 
-            if (var_runtime_exist_Node == "0")
+            if (tipFound == "0")
             {
                 xnList = doc.GetElementsByTagName("Remover");
 
