@@ -43,7 +43,7 @@ namespace BelraTro
         /// </summary>
         private void bGW_ThemePack_DoWork(object sender, DoWorkEventArgs e)
         {
-            Process OEMKit2 = null;
+            Process sevenZipProcess = null;
             if (Directory.Exists(@"" + Folder_Apps + "\\ThemePack"))
             {
                 // Clears what the previous pack extracted so its files can't be picked up as if
@@ -55,22 +55,22 @@ namespace BelraTro
             // Extracts only when the chosen archive still exists at run time.
             if (File.Exists(@"" + BGW +""))
             {
-                OEMKit2 = new Process();
-                OEMKit2 = new System.Diagnostics.Process();
-                OEMKit2.StartInfo.FileName = @"" + Folder_Apps + "\\7z.exe";
+                sevenZipProcess = new Process();
+                sevenZipProcess = new System.Diagnostics.Process();
+                sevenZipProcess.StartInfo.FileName = @"" + Folder_Apps + "\\7z.exe";
                 // UseShellExecute must be false for CreateNoWindow to take effect, which keeps
                 // 7-Zip's console hidden.
-                OEMKit2.StartInfo.UseShellExecute = false;
-                OEMKit2.StartInfo.CreateNoWindow = true;
+                sevenZipProcess.StartInfo.UseShellExecute = false;
+                sevenZipProcess.StartInfo.CreateNoWindow = true;
                 // Example with BGW = C:\in\a.wr8 and Folder_Apps = C:\apps: x "C:\in\a.wr8"
                 // -o"C:\apps\ThemePack" -r. 7-Zip expects the output path right after -o with no
                 // space. The quotes keep paths with spaces as one argument each.
-                OEMKit2.StartInfo.Arguments = @"x """ + BGW + "\" -o\"" + Folder_Apps + @"\ThemePack"" -r";
-                OEMKit2.Start();
+                sevenZipProcess.StartInfo.Arguments = @"x """ + BGW + "\" -o\"" + Folder_Apps + @"\ThemePack"" -r";
+                sevenZipProcess.Start();
                 // Blocks the worker thread until 7-Zip exits, so RunWorkerCompleted only runs once
                 // extraction has finished and every file exists.
-                OEMKit2.WaitForExit();
-                OEMKit2.Close();
+                sevenZipProcess.WaitForExit();
+                sevenZipProcess.Close();
             }
             // Resets the shared path once extraction is done, so a later run can only use the path
             // set by the click handler.

@@ -17,43 +17,43 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_ProtectWindowsActivationGUI_MouseHover(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			int i;
 			XmlDocument document;
-			string stop = null;
+			string tipFound = null;
 			document = null;
-			element = null;
-			stop = "0";
+			languageNodes = null;
+			tipFound = "0";
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
 			// Tips are matched on the value of their first attribute. The title is taken from the
 			// second attribute and the body from the third, so attribute order in the language
 			// file matters, not attribute names.
-			element = document.GetElementsByTagName("Tips");
+			languageNodes = document.GetElementsByTagName("Tips");
 			// The loop does not break, so if several Tips share this label, the last one wins.
-			for (i = 0; i < element.Count; i++)
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).InnerText == "Protect Windows Activation GUI")
+				if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Protect Windows Activation GUI")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
-					stop = "1";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
+					tipFound = "1";
 				}
 			}
 			// Only when no tip matched does the panel fall back to the general Remover text. That
 			// fallback takes its body from the third attribute, while MouseLeave takes it from the
 			// second.
-			if (stop == "0")
+			if (tipFound == "0")
 			{
-				element = document.GetElementsByTagName("Remover");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Remover");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
 					// The Remover element used here must have an attribute named "Informations" as
 					// its very first attribute. Otherwise it is skipped.
-					if (element.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
+						Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+						Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
 					}
 				}
 			}
@@ -65,18 +65,18 @@ namespace BelraTro
 		private void Remover_Presets_ProtectWindowsActivationGUI_MouseLeave(object sender, EventArgs e)
 		{
 			int i;
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			XmlDocument document = null;
-			element = null;
+			languageNodes = null;
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
 		}
@@ -86,34 +86,34 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_ProtectWindowsMediaCenter_MouseHover(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			int i;
 			XmlDocument document;
-			string stop = null;
+			string tipFound = null;
 			document = null;
-			element = null;
-			stop = "0";
+			languageNodes = null;
+			tipFound = "0";
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Tips");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Tips");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).InnerText == "Protect Windows Media Center")
+				if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Protect Windows Media Center")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
-					stop = "1";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
+					tipFound = "1";
 				}
 			}
-			if (stop == "0")
+			if (tipFound == "0")
 			{
-				element = document.GetElementsByTagName("Remover");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Remover");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
-					if (element.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
+						Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+						Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
 					}
 				}
 			}
@@ -121,18 +121,18 @@ namespace BelraTro
 		private void Remover_Panel_Presets_ProtectWindowsMediaCenter_MouseLeave(object sender, EventArgs e)
 		{
 			int i;
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			XmlDocument document = null;
-			element = null;
+			languageNodes = null;
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
 		}
@@ -141,34 +141,34 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_ProtectWindowsMediaPlayer_MouseHover(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			int i;
 			XmlDocument document;
-			string stop = null;
+			string tipFound = null;
 			document = null;
-			element = null;
-			stop = "0";
+			languageNodes = null;
+			tipFound = "0";
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Tips");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Tips");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).InnerText == "Protect Windows Media Player")
+				if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Protect Windows Media Player")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
-					stop = "1";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
+					tipFound = "1";
 				}
 			}
-			if (stop == "0")
+			if (tipFound == "0")
 			{
-				element = document.GetElementsByTagName("Remover");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Remover");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
-					if (element.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
+						Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+						Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
 					}
 				}
 			}
@@ -176,18 +176,18 @@ namespace BelraTro
 		private void Remover_Panel_Presets_ProtectWindowsMediaPlayer_MouseLeave(object sender, EventArgs e)
 		{
 			int i;
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			XmlDocument document = null;
-			element = null;
+			languageNodes = null;
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
 		}
@@ -196,34 +196,34 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Presets_ProtectWindowsSearch_MouseHover(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			int i;
 			XmlDocument document;
-			string stop = null;
+			string tipFound = null;
 			document = null;
-			element = null;
-			stop = "0";
+			languageNodes = null;
+			tipFound = "0";
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Tips");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Tips");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).InnerText == "Protect Windows Search")
+				if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Protect Windows Search")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
-					stop = "1";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
+					tipFound = "1";
 				}
 			}
-			if (stop == "0")
+			if (tipFound == "0")
 			{
-				element = document.GetElementsByTagName("Remover");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Remover");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
-					if (element.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
+						Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+						Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
 					}
 				}
 			}
@@ -231,18 +231,18 @@ namespace BelraTro
 		private void Remover_Presets_ProtectWindowsSearch_MouseLeave(object sender, EventArgs e)
 		{
 			int i;
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			XmlDocument document = null;
-			element = null;
+			languageNodes = null;
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
 		}
@@ -251,34 +251,34 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Panel_Presets_ProtectWindowsUpdate_MouseHover(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			int i;
 			XmlDocument document;
-			string stop = null;
+			string tipFound = null;
 			document = null;
-			element = null;
-			stop = "0";
+			languageNodes = null;
+			tipFound = "0";
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Tips");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Tips");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).InnerText == "Protect Windows Update")
+				if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Protect Windows Update")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
-					stop = "1";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
+					tipFound = "1";
 				}
 			}
-			if (stop == "0")
+			if (tipFound == "0")
 			{
-				element = document.GetElementsByTagName("Remover");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Remover");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
-					if (element.Item(i).Attributes.Item(0).Name == "Informations")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 					{
-						Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = ("" + element.Item(i).Attributes.Item(2).InnerText) + "";
+						Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+						Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(2).InnerText) + "";
 					}
 				}
 			}
@@ -286,18 +286,18 @@ namespace BelraTro
 		private void Remover_Panel_Presets_ProtectWindowsUpdate_MouseLeave(object sender, EventArgs e)
 		{
 			int i;
-			XmlNodeList element = null;
+			XmlNodeList languageNodes = null;
 			XmlDocument document = null;
-			element = null;
+			languageNodes = null;
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Informations")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
 				{
-					Informations.Text = ("" + element.Item(i).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					Informations.Text = ("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "";
+					Informations_Text.Text = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
 		}
@@ -672,13 +672,13 @@ namespace BelraTro
 		private void Remover_Panel_Presets_DataBaseInformations_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			int i;
-			XmlNodeList element;
+			XmlNodeList languageNodes;
 			XmlDocument document;
 			Exception exception;
-			string stop = null;
+			string errorMessage = null;
 			exception = null;
 			document = null;
-			element = null;
+			languageNodes = null;
 			try
 			{
 				Process.Start("http://www.component-database.example/database-81.html");
@@ -686,19 +686,19 @@ namespace BelraTro
 			catch(Exception ex)
 			{
 				// If the browser cannot be started, the user sees the localized "Error" text from
-				// the Update section. The exception message is kept in stop but never shown.
+				// the Update section. The exception message is kept in errorMessage but never shown.
 				exception=ex;
-				stop = ("" + exception.Message) + "";
+				errorMessage = ("" + exception.Message) + "";
 				document = new XmlDocument();
 					document.Load(("" + File_Language) + "");
-				element = document.GetElementsByTagName("Update");
-				for (i = 0; i < element.Count; i++)
+				languageNodes = document.GetElementsByTagName("Update");
+				for (i = 0; i < languageNodes.Count; i++)
 				{
 					// Only Update elements whose first attribute is named "Error" produce a
 					// message box, one per such element.
-					if (element.Item(i).Attributes.Item(0).Name == "Error")
+					if (languageNodes.Item(i).Attributes.Item(0).Name == "Error")
 					{
-						MessageBox.Show(("" + element.Item(i).Attributes.Item(0).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(("" + languageNodes.Item(i).Attributes.Item(0).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -708,12 +708,12 @@ namespace BelraTro
 		/// </summary>
 		private void Remover_Load_Click(object sender, EventArgs e)
 		{
-			XmlNodeList element = null;
-			OpenFileDialog Open;
+			XmlNodeList languageNodes = null;
+			OpenFileDialog openDialog;
 			int i;
 			XmlDocument document = null;
-			element = null;
-			Open = null;
+			languageNodes = null;
+			openDialog = null;
 			// A temp copy left from an earlier run is removed first, because File.Copy below does
 			// not overwrite and would throw if the file were still there.
 			if (File.Exists("" + Folder_Apps + "\\LOADED_Temp.wccf"))
@@ -722,74 +722,74 @@ namespace BelraTro
 			}
 			document = new XmlDocument();
 				document.Load(("" + File_Language) + "");
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Loading1")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Loading1")
 				{
 					// The "Loading1" notice is shown before the file dialog opens, using the third
 					// attribute of that element.
-					MessageBox.Show(("    " + element.Item(i).Attributes.Item(2).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(("    " + languageNodes.Item(i).Attributes.Item(2).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
-			Open = new OpenFileDialog();
-			Open.InitialDirectory = "" + Folder_Presets + "";
-			Open.Filter = "WCCF|*.wccf";
-			element = document.GetElementsByTagName("Remover");
-			for (i = 0; i < element.Count; i++)
+			openDialog = new OpenFileDialog();
+			openDialog.InitialDirectory = "" + Folder_Presets + "";
+			openDialog.Filter = "WCCF|*.wccf";
+			languageNodes = document.GetElementsByTagName("Remover");
+			for (i = 0; i < languageNodes.Count; i++)
 			{
-				if (element.Item(i).Attributes.Item(0).Name == "Load")
+				if (languageNodes.Item(i).Attributes.Item(0).Name == "Load")
 				{
 					// The dialog title comes from the second attribute of the "Load" element. Its
 					// third and fourth attributes hold the success and rejection messages further
 					// down.
-					Open.Title = ("" + element.Item(i).Attributes.Item(1).InnerText) + "";
+					openDialog.Title = ("" + languageNodes.Item(i).Attributes.Item(1).InnerText) + "";
 				}
 			}
-			if (Open.ShowDialog() == DialogResult.OK)
+			if (openDialog.ShowDialog() == DialogResult.OK)
 			{
 				// The preset name becomes visible as soon as a file is picked, before the version
 				// check. Replace drops every ".wccf", so "Office.wccf" is shown as "Office".
 				Remover_Loaded_Saved.Visible = true;
-				Remover_Loaded_Saved.Text = ("" + Open.SafeFileName.Replace(".wccf", "")) + "";
-				XmlDocument testxml = null;
-				XmlNodeList testworld = null;
-				int testinteger;
-				testxml = new XmlDocument();
+				Remover_Loaded_Saved.Text = ("" + openDialog.SafeFileName.Replace(".wccf", "")) + "";
+				XmlDocument presetXml = null;
+				XmlNodeList versionNodes = null;
+				int index;
+				presetXml = new XmlDocument();
 				// With no resolver, external DTDs and entities referenced by the chosen file are
 				// not fetched while it is parsed.
-				testxml.XmlResolver = null;
+				presetXml.XmlResolver = null;
 				try
 				{
-					testxml.Load(("" + Open.FileName) + "");
+					presetXml.Load(("" + openDialog.FileName) + "");
 				}
 				catch (XmlException ex)
 				{
 					MessageBox.Show(@"" + "    " + ex.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					return;
 				}
-				testworld = testxml.GetElementsByTagName("WinReducer");
+				versionNodes = presetXml.GetElementsByTagName("WinReducer");
 				// Every WinReducer element is checked on its own. With none, nothing is loaded and
 				// no message appears. With several, each one shows its own success or rejection.
-				for (testinteger = 0; testinteger < testworld.Count; testinteger++)
+				for (index = 0; index < versionNodes.Count; index++)
 				{
 					// The comparison is exact, so text such as "8.10" or "8.1" with surrounding
 					// whitespace counts as a different version.
-					if (testworld.Item(testinteger).InnerText == "8.1")
+					if (versionNodes.Item(index).InnerText == "8.1")
 					{
 						// Settings are loaded from a hidden copy under Folder_Apps rather than
 						// from the picked file. ClearSettings runs first so the preset starts from
 						// empty settings and is not merged into the previous ones.
-						File.Copy("" + Open.FileName + "", "" + Folder_Apps + "\\LOADED_Temp.wccf");
+						File.Copy("" + openDialog.FileName + "", "" + Folder_Apps + "\\LOADED_Temp.wccf");
 						File.SetAttributes("" + Folder_Apps + "\\LOADED_Temp.wccf", FileAttributes.Hidden);
 						ClearSettings();
 						Load_Process();
-						element = document.GetElementsByTagName("Remover");
-						for (i = 0; i < element.Count; i++)
+						languageNodes = document.GetElementsByTagName("Remover");
+						for (i = 0; i < languageNodes.Count; i++)
 						{
-							if (element.Item(i).Attributes.Item(0).Name == "Load")
+							if (languageNodes.Item(i).Attributes.Item(0).Name == "Load")
 							{
-								MessageBox.Show(("    " + element.Item(i).Attributes.Item(3).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+								MessageBox.Show(("    " + languageNodes.Item(i).Attributes.Item(3).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							}
 						}
 					}

@@ -16,80 +16,80 @@ namespace BelraTro {
 		/// </summary>
 		private void Protect_Process() {
 			bool Is_True_Temp;
-			XmlDocument Xml_Plugin = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlDocument tempXml = null;
+			XmlNodeList tempElements;
 			Is_True_Temp = true;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			// Load the file into a XML document.
-			Xml_Plugin = new XmlDocument();
+			tempXml = new XmlDocument();
 			// With no resolver, loading does not fetch external entities or DTDs referenced by the
 			// file.
-			Xml_Plugin.XmlResolver = null;
+			tempXml.XmlResolver = null;
 			// Throws if Temp.xml is missing or malformed. Nothing here catches it, so no preset is
 			// applied.
-			Xml_Plugin.Load(Folder_Apps + @"\Temp.xml");
+			tempXml.Load(Folder_Apps + @"\Temp.xml");
 			// Get the element list from Plugin.
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempElements = tempXml.GetElementsByTagName("Element");
 
 			// ProtectMetroUIApps
 			if ((Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == Is_True_Temp)) {
 				// The list comes from the same document that is saved, so edits made in one preset
 				// loop are visible to the later loops and are kept in the saves.
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")) {
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Immersive Control Panel")) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")) {
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Immersive Control Panel")) {
 							// Writing "false" unmarks the item, so it is kept in the image. Items
 							// already unmarked are rewritten with the same value.
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
 							// The whole file is rewritten after every single match. With five
 							// matches in one pass, Temp.xml is written five times, and each save
 							// holds every change made so far.
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Java Script")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Java Script")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Visual C++ Runtime")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Visual C++ Runtime")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
 					}
 					// The UAC tweak is unmarked as part of this preset, so turning UAC off is not
 					// applied while it is checked.
-					if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Tweaks") 
-								&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "System - Disable User Account Control (UAC)"))) {
-						Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-						Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+					if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Tweaks") 
+								&& (tempElements.Item(i).Attributes.Item(1).InnerText == "System - Disable User Account Control (UAC)"))) {
+						tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+						tempXml.Save((Folder_Apps + @"\Temp.xml"));
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Services")) {
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "App Readiness Service")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Services")) {
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "App Readiness Service")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
 							// Services also clear their second value to an empty string. The
 							// warning handlers treat "5" in this position as a service being set
 							// for removal, so an empty value no longer matches that test.
-							Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+							tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Firewall Service")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Firewall Service")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Store Service")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Store Service")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
 					}
 				}
@@ -99,62 +99,62 @@ namespace BelraTro {
 			if ((Remover_Panel_Presets_ProtectMSOffice_Check.Checked == Is_True_Temp)) {
 				// Only the font cache entry is protected here. The warning handler for this preset
 				// also checks "Tablet PC (Engine)", which this loop leaves marked.
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Fonts") 
-								&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Static Cache for Windows Fonts"))) {
-						Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-						Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Fonts") 
+								&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Static Cache for Windows Fonts"))) {
+						tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+						tempXml.Save((Folder_Apps + @"\Temp.xml"));
 					}
 				}
 			}
 
 			// ProtectWindowsSearch
 			if ((Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == Is_True_Temp)) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Features") 
-								&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Search"))) {
-						Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-						Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Features") 
+								&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Search"))) {
+						tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+						tempXml.Save((Folder_Apps + @"\Temp.xml"));
 					}
 					// The category test is split from the name tests so one category comparison
 					// covers both Indexing Options entries.
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
-						if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options (Files)")) {
-							Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-							Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+						if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options (Files)")) {
+							tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+							tempXml.Save((Folder_Apps + @"\Temp.xml"));
 						}
 					}
-					if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Services") 
-								&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Indexing Service"))) {
-						Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("false");
-						Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText = ("");
-						Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+					if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Services") 
+								&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Indexing Service"))) {
+						tempElements.Item(i).Attributes.Item(2).InnerText = ("false");
+						tempElements.Item(i).Attributes.Item(3).InnerText = ("");
+						tempXml.Save((Folder_Apps + @"\Temp.xml"));
 					}
 				}
 			}
 
 			// Custom - Unattended Install [Language - Keyboard]
-			for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
+			for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 				// The item name must equal the combo text exactly, with case and spacing included.
 				// If the text is empty, only an element whose name is empty would match.
-				if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Keyboards") 
-							&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == (("" + Remover_Panel_Unattended_Keyboard_Check.Text) 
+				if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Keyboards") 
+							&& (tempElements.Item(i).Attributes.Item(1).InnerText == (("" + Remover_Panel_Unattended_Keyboard_Check.Text) 
 								+ "")))) {
 					// "DEFAULT" is a third mark value next to "true" and "false". The warning
 					// checks below match only "true" or "OK", so a DEFAULT item never raises a
 					// warning.
-					Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("DEFAULT");
-					Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+					tempElements.Item(i).Attributes.Item(2).InnerText = ("DEFAULT");
+					tempXml.Save((Folder_Apps + @"\Temp.xml"));
 				}
-				if (((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Languages") 
-							&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == (("" + Remover_Panel_Unattended_Language_Check.Text) 
+				if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Languages") 
+							&& (tempElements.Item(i).Attributes.Item(1).InnerText == (("" + Remover_Panel_Unattended_Language_Check.Text) 
 								+ "")))) {
-					Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText = ("DEFAULT");
-					Xml_Plugin.Save((Folder_Apps + @"\Temp.xml"));
+					tempElements.Item(i).Attributes.Item(2).InnerText = ("DEFAULT");
+					tempXml.Save((Folder_Apps + @"\Temp.xml"));
 				}
 			}
 		}
@@ -167,63 +167,63 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectImportantFiles_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			// Error_Code is a shared field. "0" means no conflict has been found yet, and "1"
 			// means at least one conflict. It is reset to "" only when the outer condition holds.
 			// Otherwise it stays "0" after the handler returns.
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			// Both the master ProtectStart box and this preset box must be checked. Unchecking
 			// either one skips every check, and no message is shown.
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectImportantFiles_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Features")) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Features")) {
 						// An item counts as selected for removal when its mark is "true" or "OK".
 						// Any other value, including "false" and "DEFAULT", is ignored.
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// For Features, position 3 must be "remove" for a conflict to count.
 							// Features with another value in that slot do not warn.
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText == "remove")) {
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Internet Explorer 11")) {
+							if ((tempElements.Item(i).Attributes.Item(3).InnerText == "remove")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Internet Explorer 11")) {
 									// Several matches still set the same flag, so only one warning
 									// round follows however many conflicts are found.
 									Error_Code = "1";
 								}
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Media Player")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Media Player")) {
 									Error_Code = "1";
 								}
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Network")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Internet Explorer (Engine)")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Network")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Internet Explorer (Engine)")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Services")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Services")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// For Services, a conflict counts only when position 3 is "5". A
 							// service whose value was cleared by Protect_Process does not warn.
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText == "5")) {
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Volume Shadow Copy Service")) {
+							if ((tempElements.Item(i).Attributes.Item(3).InnerText == "5")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Volume Shadow Copy Service")) {
 									Error_Code = "1";
 								}
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
 									Error_Code = "1";
 								}
 							}
@@ -262,70 +262,70 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectMetroUIApps_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			// The checks here mirror the items that Protect_Process unmarks for this preset, plus
 			// the Internet Explorer engine, which Protect_Process leaves alone.
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Immersive Control Panel")) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Immersive Control Panel")) {
 								Error_Code = "1";
 							}
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Java Script")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Java Script")) {
 								Error_Code = "1";
 							}
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Visual C++ Runtime")) {
-								Error_Code = "1";
-							}
-						}
-					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Network")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Internet Explorer (Engine)")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Visual C++ Runtime")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Tweaks")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "System - Disable User Account Control (UAC)")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Network")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Internet Explorer (Engine)")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Services")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Tweaks")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "System - Disable User Account Control (UAC)")) {
+								Error_Code = "1";
+							}
+						}
+					}
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Services")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// The services compared here are the ones Protect_Process unmarks for
 							// this preset, except App Readiness Service, which is not checked
 							// here.
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText == "5")) {
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")) {
+							if ((tempElements.Item(i).Attributes.Item(3).InnerText == "5")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")) {
 									Error_Code = "1";
 								}
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Firewall Service")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Firewall Service")) {
 									Error_Code = "1";
 								}
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Update Service")) {
 									Error_Code = "1";
 								}
-								if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Store Service")) {
+								if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Store Service")) {
 									Error_Code = "1";
 								}
 							}
@@ -354,35 +354,35 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectMSOffice_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectMSOffice_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// The Office preset also warns about the Tablet PC engine, although
 					// Protect_Process does not unmark it for this preset.
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Tablet PC (Engine)")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Tablet PC (Engine)")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Fonts")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Static Cache for Windows Fonts")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Fonts")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Static Cache for Windows Fonts")) {
 								Error_Code = "1";
 							}
 						}
@@ -410,27 +410,27 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectSysprep_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectSysprep_Check.Checked == Is_True_Temp))) {
 				// The Sysprep preset has only this warning. Protect_Process does not change the
 				// selection for it.
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Tablet PC (Engine)")) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Tablet PC (Engine)")) {
 								Error_Code = "1";
 							}
 						}
@@ -458,30 +458,30 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectVirtualBox_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectVirtualBox_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// The VirtualBox preset only warns about the listed network drivers. Nothing
 					// is unmarked for it.
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Intel")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Intel")) {
 								Error_Code = "1";
 							}
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Virtual")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Virtual")) {
 								Error_Code = "1";
 							}
 						}
@@ -509,33 +509,33 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_WMwarePlayerandWorkstation_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Intel")) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Intel")) {
 								Error_Code = "1";
 							}
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Virtual")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Network - Ethernet - Virtual")) {
 								Error_Code = "1";
 							}
 							// The VMware preset adds the LSI SAS storage driver to the two network
 							// drivers checked for VirtualBox.
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Storage - LSI SAS Controller")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Storage - LSI SAS Controller")) {
 								Error_Code = "1";
 							}
 						}
@@ -563,27 +563,27 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectWindowsActivationGUI_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// Only the Action Center files entry is checked for the activation preset. The
 					// Action Center panel entry itself is not compared.
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Action Center (Files)")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - Action Center (Files)")) {
 								Error_Code = "1";
 							}
 						}
@@ -611,61 +611,61 @@ namespace BelraTro {
 		private void Remover_Panel_Presets_ProtectWindowsSearch_Check_CheckedChanged(object sender, System.EventArgs e) {
 			bool Is_True_Temp;
 			Is_True_Temp = true;
-			XmlDocument Xml_Plugin = null;
+			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
-			XmlNodeList Xml_Plugin_List;
+			XmlNodeList tempElements;
 			XmlNodeList Xml_Language_List;
-			Xml_Plugin_List = null;
+			tempElements = null;
 			Xml_Language = null;
 			Xml_Language_List = null;
 			Error_Code = "0";
-			Xml_Plugin = new XmlDocument();
-			Xml_Plugin.XmlResolver = null;
-			Xml_Plugin.Load((Folder_Apps + @"\Temp.xml"));
-			Xml_Plugin_List = Xml_Plugin.GetElementsByTagName("Element");
+			tempXml = new XmlDocument();
+			tempXml.XmlResolver = null;
+			tempXml.Load((Folder_Apps + @"\Temp.xml"));
+			tempElements = tempXml.GetElementsByTagName("Element");
 			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
 						&& (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == Is_True_Temp))) {
-				for (int i = 0; (i < Xml_Plugin_List.Count); i = (i + 1)) {
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Features")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Features")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// The Features test combines the "remove" value and the name in one
 							// condition, with the same meaning as the nested form used in the
 							// other handlers.
-							if (((Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText == "remove") 
-										&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Search"))) {
+							if (((tempElements.Item(i).Attributes.Item(3).InnerText == "remove") 
+										&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Search"))) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Accessories")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// "Natural Languages" warns here but is not unmarked by
 							// Protect_Process, so the user must unmark it by hand.
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Natural Languages")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Natural Languages")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options")) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Control Panels")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options")) {
 								Error_Code = "1";
 							}
-							if ((Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options (Files)")) {
+							if ((tempElements.Item(i).Attributes.Item(1).InnerText == "Control Panel - Indexing Options (Files)")) {
 								Error_Code = "1";
 							}
 						}
 					}
-					if ((Xml_Plugin_List.Item(i).Attributes.Item(0).InnerText == "Services")) {
-						if (((Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "true") 
-									|| (Xml_Plugin_List.Item(i).Attributes.Item(2).InnerText == "OK"))) {
+					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Services")) {
+						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
+									|| (tempElements.Item(i).Attributes.Item(2).InnerText == "OK"))) {
 							// Same rule as the other service checks: the indexing service counts
 							// only while position 3 is still "5".
-							if (((Xml_Plugin_List.Item(i).Attributes.Item(3).InnerText == "5") 
-										&& (Xml_Plugin_List.Item(i).Attributes.Item(1).InnerText == "Windows Indexing Service"))) {
+							if (((tempElements.Item(i).Attributes.Item(3).InnerText == "5") 
+										&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Indexing Service"))) {
 								Error_Code = "1";
 							}
 						}

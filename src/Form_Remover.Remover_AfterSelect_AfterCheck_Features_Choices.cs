@@ -13,62 +13,62 @@ namespace BelraTro
         /// </summary>
         private void Remover_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            // Item_Selected is a string flag: "0" means no tip matched yet and "1" means a tip was
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            // tipFound is a string flag: "0" means no tip matched yet and "1" means a tip was
             // written to the panel.
-            Item_Selected = "0";
-            xmlsettings = new XmlDocument();
+            tipFound = "0";
+            languageXml = new XmlDocument();
             // The language file is read again on every selection, so edits to it show up at once.
             // A missing or malformed file throws here, before any text changes.
-            xmlsettings.Load(File_Language);
+            languageXml.Load(File_Language);
             // Tips attributes are read by position, not by name: the first is the key, the second
             // the heading and the third the body. Reordering them in the language file swaps what
             // is shown, and a Tips element with fewer than three attributes throws when it
             // matches.
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // A tip matches when the node text equals its key or starts with the key followed
                 // by " (". For example, key "Hyper-V" matches "Hyper-V" and "Hyper-V (2)" but not
                 // "Hyper-V Tools". The comparison is case-sensitive.
-                if (e.Node.Text == xmlnode1.Item(loop1).Attributes.Item(0).InnerText + "" || e.Node.Text.StartsWith(xmlnode1.Item(loop1).Attributes.Item(0).InnerText + " ("))
+                if (e.Node.Text == languageNodes.Item(tipIndex).Attributes.Item(0).InnerText + "" || e.Node.Text.StartsWith(languageNodes.Item(tipIndex).Attributes.Item(0).InnerText + " ("))
                 {
                     // Without this check, a tip with an empty key would match any node whose text
                     // begins with " (", and also a node with empty text.
-                    if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText != "")
+                    if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText != "")
                     {
                         // Appending "" turns a null value into an empty string, so the label is
                         // never given null.
-                        Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                        Item_Selected = "1"; //Tips exists
+                        Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                        tipFound = "1"; //Tips exists
                     }
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
                 // Fallback: the generic text comes from the Remover element whose first attribute
                 // is named "Informations". Every Remover element is scanned, and the last
                 // qualifying one wins.
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
                     // Only the name of the first attribute is checked, so "Informations" must be
                     // written first on that element.
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
                         // The heading is the value of the "Informations" attribute itself. The
                         // body comes from the third attribute, so that element needs at least
                         // three.
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -78,10 +78,10 @@ namespace BelraTro
         {
             // Copies a category's check state to its direct children, and shows or hides the
             // take-ownership panel.
-            Int32 Info, AfterCheck;  XmlNodeList Nodel; XmlDocument XD;
-            Nodel = null; Exception t;
-            String TextInfo;
-            t = null;
+            Int32 index, childCount;  XmlNodeList tempElements; XmlDocument tempXml;
+            tempElements = null; Exception error;
+            String errorMessage;
+            error = null;
             try
             {
                 // Only nodes whose text starts with one of these category prefixes cascade. The
@@ -93,13 +93,13 @@ namespace BelraTro
                     // Nested categories therefore cascade recursively, and a cascaded "Context
                     // Menu - Add Take Ownership" child opens the panel as if it had been clicked.
                     // With no children the loop does nothing.
-                    AfterCheck = e.Node.Nodes.Count;
-                    for (Info = 0; Info <= AfterCheck - 1; Info += 1)
+                    childCount = e.Node.Nodes.Count;
+                    for (index = 0; index <= childCount - 1; index += 1)
                     {
                         if (e.Node.Checked == true)
-                            e.Node.Nodes[Info].Checked = true;
+                            e.Node.Nodes[index].Checked = true;
                         if (e.Node.Checked == false)
-                            e.Node.Nodes[Info].Checked = false;
+                            e.Node.Nodes[index].Checked = false;
                     }
                 }
                 // Prefix match, so node text with a suffix after this label still triggers the
@@ -117,12 +117,12 @@ namespace BelraTro
                             // the text to preload. If several elements match, the last wins. If
                             // none match, the box stays empty and the file is read again on the
                             // next check.
-                            XD = null; XD = new XmlDocument(); XD.XmlResolver = null; XD.Load(@"" + Folder_Apps + @"" + @"\Temp.xml" + @"");
-                            Nodel = XD.GetElementsByTagName("Element");
-                            for (Info = 0; Info < Nodel.Count; Info += 1)
-                                if (Nodel.Item(Info).Attributes.Item(0).InnerText == "Tweaks")
-                                    if (Nodel.Item(Info).Attributes.Item(1).InnerText == "Context Menu - Add Take Ownership")
-                                        Remover_Panel_Remover_TakeOwner_Panel_Text.Text = "" + Nodel.Item(Info).Attributes.Item(3).InnerText + "";
+                            tempXml = null; tempXml = new XmlDocument(); tempXml.XmlResolver = null; tempXml.Load(@"" + Folder_Apps + @"" + @"\Temp.xml" + @"");
+                            tempElements = tempXml.GetElementsByTagName("Element");
+                            for (index = 0; index < tempElements.Count; index += 1)
+                                if (tempElements.Item(index).Attributes.Item(0).InnerText == "Tweaks")
+                                    if (tempElements.Item(index).Attributes.Item(1).InnerText == "Context Menu - Add Take Ownership")
+                                        Remover_Panel_Remover_TakeOwner_Panel_Text.Text = "" + tempElements.Item(index).Attributes.Item(3).InnerText + "";
                         }
                         // The panel is shown even when Temp.xml held no match, leaving the box
                         // empty for manual entry.
@@ -134,14 +134,14 @@ namespace BelraTro
                         Remover_Panel_Remover_TakeOwner_Panel.Visible = false;
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 // Any failure here is caught, and the event returns normally. A missing Temp.xml
                 // stops the handler before the panel is made visible, so it stays hidden. A
                 // failure partway through a cascade leaves the earlier children changed and the
                 // rest untouched.
-                t = x;
-                TextInfo = "" + t.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
             }
         }
         /// <summary>
@@ -506,47 +506,47 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_DirectPlay_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
             // "0" means no tip found yet and "1" means one was shown.
-            Item_Selected = "0";
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
+            languageXml = new XmlDocument();
             // The file is reloaded on every hover, so a missing file throws each time the pointer
             // rests here.
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // The key must match the Tips entry in the language file character for character,
                 // including case and spaces.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Direct Play")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Direct Play")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
                     // The loop keeps going, so if the file holds duplicate keys, the last entry's
                     // text stays on screen.
-                    Item_Selected = "1";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
                 // Same fallback as tree selection: the generic text comes from the Remover element
                 // whose first attribute is "Informations", with the body taken from its third
                 // attribute.
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -556,23 +556,23 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_DirectPlay_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
+            XmlDocument languageXml = new XmlDocument();
             // The file is read again here instead of keeping the text from the hover, so a file
             // changed in between is picked up.
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
                 // Only the Remover element whose first attribute is named "Informations"
                 // qualifies, and the last such element wins.
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
                     // On leave, the body is taken from the second attribute of that element.
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -582,38 +582,38 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_HyperV_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // The exact key is "Hyper-V", with the hyphen and case as written.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Hyper-V")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Hyper-V")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -623,18 +623,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_HyperV_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -644,39 +644,39 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_InternetExplorer_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // The version number is part of the key, so the Tips entry must read "Internet
                 // Explorer 11" exactly.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Internet Explorer 11")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Internet Explorer 11")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -686,18 +686,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_InternetExplorer_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -706,38 +706,38 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Framework35_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // The key has no leading dot: "Net Framework 3.5".
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Net Framework 3.5")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Net Framework 3.5")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -747,18 +747,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Framework35_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -767,39 +767,39 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Framework45AdvServices_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // This key is longer than the preset comment label in this form. The language file
                 // must use the full text given here.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Net Framework 4.5 Network Advanced Services")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Net Framework 4.5 Network Advanced Services")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -809,18 +809,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Framework45AdvServices_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -829,39 +829,39 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Printing_LPR_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // Printing keys share the "Printing - " prefix with a single space on each side of
                 // the hyphen.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - LPR Port Monitor")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Printing - LPR Port Monitor")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -871,18 +871,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Printing_LPR_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -891,38 +891,38 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Printing_LPD_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // Exact key, prefix included, as in the other printing entries.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - LPD Print Service")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Printing - LPD Print Service")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -932,18 +932,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_Printing_LPD_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -952,38 +952,38 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_PrintingInternet_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // Exact key, prefix included, as in the other printing entries.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - Internet Printing")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Printing - Internet Printing")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -993,18 +993,18 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_PrintingInternet_MouseLeave(object sender, EventArgs e)
         {
-            int loop1;
+            int index;
             //Get XML
-            XmlDocument xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            XmlNodeList xmllang1;
-            xmllang1 = xmlsettings.GetElementsByTagName("Remover");
-            for (loop1 = 0; loop1 < xmllang1.Count; loop1++)
+            XmlDocument languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            XmlNodeList languageNodes;
+            languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (xmllang1.Item(loop1).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = xmllang1.Item(loop1).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = xmllang1.Item(loop1).Attributes.Item(1).InnerText + "";
+                    Informations.Text = languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -1013,40 +1013,40 @@ namespace BelraTro
         /// </summary>
         private void Remover_Panel_Features_PrintingFax_MouseHover(object sender, EventArgs e)
         {
-            string Item_Selected = null;
-            XmlDocument xmlsettings;
-            XmlNodeList xmlnode1;
-            int loop1;
-            int loop2;
-            Item_Selected = "0";
+            string tipFound = null;
+            XmlDocument languageXml;
+            XmlNodeList languageNodes;
+            int tipIndex;
+            int removerIndex;
+            tipFound = "0";
             //Get XML
-            xmlsettings = new XmlDocument();
-            xmlsettings.Load(File_Language);
-            xmlnode1 = xmlsettings.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load(File_Language);
+            languageNodes = languageXml.GetElementsByTagName("Tips");
             //Search Tips
-            for (loop1 = 0; loop1 < xmlnode1.Count; loop1++)
+            for (tipIndex = 0; tipIndex < languageNodes.Count; tipIndex++)
             {
                 // Exact key, prefix included. "and" is lower case in the key.
-                if (xmlnode1.Item(loop1).Attributes.Item(0).InnerText == "Printing - Fax and Scan Services")
+                if (languageNodes.Item(tipIndex).Attributes.Item(0).InnerText == "Printing - Fax and Scan Services")
                 {
-                    Informations.Text = xmlnode1.Item(loop1).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = xmlnode1.Item(loop1).Attributes.Item(2).InnerText + "";
-                    Item_Selected = "1";
+                    Informations.Text = languageNodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = languageNodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
             //If Tips not exists
             //Assign al descriptives
-            if (Item_Selected == "0")
+            if (tipFound == "0")
             {
                 // If no tip matches, the panel falls back to the generic Remover text, as in the
                 // other hover handlers.
-                xmlnode1 = xmlsettings.GetElementsByTagName("Remover");
-                for (loop2 = 0; loop2 < xmlnode1.Count; loop2++)
+                languageNodes = languageXml.GetElementsByTagName("Remover");
+                for (removerIndex = 0; removerIndex < languageNodes.Count; removerIndex++)
                 {
-                    if (xmlnode1.Item(loop2).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = xmlnode1.Item(loop2).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = xmlnode1.Item(loop2).Attributes.Item(2).InnerText + "";
+                        Informations.Text = languageNodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = languageNodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
                     }
                 }
             }

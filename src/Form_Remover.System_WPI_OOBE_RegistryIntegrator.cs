@@ -772,34 +772,34 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             // Found is a string flag: "0" until a matching Tips entry is seen, then "1". It only
             // decides whether the fallback below runs.
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
                 // The lookup key is the value of the first attribute, compared exactly and
                 // case-sensitively, so language files must keep this key as written. The loop does
                 // not stop at a match, so if several Tips elements share the key, the last one
                 // wins. The Add, Check and Save handlers share this key.
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
                 {
                     
                     // Attribute 1 of the matching Tips element is the title shown for every
                     // control that shares this key.
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
                     // Each control reads its own text position from the shared Tips element. The
                     // checkbox uses 2, Add 3, Check 4 and Save 5, so that element needs at least
                     // six attributes. If one is missing, Item returns null and this line throws.
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(2).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(2).InnerText + "";
                     Found = "1";
                 }
             }
@@ -808,20 +808,20 @@ namespace BelraTro
             // but is short of attributes throws instead of falling back.
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
                     // The default-layout element is the Remover element whose first attribute is
                     // named Informations. Attribute 0 holds the title, attribute 1 the idle text,
                     // and attribute 2 the text shown when a control has no tip.
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
                         // Hover fallbacks read attribute 2, while the MouseLeave handlers read
                         // attribute 1. Swapping attribute order in the language file swaps these
                         // two texts.
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -831,22 +831,22 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_RegistryIntegrator_Activate_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
                 // Leaving a control always restores the title from attribute 0 and the idle text
                 // from attribute 1, whether or not a tip was shown.
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -858,37 +858,37 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
                     // Position 3 of the shared Registry Integrator tip is the Add button's text.
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(3).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(3).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -899,20 +899,20 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_RegistryIntegrator_Add_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -924,37 +924,37 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
                     // Position 4 of the shared Registry Integrator tip is the Check button's text.
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(4).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(4).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -965,20 +965,20 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_RegistryIntegrator_Check_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -990,37 +990,37 @@ namespace BelraTro
         {
             int indexAttribute, indexRemover;
             string Found;
-            XmlNodeList List;
-            XmlDocument File = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
             Found = null;
-            List = null;
+            languageNodes = null;
 
             Found = "0";
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Tips");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Tips");
 
-            for (indexAttribute = 0; indexAttribute < List.Count; indexAttribute++)
+            for (indexAttribute = 0; indexAttribute < languageNodes.Count; indexAttribute++)
             {
-                if (List.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
+                if (languageNodes.Item(indexAttribute).Attributes.Item(0).InnerText == "WinReducer Registry Integrator")
                 {
-                    Informations.Text = "" + List.Item(indexAttribute).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(1).InnerText + "";
                     // Position 5 of the shared Registry Integrator tip is the Save button's text.
-                    Informations_Text.Text = "" + List.Item(indexAttribute).Attributes.Item(5).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(indexAttribute).Attributes.Item(5).InnerText + "";
                     Found = "1";
                 }
             }
 
             if (Found == "0")
             {
-                List = File.GetElementsByTagName("Remover");
+                languageNodes = languageXml.GetElementsByTagName("Remover");
 
-                for (indexRemover = 0; indexRemover < List.Count; indexRemover++)
+                for (indexRemover = 0; indexRemover < languageNodes.Count; indexRemover++)
                 {
-                    if (List.Item(indexRemover).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(indexRemover).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + List.Item(indexRemover).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + List.Item(indexRemover).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(indexRemover).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -1031,20 +1031,20 @@ namespace BelraTro
         private void Remover_Panel_System_Tab_RegistryIntegrator_Save_MouseLeave(object sender, EventArgs e)
         {
             int index;
-            XmlNodeList List;
-            XmlDocument File = null;
-            List = null;
+            XmlNodeList languageNodes;
+            XmlDocument languageXml = null;
+            languageNodes = null;
 
-            File = new XmlDocument();
-            File.Load("" + File_Language + "");
-            List = File.GetElementsByTagName("Remover");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
+            languageNodes = languageXml.GetElementsByTagName("Remover");
 
-            for (index = 0; index < List.Count; index++)
+            for (index = 0; index < languageNodes.Count; index++)
             {
-                if (List.Item(index).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(index).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + List.Item(index).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + List.Item(index).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(index).Attributes.Item(1).InnerText + "";
                 }
             }
         }

@@ -18,16 +18,16 @@ namespace BelraTro
     private void WinReducer_TimeZones()
     {
       System.Xml.XmlTextWriter oWriter = default(System.Xml.XmlTextWriter);
-      string sMatch;
-      string sValue;
+      string sZoneId;
+      string sDisplay;
       string sKey;
-      sMatch = null;
-      sValue = null;
+      sZoneId = null;
+      sDisplay = null;
       sKey = null;
       System.Exception tEx = default(System.Exception);
       DateTime Timestamp;
-      string sException;
-      sException = null;
+      string errorMessage;
+      errorMessage = null;
       tEx = null;
       
       // The path is relative, so it resolves against the process's current directory, not
@@ -91,715 +91,715 @@ namespace BelraTro
           // from the chosen key, write a self-closing Zone element, and close it. To add a zone,
           // copy a whole block and change only the Id string. The Id must match the registry
           // subkey name exactly, including case, spaces, periods and parentheses.
-          sMatch = @"Afghanistan Standard Time";
+          sZoneId = @"Afghanistan Standard Time";
           // Worked path in offline mode: HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows
           // NT\CurrentVersion\Time Zones\Afghanistan Standard Time, value Display.
           // Registry.GetValue returns null when the subkey is missing, and the "" default when the
           // subkey exists but has no Display value. A value that is not a string, such as a DWORD
           // or a multi-string array, makes the cast throw. That sends control to the catch block
           // and discards the whole file.
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
           // Concatenating with empty strings leaves the Id unchanged. XmlTextWriter escapes any
           // characters that are special in attribute values.
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
           // Concatenation turns a null from a missing subkey into an empty string. A zone missing
           // from the registry therefore still gets a Zone element, with Display="".
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           // The element has only attributes, so it is written in the self-closing form <Zone
           // Id="..." Display="..." />.
           oWriter.WriteEndElement();
           
-          sMatch = @"Alaskan Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Alaskan Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Arab Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Arab Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Arabian Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Arabian Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Arabic Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Arabic Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Argentina Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Argentina Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Atlantic Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Atlantic Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // The list is ordered alphabetically ignoring case, so Atlantic comes before AUS here.
           // An ordinal, case-sensitive sort would put AUS first.
-          sMatch = @"AUS Central Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"AUS Central Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"AUS Eastern Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"AUS Eastern Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Azerbaijan Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Azerbaijan Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Azores Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Azores Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Bahia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Bahia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Bangladesh Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Bangladesh Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // This entry sits before Canada Central although "Cape" sorts after "Can". File order
           // follows these blocks, not the alphabet, so readers should not assume sorted input.
-          sMatch = @"Cape Verde Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Cape Verde Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Canada Central Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Canada Central Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Caucasus Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Caucasus Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Cen. Australia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Cen. Australia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central America Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central America Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central Asia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Asia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central Brazilian Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Brazilian Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central Europe Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Europe Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central European Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central European Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central Pacific Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Pacific Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Central Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // Here the parenthesized suffix is part of the subkey name. Central Standard Time and
           // Central Standard Time (Mexico) are two separate keys and two separate Zone elements.
-          sMatch = @"Central Standard Time (Mexico)";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Central Standard Time (Mexico)";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"China Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"China Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Dateline Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Dateline Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"E. Africa Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"E. Africa Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"E. Australia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"E. Australia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"E. Europe Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"E. Europe Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"E. South America Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"E. South America Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Eastern Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Eastern Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Egypt Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Egypt Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Ekaterinburg Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Ekaterinburg Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Fiji Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Fiji Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // Abbreviated Ids such as FLE, GTB, SA and SE are the literal subkey names and must be
           // kept exactly as written.
-          sMatch = @"FLE Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"FLE Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Georgian Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Georgian Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"GMT Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"GMT Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Greenland Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Greenland Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Greenwich Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Greenwich Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"GTB Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"GTB Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Hawaiian Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Hawaiian Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"India Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"India Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Iran Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Iran Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Israel Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Israel Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Jordan Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Jordan Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Kaliningrad Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Kaliningrad Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Kamchatka Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Kamchatka Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Korea Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Korea Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Libya Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Libya Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Magadan Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Magadan Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Mauritius Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Mauritius Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // Mid-Atlantic sorts before Middle East because the hyphen sorts before the letter d.
-          sMatch = @"Mid-Atlantic Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Mid-Atlantic Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Middle East Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Middle East Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Montevideo Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Montevideo Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Morocco Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Morocco Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Mountain Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Mountain Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Mountain Standard Time (Mexico)";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Mountain Standard Time (Mexico)";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Myanmar Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Myanmar Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // N. Central Asia sorts before Namibia because the period sorts before the letter a. The
           // same rule puts New Zealand before Newfoundland, since a space sorts before f.
-          sMatch = @"N. Central Asia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"N. Central Asia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Namibia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Namibia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Nepal Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Nepal Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"New Zealand Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"New Zealand Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Newfoundland Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Newfoundland Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"North Asia East Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"North Asia East Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"North Asia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"North Asia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Pacific SA Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Pacific SA Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Pacific Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Pacific Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Pacific Standard Time (Mexico)";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Pacific Standard Time (Mexico)";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Pakistan Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Pakistan Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Paraguay Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Paraguay Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Romance Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Romance Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Russian Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Russian Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"SA Eastern Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"SA Eastern Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"SA Pacific Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"SA Pacific Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"SA Western Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"SA Western Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Samoa Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Samoa Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"SE Asia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"SE Asia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Singapore Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Singapore Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"South Africa Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"South Africa Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Sri Lanka Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Sri Lanka Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Syria Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Syria Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Taipei Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Taipei Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Tasmania Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Tasmania Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Tokyo Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Tokyo Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Tonga Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Tonga Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Turkey Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Turkey Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Ulaanbaatar Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Ulaanbaatar Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"US Eastern Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"US Eastern Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"US Mountain Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"US Mountain Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Venezuela Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Venezuela Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"Vladivostok Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Vladivostok Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"W. Australia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"W. Australia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"W. Central Africa Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"W. Central Africa Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"W. Europe Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"W. Europe Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"West Asia Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"West Asia Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
-          sMatch = @"West Pacific Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"West Pacific Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           // This is the last of the 98 Zone blocks. Time zone keys present in the registry but
           // absent from this list are never written, so the output covers only these Ids.
-          sMatch = @"Yakutsk Standard Time";
-          sValue = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sMatch, "" + "Display" + "", "");
+          sZoneId = @"Yakutsk Standard Time";
+          sDisplay = (string)Microsoft.Win32.Registry.GetValue(@"" + sKey + @"\" + sZoneId, "" + "Display" + "", "");
           oWriter.WriteStartElement("Zone");
-          oWriter.WriteAttributeString("Id", @"" + sMatch + @"");
-          oWriter.WriteAttributeString("Display", @"" + sValue + @"");
+          oWriter.WriteAttributeString("Id", @"" + sZoneId + @"");
+          oWriter.WriteAttributeString("Display", @"" + sDisplay + @"");
           oWriter.WriteEndElement();
           
           
@@ -822,7 +822,7 @@ namespace BelraTro
           // occurred in the list. The file is always incomplete at that point, so it is discarded
           // rather than kept partly written.
           tEx = excep;
-          sException = "" + tEx.Message + "";
+          errorMessage = "" + tEx.Message + "";
           if (oWriter != null)
           {
             oWriter.Close();
