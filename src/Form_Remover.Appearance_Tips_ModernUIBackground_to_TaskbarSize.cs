@@ -92,20 +92,20 @@ namespace BelraTro
         {
             // MouseMove fires repeatedly while the pointer moves over the control, so each
             // movement reloads and parses the whole language file.
-            XmlDocument Language;
+            XmlDocument languageXml;
             int i;
-            Language = new XmlDocument();
-            Language.XmlResolver = null;
-            Language.Load(@"" + File_Language + "");
-            XmlNodeList List_XML = Language.GetElementsByTagName("Remover");
-            for (i = 0; i < List_XML.Count; i++)
+            languageXml = new XmlDocument();
+            languageXml.XmlResolver = null;
+            languageXml.Load(@"" + File_Language + "");
+            XmlNodeList languageNodes = languageXml.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (List_XML.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
                     // The heading comes from the first attribute and the body from the second, the
                     // same as in the leave handlers.
-                    Informations.Text = @"" + List_XML.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = @"" + List_XML.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = @"" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = @"" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }

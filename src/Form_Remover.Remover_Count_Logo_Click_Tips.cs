@@ -19,27 +19,27 @@ namespace BelraTro
             // The document is created once and reused by every count below. Each
             // GetElementsByTagName call returns the Element list of whatever the document holds at
             // that moment.
-            XmlDocument XmlAppsListRW = null;
-            XmlNodeList XmlElement = null;
+            XmlDocument tempXml = null;
+            XmlNodeList tempElements = null;
             int Counter = 0;
 
-            XmlAppsListRW = new XmlDocument();
+            tempXml = new XmlDocument();
             // Load throws if the file is missing or is not well-formed XML, and nothing in this
             // method catches it.
-            XmlAppsListRW.Load(Folder_Apps + "\\Temp.xml");
+            tempXml.Load(Folder_Apps + "\\Temp.xml");
             Counter = 0;
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
-            { if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Appearance" && XmlElement.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
+            { if (tempElements.Item(i).Attributes.Item(0).InnerText == "Appearance" && tempElements.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
 
             // A zero count leaves the label as it was, so whatever text it held before stays on
             // screen when the category has no pending entries.
             if (Counter != 0) { Logo_Appearance_Available.Text = $"{Counter}"; }
 
             Counter = 0;
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
-            { if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Features" && XmlElement.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
+            { if (tempElements.Item(i).Attributes.Item(0).InnerText == "Features" && tempElements.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
 
             if (Counter != 0) { Logo_Features_Available.Text = $"{Counter}"; }
 
@@ -62,18 +62,18 @@ namespace BelraTro
             // Load discards the document's previous contents and rereads the file, so counts from
             // here on reflect the file as it is now. A failed load here leaves the labels above
             // already updated and those below unchanged.
-            XmlAppsListRW.Load(Folder_Apps + "\\Temp.xml");
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
-            { if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Services" && XmlElement.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
+            tempXml.Load(Folder_Apps + "\\Temp.xml");
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
+            { if (tempElements.Item(i).Attributes.Item(0).InnerText == "Services" && tempElements.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
 
             if (Counter != 0) { Logo_Services_Available.Text = $"{Counter}"; }
 
             Counter = 0;
-            XmlAppsListRW.Load(Folder_Apps + "\\Temp.xml");
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
-            { if (XmlElement.Item(i).Attributes.Item(0).InnerText == "System" && XmlElement.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
+            tempXml.Load(Folder_Apps + "\\Temp.xml");
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
+            { if (tempElements.Item(i).Attributes.Item(0).InnerText == "System" && tempElements.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
 
             if (Counter != 0) { Logo_System_Available.Text = $"{Counter}"; }
 
@@ -83,12 +83,12 @@ namespace BelraTro
             // well as "false".
             Counter = -1;
             // This uses the document as last loaded for the System count.
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Unattended")
+                if (tempElements.Item(i).Attributes.Item(0).InnerText == "Unattended")
                 {
-                    if (XmlElement.Item(i).Attributes.Item(2).InnerText == "false" || XmlElement.Item(i).Attributes.Item(2).InnerText == "true" || XmlElement.Item(i).Attributes.Item(2).InnerText == "OK")
+                    if (tempElements.Item(i).Attributes.Item(2).InnerText == "false" || tempElements.Item(i).Attributes.Item(2).InnerText == "true" || tempElements.Item(i).Attributes.Item(2).InnerText == "OK")
                     { Counter += 1; }
                 }
             }
@@ -98,10 +98,10 @@ namespace BelraTro
             if (Counter != 0 && Counter > 0) { Logo_Unattended_Available.Text = $"{Counter}"; }
 
             Counter = 0;
-            XmlAppsListRW.Load(Folder_Apps + "\\Temp.xml");
-            XmlElement = XmlAppsListRW.GetElementsByTagName("Element");
-            for (int i = 0; i < XmlElement.Count; i++)
-            { if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Presets" && XmlElement.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
+            tempXml.Load(Folder_Apps + "\\Temp.xml");
+            tempElements = tempXml.GetElementsByTagName("Element");
+            for (int i = 0; i < tempElements.Count; i++)
+            { if (tempElements.Item(i).Attributes.Item(0).InnerText == "Presets" && tempElements.Item(i).Attributes.Item(2).InnerText == "false") { Counter += 1; } }
 
             if (Counter != 0) { Logo_Presets_Available.Text = $"{Counter}"; }
         }
@@ -142,25 +142,25 @@ namespace BelraTro
         /// </summary>
         private void Logo_Start_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            // TipsTrigger is a string flag that becomes "1" once a tip matched. Only the value "0"
+            string tipFound = null;
+            // tipFound is a string flag that becomes "1" once a tip matched. Only the value "0"
             // triggers the fallback below.
-            TipsTrigger = "0";
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             // The path is used exactly as stored in File_Language. A missing or malformed file
             // throws here and the tip text stays unchanged.
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Start")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Start")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
@@ -168,15 +168,15 @@ namespace BelraTro
             // whose first attribute is named Informations, taking the title from attribute 0 and
             // the body from attribute 2. Such an element with fewer than three attributes makes
             // this throw.
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -190,17 +190,17 @@ namespace BelraTro
         private void Logo_Start_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -225,33 +225,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Presets_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Presets")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Presets")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -263,17 +263,17 @@ namespace BelraTro
         private void Logo_Presets_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -290,33 +290,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Appearance_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Appearance")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Appearance")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -325,17 +325,17 @@ namespace BelraTro
         private void Logo_Appearance_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -352,33 +352,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Features_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Features")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Features")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -387,17 +387,17 @@ namespace BelraTro
         private void Logo_Features_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -415,33 +415,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Remover_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Remover")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Remover")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -450,17 +450,17 @@ namespace BelraTro
         private void Logo_Remover_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -477,33 +477,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Services_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Services")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Services")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -512,17 +512,17 @@ namespace BelraTro
         private void Logo_Services_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -539,33 +539,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_System_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "System")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "System")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -574,17 +574,17 @@ namespace BelraTro
         private void Logo_System_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -601,33 +601,33 @@ namespace BelraTro
         /// </summary>
         private void Logo_Unattended_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Unattended")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Unattended")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -636,17 +636,17 @@ namespace BelraTro
         private void Logo_Unattended_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }
@@ -680,35 +680,35 @@ namespace BelraTro
         }
         private void Logo_APPLY_MouseHover(object sender, EventArgs e)
         {
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             int i = 0;
-            string TipsTrigger = null;
-            TipsTrigger = "0";
+            string tipFound = null;
+            tipFound = "0";
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Tips");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Tips");
+            for (i = 0; i < languageNodes.Count; i++)
             {
                 // The key is "Apply", not the control's spelling "APPLY". String equality here is
                 // case-sensitive, so the language file must use exactly "Apply".
-                if (XmlElement.Item(i).Attributes.Item(0).InnerText == "Apply")
+                if (languageNodes.Item(i).Attributes.Item(0).InnerText == "Apply")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
-                    TipsTrigger = "1";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
+                    tipFound = "1";
                 }
             }
 
-            if (TipsTrigger == "0")
+            if (tipFound == "0")
             {
-                XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-                for (i = 0; i < XmlElement.Count; i++)
+                languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+                for (i = 0; i < languageNodes.Count; i++)
                 {
-                    if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                    if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                     {
-                        Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                        Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(2).InnerText + "";
+                        Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                        Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(2).InnerText + "";
                     }
                 }
             }
@@ -717,17 +717,17 @@ namespace BelraTro
         private void Logo_APPLY_MouseLeave(object sender, EventArgs e)
         {
             int i = 0;
-            XmlNodeList XmlElement = null;
+            XmlNodeList languageNodes = null;
             XmlDocument XmlLanguage = null;
             XmlLanguage = new XmlDocument();
             XmlLanguage.Load("" + File_Language + "");
-            XmlElement = XmlLanguage.GetElementsByTagName("Remover");
-            for (i = 0; i < XmlElement.Count; i++)
+            languageNodes = XmlLanguage.GetElementsByTagName("Remover");
+            for (i = 0; i < languageNodes.Count; i++)
             {
-                if (XmlElement.Item(i).Attributes.Item(0).Name == "Informations")
+                if (languageNodes.Item(i).Attributes.Item(0).Name == "Informations")
                 {
-                    Informations.Text = "" + XmlElement.Item(i).Attributes.Item(0).InnerText + "";
-                    Informations_Text.Text = "" + XmlElement.Item(i).Attributes.Item(1).InnerText + "";
+                    Informations.Text = "" + languageNodes.Item(i).Attributes.Item(0).InnerText + "";
+                    Informations_Text.Text = "" + languageNodes.Item(i).Attributes.Item(1).InnerText + "";
                 }
             }
         }

@@ -10,13 +10,13 @@ namespace BelraTro
         private void Remover_Populated()
         {
             // get temp xml data    
-            XmlNodeList Processed_List = null;
+            XmlNodeList tempElements = null;
             // Rebuilds the remover tree and restores the panels from Folder_Apps\Temp.xml in two
             // passes over the same "Element" list. The first pass only collects unattended
             // keyboard and language candidates; the second applies each entry to its control. A
             // control that no element names keeps the value it held before this call.
-            int Processed_Pos, Nodes_Now, All_Now;
-            XmlDocument Processed_Doc = null;
+            int Processed_Pos, Nodes_Now, index;
+            XmlDocument tempXml = null;
             XmlDocument TimeZone_Doc = null;
             XmlNodeList TimeZone_List = null;
 
@@ -75,14 +75,14 @@ namespace BelraTro
             // and every panel keeps its current values.
             if (File.Exists(Folder_Apps + "\\Temp.xml")==true)
             {
-                Processed_Doc = new XmlDocument();
+                tempXml = new XmlDocument();
                 // With no resolver, Load does not fetch external DTDs or entities referenced by
                 // the file.
-                Processed_Doc.XmlResolver = null;
+                tempXml.XmlResolver = null;
 
                 // A malformed file makes Load throw XmlException, which is not caught here. The
                 // twelve roots are already added at that point, and no control has been restored.
-                Processed_Doc.Load(Folder_Apps + "\\Temp.xml");
+                tempXml.Load(Folder_Apps + "\\Temp.xml");
 
                 Remover_Panel_Unattended_Keyboard_Check.Items.Clear();
                 // The lists are cleared so a repeated call does not duplicate candidates. The
@@ -99,48 +99,48 @@ namespace BelraTro
                 // element has fewer attributes than an index used on it, Item returns null and
                 // reading InnerText throws NullReferenceException, which stops the restore partway
                 // through.
-                Processed_List = Processed_Doc.GetElementsByTagName("Element");
+                tempElements = tempXml.GetElementsByTagName("Element");
                 // This pass finishes before the main loop starts. That way both lists hold every
                 // candidate before the "System Language" and "System Keyboard" entries set their
                 // Text, whatever order the elements have in the file.
-                for (All_Now = 0; All_Now<Processed_List.Count; All_Now++)
+                for (index = 0; index<tempElements.Count; index++)
                 {
-                    if (Processed_List.Item(All_Now).Attributes.Item(0).InnerText == "Remove - Keyboards")
+                    if (tempElements.Item(index).Attributes.Item(0).InnerText == "Remove - Keyboards")
                     {
                         // Both "false" and "DEFAULT" make a keyboard a candidate; any other state
                         // leaves it out of the list. The match is exact and case-sensitive.
-                        if (Processed_List.Item(All_Now).Attributes.Item(2).InnerText == "false" || Processed_List.Item(All_Now).Attributes.Item(2).InnerText == "DEFAULT")
+                        if (tempElements.Item(index).Attributes.Item(2).InnerText == "false" || tempElements.Item(index).Attributes.Item(2).InnerText == "DEFAULT")
                         {
-                            Remover_Panel_Unattended_Keyboard_Check.Items.Add("" + Processed_List.Item(All_Now).Attributes.Item(1).InnerText + "");
+                            Remover_Panel_Unattended_Keyboard_Check.Items.Add("" + tempElements.Item(index).Attributes.Item(1).InnerText + "");
                         }
                     }
 
-                    if (Processed_List.Item(All_Now).Attributes.Item(0).InnerText == "Remove - Languages")
+                    if (tempElements.Item(index).Attributes.Item(0).InnerText == "Remove - Languages")
                     {
-                        if (Processed_List.Item(All_Now).Attributes.Item(2).InnerText == "false" || Processed_List.Item(All_Now).Attributes.Item(2).InnerText == "DEFAULT")
+                        if (tempElements.Item(index).Attributes.Item(2).InnerText == "false" || tempElements.Item(index).Attributes.Item(2).InnerText == "DEFAULT")
                         {
-                            Remover_Panel_Unattended_Language_Check.Items.Add("" + Processed_List.Item(All_Now).Attributes.Item(1).InnerText + "");
+                            Remover_Panel_Unattended_Language_Check.Items.Add("" + tempElements.Item(index).Attributes.Item(1).InnerText + "");
                         }
                     }
                 }
 
 
-                Processed_List = Processed_Doc.GetElementsByTagName("Element");
+                tempElements = tempXml.GetElementsByTagName("Element");
                 // Every category and item test below is an independent if, so each element is
                 // checked against all of them. If the same item appears twice, the later element
                 // is applied last. Across the sections, a state of "true" or "OK" marks an entry
                 // active. All matches are exact and case-sensitive, so "True" or "ok" count as
                 // inactive.
-                for (Processed_Pos = 0; Processed_Pos < Processed_List.Count; Processed_Pos++)
+                for (Processed_Pos = 0; Processed_Pos < tempElements.Count; Processed_Pos++)
                 {
 
                     // handle appearance
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Appearance")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Appearance")
                     {
                         // activate desktop context menu
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Desktop Context Menu")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Desktop Context Menu")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // An active entry unchecks this box. An inactive or missing entry
                                 // leaves it as it was.
@@ -148,59 +148,59 @@ namespace BelraTro
                             }
                         }
                         // safe mode
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Safe Mode")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Safe Mode")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Power-menu texts are copied without checking. An active entry
                                 // with an empty value clears the box.
-                                Remover_Panel_Appearance_SafeMode_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_SafeMode_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // hibernate
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hibernate")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hibernate")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Appearance_Hibernate_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_Hibernate_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // logout
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Logout")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Logout")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Appearance_Logout_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_Logout_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // restart
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Restart")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Restart")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Appearance_Restart_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_Restart_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // shutdown
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shutdown")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shutdown")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Appearance_Shutdown_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_Shutdown_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // hybrid shutdown
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shutdown (Hybrid)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shutdown (Hybrid)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Appearance_HybridShutdown_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_HybridShutdown_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // activate theme support
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Theme Support")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Theme Support")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // As with the desktop context menu, an active entry unchecks this
                                 // box.
@@ -209,15 +209,15 @@ namespace BelraTro
                         }
 
                         // winreducer theme pack
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinReducer Theme Pack")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinReducer Theme Pack")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Only a file that still exists is restored. A missing file leaves
                                 // the field at its current value, and no worker is started.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_WinReducerThemePack_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_WinReducerThemePack_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                     // BGW is assigned first, so it already holds the path when the
                                     // worker starts.
                                     BGW = "" + Remover_Panel_Appearance_WinReducerThemePack_Text.Text + "";
@@ -230,422 +230,422 @@ namespace BelraTro
                             }
                         }
                         // background - boot
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Boot")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Boot")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Background, cursor, file-replacer and Windows theme paths follow
                                 // the same rule: a path is restored only if the file still exists,
                                 // and otherwise the field keeps its current value.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundBoot_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundBoot_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // background - boot window
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Boot Window")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Boot Window")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundBootWindow_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundBootWindow_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // background - lockscreen
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Lockscreen")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Lockscreen")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundLockscreen_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundLockscreen_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // background - logo
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Logo")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Logo")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundLogo_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundLogo_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // background - picture password
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Picture Password")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Picture Password")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundPicturePassword_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundPicturePassword_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // background - wallpaper
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Wallpaper")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background - Wallpaper")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_BackgroundWallpaper_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_BackgroundWallpaper_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // cursor
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Arrow")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Arrow")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // As with the backgrounds, a cursor path is restored only if the
                                 // file exists.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseArrow_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseArrow_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Busy")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Busy")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseBusy_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseBusy_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Cross")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Cross")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseCross_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseCross_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Help")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Help")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseHelp_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseHelp_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Link")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Link")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseLink_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseLink_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Move")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Move")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseMove_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseMove_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Pen")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Pen")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MousePen_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MousePen_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Diagonal 1")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Diagonal 1")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseResizeDiagonal1_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseResizeDiagonal1_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Diagonal 2")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Diagonal 2")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseResizeDiagonal2_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseResizeDiagonal2_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Horizontal")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Horizontal")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseResizeHorizontal_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseResizeHorizontal_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Vertical")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Resize Vertical")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseResizeVertical_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseResizeVertical_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Text")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Text")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseText_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseText_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Unavailable")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Unavailable")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseUnavailable_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseUnavailable_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Up")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Up")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseUp_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseUp_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Working")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Cursor - Working")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_MouseWorking_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_MouseWorking_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // file replacers
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Imageres.dll")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Imageres.dll")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Replacement files are restored only if they still exist.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_FileReplacer_Imageres_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_FileReplacer_Imageres_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shell32.dll")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Shell32.dll")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_FileReplacer_Shell32_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_FileReplacer_Shell32_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // modern ui options
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Background")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Background")
                         {
                             // Modern UI entries are not gated on the state attribute. An empty
                             // value selects index 0, and any other value is written to Text as
                             // stored.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_ModernUIBackground_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_ModernUIBackground_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_ModernUIBackground_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Accent)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Accent)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_ModernUIColorHighlight_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_ModernUIColorHighlight_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_ModernUIColorHighlight_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Background)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Background)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_ModernUIColor_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_ModernUIColor_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_ModernUIColor_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Login)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Modern UI Color (Login)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_ModernUIColorLogin_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_ModernUIColorLogin_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_ModernUIColorLogin_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // windows theme
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Theme")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Theme")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The theme file is restored only if it still exists.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_Appearance_WindowsTheme_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Appearance_WindowsTheme_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // extra 1
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Various Customizations")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Various Customizations")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // As with the desktop context menu, an active entry unchecks this
                                 // box.
                                 Remover_Panel_Appearance_ActivateVariousCustomizations_Check.Checked = false;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Control Panel View")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Control Panel View")
                         {
                             // Both "" and "0" select index 0, and "1" to "3" select that index, so
                             // the list needs at least four items. Any other value leaves the
                             // selection unchanged. This item is not gated on the state attribute.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
                             {
                                 Remover_Panel_Appearance_ControlPanelView_Check.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Appearance_ControlPanelView_Check.SelectedIndex = 1;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Appearance_ControlPanelView_Check.SelectedIndex = 2;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Appearance_ControlPanelView_Check.SelectedIndex = 3;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Mouse - Sensitivity")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Mouse - Sensitivity")
                         {
                             // This is not gated on state. An empty value selects index 0;
                             // otherwise the value goes to Text.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_MouseSensitivity_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_MouseSensitivity_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_MouseSensitivity_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Open Files Click")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Open Files Click")
                         {
                             // open file click
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
                             {
                                 Remover_Panel_Appearance_OpenFilesClick_Check.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Appearance_OpenFilesClick_Check.SelectedIndex = 1;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Appearance_OpenFilesClick_Check.SelectedIndex = 2;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Appearance_OpenFilesClick_Check.SelectedIndex = 3;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Taskbar Position")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Taskbar Position")
                         {
                             // Values "" or "0" up to "4" map to indexes 0 to 4, so the taskbar
                             // position list needs at least five items. Other values leave it
                             // unchanged.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "" || tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "0")
                             {
                                 Remover_Panel_Appearance_TaskbarPosition_Check.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Appearance_TaskbarPosition_Check.SelectedIndex = 1;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Appearance_TaskbarPosition_Check.SelectedIndex = 2;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Appearance_TaskbarPosition_Check.SelectedIndex = 3;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Appearance_TaskbarPosition_Check.SelectedIndex = 4;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Taskbar Size")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Taskbar Size")
                         {
                             // Like the Modern UI entries, this is not gated on state. An empty
                             // value selects index 0; otherwise the value goes to Text.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Appearance_TaskbarSize_Check.SelectedIndex = 0;
                             }
                             else
                             {
-                                Remover_Panel_Appearance_TaskbarSize_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Appearance_TaskbarSize_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                     }
 
                     // handle features
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Features")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Features")
                     {
                         // direct play
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Direct Play")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Direct Play")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 // RemoveAt followed by Insert swaps the entry at index 1 for "-"
                                 // without changing the item count, so indexes 0 and 2 keep their
@@ -655,12 +655,12 @@ namespace BelraTro
                                 Remover_Panel_Features_DirectPlay_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_DirectPlay_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_DirectPlay_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_DirectPlay_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 // A "remove" value disables both the label control and the list
                                 // and forces index 0. Every feature block below follows this same
@@ -669,7 +669,7 @@ namespace BelraTro
                                 Remover_Panel_Features_DirectPlay_Choices.Enabled = false;
                                 Remover_Panel_Features_DirectPlay_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 // An empty value selects index 0. Any value other than "enable",
                                 // "disable", "remove" or empty changes nothing.
@@ -677,400 +677,400 @@ namespace BelraTro
                             }
                         }
                         // hyper-v
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hyper-V")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hyper-V")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_HyperV_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_HyperV_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_HyperV_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_HyperV_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_HyperV.Enabled = false;
                                 Remover_Panel_Features_HyperV_Choices.Enabled = false;
                                 Remover_Panel_Features_HyperV_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_HyperV_Choices.SelectedIndex = 0;
                             }
                         }
                         // ie 11
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Explorer 11")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Explorer 11")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_InternetExplorer_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_InternetExplorer_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_InternetExplorer_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_InternetExplorer_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_InternetExplorer.Enabled = false;
                                 Remover_Panel_Features_InternetExplorer_Choices.Enabled = false;
                                 Remover_Panel_Features_InternetExplorer_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_InternetExplorer_Choices.SelectedIndex = 0;
                             }
                         }
                         // net framework 3.5
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Net Framework 3.5")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Net Framework 3.5")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Framework35_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Framework35_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Framework35_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Framework35_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Framework35.Enabled = false;
                                 Remover_Panel_Features_Framework35_Choices.Enabled = false;
                                 Remover_Panel_Features_Framework35_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Framework35_Choices.SelectedIndex = 0;
                             }
                         }
                         // net framework 4.5
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Net Framework 4.5 Network Advanced Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Net Framework 4.5 Network Advanced Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Framework45AdvServices_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Framework45AdvServices_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Framework45AdvServices_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Framework45AdvServices_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Framework45AdvServices.Enabled = false;
                                 Remover_Panel_Features_Framework45AdvServices_Choices.Enabled = false;
                                 Remover_Panel_Features_Framework45AdvServices_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Framework45AdvServices_Choices.SelectedIndex = 0;
                             }
                         }
                         // lpr port monitor
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - LPR Port Monitor")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - LPR Port Monitor")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Printing_LPR_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Printing_LPR_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Printing_LPR_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Printing_LPR_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Printing_LPR.Enabled = false;
                                 Remover_Panel_Features_Printing_LPR_Choices.Enabled = false;
                                 Remover_Panel_Features_Printing_LPR_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Printing_LPR_Choices.SelectedIndex = 0;
                             }
                         }
                         // lpd print service
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - LPD Print Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - LPD Print Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Printing_LPD_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Printing_LPD_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Printing_LPD_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Printing_LPD_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Printing_LPD.Enabled = false;
                                 Remover_Panel_Features_Printing_LPD_Choices.Enabled = false;
                                 Remover_Panel_Features_Printing_LPD_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Printing_LPD_Choices.SelectedIndex = 0;
                             }
                         }
                         // internet printing
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - Internet Printing")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - Internet Printing")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_PrintingInternet_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_PrintingInternet_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_PrintingInternet_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_PrintingInternet_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_PrintingInternet.Enabled = false;
                                 Remover_Panel_Features_PrintingInternet_Choices.Enabled = false;
                                 Remover_Panel_Features_PrintingInternet_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_PrintingInternet_Choices.SelectedIndex = 0;
                             }
                         }
                         // fax and scan services
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - Fax and Scan Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printing - Fax and Scan Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_PrintingFax_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_PrintingFax_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_PrintingFax_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_PrintingFax_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_PrintingFax.Enabled = false;
                                 Remover_Panel_Features_PrintingFax_Choices.Enabled = false;
                                 Remover_Panel_Features_PrintingFax_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_PrintingFax_Choices.SelectedIndex = 0;
                             }
                         }
                         // remote access connections
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Access Connection")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Access Connection")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_RemoteAccessConnection.Enabled = false;
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.Enabled = false;
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_RemoteAccessConnection_Choices.SelectedIndex = 0;
                             }
                         }
                         // remote differential compression api
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Differential Compression API")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Differential Compression API")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_RemoteDifferentialAPI.Enabled = false;
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.Enabled = false;
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_RemoteDifferentialAPI_Choices.SelectedIndex = 0;
                             }
                         }
                         // simple tcp
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Simple TCP")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Simple TCP")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_SimpleTCP_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_SimpleTCP_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_SimpleTCP_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_SimpleTCP_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_SimpleTCP.Enabled = false;
                                 Remover_Panel_Features_SimpleTCP_Choices.Enabled = false;
                                 Remover_Panel_Features_SimpleTCP_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_SimpleTCP_Choices.SelectedIndex = 0;
                             }
                         }
                         // simple network management protocol
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Simple Network Management Protocol (SNMP)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Simple Network Management Protocol (SNMP)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_SNMP_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_SNMP_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_SNMP_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_SNMP_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_SNMP.Enabled = false;
                                 Remover_Panel_Features_SNMP_Choices.Enabled = false;
                                 Remover_Panel_Features_SNMP_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_SNMP_Choices.SelectedIndex = 0;
                             }
                         }
                         // smb1 protocol
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "SMB1 Protocol")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "SMB1 Protocol")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_SMB1_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_SMB1_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_SMB1_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_SMB1_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_SMB1.Enabled = false;
                                 Remover_Panel_Features_SMB1_Choices.Enabled = false;
                                 Remover_Panel_Features_SMB1_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_SMB1_Choices.SelectedIndex = 0;
                             }
                         }
                         // telnet client and server
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telnet Client and Server")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telnet Client and Server")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Telnet_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Telnet_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Telnet_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Telnet_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Telnet.Enabled = false;
                                 Remover_Panel_Features_Telnet_Choices.Enabled = false;
                                 Remover_Panel_Features_Telnet_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Telnet_Choices.SelectedIndex = 0;
                             }
                         }
                         // trivial ftp
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Trivial File Transfer Protocol (TFTP)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Trivial File Transfer Protocol (TFTP)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_TFTP_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_TFTP_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_TFTP_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_TFTP_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_TFTP.Enabled = false;
                                 Remover_Panel_Features_TFTP_Choices.Enabled = false;
                                 Remover_Panel_Features_TFTP_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_TFTP_Choices.SelectedIndex = 0;
                             }
                         }
                         // TIFF iFilter
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Tagged Image File Format IFilter (TIFF iFilter)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Tagged Image File Format IFilter (TIFF iFilter)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_TIFF_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_TIFF_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_TIFF_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_TIFF_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_TIFF.Enabled = false;
                                 Remover_Panel_Features_TIFF_Choices.Enabled = false;
                                 Remover_Panel_Features_TIFF_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_TIFF_Choices.SelectedIndex = 0;
                             }
                         }
                         // windows defender
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Defender")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Defender")
                         {
                             if (Form_PresetEditorActivated.Checked == false)
                             {
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                                 {
                                     Remover_Panel_Features_WindowsDefender_Choices.Items.RemoveAt(1);
                                     Remover_Panel_Features_WindowsDefender_Choices.Items.Insert(1, "-");
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                                 {
                                     Remover_Panel_Features_WindowsDefender_Choices.Items.RemoveAt(2);
                                     Remover_Panel_Features_WindowsDefender_Choices.Items.Insert(2, "-");
@@ -1079,13 +1079,13 @@ namespace BelraTro
                                 // Folder_Mount\TEMP_Windows has no Program Files\Windows Defender
                                 // folder, whatever the stored value is. An "enable" or "disable"
                                 // entry has still marked its list item before this runs.
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove" || Directory.Exists(Folder_Mount + "\\TEMP_Windows" + "\\Program Files\\Windows Defender") == false)
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove" || Directory.Exists(Folder_Mount + "\\TEMP_Windows" + "\\Program Files\\Windows Defender") == false)
                                 {
                                     Remover_Panel_Features_WindowsDefender.Enabled = false;
                                     Remover_Panel_Features_WindowsDefender_Choices.Enabled = false;
                                     Remover_Panel_Features_WindowsDefender_Choices.SelectedIndex = 0;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Features_WindowsDefender_Choices.SelectedIndex = 0;
                                 }
@@ -1101,145 +1101,145 @@ namespace BelraTro
                             }
                         }
                         // windows media player
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Media Player")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Media Player")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_WindowsMediaPlayer.Enabled = false;
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.Enabled = false;
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_WindowsMediaPlayer_Choices.SelectedIndex = 0;
                             }
                         }
                         // windows mobile pc
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Mobile PC")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Mobile PC")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_WindowsMobilePC_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_WindowsMobilePC_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_WindowsMobilePC_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_WindowsMobilePC_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_WindowsMobilePC.Enabled = false;
                                 Remover_Panel_Features_WindowsMobilePC_Choices.Enabled = false;
                                 Remover_Panel_Features_WindowsMobilePC_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_WindowsMobilePC_Choices.SelectedIndex = 0;
                             }
                         }
                         // windows powershell
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows PowerShell")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows PowerShell")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_WindowsPowershell_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_WindowsPowershell_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_WindowsPowershell_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_WindowsPowershell_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_WindowsPowershell.Enabled = false;
                                 Remover_Panel_Features_WindowsPowershell_Choices.Enabled = false;
                                 Remover_Panel_Features_WindowsPowershell_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_WindowsPowershell_Choices.SelectedIndex = 0;
                             }
                         }
                         // windows search
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Search")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Search")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_WindowsSearch_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_WindowsSearch_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_WindowsSearch_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_WindowsSearch_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_WindowsSearch.Enabled = false;
                                 Remover_Panel_Features_WindowsSearch_Choices.Enabled = false;
                                 Remover_Panel_Features_WindowsSearch_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_WindowsSearch_Choices.SelectedIndex = 0;
                             }
                         }
                         // work folders
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Folders")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Folders")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_Workfolders_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_Workfolders_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_Workfolders_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_Workfolders_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_Workfolders.Enabled = false;
                                 Remover_Panel_Features_Workfolders_Choices.Enabled = false;
                                 Remover_Panel_Features_Workfolders_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_Workfolders_Choices.SelectedIndex = 0;
                             }
                         }
                         // xps viewer
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "XPS Viewer and Printer")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "XPS Viewer and Printer")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "enable")
                             {
                                 Remover_Panel_Features_XPS_Choices.Items.RemoveAt(1);
                                 Remover_Panel_Features_XPS_Choices.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "disable")
                             {
                                 Remover_Panel_Features_XPS_Choices.Items.RemoveAt(2);
                                 Remover_Panel_Features_XPS_Choices.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "remove")
                             {
                                 Remover_Panel_Features_XPS.Enabled = false;
                                 Remover_Panel_Features_XPS_Choices.Enabled = false;
                                 Remover_Panel_Features_XPS_Choices.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Features_XPS_Choices.SelectedIndex = 0;
                             }
@@ -1247,137 +1247,137 @@ namespace BelraTro
                     }
 
                     // handle remover
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Accessories")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Accessories")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
                             // Only entries whose state is exactly "false" are listed. Unlike the
                             // unattended keyboard and language lists, "DEFAULT" entries are not
                             // added here. Entries appear in the order of the file, and a
                             // duplicated element adds a duplicate node.
-                            Remover.Nodes[0].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[0].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Control Panels")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Control Panels")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[1].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[1].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Drivers")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Drivers")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[2].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[2].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Fonts")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Fonts")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[3].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[3].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Keyboards")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Keyboards")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[4].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[4].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Languages")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Languages")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[5].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[5].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[6].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[6].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Multimedia")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Multimedia")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[7].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[7].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Network")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Network")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[8].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[8].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                   if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Themes")
+                   if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Remove - Themes")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[9].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[9].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Tweaks")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Tweaks")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[10].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[10].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Optimizations")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Optimizations")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "false")
                         {
-                            Remover.Nodes[11].Nodes.Add("" + Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
+                            Remover.Nodes[11].Nodes.Add("" + tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText + "");
                             Nodes_Now++;
                         }
                     }
                     // handle services    
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Services")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Services")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "ActiveX Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "ActiveX Service")
                         {
                             // A service value from "1" to "4" swaps the item at that index for "-"
                             // while keeping the count, so the list needs at least five items. A
                             // value of "5" disables the list and its label at index 0, an empty
                             // value selects index 0, and any other value changes nothing. Every
                             // service block below follows this pattern.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ActiveX_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ActiveX_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ActiveX_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ActiveX_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ActiveX_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ActiveX_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ActiveX_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ActiveX_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 // Here Enabled is cleared before SelectedIndex is set, unlike the
                                 // blocks below. The order has no effect, because SelectedIndex can
@@ -1386,1830 +1386,1830 @@ namespace BelraTro
                                 Remover_Panel_Services_ActiveX.Enabled = false;
                                 Remover_Panel_Services_ActiveX_Check.SelectedIndex = 0;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ActiveX_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "App Readiness Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "App Readiness Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_AppReadiness_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_AppReadiness_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_AppReadiness_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_AppReadiness_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_AppReadiness_Check.Enabled = false;
                                 Remover_Panel_Services_AppReadiness.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_AppReadiness_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Application Experience Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Application Experience Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ApplicationExperience_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_ApplicationExperience_Check.Enabled = false;
                                 Remover_Panel_Services_ApplicationExperience.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ApplicationExperience_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background Intelligent Transfer Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Background Intelligent Transfer Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.Enabled = false;
                                 Remover_Panel_Services_BackgroundIntelligentTransferService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_BackgroundIntelligentTransferService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Beep Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Beep Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_Beep_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_Beep_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_Beep_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_Beep_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_Beep_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_Beep_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_Beep_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_Beep_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_Beep_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_Beep_Check.Enabled = false;
                                 Remover_Panel_Services_Beep.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_Beep_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "BitLocker Drive Encryption Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "BitLocker Drive Encryption Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.Enabled = false;
                                 Remover_Panel_Services_BitLockerDriveEncryptionService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_BitLockerDriveEncryptionService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Block Level Backup Engine Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Block Level Backup Engine Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.Enabled = false;
                                 Remover_Panel_Services_BlockLevelBackupEngineService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_BlockLevelBackupEngineService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Bluetooth Support Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Bluetooth Support Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_BluetoothSupportService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_BluetoothSupportService_Check.Enabled = false;
                                 Remover_Panel_Services_BluetoothSupportService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_BluetoothSupportService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "BranchCache Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "BranchCache Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_BranchCache_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_BranchCache_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_BranchCache_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_BranchCache_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_BranchCache_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_BranchCache_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_BranchCache_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_BranchCache_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_BranchCache_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_BranchCache_Check.Enabled = false;
                                 Remover_Panel_Services_BranchCache.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_BranchCache_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "COM+ Event System Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "COM+ Event System Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ComEventSystemService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_ComEventSystemService_Check.Enabled = false;
                                 Remover_Panel_Services_ComEventSystemService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ComEventSystemService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "COM+ System Application Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "COM+ System Application Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ComSystemApplication_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_ComSystemApplication_Check.Enabled = false;
                                 Remover_Panel_Services_ComSystemApplication.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ComSystemApplication_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Diagnostic Policy Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Diagnostic Policy Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.Enabled = false;
                                 Remover_Panel_Services_DiagnosticPolicyServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_DiagnosticPolicyServices_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Family Safety Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Family Safety Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_FamilySafety_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_FamilySafety_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_FamilySafety_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_FamilySafety_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_FamilySafety_Check.Enabled = false;
                                 Remover_Panel_Services_FamilySafety.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_FamilySafety_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Fax Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Fax Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_FaxService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_FaxService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_FaxService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_FaxService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_FaxService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_FaxService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_FaxService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_FaxService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_FaxService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_FaxService_Check.Enabled = false;
                                 Remover_Panel_Services_FaxService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_FaxService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "File History Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "File History Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_FileHistoryService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_FileHistoryService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_FileHistoryService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_FileHistoryService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_FileHistoryService_Check.Enabled = false;
                                 Remover_Panel_Services_FileHistoryService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_FileHistoryService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "HomeGroup Listener and Provider Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "HomeGroup Listener and Provider Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.Enabled = false;
                                 Remover_Panel_Services_HomeGroupListenerandProvider.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_HomeGroupListenerandProvider_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "HyperV Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "HyperV Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_HyperVServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_HyperVServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_HyperVServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_HyperVServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_HyperVServices_Check.Enabled = false;
                                 Remover_Panel_Services_HyperVServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_HyperVServices_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Connection Sharing (ICS) Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_InternetConnectionSharing_Check.Enabled = false;
                                 Remover_Panel_Services_InternetConnectionSharing.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_InternetConnectionSharing_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Microsoft iSCSI Initiator Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Microsoft iSCSI Initiator Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.Enabled = false;
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_MicrosoftiSCSIInitiatorService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Network Connected Devices Auto-Setup Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Network Connected Devices Auto-Setup Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.Enabled = false;
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_NetworkConnectedDevicesAutoSetup_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Offline Files Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Offline Files Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_OfflineFiles_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_OfflineFiles_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_OfflineFiles_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_OfflineFiles_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_OfflineFiles_Check.Enabled = false;
                                 Remover_Panel_Services_OfflineFiles.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_OfflineFiles_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Optimize Drives Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Optimize Drives Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_OptimizeDrives_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_OptimizeDrives_Check.Enabled = false;
                                 Remover_Panel_Services_OptimizeDrives.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_OptimizeDrives_Check.SelectedIndex = 0;
                             }
                         }
                         // The key "Peer Name Resolution Protocol Services" drives the PNRPService
                         // control.
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Peer Name Resolution Protocol Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Peer Name Resolution Protocol Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_PNRPService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_PNRPService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_PNRPService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_PNRPService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_PNRPService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_PNRPService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_PNRPService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_PNRPService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_PNRPService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_PNRPService_Check.Enabled = false;
                                 Remover_Panel_Services_PNRPService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_PNRPService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printer Support Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Printer Support Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_PrinterSupportServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_PrinterSupportServices_Check.Enabled = false;
                                 Remover_Panel_Services_PrinterSupportServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_PrinterSupportServices_Check.SelectedIndex = 0;
                             }
                         }
                         // The key "Problem Reports and Solutions Service" drives the
                         // ProblemReportsandSolutionsControlPanelSupport control.
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Problem Reports and Solutions Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Problem Reports and Solutions Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.Enabled = false;
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ProblemReportsandSolutionsControlPanelSupport_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Program Compatibility Assistant Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Program Compatibility Assistant Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.Enabled = false;
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_ProgramCompatibilityAssistantService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Quality Windows Audio Video Experience Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Quality Windows Audio Video Experience Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.Enabled = false;
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_QualityWindowsAudioVideoExperience_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Access Manager Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Access Manager Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.Enabled = false;
                                 Remover_Panel_Services_RemoteAccessManagerServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_RemoteAccessManagerServices_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Desktop Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Desktop Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_RemoteDesktopServices_Check.Enabled = false;
                                 Remover_Panel_Services_RemoteDesktopServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_RemoteDesktopServices_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Registry Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Remote Registry Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_RemoteRegistry_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_RemoteRegistry_Check.Enabled = false;
                                 Remover_Panel_Services_RemoteRegistry.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_RemoteRegistry_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Secondary Logon Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Secondary Logon Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SecondaryLogon_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SecondaryLogon_Check.Enabled = false;
                                 Remover_Panel_Services_SecondaryLogon.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SecondaryLogon_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Security Center Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Security Center Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SecurityCenter_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SecurityCenter_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SecurityCenter_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SecurityCenter_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SecurityCenter_Check.Enabled = false;
                                 Remover_Panel_Services_SecurityCenter.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SecurityCenter_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Sensor Monitoring Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Sensor Monitoring Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SensorMonitoringService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SensorMonitoringService_Check.Enabled = false;
                                 Remover_Panel_Services_SensorMonitoringService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SensorMonitoringService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Smart Card Services")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Smart Card Services")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SmartCardServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SmartCardServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SmartCardServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SmartCardServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SmartCardServices_Check.Enabled = false;
                                 Remover_Panel_Services_SmartCardServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SmartCardServices_Check.SelectedIndex = 0;
                             }
                         }
                         // The key "SNMP Trap Service" drives the SNMPServices control, which is
                         // separate from the SNMP feature list above.
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "SNMP Trap Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "SNMP Trap Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SNMPServices_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SNMPServices_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SNMPServices_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SNMPServices_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SNMPServices_Check.Enabled = false;
                                 Remover_Panel_Services_SNMPServices.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SNMPServices_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "SSDP Discovery Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "SSDP Discovery Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SSDPDiscovery_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SSDPDiscovery_Check.Enabled = false;
                                 Remover_Panel_Services_SSDPDiscovery.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SSDPDiscovery_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Secure Socket Tunneling Protocol Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Secure Socket Tunneling Protocol Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SSTPService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SSTPService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SSTPService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SSTPService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SSTPService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SSTPService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SSTPService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SSTPService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SSTPService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SSTPService_Check.Enabled = false;
                                 Remover_Panel_Services_SSTPService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SSTPService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Superfetch Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Superfetch Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_Superfetch_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_Superfetch_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_Superfetch_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_Superfetch_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_Superfetch_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_Superfetch_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_Superfetch_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_Superfetch_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_Superfetch_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_Superfetch_Check.Enabled = false;
                                 Remover_Panel_Services_Superfetch.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_Superfetch_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Event Notification Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Event Notification Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_SystemEventNotificationService_Check.Enabled = false;
                                 Remover_Panel_Services_SystemEventNotificationService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_SystemEventNotificationService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telephony Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telephony Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_TelephonyService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_TelephonyService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_TelephonyService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_TelephonyService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_TelephonyService_Check.Enabled = false;
                                 Remover_Panel_Services_TelephonyService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_TelephonyService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telnet Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Telnet Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_TelnetService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_TelnetService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_TelnetService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_TelnetService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_TelnetService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_TelnetService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_TelnetService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_TelnetService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_TelnetService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_TelnetService_Check.Enabled = false;
                                 Remover_Panel_Services_TelnetService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_TelnetService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Touch Keyboard and Handwriting Panel Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Touch Keyboard and Handwriting Panel Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.Enabled = false;
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_TouchKeyboardandHandwritingPanelService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "UPnP Device Host Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "UPnP Device Host Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_UPnPDeviceHost_Check.Enabled = false;
                                 Remover_Panel_Services_UPnPDeviceHost.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_UPnPDeviceHost_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Volume Shadow Copy Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Volume Shadow Copy Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_VolumeShadowCopy_Check.Enabled = false;
                                 Remover_Panel_Services_VolumeShadowCopy.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_VolumeShadowCopy_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Connect Now Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Connect Now Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsConnectNow_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsConnectNow_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsConnectNow.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsConnectNow_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Biometric Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Biometric Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsBiometricService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsBiometricService_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsBiometricService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsBiometricService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Defender Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Defender Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsDefenderService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsDefenderService_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsDefenderService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsDefenderService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Error Reporting Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Error Reporting Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsErrorReportingService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsErrorReportingService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Firewall Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Firewall Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsFirewall_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsFirewall_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsFirewall.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsFirewall_Check.SelectedIndex = 0;
                             }
                         }
                         // The saved key "Windows Indexing Service" drives the WindowsSearchService
                         // control. It is the key, not the control name, that must match the file.
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Indexing Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Indexing Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsSearchService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsSearchService_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsSearchService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsSearchService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Store Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Store Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsStoreService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsStoreService_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsStoreService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsStoreService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Time Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Time Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsTime_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsTime_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsTime_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsTime_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsTime_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsTime.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsTime_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Update Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Update Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WindowsUpdate_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WindowsUpdate_Check.Enabled = false;
                                 Remover_Panel_Services_WindowsUpdate.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WindowsUpdate_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WLAN AutoConfig Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WLAN AutoConfig Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WLANAutoConfig_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WLANAutoConfig_Check.Enabled = false;
                                 Remover_Panel_Services_WLANAutoConfig.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WLANAutoConfig_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Folders Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Folders Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WorkFoldersService_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WorkFoldersService_Check.Enabled = false;
                                 Remover_Panel_Services_WorkFoldersService.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WorkFoldersService_Check.SelectedIndex = 0;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WWAN AutoConfig Service")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WWAN AutoConfig Service")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.RemoveAt(1);
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.Insert(1, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.RemoveAt(2);
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.Insert(2, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.RemoveAt(3);
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.Insert(3, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "4")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.RemoveAt(4);
                                 Remover_Panel_Services_WWANAutoConfig_Check.Items.Insert(4, "-");
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "5")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.SelectedIndex = 0;
                                 Remover_Panel_Services_WWANAutoConfig_Check.Enabled = false;
                                 Remover_Panel_Services_WWANAutoConfig.Enabled = false;
                             }
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                             {
                                 Remover_Panel_Services_WWANAutoConfig_Check.SelectedIndex = 0;
                             }
@@ -3217,148 +3217,148 @@ namespace BelraTro
                     }
 
                     // handle system
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "System")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "System")
                     {
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Drivers")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Drivers")
                         {
                             // Integration and folder paths are copied without any existence check.
                             // An active entry with an empty value clears the box.
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Drivers_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Drivers_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // The key is matched exactly as it is spelled here. Changing this spelling
                         // would stop existing files from restoring this field.
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Net Framwork 3.5")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Net Framwork 3.5")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_NetFramework35_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_NetFramework35_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Updates")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Integrate - Updates")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Updates_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Updates_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Contacts")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Contacts")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Contacts_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Contacts_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Desktop")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Desktop")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Desktop_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Desktop_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Documents")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Documents")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Documents_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Documents_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Downloads")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Downloads")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Downloads_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Downloads_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Favorites")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Favorites")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Favorites_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Favorites_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Links")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Links")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Links_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Links_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Music")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Music")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Music_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Music_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Pictures")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Pictures")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Pictures_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Pictures_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Videos")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Videos")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Videos_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Videos_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Saved Games")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Saved Games")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_SavedGames_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_SavedGames_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Searches")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Folders - Searches")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_UserFolders_Searches_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_UserFolders_Searches_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Explorer Temporary Folder")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Internet Explorer Temporary Folder")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_SystemFolders_IETemp_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_SystemFolders_IETemp_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Local Temporary Folder")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Local Temporary Folder")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_SystemFolders_LocalTemp_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_SystemFolders_LocalTemp_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Temporary Folder")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Windows Temporary Folder")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_System_Tab_SystemFolders_WindowsTemp_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_System_Tab_SystemFolders_WindowsTemp_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // oem prepared
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "OEM Prepared Folder")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "OEM Prepared Folder")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // This is the only System path that is checked. The folder must
                                 // exist, otherwise the box keeps its current text.
-                                if (Directory.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (Directory.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    Remover_Panel_System_Tab_WPI_Methods_OEMFolder_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_System_Tab_WPI_Methods_OEMFolder_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // oobe
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "OOBE Configuration")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "OOBE Configuration")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // An active OOBE entry unchecks this box.
                                 Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate.Checked = false;
@@ -3381,9 +3381,9 @@ namespace BelraTro
                         }
 
                         // registry integrator
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinReducer Registry Integrator")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinReducer Registry Integrator")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // An active registry-integrator entry unchecks this box before its
                                 // file is read.
@@ -3391,9 +3391,9 @@ namespace BelraTro
                                 // The stored value is a path. The box receives the file's
                                 // contents, not the path, and a missing file leaves the box
                                 // unchanged.
-                                if (File.Exists("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
+                                if (File.Exists("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "") == true)
                                 {
-                                    StreamReader File_Reader = new StreamReader("" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "");
+                                    StreamReader File_Reader = new StreamReader("" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "");
                                     Remover_Panel_System_Tab_RegistryIntegrator_Text.Text = "" + File_Reader.ReadToEnd() + "";
                                     File_Reader.Close();
                                 }
@@ -3402,12 +3402,12 @@ namespace BelraTro
                     }
 
                     // handle unattended
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Unattended")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Unattended")
                     {
                         // accept eula
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Accept EULA")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Accept EULA")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Unattended check boxes are only ever ticked here. An inactive or
                                 // missing entry leaves a tick from before this call in place.
@@ -3415,180 +3415,180 @@ namespace BelraTro
                             }
                         }
                         // computer name
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Computer Name")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Computer Name")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Unattended_ComputerName_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_ComputerName_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // hide bootimage selection
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Boot Image Selection")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Boot Image Selection")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_HideBootImageSelection_Check.Checked = true;
                             }
                         }
                         // hide local account
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Local Account")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Local Account")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_HideLocalAccount_Check.Checked = true;
                             }
                         }
                         // hide online account
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Online Account")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Online Account")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_HideOnlineAccount_Check.Checked = true;
                             }
                         }
                         // hide wireless setup
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Wireless Setup")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Hide Wireless Setup")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_HideWirelessSetup_Check.Checked = true;
                             }
                         }
                         // network location
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Network Location")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Network Location")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // check checkbox
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_HideNetworkLocation_Check.SelectedIndex = 0;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                                 {
                                     Remover_Panel_Unattended_HideNetworkLocation_Check.SelectedIndex = 1;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                                 {
                                     Remover_Panel_Unattended_HideNetworkLocation_Check.SelectedIndex = 2;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                                 {
                                     Remover_Panel_Unattended_HideNetworkLocation_Check.SelectedIndex = 3;
                                 }
                             }
                         }
                         // power schemes
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Power Schemes")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Power Schemes")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // check checkbox
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_PowerScheme_Check.SelectedIndex = 0;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                                 {
                                     Remover_Panel_Unattended_PowerScheme_Check.SelectedIndex = 1;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                                 {
                                     Remover_Panel_Unattended_PowerScheme_Check.SelectedIndex = 2;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                                 {
                                     Remover_Panel_Unattended_PowerScheme_Check.SelectedIndex = 3;
                                 }
                             }
                         }
                         // protect your pc
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect your PC")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect your PC")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // check checkbox
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_ProtectyourPC_Check.SelectedIndex = 0;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "1")
                                 {
                                     Remover_Panel_Unattended_ProtectyourPC_Check.SelectedIndex = 1;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "2")
                                 {
                                     Remover_Panel_Unattended_ProtectyourPC_Check.SelectedIndex = 2;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "3")
                                 {
                                     Remover_Panel_Unattended_ProtectyourPC_Check.SelectedIndex = 3;
                                 }
                             }
                         }
                         // screen resolution
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Screen Resolution")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Screen Resolution")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The resolution is stored across attributes 3 to 6, in the order
                                 // H, V, B, Hz. An active element needs at least seven attributes,
                                 // or Item returns null and the restore throws.
-                                Remover_Panel_Unattended_ScreenResolution_H.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
-                                Remover_Panel_Unattended_ScreenResolution_V.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(4).InnerText + "";
-                                Remover_Panel_Unattended_ScreenResolution_B.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(5).InnerText + "";
-                                Remover_Panel_Unattended_ScreenResolution_Hz.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(6).InnerText + "";
+                                Remover_Panel_Unattended_ScreenResolution_H.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_ScreenResolution_V.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(4).InnerText + "";
+                                Remover_Panel_Unattended_ScreenResolution_B.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(5).InnerText + "";
+                                Remover_Panel_Unattended_ScreenResolution_Hz.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(6).InnerText + "";
                             }
                         }
 
                         // serial number
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Serial Number")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Serial Number")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Unattended_SerialNumber_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_SerialNumber_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // activate auto activation
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Auto Activation")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Auto Activation")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_ActivateAutoActivation_Check.Checked = true;
                             }
                         }
                         // system language
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Language")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Language")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The first pass has already filled this list with every language
                                 // whose state is "false" or "DEFAULT", before this Text is set.
-                                Remover_Panel_Unattended_Language_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_Language_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // system keyboard
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Keyboard")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "System Keyboard")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The first pass has already filled this list with the kept
                                 // keyboards, before this Text is set.
-                                Remover_Panel_Unattended_Keyboard_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_Keyboard_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // text size
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Text Size (DPI)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Text Size (DPI)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Unattended_DPI_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_DPI_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // time zone
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone")
                         {
-                            if ((Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK") && File.Exists(Folder_Apps + "\\TimeZones.xml") == true)
+                            if ((tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK") && File.Exists(Folder_Apps + "\\TimeZones.xml") == true)
                             {
                                 // The saved Id is mapped back through TimeZones.xml to the shown
                                 // name; with no match the text is left unchanged.
@@ -3597,7 +3597,7 @@ namespace BelraTro
                                 TimeZone_List = TimeZone_Doc.GetElementsByTagName("Zone");
                                 for (int i = 0; i < TimeZone_List.Count; i++)
                                 {
-                                    if (TimeZone_List.Item(i).Attributes.Item(0).InnerText == Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "")
+                                    if (TimeZone_List.Item(i).Attributes.Item(0).InnerText == tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "")
                                     {
                                         Remover_Panel_Unattended_TimeZone_Check.Text = TimeZone_List.Item(i).Attributes.Item(1).InnerText + "";
                                     }
@@ -3605,162 +3605,162 @@ namespace BelraTro
                             }
                         }
                         // time zone disable auto daylight
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Time Zone Disable Auto Daylight")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_TimeZoneDisabelAutoDaylight_Check.Checked = true;
                             }
                         }
                         // turn off computer sleep
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Computer Sleep")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Computer Sleep")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // This is gated on state, unlike the Modern UI lists. An empty
                                 // value selects index 0; otherwise the value goes to Text.
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_TurnOffComputerSleep_Check.SelectedIndex = 0;
                                 }
                                 else
                                 {
-                                    Remover_Panel_Unattended_TurnOffComputerSleep_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Unattended_TurnOffComputerSleep_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // turn off display
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Display")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Display")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // This is gated on state. An empty value selects index 0;
                                 // otherwise the value goes to Text.
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_TurnOffDisplay_Check.SelectedIndex = 0;
                                 }
                                 else
                                 {
-                                    Remover_Panel_Unattended_TurnOffDisplay_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Unattended_TurnOffDisplay_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // turn off hard disk drive
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Hard Disk Drive")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Hard Disk Drive")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "")
                                 {
                                     Remover_Panel_Unattended_TurnOffHDD_Check.SelectedIndex = 0;
                                 }
                                 else
                                 {
-                                    Remover_Panel_Unattended_TurnOffHDD_Check.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                    Remover_Panel_Unattended_TurnOffHDD_Check.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 }
                             }
                         }
                         // WinSXS cleanup
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinSXS DISM Cleanup")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinSXS DISM Cleanup")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_WinsxsDismCleanup_Check.Checked = true;
                             }
                         }
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinSXS DISM Cleanup (ResetBase)")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "WinSXS DISM Cleanup (ResetBase)")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_WinsxsDismCleanup_ResetBase_Check.Checked = true;
                             }
                         }
                         // work group
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Group Name")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Work Group Name")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Unattended_WorkGroup_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_WorkGroup_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // administrator account
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Administrator Account")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Administrator Account")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_AdministratorAccount_Check.Checked = true;
                             }
                         }
                         // administrator password
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Administrator Password")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Administrator Password")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The attribute value goes into the box unchanged; no decoding
                                 // happens here.
-                                Remover_Panel_Unattended_AdministratorPassword_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_AdministratorPassword_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // user group
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "User Account Name")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "User Account Name")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
-                                Remover_Panel_Unattended_UserAccount_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_UserAccount_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                                 // The group comes from attribute 4, so an active element needs at
                                 // least five attributes.
-                                Remover_Panel_Unattended_UserAccount_Group.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(4).InnerText + "";
+                                Remover_Panel_Unattended_UserAccount_Group.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(4).InnerText + "";
                             }
                         }
                         // user password
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "User Password")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "User Password")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // The attribute value goes into the box unchanged; no decoding
                                 // happens here.
-                                Remover_Panel_Unattended_UserPassword_Text.Text = "" + Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
+                                Remover_Panel_Unattended_UserPassword_Text.Text = "" + tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText + "";
                             }
                         }
                         // Autologon
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Autologon")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Activate Autologon")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // Only the exact values "Administrator" and "User" tick a box, and
                                 // any other value ticks neither. Nothing here clears the other
                                 // box.
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "Administrator")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "Administrator")
                                 {
                                     Remover_Panel_Unattended_Administrator_Autologon_Check.Checked = true;
                                 }
-                                if (Processed_List.Item(Processed_Pos).Attributes.Item(3).InnerText == "User")
+                                if (tempElements.Item(Processed_Pos).Attributes.Item(3).InnerText == "User")
                                 {
                                     Remover_Panel_Unattended_User_Autologon_Check.Checked = true;
                                 }
                             }
                         }
                         // turn off password expiration
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Password Expiration")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Turn Off Password Expiration")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_TurnOffPasswordExpiration_Check.Checked = true;
                             }
                         }
                         // disable encrypted disk provisioning
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable Encrypted Disk Provisioning")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable Encrypted Disk Provisioning")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_eDrive_Provisionning_Check.Checked = true;
                             }
                         }
                         // disable tcg security activation
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable TCG Security Activation")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Disable TCG Security Activation")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Unattended_eDrive_TCG_Check.Checked = true;
                             }
@@ -3768,12 +3768,12 @@ namespace BelraTro
                     }
 
                     // handle presets
-                    if (Processed_List.Item(Processed_Pos).Attributes.Item(0).InnerText == "Presets")
+                    if (tempElements.Item(Processed_Pos).Attributes.Item(0).InnerText == "Presets")
                     {
                         // automatic removing process
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Automatic Removing Process")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Automatic Removing Process")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 // An active preset is ticked and locked: both the box and its
                                 // container are disabled, so it cannot be unticked from this form.
@@ -3785,9 +3785,9 @@ namespace BelraTro
                             }
                         }
                         // protect important files
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Important Files")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Important Files")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectImportantFiles_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectImportantFiles_Check.Enabled = false;
@@ -3795,9 +3795,9 @@ namespace BelraTro
                             }
                         }
                         // protect metroui
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect ModernUI Apps")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect ModernUI Apps")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectMetroUIApps_Check.Enabled = false;
@@ -3805,9 +3805,9 @@ namespace BelraTro
                             }
                         }
                         // protect ms office
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect MS Office")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect MS Office")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectMSOffice_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectMSOffice_Check.Enabled = false;
@@ -3815,9 +3815,9 @@ namespace BelraTro
                             }
                         }
                         // protect sysprep
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Sysprep")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Sysprep")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectSysprep_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectSysprep_Check.Enabled = false;
@@ -3825,9 +3825,9 @@ namespace BelraTro
                             }
                         }
                         // protect virtualbox
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect VirtualBox")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect VirtualBox")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectVirtualBox_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectVirtualBox_Check.Enabled = false;
@@ -3835,9 +3835,9 @@ namespace BelraTro
                             }
                         }
                         // protect vmwareplayerandworkstation
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect VMware Player and Workstation")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect VMware Player and Workstation")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked = true;
                                 Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Enabled = false;
@@ -3845,9 +3845,9 @@ namespace BelraTro
                             }
                         }
                         // protect windows activation gui
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Windows Activation GUI")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Windows Activation GUI")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Enabled = false;
@@ -3855,9 +3855,9 @@ namespace BelraTro
                             }
                         }
                         // protect windwos search
-                        if (Processed_List.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Windows Search")
+                        if (tempElements.Item(Processed_Pos).Attributes.Item(1).InnerText == "Protect Windows Search")
                         {
-                            if (Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || Processed_List.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
+                            if (tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "true" || tempElements.Item(Processed_Pos).Attributes.Item(2).InnerText == "OK")
                             {
                                 Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked = true;
                                 Remover_Panel_Presets_ProtectWindowsSearch_Check.Enabled = false;

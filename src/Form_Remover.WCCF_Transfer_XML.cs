@@ -11,9 +11,9 @@ namespace BelraTro
         /// </summary>
         private void WCCF_Transfer_XML()
         {
-            int i_;
+            int sourceIndex;
             System.Xml.XmlNodeList Xml_Element_Source, Xml_Element_Output;
-            int y;
+            int outputIndex;
             System.Xml.XmlDocument Xml_Temp = null;
             int ik;
             System.Xml.XmlDocument Xml_WCCF = null;
@@ -42,12 +42,12 @@ namespace BelraTro
                 // Every working entry is compared with every profile entry. For example, 300
                 // entries on each side means 90,000 pairs, and each pair goes through every
                 // category test below.
-                for (y = 0; y < Xml_Element_Output.Count; y++)
+                for (outputIndex = 0; outputIndex < Xml_Element_Output.Count; outputIndex++)
                 {
                     // This is fetched again on each outer pass. The profile document is never
                     // modified, so it always yields the same list.
                     Xml_Element_Source = Xml_Root.GetElementsByTagName("Element");
-                    for (i_ = 0; i_ < Xml_Element_Source.Count; i_++)
+                    for (sourceIndex = 0; sourceIndex < Xml_Element_Source.Count; sourceIndex++)
                     {
                         // Only the profile entry's category is tested. The working entry is picked
                         // by name alone, and its own category is never read. Comparisons are
@@ -55,208 +55,208 @@ namespace BelraTro
                         // entry, the last one in document order wins because the loop keeps going.
                         // Both elements need at least three attributes, or four for categories
                         // that copy attribute 3; otherwise Item returns null and InnerText throws.
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Appearance") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Appearance") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
                             // Concatenating with empty strings leaves the copied text unchanged.
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                            Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                             // The whole file is rewritten after every single copy. If a later
                             // entry throws, the copies made so far are already on disk, and the
                             // final normalisation pass never runs.
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Features") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Features") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                            Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
                         // The "Remove - ..." categories, along with Tweaks, Optimizations and
                         // Presets, copy only attribute 2. Any later attributes of the working
                         // entry keep their current values.
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Accessories") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Accessories") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Control Panels") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Control Panels") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Drivers") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Drivers") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Fonts") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Fonts") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Keyboards") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Keyboards") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Languages") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Languages") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Modern UI Apps") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Modern UI Apps") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Multimedia") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Multimedia") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Network") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Network") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Remove - Themes") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Remove - Themes") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Tweaks") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Tweaks") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Optimizations") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Optimizations") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
                         // Services and System copy attributes 2 and 3, as Appearance and Features
                         // do.
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Services") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Services") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                            Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "System") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "System") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                            Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
                         // Unattended entries copy a different set of attributes depending on the
                         // entry name. The name tests are separate ifs rather than else-ifs, so
                         // each test runs on its own.
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Unattended") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Unattended") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Computer Name")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Computer Name")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Network Location")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Network Location")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Power Schemes")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Power Schemes")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Protect your PC")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Protect your PC")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Screen Resolution")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Screen Resolution")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 // Screen Resolution copies attributes 2 through 6, so both
                                 // elements need at least seven attributes.
-                                Xml_Element_Output.Item(y).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(4).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(5).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(5).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(6).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(6).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(4).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(5).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(5).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(6).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(6).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Serial Number")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Serial Number")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "System Language")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "System Language")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 // System Language, System Keyboard and User Account Name copy
                                 // attributes 2 through 4.
-                                Xml_Element_Output.Item(y).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(4).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(4).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "System Keyboard")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "System Keyboard")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(4).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(4).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Text Size (DPI)")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Text Size (DPI)")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Turn Off Computer Sleep")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Turn Off Computer Sleep")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Turn Off Display")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Turn Off Display")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Work Group Name")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Work Group Name")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
                             // Administrator Account copies only attribute 2.
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Administrator Account")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Administrator Account")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Administrator Password")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Administrator Password")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "User Account Name")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "User Account Name")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(4).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(4).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(4).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "User Password")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "User Password")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
                             // The else below pairs only with this test. Every Unattended name
@@ -264,21 +264,21 @@ namespace BelraTro
                             // handled above. For those, attribute 2 is copied a second time with
                             // the same value and the file is saved again. Unattended names not
                             // listed above get only attribute 2.
-                            if ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == "Activate Autologon")
+                            if ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == "Activate Autologon")
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
-                                Xml_Element_Output.Item(y).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(3).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(3).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(3).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
                             else
                             {
-                                Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                                Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                                 Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                             }
                         }
-                        if (((Xml_Element_Source.Item(i_).Attributes.Item(0).InnerText) == "Presets") && ((Xml_Element_Source.Item(i_).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(y).Attributes.Item(1).InnerText)))
+                        if (((Xml_Element_Source.Item(sourceIndex).Attributes.Item(0).InnerText) == "Presets") && ((Xml_Element_Source.Item(sourceIndex).Attributes.Item(1).InnerText) == (Xml_Element_Output.Item(outputIndex).Attributes.Item(1).InnerText)))
                         {
-                            Xml_Element_Output.Item(y).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(i_).Attributes.Item(2).InnerText, "");
+                            Xml_Element_Output.Item(outputIndex).Attributes.Item(2).InnerText = string.Concat("" + Xml_Element_Source.Item(sourceIndex).Attributes.Item(2).InnerText, "");
                             Xml_Temp.Save(string.Concat("" + this.Folder_Apps, "\\Temp.xml"));
                         }
                     }
