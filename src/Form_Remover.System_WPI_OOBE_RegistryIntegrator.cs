@@ -94,7 +94,7 @@ namespace BelraTro
 					System.Diagnostics.Process.Start("http://forum.example/f23-silent-switches-for-software-installations");
 				} catch (System.Exception caught) {
 					error = caught;
-					System.Windows.Forms.MessageBox.Show("" + Convert.ToString(error.Message) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					System.Windows.Forms.MessageBox.Show("" + error.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				
 				Remover_Panel_System_Tab_WPI_Methods_OOBE_FileOptions.SelectedIndex = 0;
@@ -116,14 +116,14 @@ namespace BelraTro
 			if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 				
 				// The destination folder has to exist before the worker calls File.Copy into it.
-				if (!System.IO.Directory.Exists("" + Convert.ToString(Folder_Apps) + "" + @"\WinReducerPI")) {
-					System.IO.Directory.CreateDirectory("" + Convert.ToString(Folder_Apps) + "" + @"\WinReducerPI");
+				if (!System.IO.Directory.Exists("" + Folder_Apps + "" + @"\WinReducerPI")) {
+					System.IO.Directory.CreateDirectory("" + Folder_Apps + "" + @"\WinReducerPI");
 				}
 				
 				// The worker reads the source path and file name from these two text boxes, so
 				// they must be set before RunWorkerAsync.
-				Remover_Panel_System_Tab_WPI_Methods_OOBE_FileNamePath.Text = "" + Convert.ToString(dialog.FileName) + "";
-				Remover_Panel_System_Tab_WPI_Methods_OOBE_FileName.Text = "" + Convert.ToString(dialog.SafeFileName) + "";
+				Remover_Panel_System_Tab_WPI_Methods_OOBE_FileNamePath.Text = "" + dialog.FileName + "";
+				Remover_Panel_System_Tab_WPI_Methods_OOBE_FileName.Text = "" + dialog.SafeFileName + "";
 				// The controls that could start another add stay hidden until RunWorkerCompleted.
 				// A second RunWorkerAsync while the worker is busy throws
 				// InvalidOperationException.
@@ -151,7 +151,7 @@ namespace BelraTro
 		/// </summary>
 		private void WR8_WPI_AddFile()
 		{
-			System.IO.File.Copy("" + Convert.ToString(Remover_Panel_System_Tab_WPI_Methods_OOBE_FileNamePath.Text) + "", "" + Convert.ToString(Folder_Apps) + @"\WinReducerPI\" + Convert.ToString(Remover_Panel_System_Tab_WPI_Methods_OOBE_FileName.Text) + "", true);
+			System.IO.File.Copy("" + Remover_Panel_System_Tab_WPI_Methods_OOBE_FileNamePath.Text + "", "" + Folder_Apps + @"\WinReducerPI\" + Remover_Panel_System_Tab_WPI_Methods_OOBE_FileName.Text + "", true);
 		}
 		
 		/// <summary>
@@ -176,7 +176,7 @@ namespace BelraTro
 		{
 			
 			// Only a right click opens the menu, shown at the top-left corner of the text box.
-			if (Convert.ToInt32(e.Button) == Convert.ToInt32(MouseButtons.Right)) {
+			if (e.Button == MouseButtons.Right) {
 				Remover_Panel_System_Tab_WPI_Methods_OOBE_ConTextMenu.Show(Remover_Panel_System_Tab_WPI_Methods_OOBE_FileList, 0, 0);
 			}
 		}
@@ -195,24 +195,24 @@ namespace BelraTro
 			// With no resolver, the language file cannot pull in external DTDs or entities while
 			// loading.
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "ContextMenu1")) {
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(0).InnerText + "") {
 						Remover_Panel_System_Tab_WPI_Methods_OOBE_FileList.Copy();
 					}
 					
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(1).InnerText + "") {
 						Remover_Panel_System_Tab_WPI_Methods_OOBE_FileList.Cut();
 					}
 					
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(2).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(2).InnerText + "") {
 						Remover_Panel_System_Tab_WPI_Methods_OOBE_FileList.Paste();
 					}
 				}
@@ -228,15 +228,15 @@ namespace BelraTro
 			
 			if ((Remover_Panel_System_Tab_WPI_Methods_OOBE_Activate.Checked == true)) {
 				
-				if (System.IO.File.Exists("" + Convert.ToString(Options_Folders_ON.Text) + "")) {
-					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_ON.Text) + "")) {
+				if (System.IO.File.Exists("" + Options_Folders_ON.Text + "")) {
+					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Options_Folders_ON.Text + "")) {
 						e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
 			} else {
 				
-				if (System.IO.File.Exists("" + Convert.ToString(Options_Folders_OFF.Text) + "")) {
-					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Convert.ToString(Options_Folders_OFF.Text) + "")) {
+				if (System.IO.File.Exists("" + Options_Folders_OFF.Text + "")) {
+					using (System.Drawing.Image image = System.Drawing.Image.FromFile("" + Options_Folders_OFF.Text + "")) {
 						e.Graphics.DrawImage(image, 0, 0, 50, 35);
 					}
 				}
@@ -261,14 +261,14 @@ namespace BelraTro
 			found = "0";
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Tips");
 			
 			for (tipIndex = 0; tipIndex < nodes.Count; tipIndex++) {
 				
 				if (nodes.Item(tipIndex).Attributes.Item(0).InnerText == "OOBE Configuration") {
-					Informations.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(2).InnerText) + "";
+					Informations.Text = "" + nodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(tipIndex).Attributes.Item(2).InnerText + "";
 					found = "1";
 				}
 			}
@@ -282,8 +282,8 @@ namespace BelraTro
 				for (removerIndex = 0; removerIndex < nodes.Count; removerIndex++) {
 					
 					if ((nodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")) {
-						Informations.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(2).InnerText) + "";
+						Informations.Text = "" + nodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + nodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
 					}
 				}
 			}
@@ -300,14 +300,14 @@ namespace BelraTro
 			XmlDocument document = null;
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "Informations")) {
-					Informations.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "";
+					Informations.Text = "" + nodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 			}
 		}
@@ -327,14 +327,14 @@ namespace BelraTro
 			found = "0";
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Tips");
 			
 			for (tipIndex = 0; tipIndex < nodes.Count; tipIndex++) {
 				
 				if (nodes.Item(tipIndex).Attributes.Item(0).InnerText == "OOBE Configuration") {
-					Informations.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(3).InnerText) + "";
+					Informations.Text = "" + nodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(tipIndex).Attributes.Item(3).InnerText + "";
 					found = "1";
 				}
 			}
@@ -346,8 +346,8 @@ namespace BelraTro
 				for (removerIndex = 0; removerIndex < nodes.Count; removerIndex++) {
 					
 					if ((nodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")) {
-						Informations.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(2).InnerText) + "";
+						Informations.Text = "" + nodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + nodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
 					}
 				}
 			}
@@ -360,14 +360,14 @@ namespace BelraTro
 			XmlDocument document = null;
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "Informations")) {
-					Informations.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "";
+					Informations.Text = "" + nodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 			}
 		}
@@ -387,14 +387,14 @@ namespace BelraTro
 			found = "0";
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Tips");
 			
 			for (tipIndex = 0; tipIndex < nodes.Count; tipIndex++) {
 				
 				if (nodes.Item(tipIndex).Attributes.Item(0).InnerText == "OOBE Configuration") {
-					Informations.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(4).InnerText) + "";
+					Informations.Text = "" + nodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(tipIndex).Attributes.Item(4).InnerText + "";
 					found = "1";
 				}
 			}
@@ -406,8 +406,8 @@ namespace BelraTro
 				for (removerIndex = 0; removerIndex < nodes.Count; removerIndex++) {
 					
 					if ((nodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")) {
-						Informations.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(2).InnerText) + "";
+						Informations.Text = "" + nodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + nodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
 					}
 				}
 			}
@@ -420,14 +420,14 @@ namespace BelraTro
 			XmlDocument document = null;
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "Informations")) {
-					Informations.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "";
+					Informations.Text = "" + nodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 			}
 		}
@@ -447,14 +447,14 @@ namespace BelraTro
 			found = "0";
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Tips");
 			
 			for (tipIndex = 0; tipIndex < nodes.Count; tipIndex++) {
 				
 				if (nodes.Item(tipIndex).Attributes.Item(0).InnerText == "OOBE Configuration") {
-					Informations.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(1).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(tipIndex).Attributes.Item(5).InnerText) + "";
+					Informations.Text = "" + nodes.Item(tipIndex).Attributes.Item(1).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(tipIndex).Attributes.Item(5).InnerText + "";
 					found = "1";
 				}
 			}
@@ -466,8 +466,8 @@ namespace BelraTro
 				for (removerIndex = 0; removerIndex < nodes.Count; removerIndex++) {
 					
 					if ((nodes.Item(removerIndex).Attributes.Item(0).Name == "Informations")) {
-						Informations.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(0).InnerText) + "";
-						Informations_Text.Text = "" + Convert.ToString(nodes.Item(removerIndex).Attributes.Item(2).InnerText) + "";
+						Informations.Text = "" + nodes.Item(removerIndex).Attributes.Item(0).InnerText + "";
+						Informations_Text.Text = "" + nodes.Item(removerIndex).Attributes.Item(2).InnerText + "";
 					}
 				}
 			}
@@ -480,14 +480,14 @@ namespace BelraTro
 			XmlDocument document = null;
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "Informations")) {
-					Informations.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "";
-					Informations_Text.Text = "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "";
+					Informations.Text = "" + nodes.Item(index).Attributes.Item(0).InnerText + "";
+					Informations_Text.Text = "" + nodes.Item(index).Attributes.Item(1).InnerText + "";
 				}
 			}
 		}
@@ -501,18 +501,18 @@ namespace BelraTro
 			OpenFileDialog dialog = null;
 			StreamReader reader = null;
 			dialog = new OpenFileDialog();
-			dialog.InitialDirectory = "" + Convert.ToString(Folder_Integrate) + "";
+			dialog.InitialDirectory = "" + Folder_Integrate + "";
 			dialog.Filter = "Reg File|*.reg";
 			
 			if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 				
-				Remover_Panel_System_Tab_RegistryIntegrator_Add_FileNamePath.Text = "" + Convert.ToString(dialog.FileName) + "";
-				Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text = "" + Convert.ToString(dialog.SafeFileName) + "";
+				Remover_Panel_System_Tab_RegistryIntegrator_Add_FileNamePath.Text = "" + dialog.FileName + "";
+				Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text = "" + dialog.SafeFileName + "";
 				
 				
-				if (System.IO.File.Exists("" + Convert.ToString(dialog.FileName) + "")) {
-					reader = new StreamReader("" + Convert.ToString(dialog.FileName) + "");
-					Remover_Panel_System_Tab_RegistryIntegrator_Text.Text = "" + Convert.ToString(reader.ReadToEnd()) + "";
+				if (System.IO.File.Exists("" + dialog.FileName + "")) {
+					reader = new StreamReader("" + dialog.FileName + "");
+					Remover_Panel_System_Tab_RegistryIntegrator_Text.Text = "" + reader.ReadToEnd() + "";
 					reader.Close();
 				}
 			}
@@ -546,7 +546,7 @@ namespace BelraTro
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.Find(keyword, position, Remover_Panel_System_Tab_RegistryIntegrator_Text.TextLength, RichTextBoxFinds.None);
 				
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionBackColor = System.Drawing.Color.Red;
-				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + Convert.ToString(File_Font) + "", 9.0f, System.Drawing.FontStyle.Bold);
+				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + File_Font + "", 9.0f, System.Drawing.FontStyle.Bold);
 				
 				// The +1 steps past the match just handled, so the next IndexOf finds the
 				// following one.
@@ -563,7 +563,7 @@ namespace BelraTro
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.Find(keyword, position, Remover_Panel_System_Tab_RegistryIntegrator_Text.TextLength, RichTextBoxFinds.None);
 				
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionBackColor = System.Drawing.Color.Red;
-				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + Convert.ToString(File_Font) + "", 9.0f, System.Drawing.FontStyle.Bold);
+				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + File_Font + "", 9.0f, System.Drawing.FontStyle.Bold);
 				
 				position = Remover_Panel_System_Tab_RegistryIntegrator_Text.Text.IndexOf(keyword, position) + 1;
 				Error_Code = "1";
@@ -577,7 +577,7 @@ namespace BelraTro
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.Find(keyword, position, Remover_Panel_System_Tab_RegistryIntegrator_Text.TextLength, RichTextBoxFinds.None);
 				
 				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionBackColor = System.Drawing.Color.Red;
-				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + Convert.ToString(File_Font) + "", 9.0f, System.Drawing.FontStyle.Bold);
+				Remover_Panel_System_Tab_RegistryIntegrator_Text.SelectionFont = new System.Drawing.Font("" + File_Font + "", 9.0f, System.Drawing.FontStyle.Bold);
 				
 				position = Remover_Panel_System_Tab_RegistryIntegrator_Text.Text.IndexOf(keyword, position) + 1;
 				Error_Code = "1";
@@ -585,7 +585,7 @@ namespace BelraTro
 			
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			
 			
 			// The Registry4 element holds the message for no flagged keys in attribute 0 and the
@@ -596,7 +596,7 @@ namespace BelraTro
 				for (validIndex = 0; validIndex < nodes.Count; validIndex++) {
 					
 					if ((nodes.Item(validIndex).Attributes.Item(0).Name == "Registry4")) {
-						System.Windows.Forms.MessageBox.Show("" + Convert.ToString(nodes.Item(validIndex).Attributes.Item(0).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						System.Windows.Forms.MessageBox.Show("" + nodes.Item(validIndex).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			} else if (Error_Code == "1") {
@@ -605,7 +605,7 @@ namespace BelraTro
 				for (errorIndex = 0; errorIndex < nodes.Count; errorIndex++) {
 					
 					if ((nodes.Item(errorIndex).Attributes.Item(0).Name == "Registry4")) {
-						System.Windows.Forms.MessageBox.Show("" + Convert.ToString(nodes.Item(errorIndex).Attributes.Item(1).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						System.Windows.Forms.MessageBox.Show("" + nodes.Item(errorIndex).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -629,28 +629,28 @@ namespace BelraTro
 			nodes = null;
 			
 			
-			if (System.IO.File.Exists("" + Convert.ToString(Remover_Panel_System_Tab_RegistryIntegrator_Add_FileNamePath.Text) + "")) {
-				Remover_Panel_System_Tab_RegistryIntegrator_Text.SaveFile("" + Convert.ToString(Folder_Integrate) + @"\" + Convert.ToString(Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text) + "", RichTextBoxStreamType.PlainText);
+			if (System.IO.File.Exists("" + Remover_Panel_System_Tab_RegistryIntegrator_Add_FileNamePath.Text + "")) {
+				Remover_Panel_System_Tab_RegistryIntegrator_Text.SaveFile("" + Folder_Integrate + @"\" + Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text + "", RichTextBoxStreamType.PlainText);
 			} else {
 				// Setting the name text here also makes the existence check below look at the file
 				// just written.
 				Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text = "BelraTro.reg";
-				Remover_Panel_System_Tab_RegistryIntegrator_Text.SaveFile("" + Convert.ToString(Folder_Integrate) + @"\" + Convert.ToString(Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text) + "", RichTextBoxStreamType.PlainText);
+				Remover_Panel_System_Tab_RegistryIntegrator_Text.SaveFile("" + Folder_Integrate + @"\" + Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text + "", RichTextBoxStreamType.PlainText);
 			}
 			
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			
 			// Success is judged by the target file existing. The messages come from the "Save"
 			// element's attribute 3 (saved) and attribute 4 (failed).
-			if (System.IO.File.Exists("" + Convert.ToString(Folder_Integrate) + @"\" + Convert.ToString(Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text) + "")) {
+			if (System.IO.File.Exists("" + Folder_Integrate + @"\" + Remover_Panel_System_Tab_RegistryIntegrator_Add_FileName.Text + "")) {
 				nodes = document.GetElementsByTagName("Remover");
 				
 				for (successIndex = 0; successIndex < nodes.Count; successIndex++) {
 					
 					if ((nodes.Item(successIndex).Attributes.Item(0).Name == "Save")) {
-						System.Windows.Forms.MessageBox.Show("    " + Convert.ToString(nodes.Item(successIndex).Attributes.Item(3).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						System.Windows.Forms.MessageBox.Show("    " + nodes.Item(successIndex).Attributes.Item(3).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			} else {
@@ -659,7 +659,7 @@ namespace BelraTro
 				for (failIndex = 0; failIndex < nodes.Count; failIndex++) {
 					
 					if ((nodes.Item(failIndex).Attributes.Item(0).Name == "Save")) {
-						System.Windows.Forms.MessageBox.Show("    " + Convert.ToString(nodes.Item(failIndex).Attributes.Item(4).InnerText) + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						System.Windows.Forms.MessageBox.Show("    " + nodes.Item(failIndex).Attributes.Item(4).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -668,7 +668,7 @@ namespace BelraTro
 		private void Remover_Panel_System_Tab_RegistryIntegrator_Text_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			
-			if (Convert.ToInt32(e.Button) == Convert.ToInt32(MouseButtons.Right)) {
+			if (e.Button == MouseButtons.Right) {
 				Remover_Panel_System_Tab_RegistryIntegrator_ContextMenu.Show(Remover_Panel_System_Tab_RegistryIntegrator_Text, 0, 0);
 			}
 		}
@@ -683,24 +683,24 @@ namespace BelraTro
 			XmlDocument document = null;
 			document = new XmlDocument();
 			document.XmlResolver = null;
-			document.Load("" + Convert.ToString(File_Language) + "");
+			document.Load("" + File_Language + "");
 			nodes = document.GetElementsByTagName("Remover");
 			
 			for (index = 0; index < nodes.Count; index++) {
 				
 				if ((nodes.Item(index).Attributes.Item(0).Name == "ContextMenu1")) {
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(0).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(0).InnerText + "") {
 						Remover_Panel_System_Tab_RegistryIntegrator_Text.Copy();
 					}
 					
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(1).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(1).InnerText + "") {
 						Remover_Panel_System_Tab_RegistryIntegrator_Text.Cut();
 					}
 					
 					
-					if (e.ClickedItem.Text == "" + Convert.ToString(nodes.Item(index).Attributes.Item(2).InnerText) + "") {
+					if (e.ClickedItem.Text == "" + nodes.Item(index).Attributes.Item(2).InnerText + "") {
 						Remover_Panel_System_Tab_RegistryIntegrator_Text.Paste();
 					}
 				}
