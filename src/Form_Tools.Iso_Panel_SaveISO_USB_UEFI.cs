@@ -262,8 +262,8 @@ namespace BelraTro
         /// </summary>
         private void Tools_Iso_Panel_SaveISO_Click(object sender, EventArgs e)
         {
-            DialogResult _DialogResult = new DialogResult();
-            DialogResult _ResultDialog = new DialogResult();
+            DialogResult saveAnswer = new DialogResult();
+            DialogResult overwriteAnswer = new DialogResult();
             XmlDocument xmlDocument = null;
             XmlDocument xmlDocument3 = null;
             XmlDocument xmlDocument4 = null;
@@ -291,10 +291,10 @@ namespace BelraTro
                         {
                             if (xmlNodeList.Item(i).Attributes.Item(0).Name == "Error01")
                             {
-                                _ResultDialog = MessageBox.Show("" + xmlNodeList.Item(i).Attributes.Item(1).InnerText + "\n\n" + xmlNodeList.Item(i).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                                overwriteAnswer = MessageBox.Show("" + xmlNodeList.Item(i).Attributes.Item(1).InnerText + "\n\n" + xmlNodeList.Item(i).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                             }
                         }
-                        if (_ResultDialog == DialogResult.Yes)
+                        if (overwriteAnswer == DialogResult.Yes)
                         {
                             File.Delete("" + Folder_Output + "\\" + Tools_Iso_Panel_Group_Name_Text.Text + ".iso");
                             BGW = "1";
@@ -341,10 +341,10 @@ namespace BelraTro
                     {
                         if (xmlNodeList3.Item(i).Attributes.Item(0).Name == "Save")
                         {
-                            _DialogResult = MessageBox.Show("" + xmlNodeList3.Item(i).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                            saveAnswer = MessageBox.Show("" + xmlNodeList3.Item(i).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                         }
                     }
-                    if (_DialogResult == DialogResult.Yes)
+                    if (saveAnswer == DialogResult.Yes)
                     {
                         // These controls are disabled while the worker runs, so no second build or
                         // other tool can start over the same folders.
@@ -708,19 +708,19 @@ namespace BelraTro
 	{
 		if (this.Tools_Iso_Panel_Group_USB.Checked == true)
 		{
-			System.Xml.XmlDocument xml_Error = new System.Xml.XmlDocument();
-			xml_Error.XmlResolver = null;
-			xml_Error.Load(String.Concat(String.Concat("", File_Language), ""));
+			System.Xml.XmlDocument languageXml = new System.Xml.XmlDocument();
+			languageXml.XmlResolver = null;
+			languageXml.Load(String.Concat(String.Concat("", File_Language), ""));
 			// This warning appears whenever USB is checked before a drive is chosen, which
 			// includes every first check.
 			if (this.Tools_Iso_Panel_Group_USB_Choices.Text == "")
 			{
-				System.Xml.XmlNodeList ifError = xml_Error.GetElementsByTagName("ISO");
-				for (int errorUsb = 0; errorUsb < ifError.Count; errorUsb++)
+				System.Xml.XmlNodeList usbTextNodes = languageXml.GetElementsByTagName("ISO");
+				for (int index = 0; index < usbTextNodes.Count; index++)
 				{
-					if ( ifError.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+					if ( usbTextNodes.Item(index).Attributes.Item(0).Name == "UsbTransfert" )
 					{
-						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat(string.Concat(string.Concat("", ifError.Item(errorUsb).Attributes.Item(2).InnerText), "\n\n"), ifError.Item(errorUsb).Attributes.Item(3).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat(string.Concat(string.Concat("", usbTextNodes.Item(index).Attributes.Item(2).InnerText), "\n\n"), usbTextNodes.Item(index).Attributes.Item(3).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					}
 				}
 			}
@@ -729,28 +729,28 @@ namespace BelraTro
 			// drive qualifies.
 			Error_Code = "0";
 			this.Tools_Iso_Panel_Group_USB_Choices.Items.Clear();
-			foreach (System.IO.DriveInfo foundUsb in System.IO.DriveInfo.GetDrives())
+			foreach (System.IO.DriveInfo drive in System.IO.DriveInfo.GetDrives())
 			{
 				// IsReady is tested first, and && short-circuits. DriveFormat throws on a drive
 				// that is not ready, such as an empty card reader.
-				if (foundUsb.IsReady == true && foundUsb.DriveType == System.IO.DriveType.Removable && foundUsb.DriveFormat == "FAT32")
+				if (drive.IsReady == true && drive.DriveType == System.IO.DriveType.Removable && drive.DriveFormat == "FAT32")
 				{
 					// Drive names already end with a backslash, for example "E:\".
-					this.Tools_Iso_Panel_Group_USB_Choices.Items.Add(string.Concat(string.Concat("", foundUsb.Name), ""));
+					this.Tools_Iso_Panel_Group_USB_Choices.Items.Add(string.Concat(string.Concat("", drive.Name), ""));
 					Error_Code = "1";
 				}
 			}
 			if (Error_Code == "0")
 			{
-				System.Xml.XmlDocument xml_Error02 = new System.Xml.XmlDocument();
-				xml_Error02.XmlResolver = null;
-				xml_Error02.Load(String.Concat(String.Concat("", File_Language), ""));
-				System.Xml.XmlNodeList ifError02 = xml_Error02.GetElementsByTagName("ISO");
-				for (int errorUsb = 0; errorUsb < ifError02.Count; errorUsb++)
+				System.Xml.XmlDocument noDriveLanguageXml = new System.Xml.XmlDocument();
+				noDriveLanguageXml.XmlResolver = null;
+				noDriveLanguageXml.Load(String.Concat(String.Concat("", File_Language), ""));
+				System.Xml.XmlNodeList usbTextNodes = noDriveLanguageXml.GetElementsByTagName("ISO");
+				for (int index = 0; index < usbTextNodes.Count; index++)
 				{
-					if ( ifError02.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+					if ( usbTextNodes.Item(index).Attributes.Item(0).Name == "UsbTransfert" )
 					{
-						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifError02.Item(errorUsb).Attributes.Item(4).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+						System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", usbTextNodes.Item(index).Attributes.Item(4).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					}
 				}
 				// Unchecking raises this handler again, and the else branch then clears the
@@ -777,19 +777,19 @@ namespace BelraTro
 
 	private void Tools_Iso_Panel_Group_USB_Choices_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		System.Xml.XmlDocument xml_Error = new System.Xml.XmlDocument();
-		xml_Error.XmlResolver = null;
-		xml_Error.Load(String.Concat(String.Concat("", File_Language), ""));
+		System.Xml.XmlDocument languageXml = new System.Xml.XmlDocument();
+		languageXml.XmlResolver = null;
+		languageXml.Load(String.Concat(String.Concat("", File_Language), ""));
 		// No leading backslash is added because the drive name supplies it. For example, "E:\"
 		// becomes "E:\sources\install.wim". This only warns; the drive stays selected.
 		if (System.IO.File.Exists(String.Concat(String.Concat("", Tools_Iso_Panel_Group_USB_Choices.Text), @"sources\install.wim")))
 		{
-			System.Xml.XmlNodeList ifError = xml_Error.GetElementsByTagName("ISO");
-			for (int errorUsb = 0; errorUsb < ifError.Count; errorUsb++)
+			System.Xml.XmlNodeList usbTextNodes = languageXml.GetElementsByTagName("ISO");
+			for (int index = 0; index < usbTextNodes.Count; index++)
 			{
-				if ( ifError.Item(errorUsb).Attributes.Item(0).Name == "UsbTransfert" )
+				if ( usbTextNodes.Item(index).Attributes.Item(0).Name == "UsbTransfert" )
 				{
-					System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", ifError.Item(errorUsb).Attributes.Item(1).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(string.Concat(string.Concat("", usbTextNodes.Item(index).Attributes.Item(1).InnerText), ""), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				}
 			}
 		}

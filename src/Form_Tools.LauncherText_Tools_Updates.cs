@@ -27,7 +27,7 @@ namespace BelraTro
             // control keeps the font, colour, alignment and border set in the designer.
             if (IO.File.Exists("" + File_Theme + "\\Theme.xml")) {
                 Xml.XmlDocument xml = null;
-                Xml.XmlNodeList xnl = null;
+                Xml.XmlNodeList iconsNodes = null;
                 //Theme Fonts
                 Tools_Text.Font = new Font("" + File_Font + "", 20, FontStyle.Bold);
                 // Each channel is parsed with Convert.ToInt16 and then cast to byte. Text that is
@@ -188,16 +188,16 @@ namespace BelraTro
                 // GetElementsByTagName returns every Icons element in the document, at any depth.
                 // Each one is read through its first attribute only. Any further attributes on the
                 // same element are ignored.
-                xnl = xml.GetElementsByTagName("Icons");
+                iconsNodes = xml.GetElementsByTagName("Icons");
                 int i = 0;
                 // Elements are handled in document order, so a later Icons element overrides what
                 // an earlier one set for the same setting. Each element must have at least one
                 // attribute, because Item(0) is dereferenced directly.
-                while ((i < xnl.Count)) {
+                while ((i < iconsNodes.Count)) {
                     //Text Alignement
-                    if ((xnl.Item(i).Attributes.Item(0).Name == "Text")) {
+                    if ((iconsNodes.Item(i).Attributes.Item(0).Name == "Text")) {
                         //_Text With Text
-                        if ((xnl.Item(i).Attributes.Item(0).InnerText == "true")) {
+                        if ((iconsNodes.Item(i).Attributes.Item(0).InnerText == "true")) {
                             // "true" keeps the captions and moves them below the icon on the five
                             // icon buttons. The match is case-sensitive: "True" falls into neither
                             // branch and leaves the designer alignment in place.
@@ -207,7 +207,7 @@ namespace BelraTro
                             Tools_Usb.TextAlign = ContentAlignment.BottomCenter;
                             Tools_PresetEditor.TextAlign = ContentAlignment.BottomCenter;
                             //_Text Without Text
-                        } else if ((xnl.Item(i).Attributes.Item(0).InnerText == "false") | (xnl.Item(i).Attributes.Item(0).InnerText == "")) {
+                        } else if ((iconsNodes.Item(i).Attributes.Item(0).InnerText == "false") | (iconsNodes.Item(i).Attributes.Item(0).InnerText == "")) {
                             // The same five buttons appear in each branch. A new icon button needs
                             // adding to all four lists to follow the theme.
                             Tools_Updates.Text = "";
@@ -218,9 +218,9 @@ namespace BelraTro
                         }
                     }
                     //Borders
-                    if ((xnl.Item(i).Attributes.Item(0).Name == "Borders")) {
+                    if ((iconsNodes.Item(i).Attributes.Item(0).Name == "Borders")) {
                         //_Borders
-                        if ((xnl.Item(i).Attributes.Item(0).InnerText == "true")) {
+                        if ((iconsNodes.Item(i).Attributes.Item(0).InnerText == "true")) {
                             // BorderSize only shows when a button's FlatStyle is Flat. Those style
                             // settings come from the designer.
                             Tools_Updates.FlatAppearance.BorderSize = 1;
@@ -229,7 +229,7 @@ namespace BelraTro
                             Tools_Usb.FlatAppearance.BorderSize = 1;
                             Tools_PresetEditor.FlatAppearance.BorderSize = 1;
                             //_No Borders
-                        } else if ((xnl.Item(i).Attributes.Item(0).InnerText == "false")) {
+                        } else if ((iconsNodes.Item(i).Attributes.Item(0).InnerText == "false")) {
                             Tools_Updates.FlatAppearance.BorderSize = 0;
                             Tools_Iso.FlatAppearance.BorderSize = 0;
                             Tools_Iso_Panel_SaveISO.FlatAppearance.BorderSize = 0;
@@ -250,19 +250,19 @@ namespace BelraTro
         private void Tools_Updates_Click(object sender, EventArgs e)
         {
             Xml.XmlDocument xml = null;
-            Xml.XmlNodeList xnl = null;
+            Xml.XmlNodeList updatesTextNodes = null;
             xml = new Xml.XmlDocument();
             // File_Language is loaded on every click and is not checked for existence. A missing
             // or malformed file makes Load throw, and the panel is then not shown.
             xml.Load("" + File_Language + "");
-            xnl = xml.GetElementsByTagName("Updates");
+            updatesTextNodes = xml.GetElementsByTagName("Updates");
             int i = 0;
             // If several Updates elements have a first attribute named Text, the last one decides
             // the title. If none match, Tools_Text keeps whatever it showed before but is still
             // made visible.
-            while ((i < xnl.Count)) {
-                if ((xnl.Item(i).Attributes.Item(0).Name == "Text")) {
-                    Tools_Text.Text = "" + xnl.Item(i).Attributes.Item(0).InnerText + "";
+            while ((i < updatesTextNodes.Count)) {
+                if ((updatesTextNodes.Item(i).Attributes.Item(0).Name == "Text")) {
+                    Tools_Text.Text = "" + updatesTextNodes.Item(i).Attributes.Item(0).InnerText + "";
                 }
                 i = (i + 1);
             }

@@ -35,9 +35,9 @@ namespace BelraTro
 			XmlDocument Variables = null;
 			
 			nodes = null;
-			XmlNodeList nodesMachine = null;
-			XmlDocument VariablesMachine = null;
-			nodesMachine = null;
+			XmlNodeList themeNodes = null;
+			XmlDocument themeXml = null;
+			themeNodes = null;
 			
 			// If the settings file is missing, every path stays unchanged and the later
 			// File.Exists checks work on whatever those fields already hold.
@@ -151,27 +151,27 @@ namespace BelraTro
 
 			if(File.Exists("" + File_Theme + @"\Theme.xml"))
 			{
-				VariablesMachine = new XmlDocument();
-				VariablesMachine.Load("" + File_Theme + @"\Theme.xml");
+				themeXml = new XmlDocument();
+				themeXml.Load("" + File_Theme + @"\Theme.xml");
 
-				nodesMachine = VariablesMachine.GetElementsByTagName("Font");
-				for (int i=0; i < nodesMachine.Count; i++)
+				themeNodes = themeXml.GetElementsByTagName("Font");
+				for (int i=0; i < themeNodes.Count; i++)
 				{
 					// A Font element whose first attribute is empty keeps the previous File_Font.
-					if(nodesMachine.Item(i).Attributes.Item(0).InnerText != "")
-						File_Font = "" + nodesMachine.Item(i).Attributes.Item(0).InnerText + "";
+					if(themeNodes.Item(i).Attributes.Item(0).InnerText != "")
+						File_Font = "" + themeNodes.Item(i).Attributes.Item(0).InnerText + "";
 				}
 
 				// Machine
-				nodesMachine = VariablesMachine.GetElementsByTagName("Color");
+				themeNodes = themeXml.GetElementsByTagName("Color");
 				// The colour values are taken by position: the first three attributes go to red,
 				// green and blue. Their names are not checked, and a Color element with fewer than
 				// three attributes throws.
-				for (int i=0; i < nodesMachine.Count; i++)
+				for (int i=0; i < themeNodes.Count; i++)
 				{
-					Form_Color_Red.Text = "" + nodesMachine.Item(i).Attributes.Item(0).InnerText + "";
-					Form_Color_Green.Text = "" + nodesMachine.Item(i).Attributes.Item(1).InnerText + "";
-					Form_Color_Blue.Text = "" + nodesMachine.Item(i).Attributes.Item(2).InnerText + "";
+					Form_Color_Red.Text = "" + themeNodes.Item(i).Attributes.Item(0).InnerText + "";
+					Form_Color_Green.Text = "" + themeNodes.Item(i).Attributes.Item(1).InnerText + "";
+					Form_Color_Blue.Text = "" + themeNodes.Item(i).Attributes.Item(2).InnerText + "";
 				}
 			}
 		}
@@ -184,16 +184,16 @@ namespace BelraTro
 		void Language()
 		{
 			XmlNodeList nodes = null;
-			XmlDocument Language = null;
+			XmlDocument languageXml = null;
 			nodes = null;
 			
 			if(File.Exists("" + File_Language + @""))
 			{
-				Language = new XmlDocument();
-				Language.Load("" + File_Language + @"");
+				languageXml = new XmlDocument();
+				languageXml.Load("" + File_Language + @"");
 				
 				// With no "Tools" element, the title stays as it was before.
-				nodes = Language.GetElementsByTagName("Tools");
+				nodes = languageXml.GetElementsByTagName("Tools");
 				for (int i=0; i < nodes.Count; i++)
 				{
 					if(nodes.Item(i).Attributes.Item(0).Name == "Title")
@@ -203,7 +203,7 @@ namespace BelraTro
 				// Updates
 				if((File.Exists("ToolsUpdates") || File.Exists("" + Folder_Apps + @"\ToolsUpdates")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Language.GetElementsByTagName("Updates");
+					nodes = languageXml.GetElementsByTagName("Updates");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						// This is true unless both Tools markers exist. When more than one section
@@ -244,7 +244,7 @@ namespace BelraTro
 				// ISO
 				if((File.Exists("ToolsISO") || File.Exists("" + Folder_Apps + @"\ToolsISO")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Language.GetElementsByTagName("ISO");
+					nodes = languageXml.GetElementsByTagName("ISO");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(!File.Exists("Tools") || !File.Exists("" + Folder_Apps + @"\Tools"))
@@ -278,7 +278,7 @@ namespace BelraTro
 				// USB
 				if((File.Exists("ToolsUSB") || File.Exists("" + Folder_Apps + @"\ToolsUSB")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Language.GetElementsByTagName("USB");
+					nodes = languageXml.GetElementsByTagName("USB");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(!File.Exists("Tools") || !File.Exists("" + Folder_Apps + @"\Tools"))
@@ -311,7 +311,7 @@ namespace BelraTro
 				{
 					// The editor is reached only through the Tools marker, so it has no marker of
 					// its own.
-					nodes = Language.GetElementsByTagName("Editor");
+					nodes = languageXml.GetElementsByTagName("Editor");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(nodes.Item(i).Attributes.Item(0).Name == "Name")
@@ -331,7 +331,7 @@ namespace BelraTro
 		void Theme()
 		{
 			XmlNodeList nodes = null;
-			XmlDocument Theme = null;
+			XmlDocument themeXml = null;
 			nodes = null;
 			
 			// This is reset on every call, so the warning only covers images missing in this run.
@@ -339,13 +339,13 @@ namespace BelraTro
 			
 			if(File.Exists("" + File_Theme + @"\Theme.xml"))
 			{
-				Theme = new XmlDocument();
-				Theme.Load("" + File_Theme + @"\Theme.xml");
+				themeXml = new XmlDocument();
+				themeXml.Load("" + File_Theme + @"\Theme.xml");
 				
 				// Updates
 				if((File.Exists("ToolsUpdates") || File.Exists("" + Folder_Apps + @"\ToolsUpdates")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Theme.GetElementsByTagName("Updates");
+					nodes = themeXml.GetElementsByTagName("Updates");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						// Every section writes the form's BackgroundImage. When several sections
@@ -370,7 +370,7 @@ namespace BelraTro
 				// ISO
 				if((File.Exists("ToolsISO") || File.Exists("" + Folder_Apps + @"\ToolsISO")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Theme.GetElementsByTagName("ISO");
+					nodes = themeXml.GetElementsByTagName("ISO");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(nodes.Item(i).Attributes.Item(0).Name == "Background")
@@ -401,7 +401,7 @@ namespace BelraTro
 				// USB
 				if((File.Exists("ToolsUSB") || File.Exists("" + Folder_Apps + @"\ToolsUSB")) || (File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Theme.GetElementsByTagName("USB");
+					nodes = themeXml.GetElementsByTagName("USB");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(nodes.Item(i).Attributes.Item(0).Name == "Background")
@@ -424,7 +424,7 @@ namespace BelraTro
 				// Editor
 				if((File.Exists("Tools") || File.Exists("" + Folder_Apps + @"\Tools")))
 				{
-					nodes = Theme.GetElementsByTagName("Editor");
+					nodes = themeXml.GetElementsByTagName("Editor");
 					for (int i=0; i < nodes.Count; i++)
 					{
 						if(nodes.Item(i).Attributes.Item(0).Name == "Background")

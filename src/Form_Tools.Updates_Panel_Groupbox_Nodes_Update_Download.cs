@@ -7,26 +7,26 @@ void Tools_Updates_Panel_Groupbox_Updates_NodeMouseHover(System.Object sender, S
 bool bool_true;
 bool_true=true;
 int i;
-System.Xml.XmlNodeList j;
-System.Xml.XmlDocument updt;
-j=null;
-updt=new System.Xml.XmlDocument();
-updt.Load(Folder_Apps+"\\Updates.wcu");
-j=updt.GetElementsByTagName("Updates");
-for(i=0; i<j.Count; i=i+1){
-if(e.Node.Text.Contains(j.Item(i).Attributes.Item(1).InnerXml+"")){
+System.Xml.XmlNodeList updateNodes;
+System.Xml.XmlDocument catalogXml;
+updateNodes=null;
+catalogXml=new System.Xml.XmlDocument();
+catalogXml.Load(Folder_Apps+"\\Updates.wcu");
+updateNodes=catalogXml.GetElementsByTagName("Updates");
+for(i=0; i<updateNodes.Count; i=i+1){
+if(e.Node.Text.Contains(updateNodes.Item(i).Attributes.Item(1).InnerXml+"")){
 Tools_Updates_Panel_Groupbox_Informations_Report_Text.Text=e.Node.Parent.Text+"";
-Tools_Updates_Panel_Groupbox_Informations_Name_Text.Text=j.Item(i).Attributes.Item(1).InnerXml+"";
-Tools_Updates_Panel_Groupbox_Informations_Date_Text.Text=j.Item(i).Attributes.Item(2).InnerXml+"";
+Tools_Updates_Panel_Groupbox_Informations_Name_Text.Text=updateNodes.Item(i).Attributes.Item(1).InnerXml+"";
+Tools_Updates_Panel_Groupbox_Informations_Date_Text.Text=updateNodes.Item(i).Attributes.Item(2).InnerXml+"";
 // Size comes from the first child for 32-bit and the second for 64-bit. If neither option is
 // checked, the previous size stays shown.
 if(Tools_Updates_Panel_x86.Checked==bool_true){
-Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=j.Item(i).ChildNodes[0].Attributes.Item(1).InnerXml+"";
+Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=updateNodes.Item(i).ChildNodes[0].Attributes.Item(1).InnerXml+"";
 }
 else if(Tools_Updates_Panel_x64.Checked==bool_true){
-Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=j.Item(i).ChildNodes[1].Attributes.Item(1).InnerXml+"";
+Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=updateNodes.Item(i).ChildNodes[1].Attributes.Item(1).InnerXml+"";
 }
-Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text=j.Item(i).Attributes.Item(3).InnerXml+"";
+Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text=updateNodes.Item(i).Attributes.Item(3).InnerXml+"";
 }}}
 /// <summary>
 /// Setting a child's Checked raises AfterCheck again for that child, so checking or unchecking a
@@ -40,8 +40,8 @@ int j;
 System.Exception exc;
 int a;
 int x;
-System.String log;
-log="";
+System.String errorMessage;
+errorMessage="";
 exc=null;
 try{
 if(e.Node.Checked==bool_true){
@@ -58,7 +58,7 @@ e.Node.Nodes[i].Checked=false;
 }}}
 catch(System.Exception ex){
 exc=ex;
-log=exc.Message+"";
+errorMessage=exc.Message+"";
 }}
 /// <summary>
 /// Drivers are searched before Software, so a software match overwrites a driver match with the
@@ -68,11 +68,11 @@ void Tools_Updates_Panel_Groupbox_Links_NodeMouseHover(System.Object sender, Sys
 int i;
 int j;
 System.Xml.XmlNodeList node;
-System.Xml.XmlDocument updt;
+System.Xml.XmlDocument catalogXml;
 node=null;
-updt=new System.Xml.XmlDocument();
-updt.Load(Folder_Apps+"\\Updates.wcu");
-node=updt.GetElementsByTagName("Drivers");
+catalogXml=new System.Xml.XmlDocument();
+catalogXml.Load(Folder_Apps+"\\Updates.wcu");
+node=catalogXml.GetElementsByTagName("Drivers");
 for(i=0; i<node.Count; i=i+1){
 if(e.Node.Text.Contains(node.Item(i).Attributes.Item(1).InnerXml+"")){
 Tools_Updates_Panel_Groupbox_Informations_Report_Text.Text=e.Node.Parent.Text+"";
@@ -81,7 +81,7 @@ Tools_Updates_Panel_Groupbox_Informations_Date_Text.Text=node.Item(i).Attributes
 Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text="";
 Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text=node.Item(i).Attributes.Item(3).InnerXml+"";
 }}
-node=updt.GetElementsByTagName("Software");
+node=catalogXml.GetElementsByTagName("Software");
 for(j=0; j<node.Count; j=j+1){
 if(e.Node.Text.Contains(node.Item(j).Attributes.Item(1).InnerXml+"")){
 Tools_Updates_Panel_Groupbox_Informations_Report_Text.Text=e.Node.Parent.Text+"";
@@ -98,38 +98,38 @@ void Tools_Updates_Panel_Groupbox_Links_NodeMouseClick(System.Object sender, Sys
 int i;
 int j;
 int a;
-System.Xml.XmlNodeList n;
-System.Xml.XmlDocument updt;
-n=null;
+System.Xml.XmlNodeList nodes;
+System.Xml.XmlDocument catalogXml;
+nodes=null;
 System.Xml.XmlDocument doc;
 System.Exception exc;
-System.String log;
+System.String errorMessage;
 exc=null;
 doc=null;
-n=null;
+nodes=null;
 try{
-updt=new System.Xml.XmlDocument();
-updt.Load(Folder_Apps+"\\Updates.wcu");
-n=updt.GetElementsByTagName("Drivers");
-for(i=0; i<n.Count; i=i+1){
-if(e.Node.ToolTipText.Contains(n.Item(i).Attributes.Item(0).InnerXml+"")&&e.Node.Text.Contains(n.Item(i).Attributes.Item(1).InnerXml+"")){
+catalogXml=new System.Xml.XmlDocument();
+catalogXml.Load(Folder_Apps+"\\Updates.wcu");
+nodes=catalogXml.GetElementsByTagName("Drivers");
+for(i=0; i<nodes.Count; i=i+1){
+if(e.Node.ToolTipText.Contains(nodes.Item(i).Attributes.Item(0).InnerXml+"")&&e.Node.Text.Contains(nodes.Item(i).Attributes.Item(1).InnerXml+"")){
 // Process.Start on the link text opens it with the shell's default handler.
-System.Diagnostics.Process.Start(n.Item(i).Attributes.Item(3).InnerXml+"");
+System.Diagnostics.Process.Start(nodes.Item(i).Attributes.Item(3).InnerXml+"");
 }}
-n=updt.GetElementsByTagName("Software");
-for(j=0; j<n.Count; j=j+1){
-if(e.Node.ToolTipText.Contains(n.Item(j).Attributes.Item(0).InnerXml+"")&&e.Node.Text.Contains(n.Item(j).Attributes.Item(1).InnerXml+"")){
-System.Diagnostics.Process.Start(n.Item(j).Attributes.Item(3).InnerXml+"");
+nodes=catalogXml.GetElementsByTagName("Software");
+for(j=0; j<nodes.Count; j=j+1){
+if(e.Node.ToolTipText.Contains(nodes.Item(j).Attributes.Item(0).InnerXml+"")&&e.Node.Text.Contains(nodes.Item(j).Attributes.Item(1).InnerXml+"")){
+System.Diagnostics.Process.Start(nodes.Item(j).Attributes.Item(3).InnerXml+"");
 }}}
 catch(System.Exception ex){
 exc=ex;
-log=exc.Message+"";
+errorMessage=exc.Message+"";
 doc=new System.Xml.XmlDocument();
 doc.Load(File_Language+"");
-n=doc.GetElementsByTagName("Update");
-for(a=0; a<n.Count; a=a+1){
-if(n.Item(a).Attributes.Item(0).Name=="Error"){
-System.Windows.Forms.MessageBox.Show(n.Item(a).Attributes.Item(0).InnerText+"","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
+nodes=doc.GetElementsByTagName("Update");
+for(a=0; a<nodes.Count; a=a+1){
+if(nodes.Item(a).Attributes.Item(0).Name=="Error"){
+System.Windows.Forms.MessageBox.Show(nodes.Item(a).Attributes.Item(0).InnerText+"","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 }}}
 }
 void Tools_Updates_Panel_Update_Download_Click(System.Object sender, System.EventArgs e){
@@ -145,9 +145,9 @@ int s;
 int o;
 int p;
 int l;
-System.Xml.XmlNodeList n;
+System.Xml.XmlNodeList updatesTextNodes;
 System.Xml.XmlDocument doc;
-n=null;
+updatesTextNodes=null;
 // BGW is set before the selection is counted. It is reset to "0" only when nothing is selected.
 BGW="1";
 // Both architecture folders are created whatever the selection is, so the worker can write to
@@ -219,10 +219,10 @@ bGW_Updates_Dowload.RunWorkerAsync();
 else{
 doc=new System.Xml.XmlDocument();
 doc.Load(File_Language+"");
-n=doc.GetElementsByTagName("Updates");
-for(i=0; i<n.Count; i=i+1){
-if(n.Item(i).Attributes.Item(0).Name=="Downloadable"){
-System.Windows.Forms.MessageBox.Show(n.Item(i).Attributes.Item(0).InnerText+"","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
+updatesTextNodes=doc.GetElementsByTagName("Updates");
+for(i=0; i<updatesTextNodes.Count; i=i+1){
+if(updatesTextNodes.Item(i).Attributes.Item(0).Name=="Downloadable"){
+System.Windows.Forms.MessageBox.Show(updatesTextNodes.Item(i).Attributes.Item(0).InnerText+"","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 }}
 BGW="0";
 }}}}

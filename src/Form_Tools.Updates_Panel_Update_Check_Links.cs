@@ -10,12 +10,12 @@ namespace BelraTro
     {
         private void Tools_Updates_Panel_Folder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog saveTargetFile = null;
-            saveTargetFile = new FolderBrowserDialog();
-            saveTargetFile.SelectedPath = Directory.GetCurrentDirectory();
-            if (saveTargetFile.ShowDialog() == DialogResult.OK == true)
+            FolderBrowserDialog updatesFolderDialog = null;
+            updatesFolderDialog = new FolderBrowserDialog();
+            updatesFolderDialog.SelectedPath = Directory.GetCurrentDirectory();
+            if (updatesFolderDialog.ShowDialog() == DialogResult.OK == true)
             {
-                Tools_Updates_Panel_Folder_Text.Text = "" + saveTargetFile.SelectedPath + "";
+                Tools_Updates_Panel_Folder_Text.Text = "" + updatesFolderDialog.SelectedPath + "";
                 Tools_Updates_Panel_Update_Check.Visible = true;
             }
         }
@@ -24,20 +24,20 @@ namespace BelraTro
             int p = 0;
             int n = 0;
             int q = 0;
-            XmlNodeList Liste_Erreurs = null;
-            XmlNode Search_Node = null;
-            XmlDocument Search_File = null;
+            XmlNodeList updatesTextNodes = null;
+            XmlNode packagesNode = null;
+            XmlDocument languageXml = null;
             XmlDocument Document_File = null;
             Exception ex = null;
             WebClient Web_Client = null;
             Document_File = null;
-            Search_Node = null;
-            Search_File = null;
-            Liste_Erreurs = null;
+            packagesNode = null;
+            languageXml = null;
+            updatesTextNodes = null;
             Document_File = null;
             XmlNodeList CheckUpdate = null;
             Color CheckUpdate_Color = default(Color);
-            string Message_Erreur = null;
+            string errorMessage = null;
 
             Tools_Iso.Enabled = false;
             Tools_Usb.Enabled = false;
@@ -55,20 +55,20 @@ namespace BelraTro
                 Document_File = new XmlDocument();
                 Document_File.XmlResolver = null;
                 Document_File.Load(Folder_Apps + (@"\Updates.wcu"));
-                Search_Node = Document_File.SelectSingleNode("Packages");
-                if (Search_Node.ChildNodes[0].InnerText == "Windows 8.1")
+                packagesNode = Document_File.SelectSingleNode("Packages");
+                if (packagesNode.ChildNodes[0].InnerText == "Windows 8.1")
                 {
-                    Search_File = new XmlDocument();
-                    Search_File.Load("" + File_Language + "");
-                    Liste_Erreurs = Search_File.GetElementsByTagName("Updates");
-                    for (q = 0; q < Liste_Erreurs.Count; q++)
+                    languageXml = new XmlDocument();
+                    languageXml.Load("" + File_Language + "");
+                    updatesTextNodes = languageXml.GetElementsByTagName("Updates");
+                    for (q = 0; q < updatesTextNodes.Count; q++)
                     {
-                        if (Liste_Erreurs.Item(q).Attributes.Item(0).Name == "Available")
+                        if (updatesTextNodes.Item(q).Attributes.Item(0).Name == "Available")
                         {
-                            MessageBox.Show("" + Liste_Erreurs.Item(q).Attributes.Item(0).InnerText + " : " + Search_Node.ChildNodes[1].InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("" + updatesTextNodes.Item(q).Attributes.Item(0).InnerText + " : " + packagesNode.ChildNodes[1].InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
-                    Tools_Updates_Panel_Update_Check.Text = "" + Search_Node.ChildNodes[1].InnerText + "";
+                    Tools_Updates_Panel_Update_Check.Text = "" + packagesNode.ChildNodes[1].InnerText + "";
                     CheckUpdate_Color = Color.LightGreen;
                     Tools_Updates_Panel_Update_Check.BackColor = CheckUpdate_Color;
                     Updates_Treeview_Populated();
@@ -89,18 +89,18 @@ namespace BelraTro
                 }
                 BGW = "0";
             }
-            catch (Exception ex_At_1)
+            catch (Exception error)
             {
-                ex = ex_At_1;
-                Message_Erreur = "" + ex.Message + "";
+                ex = error;
+                errorMessage = "" + ex.Message + "";
                 Document_File = new XmlDocument();
                 Document_File.Load("" + File_Language + "");
-                Liste_Erreurs = Document_File.GetElementsByTagName("Update");
-                for (p = 0; p < Liste_Erreurs.Count; p++)
+                updatesTextNodes = Document_File.GetElementsByTagName("Update");
+                for (p = 0; p < updatesTextNodes.Count; p++)
                 {
-                    if (Liste_Erreurs.Item(p).Attributes.Item(0).Name == "Error")
+                    if (updatesTextNodes.Item(p).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + Liste_Erreurs.Item(p).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updatesTextNodes.Item(p).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 BGW = "0";
@@ -110,15 +110,15 @@ namespace BelraTro
         private void Tools_Updates_Panel_Groupbox_Informations_Link_Text_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             int i = 0;
-            XmlNodeList Liste_Erreurs = null;
-            XmlDocument Document_File = null;
+            XmlNodeList updateNodes = null;
+            XmlDocument languageXml = null;
             Exception ex = null;
-            string Message_Erreur = null;
+            string errorMessage = null;
             Uri Link_Uri = null;
 
             ex = null;
-            Document_File = null;
-            Liste_Erreurs = null;
+            languageXml = null;
+            updateNodes = null;
             try
             {
                 if (!Uri.TryCreate(Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text + "", UriKind.Absolute, out Link_Uri) || (Link_Uri.Scheme != Uri.UriSchemeHttp && Link_Uri.Scheme != Uri.UriSchemeHttps))
@@ -127,18 +127,18 @@ namespace BelraTro
                 }
                 System.Diagnostics.Process.Start(Link_Uri.AbsoluteUri);
             }
-            catch (Exception ex_At_1)
+            catch (Exception error)
             {
-                ex = ex_At_1;
-                Message_Erreur = "" + ex.Message + "";
-                Document_File = new XmlDocument();
-                Document_File.Load("" + File_Language + "");
-                Liste_Erreurs = Document_File.GetElementsByTagName("Update");
-                for (i = 0; i < Liste_Erreurs.Count; i++)
+                ex = error;
+                errorMessage = "" + ex.Message + "";
+                languageXml = new XmlDocument();
+                languageXml.Load("" + File_Language + "");
+                updateNodes = languageXml.GetElementsByTagName("Update");
+                for (i = 0; i < updateNodes.Count; i++)
                 {
-                    if (Liste_Erreurs.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + Liste_Erreurs.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

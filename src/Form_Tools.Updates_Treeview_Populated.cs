@@ -16,48 +16,48 @@ namespace BelraTro
         /// </summary>
         private void Updates_Treeview_Populated()
         {
-            XmlNodeList Var_Nodes, Var_Nodes2;
-            int NodeCount, NodeNumber;
-            XmlDocument Var_XMLdoc3 = null, Var_XMLdoc2 = null;
-            Var_Nodes2 = null;
-            Var_XMLdoc2 = null;
-            Var_Nodes = null;
+            XmlNodeList catalogNodes, updatesTextNodes;
+            int index, NodeNumber;
+            XmlDocument languageXml = null, catalogXml = null;
+            updatesTextNodes = null;
+            catalogXml = null;
+            catalogNodes = null;
 
             // Only the catalog's presence is checked. If Updates.wcu is absent, both trees stay
             // untouched and File_Language is not read.
             if (File.Exists(Folder_Apps + "\\Updates.wcu"))
             {
                 Tools_Updates_Panel_Groupbox_Updates.BeginUpdate();
-                Var_XMLdoc3 = new XmlDocument();
+                languageXml = new XmlDocument();
                 // With no resolver, the document does not fetch external DTDs or entities while
                 // loading.
-                Var_XMLdoc3.XmlResolver = null;
+                languageXml.XmlResolver = null;
                 // File_Language must exist and be well-formed, or Load throws before any tree is
                 // touched.
-                Var_XMLdoc3.Load(File_Language);
-                Var_Nodes2 = Var_XMLdoc3.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes2.Count; NodeCount++)
+                languageXml.Load(File_Language);
+                updatesTextNodes = languageXml.GetElementsByTagName("Updates");
+                for (index = 0; index < updatesTextNodes.Count; index++)
                 {
                     // Attributes are read by position, not by name. The element qualifies only
                     // when its first attribute is named "WU", and it must carry at least nine
                     // attributes, since index 8 is read below. Reordering attributes in the
                     // language file changes which label lands where.
-                    if (Var_Nodes2.Item(NodeCount).Attributes.Item(0).Name == "WU")
+                    if (updatesTextNodes.Item(index).Attributes.Item(0).Name == "WU")
                     {
                         // Root 0 of the update tree takes its label from attribute 0. Every later
                         // Nodes[0] lookup depends on this root being added first.
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes.Add(Var_Nodes2.Item(NodeCount).Attributes.Item(0).InnerText).ToolTipText = "Windows Updates";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes.Add(updatesTextNodes.Item(index).Attributes.Item(0).InnerText).ToolTipText = "Windows Updates";
                         // Root 1 takes attribute 8; the "Various" entries further down are placed
                         // under it.
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes.Add(Var_Nodes2.Item(NodeCount).Attributes.Item(8).InnerText).ToolTipText = "Tools";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes.Add(updatesTextNodes.Item(index).Attributes.Item(8).InnerText).ToolTipText = "Tools";
                     }
                 }
                 // Runs as a second pass over the same elements, after the roots exist, so Nodes[0]
                 // resolves.
-                Var_Nodes2 = Var_XMLdoc3.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes2.Count; NodeCount++)
+                updatesTextNodes = languageXml.GetElementsByTagName("Updates");
+                for (index = 0; index < updatesTextNodes.Count; index++)
                 {
-                    if (Var_Nodes2.Item(NodeCount).Attributes.Item(0).Name == "WU")
+                    if (updatesTextNodes.Item(index).Attributes.Item(0).Name == "WU")
                     {
                         // This label is fixed text rather than read from the language file. Its
                         // position 0 is what the "Update 1" catalog loop targets.
@@ -65,66 +65,66 @@ namespace BelraTro
                         // Category positions 1 to 7 come from attributes 1 to 7 in order. The
                         // catalog loops below hard-code these same positions (Important = 1
                         // through Net Framework 4.5 = 7), so the two lists must stay aligned.
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(1, Var_Nodes2.Item(NodeCount).Attributes.Item(1).InnerText).ToolTipText = "Important";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(2, Var_Nodes2.Item(NodeCount).Attributes.Item(2).InnerText).ToolTipText = "Optional";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(3, Var_Nodes2.Item(NodeCount).Attributes.Item(3).InnerText).ToolTipText = "Rollup";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(4, Var_Nodes2.Item(NodeCount).Attributes.Item(4).InnerText).ToolTipText = "Adobe Flash Player";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(5, Var_Nodes2.Item(NodeCount).Attributes.Item(5).InnerText).ToolTipText = "Internet Explorer 11";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(6, Var_Nodes2.Item(NodeCount).Attributes.Item(6).InnerText).ToolTipText = "Net Framework 3.5";
-                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(7, Var_Nodes2.Item(NodeCount).Attributes.Item(7).InnerText).ToolTipText = "Net Framework 4.5";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(1, updatesTextNodes.Item(index).Attributes.Item(1).InnerText).ToolTipText = "Important";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(2, updatesTextNodes.Item(index).Attributes.Item(2).InnerText).ToolTipText = "Optional";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(3, updatesTextNodes.Item(index).Attributes.Item(3).InnerText).ToolTipText = "Rollup";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(4, updatesTextNodes.Item(index).Attributes.Item(4).InnerText).ToolTipText = "Adobe Flash Player";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(5, updatesTextNodes.Item(index).Attributes.Item(5).InnerText).ToolTipText = "Internet Explorer 11";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(6, updatesTextNodes.Item(index).Attributes.Item(6).InnerText).ToolTipText = "Net Framework 3.5";
+                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes.Insert(7, updatesTextNodes.Item(index).Attributes.Item(7).InnerText).ToolTipText = "Net Framework 4.5";
                     }
                 }
-                Var_Nodes2 = Var_XMLdoc3.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes2.Count; NodeCount++)
+                updatesTextNodes = languageXml.GetElementsByTagName("Updates");
+                for (index = 0; index < updatesTextNodes.Count; index++)
                 {
                     // Same positional rule for the link labels. The element's first attribute must
                     // be named "DriversSoftwareLinks", and it needs at least fifteen attributes,
                     // since indexes up to 14 are read.
-                    if (Var_Nodes2.Item(NodeCount).Attributes.Item(0).Name == "DriversSoftwareLinks")
+                    if (updatesTextNodes.Item(index).Attributes.Item(0).Name == "DriversSoftwareLinks")
                     {
                         // Attribute 0 is only the marker, so the link roots start at attribute 1.
                         // Root 0 takes attribute 1 and root 1 takes attribute 9. The tooltips
                         // reuse the update tree's English captions.
-                        Tools_Updates_Panel_Groupbox_Links.Nodes.Add(Var_Nodes2.Item(NodeCount).Attributes.Item(1).InnerText).ToolTipText = "Windows Updates";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes.Add(Var_Nodes2.Item(NodeCount).Attributes.Item(9).InnerText).ToolTipText = "Tools";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes.Add(updatesTextNodes.Item(index).Attributes.Item(1).InnerText).ToolTipText = "Windows Updates";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes.Add(updatesTextNodes.Item(index).Attributes.Item(9).InnerText).ToolTipText = "Tools";
                     }
                 }
-                Var_Nodes2 = Var_XMLdoc3.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes2.Count; NodeCount++)
+                updatesTextNodes = languageXml.GetElementsByTagName("Updates");
+                for (index = 0; index < updatesTextNodes.Count; index++)
                 {
-                    if (Var_Nodes2.Item(NodeCount).Attributes.Item(0).Name == "DriversSoftwareLinks")
+                    if (updatesTextNodes.Item(index).Attributes.Item(0).Name == "DriversSoftwareLinks")
                     {
                         // Driver categories take positions 0 to 6 from attributes 2 to 8. The
                         // "Drivers" loop near the end inserts by these positions.
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(2).InnerText).ToolTipText = "Graphic Card";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(1, Var_Nodes2.Item(NodeCount).Attributes.Item(3).InnerText).ToolTipText = "Motherboard (Chipset)";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(2, Var_Nodes2.Item(NodeCount).Attributes.Item(4).InnerText).ToolTipText = "Motherboard (Storage)";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(3, Var_Nodes2.Item(NodeCount).Attributes.Item(5).InnerText).ToolTipText = "Network (Ethernet)";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(4, Var_Nodes2.Item(NodeCount).Attributes.Item(6).InnerText).ToolTipText = "Network (Wireless)";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(5, Var_Nodes2.Item(NodeCount).Attributes.Item(7).InnerText).ToolTipText = "Sound Card";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(6, Var_Nodes2.Item(NodeCount).Attributes.Item(8).InnerText).ToolTipText = "USB 3.0";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, Var_Nodes2.Item(NodeCount).Attributes.Item(10).InnerText).ToolTipText = "Audio";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(1, Var_Nodes2.Item(NodeCount).Attributes.Item(11).InnerText).ToolTipText = "File Archiver";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(2, Var_Nodes2.Item(NodeCount).Attributes.Item(12).InnerText).ToolTipText = "Internet Browser";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(3, Var_Nodes2.Item(NodeCount).Attributes.Item(13).InnerText).ToolTipText = "Text Editor";
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(4, Var_Nodes2.Item(NodeCount).Attributes.Item(14).InnerText).ToolTipText = "Video";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(0, updatesTextNodes.Item(index).Attributes.Item(2).InnerText).ToolTipText = "Graphic Card";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(1, updatesTextNodes.Item(index).Attributes.Item(3).InnerText).ToolTipText = "Motherboard (Chipset)";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(2, updatesTextNodes.Item(index).Attributes.Item(4).InnerText).ToolTipText = "Motherboard (Storage)";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(3, updatesTextNodes.Item(index).Attributes.Item(5).InnerText).ToolTipText = "Network (Ethernet)";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(4, updatesTextNodes.Item(index).Attributes.Item(6).InnerText).ToolTipText = "Network (Wireless)";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(5, updatesTextNodes.Item(index).Attributes.Item(7).InnerText).ToolTipText = "Sound Card";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes.Insert(6, updatesTextNodes.Item(index).Attributes.Item(8).InnerText).ToolTipText = "USB 3.0";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(0, updatesTextNodes.Item(index).Attributes.Item(10).InnerText).ToolTipText = "Audio";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(1, updatesTextNodes.Item(index).Attributes.Item(11).InnerText).ToolTipText = "File Archiver";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(2, updatesTextNodes.Item(index).Attributes.Item(12).InnerText).ToolTipText = "Internet Browser";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(3, updatesTextNodes.Item(index).Attributes.Item(13).InnerText).ToolTipText = "Text Editor";
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes.Insert(4, updatesTextNodes.Item(index).Attributes.Item(14).InnerText).ToolTipText = "Video";
                     }
                 }
-                ((IDisposable)Var_Nodes2).Dispose();
+                ((IDisposable)updatesTextNodes).Dispose();
 
                 // Count of the catalog entries added. It is not reset between the category loops
                 // that follow; each entry is appended to its category and keeps catalog order.
                 NodeNumber = 0;
-                Var_XMLdoc2 = new XmlDocument();
+                catalogXml = new XmlDocument();
                 // Same loading setting as the language file: no external resolution.
-                Var_XMLdoc2.XmlResolver = null;
-                Var_XMLdoc2.Load(Folder_Apps + "\\Updates.wcu");
+                catalogXml.XmlResolver = null;
+                catalogXml.Load(Folder_Apps + "\\Updates.wcu");
                 // Each catalog "Updates" element is read by position. Attribute 0 is the category
                 // name, compared as exact, case-sensitive English text regardless of UI language.
                 // Attribute 1 is the text shown in the tree. ChildNodes[0] is the x86 entry and
                 // ChildNodes[1] the x64 entry.
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     // Each architecture is tested on its own. With both boxes checked, an update
                     // missing from both folders is listed twice, once per architecture.
@@ -134,18 +134,18 @@ namespace BelraTro
                         // non-empty and the file named by attribute 2 is absent. An empty
                         // attribute 2 makes the path point at the folder itself; File.Exists
                         // returns false for a directory, so such an entry still counts as missing.
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
                             // "Update 1" files are looked up in UPDATES\x86\Update_1, apart from
                             // the other categories. For example, an attribute 2 of "a.msu" checks
                             // Folder_Integrate\UPDATES\x86\Update_1\a.msu.
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Update_1\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Update_1\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Update 1")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Update 1")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -157,15 +157,15 @@ namespace BelraTro
                     // ChildNodes[1] fails.
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Update_1\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Update_1\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Update 1")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Update 1")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -173,27 +173,27 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
                             // Important, Optional, Rollup, Adobe Flash Player, Internet Explorer
                             // 11 and both .NET Framework categories all share the
                             // UPDATES\<arch>\Updates folder. Only the category name decides which
                             // tree node they go under.
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
                                     // Each of these loops scans the whole catalog once per
                                     // category, so an entry whose name matches none of the
                                     // categories is never shown.
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Important")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Important")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -202,15 +202,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Important")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Important")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -218,20 +218,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Optional")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Optional")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -240,15 +240,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Optional")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Optional")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -256,20 +256,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Rollup")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Rollup")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -278,15 +278,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Rollup")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Rollup")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -294,20 +294,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Adobe Flash Player")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Adobe Flash Player")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -316,15 +316,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Adobe Flash Player")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Adobe Flash Player")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -332,20 +332,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Explorer 11")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Internet Explorer 11")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -354,15 +354,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Explorer 11")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Internet Explorer 11")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -370,20 +370,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 3.5")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Net Framework 3.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -392,15 +392,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 3.5")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Net Framework 3.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -408,20 +408,20 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\Updates\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 4.5")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Net Framework 4.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -430,15 +430,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\Updates\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Net Framework 4.5")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Net Framework 4.5")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -446,23 +446,23 @@ namespace BelraTro
                         }
                     }
                 }
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Updates");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Updates");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     if (Tools_Updates_Panel_x86.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(0).InnerText != "")
                         {
                             // "Various" files sit directly in UPDATES\<arch>, not in a subfolder.
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\" + Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x86\\" + catalogNodes.Item(index).ChildNodes[0].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[0].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[0].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Various")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Various")
                                     {
                                         // "Various" entries go under root 1, not under a category
                                         // of root 0, and so are left out of root 0's total.
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -471,15 +471,15 @@ namespace BelraTro
                     }
                     if (Tools_Updates_Panel_x64.Checked)
                     {
-                        if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(0).InnerText != "")
+                        if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(0).InnerText != "")
                         {
-                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\" + Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(2).InnerXml))
+                            if (!File.Exists(Folder_Integrate + "\\UPDATES\\x64\\" + catalogNodes.Item(index).ChildNodes[1].Attributes.Item(2).InnerXml))
                             {
-                                if (Var_Nodes.Item(NodeCount).ChildNodes[1].Attributes.Item(1).InnerText != "")
+                                if (catalogNodes.Item(index).ChildNodes[1].Attributes.Item(1).InnerText != "")
                                 {
-                                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Various")
+                                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Various")
                                     {
-                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                                        Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                                         NodeNumber++;
                                     }
                                 }
@@ -523,75 +523,75 @@ namespace BelraTro
                 // Each "Drivers" element needs attribute 0 as its category and attribute 1 as its
                 // text. Unknown categories are skipped, and no file-existence or architecture
                 // filter applies to links.
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Drivers");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Drivers");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
                     // These tests are independent, but the names are distinct, so an element lands
                     // in at most one category.
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Graphic Card")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Graphic Card")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[0].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Motherboard (Chipset)")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Motherboard (Chipset)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Motherboard (Storage)")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Motherboard (Storage)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[2].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Network (Ethernet)")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Network (Ethernet)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[3].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Network (Wireless)")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Network (Wireless)")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[4].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Sound Card")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Sound Card")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[5].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[5].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "USB 3.0")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "USB 3.0")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[6].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[0].Nodes[6].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                 }
                 NodeNumber = 0;
                 // Software entries follow the same two-attribute layout as drivers, under root 1.
-                Var_Nodes = Var_XMLdoc2.GetElementsByTagName("Software");
-                for (NodeCount = 0; NodeCount < Var_Nodes.Count; NodeCount++)
+                catalogNodes = catalogXml.GetElementsByTagName("Software");
+                for (index = 0; index < catalogNodes.Count; index++)
                 {
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Audio")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Audio")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[0].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[0].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "File Archiver")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "File Archiver")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[1].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[1].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Internet Browser")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Internet Browser")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[2].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[2].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Text Editor")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Text Editor")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[3].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[3].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
-                    if (Var_Nodes.Item(NodeCount).Attributes.Item(0).InnerText == "Video")
+                    if (catalogNodes.Item(index).Attributes.Item(0).InnerText == "Video")
                     {
-                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[4].Nodes.Add(Var_Nodes.Item(NodeCount).Attributes.Item(1).InnerText);
+                        Tools_Updates_Panel_Groupbox_Links.Nodes[1].Nodes[4].Nodes.Add(catalogNodes.Item(index).Attributes.Item(1).InnerText);
                         NodeNumber++;
                     }
                 }
