@@ -26,13 +26,13 @@ namespace BelraTro
 
         private void Error()
         {
-            XmlNodeList Folders_Node = null;
-            XmlNodeList Themes_Node = null;
-            XmlNodeList Update = null;
+            XmlNodeList foldersNodes = null;
+            XmlNodeList themesNodes = null;
+            XmlNodeList updateNodes = null;
             int i;
             int x;
             int y;
-            XmlDocument LanguageErrorXML = null;
+            XmlDocument languageXml = null;
 
             Options_Error.BringToFront();
             Options_Error.Visible = true;
@@ -41,31 +41,31 @@ namespace BelraTro
 
             if (File.Exists(File_Language + "") == true)
             {
-                LanguageErrorXML = new XmlDocument();
-                LanguageErrorXML.Load(File_Language + "");
+                languageXml = new XmlDocument();
+                languageXml.Load(File_Language + "");
                 if (Options_Error.Visible == true)
                 {
                     if (Options_Folders.Visible == true)
                     {
                         Options_Exit.Visible = true;
-                        Folders_Node = LanguageErrorXML.GetElementsByTagName("Folders");
-                        for (i = 0; i < Folders_Node.Count; i++)
-                            if (Folders_Node.Item(i).Attributes.Item(0).Name == "Error")
-                                Options_Error_Message_Information.Text = "" + Folders_Node.Item(i).Attributes.Item(0).InnerText + "";
+                        foldersNodes = languageXml.GetElementsByTagName("Folders");
+                        for (i = 0; i < foldersNodes.Count; i++)
+                            if (foldersNodes.Item(i).Attributes.Item(0).Name == "Error")
+                                Options_Error_Message_Information.Text = "" + foldersNodes.Item(i).Attributes.Item(0).InnerText + "";
                     }
                     if (Options_Themes.Visible == true)
                     {
-                        Themes_Node = LanguageErrorXML.GetElementsByTagName("Themes");
-                        for (y = 0; y < Themes_Node.Count; y++)
-                            if (Themes_Node.Item(y).Attributes.Item(0).Name == "Error")
-                                Options_Error_Message_Information.Text = "" + Themes_Node.Item(y).Attributes.Item(0).InnerText + "";
+                        themesNodes = languageXml.GetElementsByTagName("Themes");
+                        for (y = 0; y < themesNodes.Count; y++)
+                            if (themesNodes.Item(y).Attributes.Item(0).Name == "Error")
+                                Options_Error_Message_Information.Text = "" + themesNodes.Item(y).Attributes.Item(0).InnerText + "";
                     }
                     if (Options_Update.Visible == true)
                     {
-                        Update = LanguageErrorXML.GetElementsByTagName("Update");
-                        for (x = 0; x < Update.Count; x++)
-                            if (Update.Item(x).Attributes.Item(0).Name == "Error")
-                                Options_Error_Message_Information.Text = "" + Update.Item(x).Attributes.Item(0).InnerText + "";
+                        updateNodes = languageXml.GetElementsByTagName("Update");
+                        for (x = 0; x < updateNodes.Count; x++)
+                            if (updateNodes.Item(x).Attributes.Item(0).Name == "Error")
+                                Options_Error_Message_Information.Text = "" + updateNodes.Item(x).Attributes.Item(0).InnerText + "";
                     }
                 }
             }
@@ -106,7 +106,7 @@ namespace BelraTro
         private void bGW_Updates_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             WebClient client = null;
-            String Error_File = null;
+            String errorMessage = null;
             Exception ex = null;
 
             Error_Code = "0";
@@ -116,14 +116,14 @@ namespace BelraTro
             catch(Exception UpdateError)
             {
                 ex = UpdateError;
-                Error_File = "" + ex.Message + "";
+                errorMessage = "" + ex.Message + "";
             }
         }
 
         private void bGW_Updates_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             XmlDocument Update_XML = null;
-            XmlNode Update = null;
+            XmlNode updateNode = null;
 
             BGW = "0";
 
@@ -132,12 +132,12 @@ namespace BelraTro
                 Update_XML = new XmlDocument();
                 Update_XML.XmlResolver = null;
                 Update_XML.Load(Folder_Apps + "\\Update.xml");
-                Update = Update_XML.SelectSingleNode("Update");
-                if (Update.ChildNodes[0].InnerText != "" + File_Version + "")
+                updateNode = Update_XML.SelectSingleNode("Update");
+                if (updateNode.ChildNodes[0].InnerText != "" + File_Version + "")
                 {
-                    if (Update.ChildNodes[0].InnerText != "none")
+                    if (updateNode.ChildNodes[0].InnerText != "none")
                     {
-                        Options_Update_Available.Text = "" + Options_Update_Available.Text + "  :  " + Update.ChildNodes[0].InnerText + "";
+                        Options_Update_Available.Text = "" + Options_Update_Available.Text + "  :  " + updateNode.ChildNodes[0].InnerText + "";
                         Options_Update_Available.Visible = true;
                         Options_Update_Complete.Visible = false;
                         Options_Update_Download_Progress.Visible = false;
@@ -201,11 +201,11 @@ namespace BelraTro
 
         private void bGW_Options_Download_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            XmlNode Update = null;
+            XmlNode updateNode = null;
             XmlDocument Update_XML = null;
             Exception ex = null;
             WebClient client = null;
-            String Error_File = null;
+            String errorMessage = null;
             String Release_File = null;
 
             Error_Code = "0";
@@ -220,11 +220,11 @@ namespace BelraTro
                     Update_XML = new XmlDocument();
                     Update_XML.XmlResolver = null;
                     Update_XML.Load(Folder_Apps + "\\Update.xml");
-                    Update = Update_XML.SelectSingleNode("Update");
+                    updateNode = Update_XML.SelectSingleNode("Update");
 
-                    if (Update.ChildNodes[0].InnerText != "none")
+                    if (updateNode.ChildNodes[0].InnerText != "none")
                     {
-                        Release_File = "BelraTro - " + Update.ChildNodes[0].InnerText + ".zip";
+                        Release_File = "BelraTro - " + updateNode.ChildNodes[0].InnerText + ".zip";
                         if (Release_File.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                             throw new InvalidDataException("Invalid release version in Update.xml");
                         client.DownloadFile("http://www.tool-site.example/uploads/release_81.zip", Release_File);
@@ -238,7 +238,7 @@ namespace BelraTro
                     ex = DownloadError;
                     if (File.Exists(Folder_Apps + "\\Update.xml") == true)
                         File.Delete(Folder_Apps + "\\Update.xml");
-                    Error_File = "" + ex.Message + "";
+                    errorMessage = "" + ex.Message + "";
                     Error_Code = "1";
                 }
             }
@@ -277,31 +277,31 @@ namespace BelraTro
         {
             int i;
             int x;
-            XmlDocument LanguageXml = null;
-            XmlDocument LanguageSaveXml = null;
-            XmlNodeList Language = null;
-            XmlNodeList Language_Node = null;
+            XmlDocument disableSettingsXml = null;
+            XmlDocument enableSettingsXml = null;
+            XmlNodeList disableUpdateNodes = null;
+            XmlNodeList enableUpdateNodes = null;
 
             if (Options_Startup_Check.Checked == true)
             {
-                LanguageSaveXml = new XmlDocument();
-                LanguageSaveXml.Load("BelraTro.xml");
-                Language_Node = LanguageSaveXml.GetElementsByTagName("Update");
-                for (x = 0; x < Language_Node.Count; x++)
+                enableSettingsXml = new XmlDocument();
+                enableSettingsXml.Load("BelraTro.xml");
+                enableUpdateNodes = enableSettingsXml.GetElementsByTagName("Update");
+                for (x = 0; x < enableUpdateNodes.Count; x++)
                 {
-                    Language_Node.Item(x).InnerText = "true";
-                    LanguageSaveXml.Save("BelraTro.xml");
+                    enableUpdateNodes.Item(x).InnerText = "true";
+                    enableSettingsXml.Save("BelraTro.xml");
                 }
             }
             if (Options_Startup_Check.Checked == false)
             {
-                LanguageXml = new XmlDocument();
-                LanguageXml.Load("BelraTro.xml");
-                Language = LanguageXml.GetElementsByTagName("Update");
-                for (i = 0; i < Language.Count; i++)
+                disableSettingsXml = new XmlDocument();
+                disableSettingsXml.Load("BelraTro.xml");
+                disableUpdateNodes = disableSettingsXml.GetElementsByTagName("Update");
+                for (i = 0; i < disableUpdateNodes.Count; i++)
                 {
-                    Language.Item(i).InnerText = "false";
-                    LanguageXml.Save("BelraTro.xml");
+                    disableUpdateNodes.Item(i).InnerText = "false";
+                    disableSettingsXml.Save("BelraTro.xml");
                 }
             }
         }
@@ -313,14 +313,14 @@ namespace BelraTro
             int x;
             int t;
             int w;
-            String error = null;
-            XmlNodeList Language = null;
-            XmlNodeList Name = null;
-            XmlNodeList Version = null;
-            XmlNodeList Folders = null;
+            String errorMessage = null;
+            XmlNodeList languageNodes = null;
+            XmlNodeList nameNodes = null;
+            XmlNodeList versionNodes = null;
+            XmlNodeList foldersNodes = null;
             Exception ex = null;
             XmlDocument LanguageTestError = null;
-            XmlDocument LanguageSaveXml = null;
+            XmlDocument settingsXml = null;
             XmlDocument LanguageXml = null;
 
             if (Directory.Exists(Folder_Languages + "") == true)
@@ -338,29 +338,29 @@ namespace BelraTro
                             catch(Exception CopyError)
                             {
                                 ex = CopyError;
-                                error = "" + ex.Message + "";
+                                errorMessage = "" + ex.Message + "";
                             }
 
-                            LanguageSaveXml = new XmlDocument();
-                            LanguageSaveXml.Load("BelraTro.xml");
-                            Language = LanguageSaveXml.GetElementsByTagName("Language");
-                            for (i = 0; i < Language.Count; i++)
+                            settingsXml = new XmlDocument();
+                            settingsXml.Load("BelraTro.xml");
+                            languageNodes = settingsXml.GetElementsByTagName("Language");
+                            for (i = 0; i < languageNodes.Count; i++)
                             {
-                                Language.Item(i).InnerText = "" + LanguageOpenFileDialog.SafeFileName.Replace(".xml", "") + "";
-                                LanguageSaveXml.Save("BelraTro.xml");
+                                languageNodes.Item(i).InnerText = "" + LanguageOpenFileDialog.SafeFileName.Replace(".xml", "") + "";
+                                settingsXml.Save("BelraTro.xml");
 
-                                File_Language = "" + Folder_Languages + "\\" + Language.Item(i).InnerText + ".xml";
-                                Options_Language_Text.Text = "" + Language.Item(i).InnerText + "";
+                                File_Language = "" + Folder_Languages + "\\" + languageNodes.Item(i).InnerText + ".xml";
+                                Options_Language_Text.Text = "" + languageNodes.Item(i).InnerText + "";
                             }
 
                             LanguageXml = new XmlDocument();
                             LanguageXml.Load(File_Language + "");
-                            Name = LanguageXml.GetElementsByTagName("Name");
-                            for (x = 0; x < Name.Count; x++)
-                                Options_LanguagesInfo_Text.Text = "   by " + Name.Item(x).InnerText + "";
-                            Version = LanguageXml.GetElementsByTagName("Version");
-                            for (w = 0; w < Version.Count; w++)
-                                Options_LanguagesInfo_Text.Text = "  " + Options_LanguagesInfo_Text.Text + " (" + Version.Item(w).InnerText + ")";
+                            nameNodes = LanguageXml.GetElementsByTagName("Name");
+                            for (x = 0; x < nameNodes.Count; x++)
+                                Options_LanguagesInfo_Text.Text = "   by " + nameNodes.Item(x).InnerText + "";
+                            versionNodes = LanguageXml.GetElementsByTagName("Version");
+                            for (w = 0; w < versionNodes.Count; w++)
+                                Options_LanguagesInfo_Text.Text = "  " + Options_LanguagesInfo_Text.Text + " (" + versionNodes.Item(w).InnerText + ")";
 
                             Options_Language_Check.Enabled = true;
                             Options_Language_Check.Checked = true;
@@ -372,10 +372,10 @@ namespace BelraTro
                         {
                             LanguageTestError = new XmlDocument();
                             LanguageTestError.Load(File_Language + "");
-                            Folders = LanguageTestError.GetElementsByTagName("Folders");
-                            for (t = 0; t < Folders.Count; t++)
-                                if (Folders.Item(t).Attributes.Item(0).Name == "Error")
-                                    MessageBox.Show("" + Folders.Item(t).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            foldersNodes = LanguageTestError.GetElementsByTagName("Folders");
+                            for (t = 0; t < foldersNodes.Count; t++)
+                                if (foldersNodes.Item(t).Attributes.Item(0).Name == "Error")
+                                    MessageBox.Show("" + foldersNodes.Item(t).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                             MessageBox.Show("The \"" + LanguageOpenFileDialog.SafeFileName + "\" language is already in use, you need to choose another language !", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -692,25 +692,25 @@ namespace BelraTro
         /// </summary>
         private void Options_ExternalSoft_Zip_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            Exception error = null; string errorMessage = null; XmlDocument languageXml = null; XmlNodeList updateNodes = null;
             try
             {
                 Process.Start("http://www.7-zip.org/");
             }
-            catch (Exception eMSG)
+            catch (Exception ex)
             {
-                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+                error = ex; errorMessage = "" + error.Message + "";
 
                 // The error text comes from the first attribute named Error on "Update" elements
                 // in the language file, shown with an empty caption. If none matches, no message
                 // appears. If the language file cannot be loaded, that exception leaves the
                 // handler.
-                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
-                for (int i = 0; i < _xNL.Count; i++)
+                languageXml = new XmlDocument(); languageXml.Load("" + File_Language + ""); updateNodes = languageXml.GetElementsByTagName("Update");
+                for (int i = 0; i < updateNodes.Count; i++)
                 {
-                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -721,21 +721,21 @@ namespace BelraTro
         /// </summary>
         private void Options_ExternalSoft_ImageX_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            Exception error = null; string errorMessage = null; XmlDocument languageXml = null; XmlNodeList updateNodes = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-downloading-the-huge-isos/");
             }
-            catch (Exception eMSG)
+            catch (Exception ex)
             {
-                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+                error = ex; errorMessage = "" + error.Message + "";
 
-                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
-                for (int i = 0; i < _xNL.Count; i++)
+                languageXml = new XmlDocument(); languageXml.Load("" + File_Language + ""); updateNodes = languageXml.GetElementsByTagName("Update");
+                for (int i = 0; i < updateNodes.Count; i++)
                 {
-                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -746,21 +746,21 @@ namespace BelraTro
         /// </summary>
         private void Options_ExternalSoft_oscdimg_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            Exception error = null; string errorMessage = null; XmlDocument languageXml = null; XmlNodeList updateNodes = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-downloading-the-huge-isos/");
             }
-            catch (Exception eMSG)
+            catch (Exception ex)
             {
-                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+                error = ex; errorMessage = "" + error.Message + "";
 
-                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
-                for (int i = 0; i < _xNL.Count; i++)
+                languageXml = new XmlDocument(); languageXml.Load("" + File_Language + ""); updateNodes = languageXml.GetElementsByTagName("Update");
+                for (int i = 0; i < updateNodes.Count; i++)
                 {
-                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -771,21 +771,21 @@ namespace BelraTro
         /// </summary>
         private void Options_ExternalSoft_Setacl_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            Exception error = null; string errorMessage = null; XmlDocument languageXml = null; XmlNodeList updateNodes = null;
             try
             {
                 Process.Start("http://helgeklein.com/download/");
             }
-            catch (Exception eMSG)
+            catch (Exception ex)
             {
-                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+                error = ex; errorMessage = "" + error.Message + "";
 
-                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
-                for (int i = 0; i < _xNL.Count; i++)
+                languageXml = new XmlDocument(); languageXml.Load("" + File_Language + ""); updateNodes = languageXml.GetElementsByTagName("Update");
+                for (int i = 0; i < updateNodes.Count; i++)
                 {
-                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -796,21 +796,21 @@ namespace BelraTro
         /// </summary>
         private void Options_ExternalSoft_Reshacker_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception _eMSG = null; string _emsg = null; XmlDocument _xD = null; XmlNodeList _xNL = null;
+            Exception error = null; string errorMessage = null; XmlDocument languageXml = null; XmlNodeList updateNodes = null;
             try
             {
                 Process.Start("http://www.angusj.com/resourcehacker/");
             }
-            catch (Exception eMSG)
+            catch (Exception ex)
             {
-                _eMSG = eMSG; _emsg = "" + _eMSG.Message + "";
+                error = ex; errorMessage = "" + error.Message + "";
 
-                _xD = new XmlDocument(); _xD.Load("" + File_Language + ""); _xNL = _xD.GetElementsByTagName("Update");
-                for (int i = 0; i < _xNL.Count; i++)
+                languageXml = new XmlDocument(); languageXml.Load("" + File_Language + ""); updateNodes = languageXml.GetElementsByTagName("Update");
+                for (int i = 0; i < updateNodes.Count; i++)
                 {
-                    if (_xNL.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + _xNL.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

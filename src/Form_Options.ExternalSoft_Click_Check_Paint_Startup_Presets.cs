@@ -16,34 +16,34 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
-			FolderBrowserDialog fp = null;
+			XmlNodeList mountNodes = null;
+			FolderBrowserDialog mountFolderDialog = null;
 			
 			if (Options_Folders_Mount_Check.Checked == false)
 			{
 
-                fp = new FolderBrowserDialog();
-                fp.SelectedPath = Directory.GetCurrentDirectory();
+                mountFolderDialog = new FolderBrowserDialog();
+                mountFolderDialog.SelectedPath = Directory.GetCurrentDirectory();
                 // Cancelling the folder picker leaves the settings file and Folder_Mount
                 // untouched.
-                if (fp.ShowDialog() == DialogResult.OK)
+                if (mountFolderDialog.ShowDialog() == DialogResult.OK)
 				{
 
                     xml = new XmlDocument();
                     // The settings file is loaded by a relative name, so it resolves against the
                     // current directory, the same directory the picker starts in.
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("Mount");
+                    mountNodes = xml.GetElementsByTagName("Mount");
 					// Every "Mount" element gets the chosen path; with no such element nothing is
 					// saved and Folder_Mount keeps its old value.
-					for( i = 0; i < xxn.Count ; i++)
+					for( i = 0; i < mountNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + fp.SelectedPath + "";
+                        mountNodes.Item(i).InnerText = "" + mountFolderDialog.SelectedPath + "";
                         // The file is written once per matching element, so two "Mount" elements
                         // mean two saves with the same content.
                         xml.Save("BelraTro.xml");
-                        Folder_Mount = xxn.Item(i).InnerText;
+                        Folder_Mount = mountNodes.Item(i).InnerText;
                         
 					}
                     // The toggle is only turned on if the stored folder exists; a path that
@@ -223,7 +223,7 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
+			XmlNodeList pathNodes = null;
 			
             if (Options_ExternalSoft_Zip_Check.Checked)
 			{
@@ -235,11 +235,11 @@ namespace BelraTro
 
                     xml = new XmlDocument();
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("_7zip");
-					for( i = 0; i < xxn.Count ; i++)
+                    pathNodes = xml.GetElementsByTagName("_7zip");
+					for( i = 0; i < pathNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + Folder_Apps + "\\7z.exe";
+                        pathNodes.Item(i).InnerText = "" + Folder_Apps + "\\7z.exe";
                         xml.Save("BelraTro.xml");
                         
 					}
@@ -368,7 +368,7 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
+			XmlNodeList pathNodes = null;
 			
 			if (Options_ExternalSoft_ImageX_Check.Checked)
 			{
@@ -378,11 +378,11 @@ namespace BelraTro
 
                     xml = new XmlDocument();
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("ImageX");
-					for( i = 0; i < xxn.Count ; i++)
+                    pathNodes = xml.GetElementsByTagName("ImageX");
+					for( i = 0; i < pathNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + Folder_Apps + "\\ImageX.exe";
+                        pathNodes.Item(i).InnerText = "" + Folder_Apps + "\\ImageX.exe";
                         xml.Save("BelraTro.xml");
                         
 					}
@@ -508,7 +508,7 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
+			XmlNodeList pathNodes = null;
 			
             if (Options_ExternalSoft_oscdimg_Check.Checked)
 			{
@@ -518,11 +518,11 @@ namespace BelraTro
 
                     xml = new XmlDocument();
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("oscdimg");
-					for( i = 0; i < xxn.Count ; i++)
+                    pathNodes = xml.GetElementsByTagName("oscdimg");
+					for( i = 0; i < pathNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + Folder_Apps + "\\oscdimg.exe";
+                        pathNodes.Item(i).InnerText = "" + Folder_Apps + "\\oscdimg.exe";
                         xml.Save("BelraTro.xml");
                         
 					}
@@ -648,7 +648,7 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
+			XmlNodeList pathNodes = null;
 			
             if (Options_ExternalSoft_Setacl_Check.Checked)
 			{
@@ -658,11 +658,11 @@ namespace BelraTro
 
                     xml = new XmlDocument();
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("SetACL");
-					for( i = 0; i < xxn.Count ; i++)
+                    pathNodes = xml.GetElementsByTagName("SetACL");
+					for( i = 0; i < pathNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + Folder_Apps + "\\SetACL.exe";
+                        pathNodes.Item(i).InnerText = "" + Folder_Apps + "\\SetACL.exe";
                         xml.Save("BelraTro.xml");
                         
 					}
@@ -787,7 +787,7 @@ namespace BelraTro
 		{
 			int i;
 			XmlDocument xml = null;
-			XmlNodeList xxn = null;
+			XmlNodeList pathNodes = null;
 			
             if (Options_ExternalSoft_Reshacker_Check.Checked)
 			{
@@ -797,11 +797,11 @@ namespace BelraTro
 
                     xml = new XmlDocument();
                     xml.Load("BelraTro.xml");
-                    xxn = xml.GetElementsByTagName("ResHacker");
-					for( i = 0; i < xxn.Count ; i++)
+                    pathNodes = xml.GetElementsByTagName("ResHacker");
+					for( i = 0; i < pathNodes.Count ; i++)
 					{
 
-                        xxn.Item(i).InnerText = "" + Folder_Apps + "\\ResHacker.exe";
+                        pathNodes.Item(i).InnerText = "" + Folder_Apps + "\\ResHacker.exe";
                         xml.Save("BelraTro.xml");
                         
 					}

@@ -23,19 +23,19 @@ namespace BelraTro {
 			#region Theme
 			if (File.Exists (File_Theme + "\\Theme.xml")) {
 				#region ReadContent
-				XmlDocument XmlConfig = new XmlDocument ();
-				XmlConfig.Load (File_Theme + "\\Theme.xml");
+				XmlDocument themeXml = new XmlDocument ();
+				themeXml.Load (File_Theme + "\\Theme.xml");
 				#endregion
 				#region Error
-				System.Xml.XmlNodeList Error = XmlConfig.GetElementsByTagName ("Error");
-				for (int i = 0; i < Error.Count; i++) {
+				System.Xml.XmlNodeList errorNodes = themeXml.GetElementsByTagName ("Error");
+				for (int i = 0; i < errorNodes.Count; i++) {
 					#region Error Logo
 					// Only the first attribute of each element is read. Every element must carry
 					// at least one attribute, and the one that matters must come first.
-					if (Error.Item (i).Attributes.Item (0).Name == "Logo") {
-						if (File.Exists (File_Theme + "\\" + Error.Item (i).Attributes.Item (0).InnerText + "")) {
+					if (errorNodes.Item (i).Attributes.Item (0).Name == "Logo") {
+						if (File.Exists (File_Theme + "\\" + errorNodes.Item (i).Attributes.Item (0).InnerText + "")) {
 							FileStream File_Stream;
-							File_Stream = new FileStream (File_Theme + "\\" + Error.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
+							File_Stream = new FileStream (File_Theme + "\\" + errorNodes.Item (i).Attributes.Item (0).InnerText + "" , FileMode.Open, FileAccess.Read);
 							using (Image Loaded_Image = Image.FromStream (File_Stream)) {
 								Options_Logo_Error.BackgroundImage = new Bitmap (Loaded_Image);
 							}
@@ -55,7 +55,7 @@ namespace BelraTro {
 				// Either copy of the marker enables this section, the one in the working directory
 				// or the one in Folder_Apps.
 				if (File.Exists ("Folders") || File.Exists (Folder_Apps + "\\Folders")){
-					System.Xml.XmlNodeList Options_Folders_XML = XmlConfig.GetElementsByTagName ("Folders");
+					System.Xml.XmlNodeList Options_Folders_XML = themeXml.GetElementsByTagName ("Folders");
 					for (int i = 0; i < Options_Folders_XML.Count; i++) {
 						#region Folders Background
 						if (Options_Folders_XML.Item (i).Attributes.Item (0).Name == "Background") {
@@ -115,7 +115,7 @@ namespace BelraTro {
 				#endregion
 				#region Infos
 				if (File.Exists ("Infos") || File.Exists (Folder_Apps + "\\Infos")){
-					System.Xml.XmlNodeList Options_Infos_XML = XmlConfig.GetElementsByTagName ("Infos");
+					System.Xml.XmlNodeList Options_Infos_XML = themeXml.GetElementsByTagName ("Infos");
 					for (int i = 0; i < Options_Infos_XML.Count; i++) {
 						#region Infos Background
 						if (Options_Infos_XML.Item (i).Attributes.Item (0).Name == "Background") {
@@ -152,7 +152,7 @@ namespace BelraTro {
 				if (File.Exists ("Themes") || File.Exists (Folder_Apps + "\\Themes")){
 					// With several Name elements, the last one's text remains. The effect
 					// checkboxes become visible only if at least one Name element exists.
-					System.Xml.XmlNodeList Options_Themes_Name_XML = XmlConfig.GetElementsByTagName ("Name");
+					System.Xml.XmlNodeList Options_Themes_Name_XML = themeXml.GetElementsByTagName ("Name");
 					for (int i = 0; i < Options_Themes_Name_XML.Count; i++) {
 						Options_Themes_Name.Text = "" + Options_Themes_Name_XML.Item (i).InnerText + "";
 						Options_Themes_ActivateThemes_FadeIn_Check.Visible = true;
@@ -164,7 +164,7 @@ namespace BelraTro {
 						Options_Themes_ActivateThemes_LauncherText_Check.Visible = true;
 						Options_Themes_ActivateThemes_LauncherText_Text.Visible = true;
 					}
-					System.Xml.XmlNodeList FadeIn = XmlConfig.GetElementsByTagName ("FadeIn");
+					System.Xml.XmlNodeList FadeIn = themeXml.GetElementsByTagName ("FadeIn");
 					for (int i = 0; i < FadeIn.Count; i++) {
 						// The match is exact and case-sensitive, so "True" or "1" leaves the box
 						// alone. Boxes are only ever checked here, never cleared, so an earlier
@@ -173,13 +173,13 @@ namespace BelraTro {
 							Options_Themes_ActivateThemes_FadeIn_Check.Checked = true;
 						}
 					}
-					System.Xml.XmlNodeList FadeOut = XmlConfig.GetElementsByTagName ("FadeOut");
+					System.Xml.XmlNodeList FadeOut = themeXml.GetElementsByTagName ("FadeOut");
 					for (int i = 0; i < FadeOut.Count; i++) {
 						if (FadeOut.Item (i).InnerText == "true") {
 							Options_Themes_ActivateThemes_FadeOut_Check.Checked = true;
 						}
 					}
-					System.Xml.XmlNodeList Icons = XmlConfig.GetElementsByTagName ("Icons");
+					System.Xml.XmlNodeList Icons = themeXml.GetElementsByTagName ("Icons");
 					for (int i = 0; i < Icons.Count; i++) {
 						#region Icons Text
 						// An Icons element sets its option only when its first attribute is named
@@ -194,7 +194,7 @@ namespace BelraTro {
 						}
 						#endregion
 					}
-					System.Xml.XmlNodeList Options_Themes_XML = XmlConfig.GetElementsByTagName ("Themes");
+					System.Xml.XmlNodeList Options_Themes_XML = themeXml.GetElementsByTagName ("Themes");
 					for (int i = 0; i < Options_Themes_XML.Count; i++) {
 						#region Themes Background
 						if (Options_Themes_XML.Item (i).Attributes.Item (0).Name == "Background") {
@@ -248,7 +248,7 @@ namespace BelraTro {
 				#region Updates
 				if (File.Exists ("Updates") || File.Exists (Folder_Apps + "\\Updates")){
 					// The XML tag here is "Update", singular, while the marker file is "Updates".
-					System.Xml.XmlNodeList Options_Update_XML = XmlConfig.GetElementsByTagName ("Update");
+					System.Xml.XmlNodeList Options_Update_XML = themeXml.GetElementsByTagName ("Update");
 					for (int i = 0; i < Options_Update_XML.Count; i++) {
 						#region Update Background
 						if (Options_Update_XML.Item (i).Attributes.Item (0).Name == "Background") {

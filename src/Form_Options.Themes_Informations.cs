@@ -44,19 +44,19 @@ namespace BelraTro
                 #endregion [System / Filters] ##
                 {
                     #region [Options / Themes / Theme] ##
-                    XmlDocument xDoc = new XmlDocument();
+                    XmlDocument settingsXml = new XmlDocument();
                         // A null resolver stops external DTDs and entities from being fetched
                         // while loading.
-                        xDoc.XmlResolver = null;
+                        settingsXml.XmlResolver = null;
                         // This relative path resolves against the working directory, as the exe
                         // path below does. Both rely on the working directory being the program
                         // folder.
-                        xDoc.Load("BelraTro.xml");
-                    XmlNodeList List = xDoc.GetElementsByTagName("Theme");
+                        settingsXml.Load("BelraTro.xml");
+                    XmlNodeList themeNodes = settingsXml.GetElementsByTagName("Theme");
                     #endregion [Options / Themes / Theme] ##
 
                     #region [System / Loops] ##
-                    for (int i = 0; i < List.Count; i++)
+                    for (int i = 0; i < themeNodes.Count; i++)
                     #endregion [System / Loops] ##
                     {
                         #region [Options / Themes / Theme] ##
@@ -65,14 +65,14 @@ namespace BelraTro
                         // with Folder_Themes "C:\App\Themes" and file
                         // "C:\App\Themes\Dark\Theme.xml", this gives "Dark\Theme.xml", and the
                         // next line cuts it to "Dark".
-                        List.Item(i).InnerText = "" + Open_Theme.FileName .Replace("" + Folder_Themes + "\\", "") + "";
+                        themeNodes.Item(i).InnerText = "" + Open_Theme.FileName .Replace("" + Folder_Themes + "\\", "") + "";
                         // A theme nested deeper keeps its inner separators, so
                         // "C:\App\Themes\Set\Dark\Theme.xml" gives "Set\Dark".
-                        List.Item(i).InnerText = "" + List.Item(i).InnerText.Replace("\\Theme.xml", "") + "";
+                        themeNodes.Item(i).InnerText = "" + themeNodes.Item(i).InnerText.Replace("\\Theme.xml", "") + "";
                         // The file is saved only inside the loop. If it has no Theme element,
                         // nothing is written and the choice is not stored, but the restart below
                         // still happens.
-                        xDoc.Save("BelraTro.xml");
+                        settingsXml.Save("BelraTro.xml");
                         #endregion [Options / Themes / Theme] ##
                     }
 
@@ -129,8 +129,8 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
 
             #region [Options / Themes / Activate Themes] ##
-            XmlDocument xDoc = null;
-            XmlNodeList List = null;
+            XmlDocument settingsXml = null;
+            XmlNodeList themeNodes = null;
             #endregion [Options / Themes / Activate Themes] ##
 
             #region [Options / Themes / Activate Themes] ##
@@ -147,23 +147,23 @@ namespace BelraTro
                     Options_Themes_Themes.Visible = false;
 
                     #region [Options / Themes / Theme] ##
-                        xDoc = new XmlDocument();
-                        xDoc.XmlResolver = null;
-                        xDoc.Load("BelraTro.xml");
+                        settingsXml = new XmlDocument();
+                        settingsXml.XmlResolver = null;
+                        settingsXml.Load("BelraTro.xml");
 
-                    List = xDoc.GetElementsByTagName("Theme");
+                    themeNodes = settingsXml.GetElementsByTagName("Theme");
                     #endregion [Options / Themes / Theme] ##
 
                     #region [System / Loops] ##
-                    for (i = 0; i < List.Count; i++)
+                    for (i = 0; i < themeNodes.Count; i++)
                     #endregion [System / Loops] ##
                 {
                     #region [Options / Themes / Theme] ##
-                    List.Item(i).InnerText = "";
-                        xDoc.Save("BelraTro.xml");
+                    themeNodes.Item(i).InnerText = "";
+                        settingsXml.Save("BelraTro.xml");
                         // This takes the text just cleared, so Folder_Configuration ends up empty
                         // once a Theme element exists.
-                        Folder_Configuration = "" + List.Item(i).InnerText + "";
+                        Folder_Configuration = "" + themeNodes.Item(i).InnerText + "";
                         #endregion [Options / Themes / Theme] ##
                     }
 
@@ -195,13 +195,13 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
 
             #region [Options / Themes / Theme] ##
-            XmlDocument yDoc = null;
-            XmlNodeList yList = null;
+            XmlDocument enableThemeXml = null;
+            XmlNodeList enableFadeInNodes = null;
             #endregion [Options / Themes / Theme] ##
 
             #region [Options / Themes / Theme] ##
-            XmlDocument zDoc = null;
-            XmlNodeList zList = null;
+            XmlDocument disableThemeXml = null;
+            XmlNodeList disableFadeInNodes = null;
             #endregion [Options / Themes / Theme] ##
 
             #region [Options / Themes / Theme] ##
@@ -211,21 +211,21 @@ namespace BelraTro
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
-                yDoc = new XmlDocument();
-                yDoc.XmlResolver = null;
-                yDoc.Load("" + File_Theme + "\\Theme.xml");
-                yList = yDoc.GetElementsByTagName("FadeIn");
+                enableThemeXml = new XmlDocument();
+                enableThemeXml.XmlResolver = null;
+                enableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                enableFadeInNodes = enableThemeXml.GetElementsByTagName("FadeIn");
                 #endregion [Options / Themes / Theme] ##
 
                 #region [System / Loops] ##
-                for (y = 0; y < yList.Count; y++)
+                for (y = 0; y < enableFadeInNodes.Count; y++)
                 #endregion [System / Loops] ##
                 {
                     #region [Options / Themes / Activate Themes] ##
-                    yList.Item(y).InnerText = "true";
+                    enableFadeInNodes.Item(y).InnerText = "true";
                     // Saving per element means a Theme.xml without a FadeIn element is left
                     // untouched.
-                    yDoc.Save("" + File_Theme + "\\Theme.xml");
+                    enableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                     #endregion [Options / Themes / Activate Themes] ##
                 }
             }
@@ -234,19 +234,19 @@ namespace BelraTro
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
-                zDoc = new XmlDocument();
-                zDoc.XmlResolver = null;
-                zDoc.Load("" + File_Theme + "\\Theme.xml");
-                zList = zDoc.GetElementsByTagName("FadeIn");
+                disableThemeXml = new XmlDocument();
+                disableThemeXml.XmlResolver = null;
+                disableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                disableFadeInNodes = disableThemeXml.GetElementsByTagName("FadeIn");
                 #endregion [Options / Themes / Theme] ##
 
                 #region [System / Loops] ##
-                for (i = 0; i < zList.Count; i++)
+                for (i = 0; i < disableFadeInNodes.Count; i++)
                 #endregion [System / Loops] ##
                 {
                     #region [Options / Themes / Theme] ##
-                    zList.Item(i).InnerText = "false";
-                    zDoc.Save("" + File_Theme + "\\Theme.xml");
+                    disableFadeInNodes.Item(i).InnerText = "false";
+                    disableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                     #endregion [Options / Themes / Theme] ##
                 }
             }
@@ -262,13 +262,13 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
 
             #region [Options / Themes / Theme] ##
-            XmlDocument yDoc = null;
-            XmlNodeList yList = null;
+            XmlDocument enableThemeXml = null;
+            XmlNodeList enableFadeOutNodes = null;
             #endregion [Options / Themes / Theme] ##
 
             #region [Options / Themes / Theme] ##
-            XmlDocument zDoc = null;
-            XmlNodeList zList = null;
+            XmlDocument disableThemeXml = null;
+            XmlNodeList disableFadeOutNodes = null;
             #endregion [Options / Themes / Theme] ##
 
             #region [Options / Themes / Theme] ##
@@ -276,19 +276,19 @@ namespace BelraTro
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
-                yDoc = new XmlDocument();
-                yDoc.XmlResolver = null;
-                yDoc.Load("" + File_Theme + "\\Theme.xml");
-                yList = yDoc.GetElementsByTagName("FadeOut");
+                enableThemeXml = new XmlDocument();
+                enableThemeXml.XmlResolver = null;
+                enableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                enableFadeOutNodes = enableThemeXml.GetElementsByTagName("FadeOut");
                 #endregion [Options / Themes / Theme] ##
 
                 #region [System / Loops] ##
-                for (y = 0; y < yList.Count; y++)
+                for (y = 0; y < enableFadeOutNodes.Count; y++)
                 #endregion [System / Loops] ##
                 {
                     #region [Options / Themes / Activate Themes] ##
-                    yList.Item(y).InnerText = "true";
-                    yDoc.Save("" + File_Theme + "\\Theme.xml");
+                    enableFadeOutNodes.Item(y).InnerText = "true";
+                    enableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                     #endregion [Options / Themes / Activate Themes] ##
                 }
             }
@@ -297,19 +297,19 @@ namespace BelraTro
                 Options_Themes_Name.Text != "") /// Mandatory Line: Checking if Theme is valid otherwise all problems come up.
             {
                 #region [Options / Themes / Theme] ##
-                zDoc = new XmlDocument();
-                zDoc.XmlResolver = null;
-                zDoc.Load("" + File_Theme + "\\Theme.xml");
-                zList = zDoc.GetElementsByTagName("FadeOut");
+                disableThemeXml = new XmlDocument();
+                disableThemeXml.XmlResolver = null;
+                disableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                disableFadeOutNodes = disableThemeXml.GetElementsByTagName("FadeOut");
                 #endregion [Options / Themes / Theme] ##
 
                 #region [System / Loops] ##
-                for (i = 0; i < zList.Count; i++)
+                for (i = 0; i < disableFadeOutNodes.Count; i++)
                 #endregion [System / Loops] ##
                 {
                     #region [Options / Themes / Theme] ##
-                    zList.Item(i).InnerText = "false";
-                    zDoc.Save("" + File_Theme + "\\Theme.xml");
+                    disableFadeOutNodes.Item(i).InnerText = "false";
+                    disableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                     #endregion [Options / Themes / Theme] ##
                 }
             }
@@ -330,8 +330,8 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
 
             #region [Options / Themes / Size] ##
-                XmlDocument xDoc, zDoc = null;
-                XmlNodeList xList, zList = null;
+                XmlDocument disableThemeXml, enableThemeXml = null;
+                XmlNodeList disableIconsNodes, enableIconsNodes = null;
                 #endregion [Options / Themes / Size] ##
 
                 #region [Options / Themes / Custom ] ##
@@ -339,14 +339,14 @@ namespace BelraTro
                 #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
-                    zDoc = new XmlDocument();
-                    zDoc.XmlResolver = null;
-                    zDoc.Load("" + File_Theme + "\\Theme.xml");
-                    zList = zDoc.GetElementsByTagName("Icons");
+                    enableThemeXml = new XmlDocument();
+                    enableThemeXml.XmlResolver = null;
+                    enableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                    enableIconsNodes = enableThemeXml.GetElementsByTagName("Icons");
                     #endregion [Options / Themes / Size] ##
 
                     #region [System / Loops] ##
-                    for (y = 0; y < zList.Count; y++)
+                    for (y = 0; y < enableIconsNodes.Count; y++)
                     #endregion [System / Loops] ##
                 {
                         #region [Options / Themes / Size] ##
@@ -354,13 +354,13 @@ namespace BelraTro
                         // attribute of its Icons element to be updated. Attributes.Item(0) returns
                         // null on an Icons element with no attributes, and reading Name then
                         // throws.
-                        if (zList.Item(y).Attributes.Item(0).Name == "Text")
+                        if (enableIconsNodes.Item(y).Attributes.Item(0).Name == "Text")
                             {
                             #endregion [Options / Themes / Size] ##
 
                             #region [Options / Themes / Custom] ##
-                        zList.Item(y).Attributes.Item(0).InnerText = "true";
-                        zDoc.Save("" + File_Theme + "\\Theme.xml");
+                        enableIconsNodes.Item(y).Attributes.Item(0).InnerText = "true";
+                        enableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                         #endregion [Options / Themes / Custom] ##
                     }
                 }
@@ -373,24 +373,24 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
-                xDoc = new XmlDocument();
-                    xDoc.XmlResolver = null;
-                    xDoc.Load("" + File_Theme + "\\Theme.xml");
-                    xList = xDoc.GetElementsByTagName("Icons");
+                disableThemeXml = new XmlDocument();
+                    disableThemeXml.XmlResolver = null;
+                    disableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                    disableIconsNodes = disableThemeXml.GetElementsByTagName("Icons");
                     #endregion [Options / Themes / Size] ##
 
                     #region [System / Loops] ##
-                    for (i = 0; i < xList.Count; i++)
+                    for (i = 0; i < disableIconsNodes.Count; i++)
                     #endregion [System / Loops] ##
                 {
                         #region [Options / Themes / Size] ##
-                        if (xList.Item(i).Attributes.Item(0).Name == "Text")
+                        if (disableIconsNodes.Item(i).Attributes.Item(0).Name == "Text")
                         {
                             #endregion [Options / Themes / Size] ##
 
                             #region [Options / Themes / Custom] ##
-                            xList.Item(i).Attributes.Item(0).InnerText = "false";
-                        xDoc.Save("" + File_Theme + "\\Theme.xml");
+                            disableIconsNodes.Item(i).Attributes.Item(0).InnerText = "false";
+                        disableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                         #endregion [Options / Themes / Custom] ##
                     }
                 }
@@ -410,8 +410,8 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
 
             #region [Options / Themes / Size] ##
-                XmlDocument xDoc, zDoc = null;
-                XmlNodeList xList, zList = null;
+                XmlDocument disableThemeXml, enableThemeXml = null;
+                XmlNodeList disableIconsNodes, enableIconsNodes = null;
                 #endregion [Options / Themes / Size] ##
 
                 #region [Options / Themes / Custom ] ##
@@ -419,24 +419,24 @@ namespace BelraTro
                 #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
-                    zDoc = new XmlDocument();
-                    zDoc.XmlResolver = null;
-                    zDoc.Load("" + File_Theme + "\\Theme.xml");
-                    zList = zDoc.GetElementsByTagName("Icons");
+                    enableThemeXml = new XmlDocument();
+                    enableThemeXml.XmlResolver = null;
+                    enableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                    enableIconsNodes = enableThemeXml.GetElementsByTagName("Icons");
                     #endregion [Options / Themes / Size] ##
 
                     #region [System / Loops] ##
-                    for (y = 0; y < zList.Count; y++)
+                    for (y = 0; y < enableIconsNodes.Count; y++)
                     #endregion [System / Loops] ##
                 {
                         #region [Options / Themes / Size] ##
-                        if (zList.Item(y).Attributes.Item(0).Name == "Borders")
+                        if (enableIconsNodes.Item(y).Attributes.Item(0).Name == "Borders")
                             {
                             #endregion [Options / Themes / Size] ##
 
                             #region [Options / Themes / Custom] ##
-                        zList.Item(y).Attributes.Item(0).InnerText = "true";
-                        zDoc.Save("" + File_Theme + "\\Theme.xml");
+                        enableIconsNodes.Item(y).Attributes.Item(0).InnerText = "true";
+                        enableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                         #endregion [Options / Themes / Custom] ##
                     }
                 }
@@ -447,24 +447,24 @@ namespace BelraTro
             #endregion [Options / Themes / Custom] ##
             {
                 #region [Options / Themes / Size] ##
-                xDoc = new XmlDocument();
-                    xDoc.XmlResolver = null;
-                    xDoc.Load("" + File_Theme + "\\Theme.xml");
-                    xList = xDoc.GetElementsByTagName("Icons");
+                disableThemeXml = new XmlDocument();
+                    disableThemeXml.XmlResolver = null;
+                    disableThemeXml.Load("" + File_Theme + "\\Theme.xml");
+                    disableIconsNodes = disableThemeXml.GetElementsByTagName("Icons");
                     #endregion [Options / Themes / Size] ##
 
                     #region [System / Loops] ##
-                    for (i = 0; i < xList.Count; i++)
+                    for (i = 0; i < disableIconsNodes.Count; i++)
                     #endregion [System / Loops] ##
                 {
                         #region [Options / Themes / Size] ##
-                        if (xList.Item(i).Attributes.Item(0).Name == "Borders")
+                        if (disableIconsNodes.Item(i).Attributes.Item(0).Name == "Borders")
                         {
                             #endregion [Options / Themes / Size] ##
 
                             #region [Options / Themes / Custom] ##
-                            xList.Item(i).Attributes.Item(0).InnerText = "false";
-                        xDoc.Save("" + File_Theme + "\\Theme.xml");
+                            disableIconsNodes.Item(i).Attributes.Item(0).InnerText = "false";
+                        disableThemeXml.Save("" + File_Theme + "\\Theme.xml");
                         #endregion [Options / Themes / Custom] ##
                     }
                 }
@@ -630,18 +630,18 @@ namespace BelraTro
         private void Options_Themes_Download_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             #region [Informations] ##
-            string Message = null;
+            string errorMessage = null;
             #endregion [Informations] ##
 
             #region [Languages] ##
             int i;
 
-            XmlDocument yDoc = null;
-            XmlNodeList yList = null;
+            XmlDocument languageXml = null;
+            XmlNodeList updateNodes = null;
             #endregion [Languages] ##
 
             #region [System / Exceptions] ##
-            Exception Error = null;
+            Exception error = null;
             #endregion [System / Exceptions] ##
 
             #region [Options / Themes / Download] ##
@@ -652,29 +652,29 @@ namespace BelraTro
             #endregion [Options / Themes / Download] ##
 
             #region [System / Exceptions] ##
-            catch (Exception zError)
+            catch (Exception ex)
             {
-                Error = zError;
-                Message = "" + Error.Message + "";
+                error = ex;
+                errorMessage = "" + error.Message + "";
 
                 #region [Languages] ##
-                yDoc = new XmlDocument();
-                yDoc.XmlResolver = null;
-                yDoc.Load("" + File_Language + "");
-                yList = yDoc.GetElementsByTagName("Update");
+                languageXml = new XmlDocument();
+                languageXml.XmlResolver = null;
+                languageXml.Load("" + File_Language + "");
+                updateNodes = languageXml.GetElementsByTagName("Update");
                 #endregion [Languages] ##
 
                 #region [System / Loops] ##
-                for (i = 0; i < yList.Count; i++)
+                for (i = 0; i < updateNodes.Count; i++)
                 #endregion [System / Loops] ##
                 {
                     #region [Languages] ##
                     // Only an Update element whose first attribute is named Error produces a
                     // message. Each matching element shows its own box, and with no match the
                     // failure passes silently.
-                    if (yList.Item(i).Attributes.Item(0).Name == "Error")
+                    if (updateNodes.Item(i).Attributes.Item(0).Name == "Error")
                     {
-                        MessageBox.Show("" + yList.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("" + updateNodes.Item(i).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion [Languages] ##
                 }
