@@ -25,40 +25,40 @@ namespace BelraTro
         /// </summary>
         private void Composants_Features()
         {
-            string results_formated;
-            Process process_DISM = null;
+            string findstrOutput;
+            Process cmdProcess = null;
             StreamReader readDism_stream;
             string term_to_search = null;
 
             readDism_stream = null;
-            results_formated = null;
+            findstrOutput = null;
 
             //Lancement DISM
-            process_DISM = new Process();
+            cmdProcess = new Process();
 
-            process_DISM.StartInfo.FileName = "cmd.exe";
+            cmdProcess.StartInfo.FileName = "cmd.exe";
             // UseShellExecute has to be false for RedirectStandardOutput to be allowed.
             // CreateNoWindow keeps the cmd console from showing for each of the many runs.
-            process_DISM.StartInfo.UseShellExecute = false;
-            process_DISM.StartInfo.CreateNoWindow = true;
+            cmdProcess.StartInfo.UseShellExecute = false;
+            cmdProcess.StartInfo.CreateNoWindow = true;
             // The findstr runs below hand back their matching lines through this redirect. For the
             // DISM run itself, the shell ">" sends everything to the file instead.
-            process_DISM.StartInfo.RedirectStandardOutput = true;
+            cmdProcess.StartInfo.RedirectStandardOutput = true;
             // The ">" redirect is a cmd.exe operator, which is why the command runs through cmd /C
             // instead of starting DISM directly. The table goes into Features.wr81, so the
             // redirected standard output of this run stays empty and is never read. /English keeps
             // the state column in the English words that the Contains tests below look for.
             // /Format:Table puts each feature name and its state on one line, so a single matched
             // line carries both.
-            process_DISM.StartInfo.Arguments = "/C DISM /Image:\"" + Folder_Mount + @"\TEMP_Windows" + "\" /get-features /English /Format:Table > \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
+            cmdProcess.StartInfo.Arguments = "/C DISM /Image:\"" + Folder_Mount + @"\TEMP_Windows" + "\" /get-features /English /Format:Table > \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
             // findstr reads Features.wr81 next, so DISM has to have finished writing it before the
             // first search starts. If DISM reports a failure, its output is not a feature table, so
             // no entry is written and the file is removed.
-            process_DISM.WaitForExit();
-            if (process_DISM.ExitCode != 0)
+            cmdProcess.WaitForExit();
+            if (cmdProcess.ExitCode != 0)
             {
-                process_DISM.Close();
+                cmdProcess.Close();
                 if (File.Exists(Folder_Apps + "\\Features.wr81"))
                 {
                     File.Delete(Folder_Apps + "\\Features.wr81");
@@ -81,17 +81,17 @@ namespace BelraTro
             // as one literal string, spaces included. Without /I it matches case-sensitively
             // anywhere in a line, so several lines can come back. All their states are then tested
             // together as one string, and the first branch that matches any of them wins.
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
             // StandardOutput belongs to the run that was just started. It is read here, after each
             // Start, before the object is started again with the next term.
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
             // No matching line means the term does not appear anywhere in the feature table. The
             // else branch then records the feature as removed, with Selected OK.
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
                 // This test has to stay ahead of the plain "Disabled" test below. "Disabled with
                 // Payload Removed" also contains "Disabled", so if the order were swapped that
@@ -100,19 +100,19 @@ namespace BelraTro
                 // For example, a matched line whose state reads "Disable Pending" gives Selected
                 // OK and Value remove, and one that reads just "Disabled" falls to the next branch
                 // and gives false and disable.
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     // Selected is "OK" only where Value is remove; disable and enable both write
                     // "false".
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     // "Enable Pending" does not contain "Enabled", so both strings have to be
                     // tested. If the output matches none of the three tests, no Selected or Value
@@ -135,25 +135,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Hyper-V");
             term_to_search = "Microsoft-Hyper-V-All";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -170,25 +170,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Internet Explorer 11");
             term_to_search = "Internet-Explorer-Optional";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -205,25 +205,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Net Framework 3.5");
             term_to_search = "NetFx3";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -240,25 +240,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Net Framework 4.5 Network Advanced Services");
             term_to_search = "NetFx4-AdvSrvs";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -275,25 +275,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Printing - LPR Port Monitor");
             term_to_search = "Printing-Foundation-LPRPortMonitor";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -311,25 +311,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Printing - LPD Print Service");
             term_to_search = "Printing-Foundation-LPDPrintService";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -347,25 +347,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Printing - Internet Printing");
             term_to_search = "Printing-Foundation-InternetPrinting-Client";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -383,25 +383,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Printing - Fax and Scan Services");
             term_to_search = "FaxServicesClientPackage";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -419,25 +419,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Remote Access Connection");
             term_to_search = "RasRip";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -455,25 +455,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Remote Differential Compression API");
             term_to_search = "MSRDC-Infrastructure";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -494,25 +494,25 @@ namespace BelraTro
             // exact case. The state of any other listed feature whose name includes it is tested
             // in the same string as this one.
             term_to_search = "SNMP";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -530,25 +530,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Simple TCP");
             term_to_search = "SimpleTCP";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -566,25 +566,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "SMB1 Protocol");
             term_to_search = "SMB1Protocol";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -602,25 +602,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Tagged Image File Format IFilter (TIFF iFilter)");
             term_to_search = "TIFFIFilter";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -640,25 +640,25 @@ namespace BelraTro
             // Only lines containing TelnetClient are searched, and that result alone decides this
             // entry.
             term_to_search = "TelnetClient";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -676,25 +676,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Trivial File Transfer Protocol (TFTP)");
             term_to_search = "TFTP";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -712,13 +712,13 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Windows Defender");
             term_to_search = "Windows-Defender-Default-Definitions";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
                 // For this entry the folder check comes before the DISM state. If the mounted
                 // image has no Program Files\Windows Defender directory, the entry is recorded as
@@ -729,17 +729,17 @@ namespace BelraTro
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                else if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -757,25 +757,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Windows Media Player");
             term_to_search = "WindowsMediaPlayer";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -792,25 +792,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Windows Mobile PC");
             term_to_search = "Microsoft-Windows-MobilePC-LocationProvider-INF";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -828,25 +828,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Windows PowerShell");
             term_to_search = "MicrosoftWindowsPowerShellV2Root";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -864,25 +864,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Windows Search");
             term_to_search = "SearchEngine-Client-Package";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -900,25 +900,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "Work Folders");
             term_to_search = "WorkFolders-Client";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -936,25 +936,25 @@ namespace BelraTro
             writer_Xml.WriteAttributeString("Category", "Features");
             writer_Xml.WriteAttributeString("Name", "XPS Viewer and Printer");
             term_to_search = "Xps-Foundation-Xps-Viewer";
-            process_DISM.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
-            process_DISM.Start();
-            process_DISM.WaitForExit();
-            readDism_stream = process_DISM.StandardOutput;
-            results_formated = readDism_stream.ReadToEnd();
+            cmdProcess.StartInfo.Arguments = "/C findstr.exe /C:\"" + term_to_search + "\" \"" + Folder_Apps + "\\Features.wr81\"";
+            cmdProcess.Start();
+            cmdProcess.WaitForExit();
+            readDism_stream = cmdProcess.StandardOutput;
+            findstrOutput = readDism_stream.ReadToEnd();
 
-            if (results_formated != "")
+            if (findstrOutput != "")
             {
-                if (results_formated.Contains("Disabled with Payload Removed") || results_formated.Contains("Disable Pending"))
+                if (findstrOutput.Contains("Disabled with Payload Removed") || findstrOutput.Contains("Disable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"OK");
                     writer_Xml.WriteAttributeString("Value", @"remove");
                 }
-                else if (results_formated.Contains("Disabled"))
+                else if (findstrOutput.Contains("Disabled"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"disable");
                 }
-                else if (results_formated.Contains("Enabled") || results_formated.Contains("Enable Pending"))
+                else if (findstrOutput.Contains("Enabled") || findstrOutput.Contains("Enable Pending"))
                 {
                     writer_Xml.WriteAttributeString("Selected", @"false");
                     writer_Xml.WriteAttributeString("Value", @"enable");
@@ -971,7 +971,7 @@ namespace BelraTro
             // This runs after the last ReadToEnd. Close on the Process releases its handles, and
             // the object is not started again after this point.
             readDism_stream.Close();
-            process_DISM.Close();
+            cmdProcess.Close();
 
             // Features.wr81 is deleted only after every search has run, because each findstr call
             // reads it. If any earlier step throws, this line is not reached and the file stays in

@@ -28,15 +28,15 @@ namespace BelraTro
         /// </summary>
         private void Composants_Services()
         {
-            // Search holds the registry key name of the current block's service. Each block
+            // serviceName holds the registry key name of the current block's service. Each block
             // assigns it before its first read because the previous block's catch may have left
             // exception text in it. A block that relied on the old value would look up a key named
             // after an error message.
-            string Search;
+            string serviceName;
 
             // An offline hive has no CurrentControlSet, because the running system creates that as
             // a link at boot. For that reason every path names ControlSet001 directly.
-            Search = "AxInstSV";
+            serviceName = "AxInstSV";
             // Start and end are paired in every block, and WriteEndElement stays outside the try
             // so the element is closed whichever path ran. If the end call moved inside the try, a
             // failed read would leave the element open and every later Element would nest inside
@@ -56,7 +56,7 @@ namespace BelraTro
                 // The (int) cast only succeeds for a REG_DWORD, which GetValue returns as a boxed
                 // int. Because the "" default is a string, a missing Start fails the cast instead
                 // of comparing equal to some number. Start 2 means automatic start.
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     // This inner try keeps a problem with DelayedAutostart away from the outer
                     // catch. An automatic service with no DelayedAutostart value is recorded as
@@ -65,7 +65,7 @@ namespace BelraTro
                     {
                         // Start 2 together with DelayedAutostart 1 is the only combination that
                         // yields Value "1".
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             // Selected is "false" on every path where a Start value was read. Only
                             // the outer catch writes "OK", and nothing in this method writes
@@ -73,7 +73,7 @@ namespace BelraTro
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             // DelayedAutostart 0 gets the same code as a missing value. Any other
                             // DWORD, such as 2, matches neither branch, so nothing is written and
@@ -91,20 +91,20 @@ namespace BelraTro
                         // a second Selected or Value.
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        // The exception text replaces the key name in Search. Nothing after this
-                        // point in the block reads Search, and the next block assigns it again
+                        // The exception text replaces the key name in serviceName. Nothing after this
+                        // point in the block reads serviceName, and the next block assigns it again
                         // before its first lookup.
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     // Start 3 is manual start. DelayedAutostart is only consulted for Start 2, so
                     // a service with Start 3 records "3" even if it has DelayedAutostart 1.
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     // Start 4 is disabled. Reaching this point takes three GetValue calls, one per
                     // comparison, and each one opens the key again.
@@ -129,31 +129,31 @@ namespace BelraTro
                 // reads before its first write.
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                // Same as in the inner catch: Search is not read again in this block.
-                Search = "" + ex.Message + "";
+                // Same as in the inner catch: serviceName is not read again in this block.
+                serviceName = "" + ex.Message + "";
             }
             // Runs on every path, so each block leaves the writer at the depth where it found it.
             writer_Xml.WriteEndElement();
 
-            // Same pattern as the block above; only the key in Search and the Name text differ. To
+            // Same pattern as the block above; only the key in serviceName and the Name text differ. To
             // add a service, copy a whole block, including the closing WriteEndElement, and set
-            // Search before its first read.
-            Search = "AppReadiness";
+            // serviceName before its first read.
+            serviceName = "AppReadiness";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "App Readiness Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -163,15 +163,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -186,7 +186,7 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
@@ -194,22 +194,22 @@ namespace BelraTro
             // default instead of null. The cast then throws InvalidCastException and the element
             // still ends as Selected "OK", Value "5". A missing value and a missing key look the
             // same in the file.
-            Search = "AeLookupSvc";
+            serviceName = "AeLookupSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Application Experience Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -219,15 +219,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -242,29 +242,29 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Worked outcomes for this block: Start 2 with DelayedAutostart 1 gives "1". Start 2
             // with DelayedAutostart 0 gives "2". Start 2 with no DelayedAutostart also gives "2",
             // by way of the inner catch.
-            Search = "BITS";
+            serviceName = "BITS";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Background Intelligent Transfer Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -274,15 +274,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -297,28 +297,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start of 1 here gives Selected "false" with an empty Value, not "5", because the
             // read succeeds and only the comparisons fail to match.
-            Search = "Beep";
+            serviceName = "Beep";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Beep Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -328,15 +328,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -351,28 +351,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start stored as a string instead of a DWORD is returned as a string, fails the
             // cast and counts as unreadable, Value "5", even though a value exists.
-            Search = "BDESVC";
+            serviceName = "BDESVC";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "BitLocker Drive Encryption Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -382,15 +382,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -405,29 +405,29 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start of 3 costs two reads: the first comparison reads it once and the second
             // reads it again. Every comparison is a fresh GetValue, and any one of them failing
             // goes to the outer catch.
-            Search = "wbengine";
+            serviceName = "wbengine";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Block Level Backup Engine Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -437,15 +437,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -460,28 +460,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Registry key names are matched without regard to case, so the lowercase spelling
             // here finds the key however the image capitalises it.
-            Search = "bthserv";
+            serviceName = "bthserv";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Bluetooth Support Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -491,15 +491,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -514,28 +514,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            // Only the Name text identifies this entry in the file. The key name in Search is used
+            // Only the Name text identifies this entry in the file. The key name in serviceName is used
             // for the lookup and is never written to the file.
-            Search = "PeerDistSvc";
+            serviceName = "PeerDistSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "BranchCache Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -545,15 +545,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -568,28 +568,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // DelayedAutostart is read only when Start is 2. With Start 3 or 4 this service
             // records "3" or "4" whatever DelayedAutostart holds.
-            Search = "EventSystem";
+            serviceName = "EventSystem";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "COM+ Event System Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -599,15 +599,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -622,28 +622,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // If access to this key is denied, GetValue throws, and the result is the same as a
             // missing key: Selected "OK", Value "5".
-            Search = "COMSysApp";
+            serviceName = "COMSysApp";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "COM+ System Application Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -653,15 +653,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -676,28 +676,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but only the DPS key is read, so the recorded startup type is
             // that one service's.
-            Search = "DPS";
+            serviceName = "DPS";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Diagnostic Policy Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -707,15 +707,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -730,28 +730,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start stored as a QWORD comes back as a boxed long, and unboxing it to int throws
             // InvalidCastException. Only a 32-bit DWORD is accepted.
-            Search = "WPCSvc";
+            serviceName = "WPCSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Family Safety Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -761,15 +761,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -784,28 +784,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // If the image has no Fax key, GetValue returns null and the cast throws before any
             // comparison, which gives Selected "OK", Value "5".
-            Search = "Fax";
+            serviceName = "Fax";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Fax Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -815,15 +815,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -838,29 +838,29 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The element is written even when the key is absent. An unreadable service shows up
             // as Value "5" rather than as a missing element, which keeps the number of elements
             // fixed at one per block.
-            Search = "fhsvc";
+            serviceName = "fhsvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "File History Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -870,15 +870,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -893,28 +893,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name covers more than one service, but only the HomeGroupListener key is read.
             // The entry reports that key's startup type alone.
-            Search = "HomeGroupListener";
+            serviceName = "HomeGroupListener";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "HomeGroup Listener and Provider Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -924,15 +924,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -947,28 +947,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Only the vmicguestinterface key is read for this entry, so the recorded state is
             // that service's alone.
-            Search = "vmicguestinterface";
+            serviceName = "vmicguestinterface";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "HyperV Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -978,15 +978,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1001,28 +1001,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            // Search must hold the registry key name, SharedAccess, and not the display text. The
+            // serviceName must hold the registry key name, SharedAccess, and not the display text. The
             // two strings are unrelated and nothing checks one against the other.
-            Search = "SharedAccess";
+            serviceName = "SharedAccess";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Internet Connection Sharing (ICS) Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1032,15 +1032,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1055,28 +1055,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start of 2 with DelayedAutostart stored as a string fails only the inner cast. The
             // inner catch absorbs it, so the entry records plain automatic, "2", and not "5".
-            Search = "MSiSCSI";
+            serviceName = "MSiSCSI";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Microsoft iSCSI Initiator Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1086,15 +1086,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1109,29 +1109,29 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // GetValue opens the key on each call. A block makes two or three reads: two for Start
             // 3, and three for Start 4, for any other value, and for Start 2 when DelayedAutostart
             // is not 1.
-            Search = "NcdAutoSetup";
+            serviceName = "NcdAutoSetup";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Network Connected Devices Auto-Setup Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1141,15 +1141,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1164,28 +1164,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Value is always text: one of "1" to "5" or the empty string. The empty string from
             // the else branch is distinct from any numeric code.
-            Search = "CscService";
+            serviceName = "CscService";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Offline Files Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1195,15 +1195,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1218,28 +1218,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Selected is never "true" from this method. It is "false" after a successful read of
             // Start and "OK" after a failed one.
-            Search = "defragsvc";
+            serviceName = "defragsvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Optimize Drives Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1249,15 +1249,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1272,27 +1272,27 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but only the PNRPsvc key is read.
-            Search = "PNRPsvc";
+            serviceName = "PNRPsvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Peer Name Resolution Protocol Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1302,15 +1302,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1325,28 +1325,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but only the Spooler key is read, so the entry reflects that
             // service alone.
-            Search = "Spooler";
+            serviceName = "Spooler";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Printer Support Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1356,15 +1356,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1379,28 +1379,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // This entry is read from its own key, separate from the WerSvc entry further on. The
             // two entries can therefore record different startup types.
-            Search = "wercplsupport";
+            serviceName = "wercplsupport";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Problem Reports and Solutions Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1410,15 +1410,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1433,28 +1433,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Worked example with Start 4: the first read compares 4 to 2, the second compares 4
             // to 3, and the third compares 4 to 4 and matches, giving Selected "false", Value "4".
-            Search = "PcaSvc";
+            serviceName = "PcaSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Program Compatibility Assistant Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1464,15 +1464,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1487,28 +1487,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // This method only reads the hive and never writes to it. Running it twice on an
             // unchanged image yields the same elements.
-            Search = "QWAVE";
+            serviceName = "QWAVE";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Quality Windows Audio Video Experience Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1518,15 +1518,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1541,27 +1541,27 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but the startup type comes from the RasMan key alone.
-            Search = "RasMan";
+            serviceName = "RasMan";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Remote Access Manager Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1571,15 +1571,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1594,27 +1594,27 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but only the SessionEnv key is read.
-            Search = "SessionEnv";
+            serviceName = "SessionEnv";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Remote Desktop Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1624,15 +1624,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1647,28 +1647,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The lookup goes to the copy loaded under WR8_System, not to the running machine's
             // own services.
-            Search = "RemoteRegistry";
+            serviceName = "RemoteRegistry";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Remote Registry Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1678,15 +1678,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1701,28 +1701,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // If ControlSet001\Services itself is missing from the loaded hive, every block fails
             // the same way, and all 56 entries carry Value "5".
-            Search = "seclogon";
+            serviceName = "seclogon";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Secondary Logon Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1732,15 +1732,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1755,28 +1755,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Value "1" can only come from Start 2 together with DelayedAutostart 1. No other path
             // writes it.
-            Search = "wscsvc";
+            serviceName = "wscsvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Security Center Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1786,15 +1786,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1809,26 +1809,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "SensrSvc";
+            serviceName = "SensrSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Sensor Monitoring Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1838,15 +1838,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1861,27 +1861,27 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is plural, but only the SCPolicySvc key is read.
-            Search = "SCPolicySvc";
+            serviceName = "SCPolicySvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Smart Card Services");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1891,15 +1891,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1914,26 +1914,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "SNMPTRAP";
+            serviceName = "SNMPTRAP";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "SNMP Trap Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1943,15 +1943,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -1966,26 +1966,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "SSDPSRV";
+            serviceName = "SSDPSRV";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "SSDP Discovery Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -1995,15 +1995,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2018,26 +2018,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "SstpSvc";
+            serviceName = "SstpSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Secure Socket Tunneling Protocol Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2047,15 +2047,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2070,28 +2070,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            // The key name is SysMain while the Name is Superfetch. Search carries the key and
+            // The key name is SysMain while the Name is Superfetch. serviceName carries the key and
             // Name carries the label, and the two are never compared.
-            Search = "SysMain";
+            serviceName = "SysMain";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Superfetch Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2101,15 +2101,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2124,26 +2124,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "SENS";
+            serviceName = "SENS";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "System Event Notification Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2153,15 +2153,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2176,26 +2176,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "TapiSrv";
+            serviceName = "TapiSrv";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Telephony Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2205,15 +2205,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2228,12 +2228,12 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Unlike every other block, this one reads nothing from the hive.
-            Search = "TlntSvr";
+            serviceName = "TlntSvr";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Telnet Service");
@@ -2248,26 +2248,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "TabletInputService";
+            serviceName = "TabletInputService";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Touch Keyboard and Handwriting Panel Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2277,15 +2277,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2300,26 +2300,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "upnphost";
+            serviceName = "upnphost";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "UPnP Device Host Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2329,15 +2329,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2352,28 +2352,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // A Start of 0 gives the empty Value here, the same as a Start of 1 or any other value
             // outside 2 to 4.
-            Search = "VSS";
+            serviceName = "VSS";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Volume Shadow Copy Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2383,15 +2383,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2406,26 +2406,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "wcncsvc";
+            serviceName = "wcncsvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Connect Now Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2435,15 +2435,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2458,26 +2458,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "WbioSrvc";
+            serviceName = "WbioSrvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Biometric Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2487,15 +2487,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2510,26 +2510,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "WinDefend";
+            serviceName = "WinDefend";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Defender Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2539,15 +2539,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2562,28 +2562,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // Read independently of the wercplsupport entry above, so each entry reflects its own
             // key.
-            Search = "WerSvc";
+            serviceName = "WerSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Error Reporting Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2593,15 +2593,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2616,26 +2616,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "MpsSvc";
+            serviceName = "MpsSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Firewall Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2645,15 +2645,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2668,27 +2668,27 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // The Name is "Windows Indexing Service", but the key read is WSearch.
-            Search = "WSearch";
+            serviceName = "WSearch";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Indexing Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2698,15 +2698,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2721,26 +2721,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "WSService";
+            serviceName = "WSService";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Store Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2750,15 +2750,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2773,26 +2773,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "W32Time";
+            serviceName = "W32Time";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Time Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2802,15 +2802,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2825,26 +2825,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "wuauserv";
+            serviceName = "wuauserv";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Windows Update Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2854,15 +2854,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2877,26 +2877,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "WlanSvc";
+            serviceName = "WlanSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "WLAN AutoConfig Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2906,15 +2906,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2929,26 +2929,26 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
-            Search = "workfolderssvc";
+            serviceName = "workfolderssvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "Work Folders Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -2958,15 +2958,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -2981,28 +2981,28 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
 
             // This is the last block. Because every block closes its own element, the writer ends
             // at the depth it had when the method started.
-            Search = "WwanSvc";
+            serviceName = "WwanSvc";
             writer_Xml.WriteStartElement("Element");
             writer_Xml.WriteAttributeString("Category", "Services");
             writer_Xml.WriteAttributeString("Name", "WWAN AutoConfig Service");
             try
             {
-                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 2)
+                if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 2)
                 {
                     try
                     {
-                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 1)
+                        if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 1)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "1");
                         }
-                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "DelayedAutostart", "") == 0)
+                        else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "DelayedAutostart", "") == 0)
                         {
                             writer_Xml.WriteAttributeString("Selected", "false");
                             writer_Xml.WriteAttributeString("Value", "2");
@@ -3012,15 +3012,15 @@ namespace BelraTro
                     {
                         writer_Xml.WriteAttributeString("Selected", "false");
                         writer_Xml.WriteAttributeString("Value", "2");
-                        Search = "" + ex.Message + "";
+                        serviceName = "" + ex.Message + "";
                     }
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 3)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 3)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "3");
                 }
-                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + Search, "Start", "") == 4)
+                else if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + "WR8_System\\ControlSet001\\Services\\" + serviceName, "Start", "") == 4)
                 {
                     writer_Xml.WriteAttributeString("Selected", "false");
                     writer_Xml.WriteAttributeString("Value", "4");
@@ -3035,7 +3035,7 @@ namespace BelraTro
             {
                 writer_Xml.WriteAttributeString("Selected", "OK");
                 writer_Xml.WriteAttributeString("Value", "5");
-                Search = "" + ex.Message + "";
+                serviceName = "" + ex.Message + "";
             }
             writer_Xml.WriteEndElement();
         }

@@ -24,15 +24,15 @@ namespace BelraTro
 			// (PKEYCONFIGVERSION, IMAGE, NAME, and for indices 1 and 2 also DISPLAYNAME). Its
 			// Count at any point is that of the list assigned last, and the loop conditions that
 			// use it read that list.
-			XmlNodeList My_XML_6;
+			XmlNodeList editionNodes;
 			// This one document is reused for every index. Each Load replaces its whole content,
 			// so nothing from the previous index carries over.
-			XmlDocument My_XML_7;
-			Process M_Process;
-			My_XML_6 = null;
+			XmlDocument editionXml;
+			Process imageXProcess;
+			editionNodes = null;
 			
-			Exception W_Ex;
-			string GMSG_0, GMSG_1, GMSG_2;
+			Exception error;
+			string errorMessage, edition1DisplayNameError, edition2DisplayNameError;
 			
 			// The first entry is selected before anything is read. It stays checked whatever
 			// happens for index 1, including when that button ends up disabled.
@@ -42,18 +42,18 @@ namespace BelraTro
 			Updates_Download_Progress.Visible = false;
 			Open_Mount.Visible = true;
 			
-			My_XML_7 = new XmlDocument();
+			editionXml = new XmlDocument();
 			// One Process object is started twenty times, and only Arguments changes between runs.
 			// UseShellExecute, CreateNoWindow and the redirection set here apply to every run.
-			M_Process = new Process();
+			imageXProcess = new Process();
 			// cmd.exe is the program started so that its '>' operator writes ImageX's XML into
 			// Edition.xml. The code reads that file, not the process's output stream.
-			M_Process.StartInfo.FileName = "cmd.exe";
+			imageXProcess.StartInfo.FileName = "cmd.exe";
 			// UseShellExecute must stay false. Start throws when a stream is redirected with shell
 			// execution on, and CreateNoWindow only applies when it is false.
-			M_Process.StartInfo.UseShellExecute = false;
-			M_Process.StartInfo.CreateNoWindow = true;
-			M_Process.StartInfo.RedirectStandardOutput = true;
+			imageXProcess.StartInfo.UseShellExecute = false;
+			imageXProcess.StartInfo.CreateNoWindow = true;
+			imageXProcess.StartInfo.RedirectStandardOutput = true;
 			
 			/* Try / Tentar */
 				
@@ -61,50 +61,50 @@ namespace BelraTro
 			{			
 				/* Version 1 / Versão 1 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 1 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 1 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// The argument string just set wraps the whole command in one extra pair of
 				// quotes. When the text after /C starts with a quote, cmd removes that first quote
 				// and the last one. That leaves "…\ImageX.exe" /xml /info "…\install.wim" 1 >
 				// "…\Edition.xml" with each path still quoted, so folders containing spaces keep
 				// working.
-				M_Process.Start();
+				imageXProcess.Start();
 				// WaitForExit returns only after cmd has exited, so the redirected file is
 				// complete and closed before Load opens it.
-				M_Process.WaitForExit();
+				imageXProcess.WaitForExit();
 				// This throws if Edition.xml is missing, empty or not well-formed XML. The outer
 				// catch then skips every later index, so a failure at index 1 leaves all twenty
 				// buttons as they were.
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
 				// Only the prefix of this text decides the branch below. "6.3." shows the edition
 				// name and enables the button. "6.2." and "6.1." show the localized Error04 text
 				// with a Windows 8 or Windows 7 suffix. Anything else shows Error04 alone. The
 				// trailing dot keeps a value such as "6.30.1" from matching "6.3.". If the element
 				// is absent, the loop never runs and button 1 keeps its earlier text and state.
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
 						// The first attribute of each IMAGE is taken as its index and compared
 						// with "1" by exact string equality, so "10" or "11" never match here. An
 						// IMAGE without attributes makes this lookup throw, which ends the whole
 						// sequence in the outer catch.
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "1")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "1")
 							{
 								// Every NAME element in the document is visited, and each one
 								// overwrites the label, so the last one wins. The index is padded
 								// before the dash: "1    -   " here and "10   -   " from index 10
 								// on, so single- and double-digit entries line up.
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_1.Text = "1    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_1.Text = "1    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_1.Enabled = true;
 									Edition_RB_1.Visible = true;
 								}
@@ -116,20 +116,20 @@ namespace BelraTro
 								// indices.
 								try
 								{
-									My_XML_6 = My_XML_7.GetElementsByTagName("DISPLAYNAME");
+									editionNodes = editionXml.GetElementsByTagName("DISPLAYNAME");
 									
-									for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+									for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 									{
-										Edition_RB_1.Text = "1    -   " + My_XML_6.Item(C_3).InnerText + "";
+										Edition_RB_1.Text = "1    -   " + editionNodes.Item(C_3).InnerText + "";
 										Edition_RB_1.Enabled = true;
 										Edition_RB_1.Visible = true;
 									}
 								}
 								catch (Exception ex)
 								{
-									W_Ex = ex;
+									error = ex;
 									
-									GMSG_1 = "" + W_Ex.Message + "";
+									edition1DisplayNameError = "" + error.Message + "";
 								}
 							}
 							else
@@ -145,13 +145,13 @@ namespace BelraTro
 					{
 						// The language file is parsed again for each unsupported entry. It has to
 						// exist and load, or the outer catch ends the sequence at this index.
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
 								// Every OpenFolderISO element must have at least four attributes,
 								// and the fourth must be named Error04; that attribute's value
@@ -160,28 +160,28 @@ namespace BelraTro
 								// document order, so moving Error04 to another position in the
 								// language file breaks this match. If several elements match, the
 								// last one's text is shown.
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
 									// Shown but disabled, so the entry is listed and cannot be
 									// chosen. The result reads "1    -   " followed by the Error04
 									// text and " : Windows 8".
-									Edition_RB_1.Text = "1    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_1.Text = "1    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_1.Enabled = false;
 									Edition_RB_1.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_1.Text = "1    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_1.Text = "1    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_1.Enabled = false;
 									Edition_RB_1.Visible = true;
 								}
@@ -191,15 +191,15 @@ namespace BelraTro
 						{
 							// Any PKEYCONFIGVERSION starting with none of the three prefixes lands
 							// here. It gets the same Error04 message with no version suffix.
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_1.Text = "1    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_1.Text = "1    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_1.Enabled = false;
 									Edition_RB_1.Visible = true;
 								}
@@ -215,30 +215,30 @@ namespace BelraTro
 				
 				/* Version 2 / Versão 2 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 2 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 2 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 2 follows the same steps as index 1. The number in the command, the "2"
 				// matched against the IMAGE attribute and the "2    -   " label prefix must all
 				// agree.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "2")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "2")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_2.Text = "2    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_2.Text = "2    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_2.Enabled = true;
 									Edition_RB_2.Visible = true;
 								}
@@ -247,20 +247,20 @@ namespace BelraTro
 								// NAME label for this entry.
 								try
 								{
-									My_XML_6 = My_XML_7.GetElementsByTagName("DISPLAYNAME");
+									editionNodes = editionXml.GetElementsByTagName("DISPLAYNAME");
 									
-									for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+									for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 									{
-										Edition_RB_2.Text = "2    -   " + My_XML_6.Item(C_3).InnerText + "";
+										Edition_RB_2.Text = "2    -   " + editionNodes.Item(C_3).InnerText + "";
 										Edition_RB_2.Enabled = true;
 										Edition_RB_2.Visible = true;
 									}
 								}
 								catch (Exception ex)
 								{
-									W_Ex = ex;
+									error = ex;
 									
-									GMSG_2 = "" + W_Ex.Message + "";
+									edition2DisplayNameError = "" + error.Message + "";
 								}
 							}
 							else
@@ -272,33 +272,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_2.Text = "2    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_2.Text = "2    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_2.Enabled = false;
 									Edition_RB_2.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_2.Text = "2    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_2.Text = "2    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_2.Enabled = false;
 									Edition_RB_2.Visible = true;
 								}
@@ -306,15 +306,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_2.Text = "2    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_2.Text = "2    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_2.Enabled = false;
 									Edition_RB_2.Visible = true;
 								}
@@ -327,28 +327,28 @@ namespace BelraTro
 				
 				/* Version 3 / Versão 3 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 3 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 3 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// From index 3 on, only NAME is read, and DISPLAYNAME is not consulted.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "3")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "3")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_3.Text = "3    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_3.Text = "3    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_3.Enabled = true;
 									Edition_RB_3.Visible = true;
 								}
@@ -362,33 +362,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_3.Text = "3    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_3.Text = "3    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_3.Enabled = false;
 									Edition_RB_3.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_3.Text = "3    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_3.Text = "3    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_3.Enabled = false;
 									Edition_RB_3.Visible = true;
 								}
@@ -396,15 +396,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_3.Text = "3    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_3.Text = "3    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_3.Enabled = false;
 									Edition_RB_3.Visible = true;
 								}
@@ -417,29 +417,29 @@ namespace BelraTro
 				
 				/* Version 4 / Versão 4 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 4 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 4 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 4: the number in this command, the "4" compared with the IMAGE attribute
 				// and the label prefix must stay in step.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "4")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "4")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_4.Text = "4    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_4.Text = "4    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_4.Enabled = true;
 									Edition_RB_4.Visible = true;
 								}
@@ -453,33 +453,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_4.Text = "4    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_4.Text = "4    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_4.Enabled = false;
 									Edition_RB_4.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_4.Text = "4    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_4.Text = "4    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_4.Enabled = false;
 									Edition_RB_4.Visible = true;
 								}
@@ -487,15 +487,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_4.Text = "4    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_4.Text = "4    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_4.Enabled = false;
 									Edition_RB_4.Visible = true;
 								}
@@ -508,29 +508,29 @@ namespace BelraTro
 				
 				/* Version 5 / Versão 5 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 5 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 5 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 5: if this index fails, the sequence ends in the catch before the resize
 				// below, and the form keeps its earlier size.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "5")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "5")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_5.Text = "5    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_5.Text = "5    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_5.Enabled = true;
 									Edition_RB_5.Visible = true;
 								}
@@ -544,33 +544,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_5.Text = "5    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_5.Text = "5    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_5.Enabled = false;
 									Edition_RB_5.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_5.Text = "5    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_5.Text = "5    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_5.Enabled = false;
 									Edition_RB_5.Visible = true;
 								}
@@ -578,15 +578,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_5.Text = "5    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_5.Text = "5    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_5.Enabled = false;
 									Edition_RB_5.Visible = true;
 								}
@@ -604,31 +604,31 @@ namespace BelraTro
 				
 				/* Version 6 / Versão 6 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 6 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 6 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// The height set above applies as soon as index 5 has parsed without throwing,
 				// before index 6 is even queried. An image with exactly five indices therefore
 				// also gets the 380-high window. The width stays 628, and this method never makes
 				// the form smaller.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "6")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "6")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_6.Text = "6    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_6.Text = "6    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_6.Enabled = true;
 									Edition_RB_6.Visible = true;
 								}
@@ -642,33 +642,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_6.Text = "6    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_6.Text = "6    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_6.Enabled = false;
 									Edition_RB_6.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_6.Text = "6    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_6.Text = "6    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_6.Enabled = false;
 									Edition_RB_6.Visible = true;
 								}
@@ -676,15 +676,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_6.Text = "6    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_6.Text = "6    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_6.Enabled = false;
 									Edition_RB_6.Visible = true;
 								}
@@ -697,29 +697,29 @@ namespace BelraTro
 				
 				/* Version 7 / Versão 7 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 7 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 7 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 7 runs only if indices 1 through 6 all loaded. Otherwise buttons 7 to 20
 				// are left untouched.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "7")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "7")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_7.Text = "7    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_7.Text = "7    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_7.Enabled = true;
 									Edition_RB_7.Visible = true;
 								}
@@ -733,33 +733,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_7.Text = "7    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_7.Text = "7    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_7.Enabled = false;
 									Edition_RB_7.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_7.Text = "7    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_7.Text = "7    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_7.Enabled = false;
 									Edition_RB_7.Visible = true;
 								}
@@ -767,15 +767,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_7.Text = "7    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_7.Text = "7    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_7.Enabled = false;
 									Edition_RB_7.Visible = true;
 								}
@@ -788,28 +788,28 @@ namespace BelraTro
 				
 				/* Version 8 / Versão 8 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 8 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 8 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 8 uses the same steps as index 3, with no DISPLAYNAME lookup.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "8")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "8")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_8.Text = "8    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_8.Text = "8    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_8.Enabled = true;
 									Edition_RB_8.Visible = true;
 								}
@@ -823,33 +823,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_8.Text = "8    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_8.Text = "8    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_8.Enabled = false;
 									Edition_RB_8.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_8.Text = "8    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_8.Text = "8    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_8.Enabled = false;
 									Edition_RB_8.Visible = true;
 								}
@@ -857,15 +857,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_8.Text = "8    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_8.Text = "8    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_8.Enabled = false;
 									Edition_RB_8.Visible = true;
 								}
@@ -878,28 +878,28 @@ namespace BelraTro
 				
 				/* Version 9 / Versão 9 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 9 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 9 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 9 is the last single-digit entry, with four spaces in its label prefix.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "9")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "9")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_9.Text = "9    -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_9.Text = "9    -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_9.Enabled = true;
 									Edition_RB_9.Visible = true;
 								}
@@ -913,33 +913,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_9.Text = "9    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_9.Text = "9    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_9.Enabled = false;
 									Edition_RB_9.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_9.Text = "9    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_9.Text = "9    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_9.Enabled = false;
 									Edition_RB_9.Visible = true;
 								}
@@ -947,15 +947,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_9.Text = "9    -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_9.Text = "9    -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_9.Enabled = false;
 									Edition_RB_9.Visible = true;
 								}
@@ -968,32 +968,32 @@ namespace BelraTro
 				
 				/* Version 10 / Versão 10 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 10 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 10 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 10: its success is what triggers the second resize below.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
 							// This is an exact comparison with "10"; the shorter "1" used for the
 							// first entry never matches this IMAGE.
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "10")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "10")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
 									// From index 10 on, the prefix has three spaces instead of
 									// four. This keeps the dash in the same column as "9    -   ".
-									Edition_RB_10.Text = "10   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_10.Text = "10   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_10.Enabled = true;
 									Edition_RB_10.Visible = true;
 								}
@@ -1007,33 +1007,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_10.Text = "10   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_10.Text = "10   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_10.Enabled = false;
 									Edition_RB_10.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_10.Text = "10   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_10.Text = "10   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_10.Enabled = false;
 									Edition_RB_10.Visible = true;
 								}
@@ -1041,15 +1041,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_10.Text = "10   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_10.Text = "10   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_10.Enabled = false;
 									Edition_RB_10.Visible = true;
 								}
@@ -1067,29 +1067,29 @@ namespace BelraTro
 				
 				/* Version 11 / Versão 11 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 11 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 11 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Height 620 is set once index 10 has parsed, and it is the last resize in this
 				// method. Entries 11 to 20 have to fit in that window.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "11")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "11")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_11.Text = "11   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_11.Text = "11   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_11.Enabled = true;
 									Edition_RB_11.Visible = true;
 								}
@@ -1103,33 +1103,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_11.Text = "11   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_11.Text = "11   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_11.Enabled = false;
 									Edition_RB_11.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_11.Text = "11   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_11.Text = "11   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_11.Enabled = false;
 									Edition_RB_11.Visible = true;
 								}
@@ -1137,15 +1137,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_11.Text = "11   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_11.Text = "11   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_11.Enabled = false;
 									Edition_RB_11.Visible = true;
 								}
@@ -1158,28 +1158,28 @@ namespace BelraTro
 				
 				/* Version 12 / Versão 12 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 12 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 12 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 12 uses the same steps; the matched string and the label use "12".
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "12")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "12")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_12.Text = "12   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_12.Text = "12   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_12.Enabled = true;
 									Edition_RB_12.Visible = true;
 								}
@@ -1193,33 +1193,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_12.Text = "12   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_12.Text = "12   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_12.Enabled = false;
 									Edition_RB_12.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_12.Text = "12   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_12.Text = "12   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_12.Enabled = false;
 									Edition_RB_12.Visible = true;
 								}
@@ -1227,15 +1227,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_12.Text = "12   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_12.Text = "12   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_12.Enabled = false;
 									Edition_RB_12.Visible = true;
 								}
@@ -1248,28 +1248,28 @@ namespace BelraTro
 				
 				/* Version 13 / Versão 13 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 13 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 13 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 13 is reached only when indices 1 to 12 all parsed.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "13")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "13")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_13.Text = "13   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_13.Text = "13   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_13.Enabled = true;
 									Edition_RB_13.Visible = true;
 								}
@@ -1283,33 +1283,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_13.Text = "13   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_13.Text = "13   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_13.Enabled = false;
 									Edition_RB_13.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_13.Text = "13   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_13.Text = "13   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_13.Enabled = false;
 									Edition_RB_13.Visible = true;
 								}
@@ -1317,15 +1317,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_13.Text = "13   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_13.Text = "13   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_13.Enabled = false;
 									Edition_RB_13.Visible = true;
 								}
@@ -1338,29 +1338,29 @@ namespace BelraTro
 				
 				/* Version 14 / Versão 14 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 14 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 14 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 14: a missing PKEYCONFIGVERSION leaves button 14 unchanged, as for every
 				// other index.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "14")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "14")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_14.Text = "14   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_14.Text = "14   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_14.Enabled = true;
 									Edition_RB_14.Visible = true;
 								}
@@ -1374,33 +1374,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_14.Text = "14   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_14.Text = "14   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_14.Enabled = false;
 									Edition_RB_14.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_14.Text = "14   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_14.Text = "14   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_14.Enabled = false;
 									Edition_RB_14.Visible = true;
 								}
@@ -1408,15 +1408,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_14.Text = "14   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_14.Text = "14   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_14.Enabled = false;
 									Edition_RB_14.Visible = true;
 								}
@@ -1429,28 +1429,28 @@ namespace BelraTro
 				
 				/* Version 15 / Versão 15 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 15 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 15 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 15: unsupported versions show the Error04 text with the button disabled.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "15")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "15")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_15.Text = "15   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_15.Text = "15   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_15.Enabled = true;
 									Edition_RB_15.Visible = true;
 								}
@@ -1464,33 +1464,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_15.Text = "15   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_15.Text = "15   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_15.Enabled = false;
 									Edition_RB_15.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_15.Text = "15   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_15.Text = "15   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_15.Enabled = false;
 									Edition_RB_15.Visible = true;
 								}
@@ -1498,15 +1498,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_15.Text = "15   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_15.Text = "15   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_15.Enabled = false;
 									Edition_RB_15.Visible = true;
 								}
@@ -1519,28 +1519,28 @@ namespace BelraTro
 				
 				/* Version 16 / Versão 16 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 16 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 16 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 16 uses the same steps and the same temporary Edition.xml path.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "16")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "16")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_16.Text = "16   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_16.Text = "16   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_16.Enabled = true;
 									Edition_RB_16.Visible = true;
 								}
@@ -1554,33 +1554,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_16.Text = "16   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_16.Text = "16   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_16.Enabled = false;
 									Edition_RB_16.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_16.Text = "16   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_16.Text = "16   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_16.Enabled = false;
 									Edition_RB_16.Visible = true;
 								}
@@ -1588,15 +1588,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_16.Text = "16   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_16.Text = "16   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_16.Enabled = false;
 									Edition_RB_16.Visible = true;
 								}
@@ -1609,28 +1609,28 @@ namespace BelraTro
 				
 				/* Version 17 / Versão 17 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 17 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 17 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 17: the language file is reloaded here only if this index is unsupported.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "17")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "17")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_17.Text = "17   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_17.Text = "17   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_17.Enabled = true;
 									Edition_RB_17.Visible = true;
 								}
@@ -1644,33 +1644,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_17.Text = "17   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_17.Text = "17   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_17.Enabled = false;
 									Edition_RB_17.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_17.Text = "17   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_17.Text = "17   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_17.Enabled = false;
 									Edition_RB_17.Visible = true;
 								}
@@ -1678,15 +1678,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_17.Text = "17   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_17.Text = "17   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_17.Enabled = false;
 									Edition_RB_17.Visible = true;
 								}
@@ -1699,28 +1699,28 @@ namespace BelraTro
 				
 				/* Version 18 / Versão 18 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 18 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 18 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 18: the label is built from the last NAME element found.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "18")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "18")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_18.Text = "18   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_18.Text = "18   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_18.Enabled = true;
 									Edition_RB_18.Visible = true;
 								}
@@ -1734,33 +1734,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_18.Text = "18   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_18.Text = "18   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_18.Enabled = false;
 									Edition_RB_18.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_18.Text = "18   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_18.Text = "18   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_18.Enabled = false;
 									Edition_RB_18.Visible = true;
 								}
@@ -1768,15 +1768,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_18.Text = "18   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_18.Text = "18   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_18.Enabled = false;
 									Edition_RB_18.Visible = true;
 								}
@@ -1789,28 +1789,28 @@ namespace BelraTro
 				
 				/* Version 19 / Versão 19 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 19 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 19 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 19: its IMAGE must carry "19" as its first attribute.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "19")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "19")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_19.Text = "19   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_19.Text = "19   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_19.Enabled = true;
 									Edition_RB_19.Visible = true;
 								}
@@ -1824,33 +1824,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_19.Text = "19   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_19.Text = "19   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_19.Enabled = false;
 									Edition_RB_19.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_19.Text = "19   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_19.Text = "19   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_19.Enabled = false;
 									Edition_RB_19.Visible = true;
 								}
@@ -1858,15 +1858,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_19.Text = "19   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_19.Text = "19   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_19.Enabled = false;
 									Edition_RB_19.Visible = true;
 								}
@@ -1879,29 +1879,29 @@ namespace BelraTro
 				
 				/* Version 20 / Versão 20 */
 				
-				M_Process.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 20 > \"" + Folder_Apps + "\\Edition.xml\"\"";
+				imageXProcess.StartInfo.Arguments = "/C \"\"" + Folder_Apps + "\\ImageX.exe\" /xml /info \"" + Folder_Extract + "\\sources\\install.wim\" 20 > \"" + Folder_Apps + "\\Edition.xml\"\"";
 				// Index 20 is the last one queried. This method reads no entry beyond 20 even if
 				// the image holds more.
-				M_Process.Start();
-				M_Process.WaitForExit();
-				My_XML_7.Load(Folder_Apps + "\\Edition.xml");
-				My_XML_6 = My_XML_7.GetElementsByTagName("PKEYCONFIGVERSION");
+				imageXProcess.Start();
+				imageXProcess.WaitForExit();
+				editionXml.Load(Folder_Apps + "\\Edition.xml");
+				editionNodes = editionXml.GetElementsByTagName("PKEYCONFIGVERSION");
 				
-				for (int C_1 = 0; C_1 < My_XML_6.Count; C_1++)
+				for (int C_1 = 0; C_1 < editionNodes.Count; C_1++)
 				{
-					if (My_XML_6.Item(C_1).InnerText.StartsWith("6.3."))
+					if (editionNodes.Item(C_1).InnerText.StartsWith("6.3."))
 					{
-						My_XML_6 = My_XML_7.GetElementsByTagName("IMAGE");
+						editionNodes = editionXml.GetElementsByTagName("IMAGE");
 						
-						for (int C_2 = 0; C_2 < My_XML_6.Count; C_2++)
+						for (int C_2 = 0; C_2 < editionNodes.Count; C_2++)
 						{
-							if (My_XML_6.Item(C_2).Attributes.Item(0).InnerText == "20")
+							if (editionNodes.Item(C_2).Attributes.Item(0).InnerText == "20")
 							{
-								My_XML_6 = My_XML_7.GetElementsByTagName("NAME");
+								editionNodes = editionXml.GetElementsByTagName("NAME");
 								
-								for (int C_3 = 0; C_3 < My_XML_6.Count; C_3++)
+								for (int C_3 = 0; C_3 < editionNodes.Count; C_3++)
 								{
-									Edition_RB_20.Text = "20   -   " + My_XML_6.Item(C_3).InnerText + "";
+									Edition_RB_20.Text = "20   -   " + editionNodes.Item(C_3).InnerText + "";
 									Edition_RB_20.Enabled = true;
 									Edition_RB_20.Visible = true;
 								}
@@ -1915,33 +1915,33 @@ namespace BelraTro
 					}
 					else
 					{
-						if (My_XML_6.Item(C_1).InnerText.StartsWith("6.2."))
+						if (editionNodes.Item(C_1).InnerText.StartsWith("6.2."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_20.Text = "20   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
+									Edition_RB_20.Text = "20   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 8";
 									Edition_RB_20.Enabled = false;
 									Edition_RB_20.Visible = true;
 								}
 							}
 						}
-						else if (My_XML_6.Item(C_1).InnerText.StartsWith("6.1."))
+						else if (editionNodes.Item(C_1).InnerText.StartsWith("6.1."))
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_20.Text = "20   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
+									Edition_RB_20.Text = "20   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + " : Windows 7";
 									Edition_RB_20.Enabled = false;
 									Edition_RB_20.Visible = true;
 								}
@@ -1949,15 +1949,15 @@ namespace BelraTro
 						}
 						else
 						{
-							XmlDocument My_XML_8 = new XmlDocument();
-							My_XML_8.Load("" + File_Language + "");
-							XmlNodeList My_XML_9 = My_XML_8.GetElementsByTagName("OpenFolderISO");
+							XmlDocument languageXml = new XmlDocument();
+							languageXml.Load("" + File_Language + "");
+							XmlNodeList openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
 							
-							for (int C_2 = 0; C_2 < My_XML_9.Count; C_2++)
+							for (int C_2 = 0; C_2 < openFolderIsoNodes.Count; C_2++)
 							{
-								if (My_XML_9.Item(C_2).Attributes.Item(3).Name == "Error04")
+								if (openFolderIsoNodes.Item(C_2).Attributes.Item(3).Name == "Error04")
 								{
-									Edition_RB_20.Text = "20   -   " + My_XML_9.Item(C_2).Attributes.Item(3).InnerText + "";
+									Edition_RB_20.Text = "20   -   " + openFolderIsoNodes.Item(C_2).Attributes.Item(3).InnerText + "";
 									Edition_RB_20.Enabled = false;
 									Edition_RB_20.Visible = true;
 								}
@@ -1975,9 +1975,9 @@ namespace BelraTro
 				// Reached by the first step that throws for any index, and no later index is tried
 				// after it. Buttons filled before the failure keep their new text; the rest keep
 				// their state from before the call.
-				W_Ex = ex;
+				error = ex;
 				
-				GMSG_0 = "" + W_Ex.Message + "";
+				errorMessage = "" + error.Message + "";
 				
 				// Removes a partial or leftover Edition.xml so the next call starts without it. If
 				// this call itself throws, the exception leaves the method.

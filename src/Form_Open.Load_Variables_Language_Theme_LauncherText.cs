@@ -44,10 +44,10 @@ namespace BelraTro
             XmlDocument C = null;
 
             N = null;
-            XmlNodeList Th_Nodelist = null;
-            XmlDocument Th_Reg = null;
+            XmlNodeList themeNodes = null;
+            XmlDocument themeXml = null;
 
-            Th_Nodelist = null;
+            themeNodes = null;
 
             // The file name is relative, so it resolves against the current working directory. The
             // OpenFolder and OpenISO marker checks resolve the same way.
@@ -152,29 +152,29 @@ namespace BelraTro
             {
                 // File_Theme keeps its previous value when the settings file is missing or has no
                 // Theme element.
-                Th_Reg = new XmlDocument();
-                Th_Reg.Load(@"" + File_Theme + @"\Theme.xml");
+                themeXml = new XmlDocument();
+                themeXml.Load(@"" + File_Theme + @"\Theme.xml");
 
-                Th_Nodelist = Th_Reg.GetElementsByTagName("Font");
-                for (int i = 0; i < Th_Nodelist.Count; i++)
+                themeNodes = themeXml.GetElementsByTagName("Font");
+                for (int i = 0; i < themeNodes.Count; i++)
                 {
                     // The font name is read from the element's first attribute, whatever that
                     // attribute is called. An empty value keeps the font set earlier.
-                    if (Th_Nodelist.Item(i).Attributes.Item(0).InnerText != "")
+                    if (themeNodes.Item(i).Attributes.Item(0).InnerText != "")
                     {
-                        File_Font = @"" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"";
+                        File_Font = @"" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"";
                     }
                 }
 
-                Th_Nodelist = Th_Reg.GetElementsByTagName("Color");
-                for (int i = 0; i < Th_Nodelist.Count; i++)
+                themeNodes = themeXml.GetElementsByTagName("Color");
+                for (int i = 0; i < themeNodes.Count; i++)
                 {
                     // The colour channels are taken by position, so the first three attributes
                     // must be red, green and blue in that order. They are kept as text in these
                     // controls and parsed later by LauncherText.
-                    Form_Color_Red.Text = @"" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"";
-                    Form_Color_Green.Text = @"" + Th_Nodelist.Item(i).Attributes.Item(1).InnerText + @"";
-                    Form_Color_Blue.Text = @"" + Th_Nodelist.Item(i).Attributes.Item(2).InnerText + @"";
+                    Form_Color_Red.Text = @"" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"";
+                    Form_Color_Green.Text = @"" + themeNodes.Item(i).Attributes.Item(1).InnerText + @"";
+                    Form_Color_Blue.Text = @"" + themeNodes.Item(i).Attributes.Item(2).InnerText + @"";
                 }
             }
 
@@ -186,14 +186,14 @@ namespace BelraTro
         {
             // Sets the window title and button texts from the language file, for whichever request
             // marker exists.
-            XmlNodeList N = null;
+            XmlNodeList nodes = null;
 
-            N = null;
+            nodes = null;
             
             if (File.Exists(@"" + File_Language + @""))
             {
-                XmlDocument C = new XmlDocument();
-                C.Load(@"" + File_Language + @"");
+                XmlDocument languageXml = new XmlDocument();
+                languageXml.Load(@"" + File_Language + @"");
 
                 // Either marker selects the folder texts, whether it is in the working directory
                 // or in the Folder_Apps folder. If both kinds of marker exist, the ISO block below
@@ -201,23 +201,23 @@ namespace BelraTro
                 if (File.Exists(@"OpenFolder") || 
                     File.Exists(@"" + Folder_Apps + @"\OpenFolder"))
                 {
-                    N = C.GetElementsByTagName("OpenFolder");
-                    for (int i = 0; i < N.Count; i++)
+                    nodes = languageXml.GetElementsByTagName("OpenFolder");
+                    for (int i = 0; i < nodes.Count; i++)
                     {
                         // Title
-                        if (N.Item(i).Attributes.Item(0).Name == "Title")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Title")
                         {
-                            this.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            this.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                         // Open
-                        if (N.Item(i).Attributes.Item(0).Name == "Launch")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Launch")
                         {
-                            Open_Open.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            Open_Open.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                         // Mount
-                        if (N.Item(i).Attributes.Item(0).Name == "Mount")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Mount")
                         {
-                            Open_Mount.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            Open_Mount.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                     }
                 }
@@ -225,23 +225,23 @@ namespace BelraTro
                 if (File.Exists(@"OpenISO") || 
                     File.Exists(@"" + Folder_Apps + @"\OpenISO"))
                 {
-                    N = C.GetElementsByTagName("OpenISO");
-                    for (int i = 0; i < N.Count; i++)
+                    nodes = languageXml.GetElementsByTagName("OpenISO");
+                    for (int i = 0; i < nodes.Count; i++)
                     {
                         // Title
-                        if (N.Item(i).Attributes.Item(0).Name == "Title")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Title")
                         {
-                            this.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            this.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                         // Open
-                        if (N.Item(i).Attributes.Item(0).Name == "Launch")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Launch")
                         {
-                            Open_Open.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            Open_Open.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                         // Mount
-                        if (N.Item(i).Attributes.Item(0).Name == "Mount")
+                        if (nodes.Item(i).Attributes.Item(0).Name == "Mount")
                         {
-                            Open_Mount.Text = @"" + N.Item(i).Attributes.Item(0).InnerText + @"";
+                            Open_Mount.Text = @"" + nodes.Item(i).Attributes.Item(0).InnerText + @"";
                         }
                     }
                 }
@@ -253,9 +253,9 @@ namespace BelraTro
         {
             // Applies the theme background and Open button image for whichever request marker
             // exists. It then records the request in Mount_Detect and deletes the markers.
-            XmlNodeList Th_Nodelist = null;
+            XmlNodeList themeNodes = null;
            
-            Th_Nodelist = null;
+            themeNodes = null;
 
             // Reset on every call. It becomes "1" when any image the theme names is missing, and
             // the affected control then keeps its previous image.
@@ -264,24 +264,24 @@ namespace BelraTro
             // Themes
             if (File.Exists(@"" + File_Theme + @"\Theme.xml"))
             {
-                XmlDocument Th_Reg = new XmlDocument();
-                Th_Reg.Load(@"" + File_Theme + @"\Theme.xml");
+                XmlDocument themeXml = new XmlDocument();
+                themeXml.Load(@"" + File_Theme + @"\Theme.xml");
 
                 if (File.Exists(@"OpenFolder") || 
                     File.Exists(@"" + Folder_Apps + @"\OpenFolder"))
                 {
-                    Th_Nodelist = Th_Reg.GetElementsByTagName("OpenFolder");
-                    for (int i = 0; i < Th_Nodelist.Count; i++)
+                    themeNodes = themeXml.GetElementsByTagName("OpenFolder");
+                    for (int i = 0; i < themeNodes.Count; i++)
                     {
                         // Background
-                        if (Th_Nodelist.Item(i).Attributes.Item(0).Name == "Background")
+                        if (themeNodes.Item(i).Attributes.Item(0).Name == "Background")
                         {
-                            if (File.Exists(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @""))
+                            if (File.Exists(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @""))
                             {
                                 // Image.FromFile keeps the file open for as long as the image
                                 // lives. So the theme image cannot be replaced or deleted while
                                 // the form shows it.
-                                this.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"");
+                                this.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"");
                             }
                             else
                             {
@@ -289,11 +289,11 @@ namespace BelraTro
                             }
                         }
                         // Open
-                        if (Th_Nodelist.Item(i).Attributes.Item(0).Name == "Open")
+                        if (themeNodes.Item(i).Attributes.Item(0).Name == "Open")
                         {
-                            if (File.Exists(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @""))
+                            if (File.Exists(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @""))
                             {
-                                Open_Open.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"");
+                                Open_Open.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"");
                             }
                             else
                             {
@@ -306,15 +306,15 @@ namespace BelraTro
                 if (File.Exists(@"OpenISO") ||
                     File.Exists(@"" + Folder_Apps + @"\OpenISO"))
                 {
-                    Th_Nodelist = Th_Reg.GetElementsByTagName("OpenISO");
-                    for (int i = 0; i < Th_Nodelist.Count; i++)
+                    themeNodes = themeXml.GetElementsByTagName("OpenISO");
+                    for (int i = 0; i < themeNodes.Count; i++)
                     {
                         // Background
-                        if (Th_Nodelist.Item(i).Attributes.Item(0).Name == "Background")
+                        if (themeNodes.Item(i).Attributes.Item(0).Name == "Background")
                         {
-                            if (File.Exists(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @""))
+                            if (File.Exists(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @""))
                             {
-                                this.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"");
+                                this.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"");
                             }
                             else
                             {
@@ -322,11 +322,11 @@ namespace BelraTro
                             }
                         }
                         // Open
-                        if (Th_Nodelist.Item(i).Attributes.Item(0).Name == "Open")
+                        if (themeNodes.Item(i).Attributes.Item(0).Name == "Open")
                         {
-                            if (File.Exists(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @""))
+                            if (File.Exists(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @""))
                             {
-                                Open_Open.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + Th_Nodelist.Item(i).Attributes.Item(0).InnerText + @"");
+                                Open_Open.BackgroundImage = Image.FromFile(@"" + File_Theme + @"\" + themeNodes.Item(i).Attributes.Item(0).InnerText + @"");
                             }
                             else
                             {
@@ -371,10 +371,10 @@ namespace BelraTro
             // edition radio buttons, then the Icons options.
             int i;
 
-            XmlNodeList T_Config = null;
-            XmlDocument T_Reg = null;
+            XmlNodeList iconsNodes = null;
+            XmlDocument themeXml = null;
 
-            T_Config = null;
+            iconsNodes = null;
 
             // Styling runs only when the theme file exists. Without it the controls keep their
             // designer fonts and colours.
@@ -488,35 +488,35 @@ namespace BelraTro
 
                 // The theme file is read again here. Only its Icons elements are used in this
                 // step.
-                T_Reg = new XmlDocument();
-                T_Reg.Load(@"" + File_Theme + @"\Theme.xml");
+                themeXml = new XmlDocument();
+                themeXml.Load(@"" + File_Theme + @"\Theme.xml");
 
-                T_Config = T_Reg.GetElementsByTagName("Icons");
+                iconsNodes = themeXml.GetElementsByTagName("Icons");
 
                 // Again only the first attribute of each Icons element counts. Text "true" keeps
                 // the label and moves it below the icon. "false" or an empty value clears the
                 // label that Language set, and any other value leaves it unchanged.
-                for (i = 0; i < T_Config.Count; i++)
+                for (i = 0; i < iconsNodes.Count; i++)
                 {
-                    if (T_Config.Item(i).Attributes.Item(0).Name == "Text")
+                    if (iconsNodes.Item(i).Attributes.Item(0).Name == "Text")
                     {
-                        if (T_Config.Item(i).Attributes.Item(0).InnerText == "true")
+                        if (iconsNodes.Item(i).Attributes.Item(0).InnerText == "true")
                         {
                             Open_Open.TextAlign = ContentAlignment.BottomCenter;
                         }
-                        else if (T_Config.Item(i).Attributes.Item(0).InnerText == "false" || T_Config.Item(i).Attributes.Item(0).InnerText == "")
+                        else if (iconsNodes.Item(i).Attributes.Item(0).InnerText == "false" || iconsNodes.Item(i).Attributes.Item(0).InnerText == "")
                         {
                             Open_Open.Text = @"";
                         }
                     }
-                    if (T_Config.Item(i).Attributes.Item(0).Name == "Borders")
+                    if (iconsNodes.Item(i).Attributes.Item(0).Name == "Borders")
                     {
                         // Values other than "true" or "false" leave the designer's border size.
-                        if (T_Config.Item(i).Attributes.Item(0).InnerText == "true")
+                        if (iconsNodes.Item(i).Attributes.Item(0).InnerText == "true")
                         {
                             Open_Open.FlatAppearance.BorderSize = 1;
                         }
-                        else if (T_Config.Item(i).Attributes.Item(0).InnerText == "false")
+                        else if (iconsNodes.Item(i).Attributes.Item(0).InnerText == "false")
                         {
                             Open_Open.FlatAppearance.BorderSize = 0;
                         }

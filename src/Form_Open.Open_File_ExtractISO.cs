@@ -15,38 +15,38 @@ namespace BelraTro
         /// </summary>
         private void Open_File()
         {
-            XmlDocument XML_File_Language = null;
-            XmlNodeList XML_Data = null;
+            XmlDocument languageXml = null;
+            XmlNodeList openFolderIsoNodes = null;
 
-            XML_File_Language = new XmlDocument();
+            languageXml = new XmlDocument();
             // XmlDocument.Load throws if File_Language is missing or malformed, and nothing in
             // this method catches it.
-            XML_File_Language.Load("" + File_Language + "");
+            languageXml.Load("" + File_Language + "");
 
             if (Mount_Detect.Text == "Folder")
             {
-                FolderBrowserDialog FolderBrowserDialog = new FolderBrowserDialog();
+                FolderBrowserDialog extractFolderDialog = new FolderBrowserDialog();
                 // The folder dialog starts inside the ExtractedByWinReducer folder under the last
                 // used Folder_Extract.
-                FolderBrowserDialog.SelectedPath = "" + Folder_Extract + "\\ExtractedByWinReducer";
-                if (FolderBrowserDialog.ShowDialog() == DialogResult.OK)
+                extractFolderDialog.SelectedPath = "" + Folder_Extract + "\\ExtractedByWinReducer";
+                if (extractFolderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Folder_Extract = "" + FolderBrowserDialog.SelectedPath + "";
+                    Folder_Extract = "" + extractFolderDialog.SelectedPath + "";
                     if (File.Exists("" + Folder_Extract + "\\sources\\install.wim"))
                     {
                         // A read-only install.wim is refused with the Error01 message, because
                         // editing writes back into the image.
                         if ((File.GetAttributes("" + Folder_Extract + "\\sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
                                 // Localized text is found by scanning every OpenFolderISO element
                                 // for the one whose first attribute is named Error01. If none
                                 // match, no message is shown, but the form still closes.
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                             this.Close();
@@ -65,24 +65,24 @@ namespace BelraTro
                         // refused with Error07.
                         if (File.Exists("" + Folder_Extract + "\\sources\\install.esd"))
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error07")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error07")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                             this.Close();
                         }
                         else
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                             this.Close();
@@ -121,15 +121,15 @@ namespace BelraTro
 
                 if (ExtractISO_Check.Checked == true)
                 {
-                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                    for (Int32 u = 0; u < XML_Data.Count; u++)
+                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                    for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                     {
-                        if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                        if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                         {
                             // The prompt text is the third attribute of the Error01 entry. Yes
                             // picks a new ISO and extracts it, No reuses the existing extraction,
                             // and Cancel closes the form.
-                            Response = MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
+                            Response = MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
                             if (Response == DialogResult.Yes)
                             {
                                 OpenFileDialog Dialog = new OpenFileDialog();
@@ -150,12 +150,12 @@ namespace BelraTro
                                     Open_Open.Visible = false;
                                     Updates_Download_Progress.Visible = true;
 
-                                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                    for (Int32 w = 0; w < XML_Data.Count; w++)
+                                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                    for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                     {
-                                        if (XML_Data.Item(w).Attributes.Item(0).Name == "Wait")
+                                        if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Wait")
                                         {
-                                            ExtractISO_Text.Text = "" + XML_Data.Item(w).Attributes.Item(0).InnerText + " ...";
+                                            ExtractISO_Text.Text = "" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + " ...";
                                         }
                                     }
 
@@ -193,24 +193,24 @@ namespace BelraTro
                                 {
                                     if (File.Exists("" + Folder_Extract + "\\sources\\install.esd"))
                                     {
-                                        XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                        for (Int32 w = 0; w < XML_Data.Count; w++)
+                                        openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                        for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                         {
-                                            if (XML_Data.Item(w).Attributes.Item(0).Name == "Error07")
+                                            if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Error07")
                                             {
-                                                MessageBox.Show("" + XML_Data.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                MessageBox.Show("" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             }
                                         }
                                         this.Close();
                                     }
                                     else
                                     {
-                                        XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                        for (Int32 w = 0; w < XML_Data.Count; w++)
+                                        openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                        for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                         {
-                                            if (XML_Data.Item(w).Attributes.Item(0).Name == "Error08")
+                                            if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Error08")
                                             {
-                                                MessageBox.Show("" + XML_Data.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                MessageBox.Show("" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             }
                                         }
                                         this.Close();
@@ -239,29 +239,29 @@ namespace BelraTro
         private void Open_Open_Click(object sender, EventArgs e)
         {
             DialogResult Response = new DialogResult();
-            XmlDocument XML_File_Language = null;
-            XmlNodeList XML_Data = null;
+            XmlDocument languageXml = null;
+            XmlNodeList openFolderIsoNodes = null;
 
-            XML_File_Language = new XmlDocument();
-            XML_File_Language.Load("" + File_Language + "");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
 
             if (Mount_Detect.Text == "Folder")
             {
-                FolderBrowserDialog FolderBrowserDialog = new FolderBrowserDialog();
-                FolderBrowserDialog.SelectedPath = "" + Folder_Extract + "";
-                if (FolderBrowserDialog.ShowDialog() == DialogResult.OK)
+                FolderBrowserDialog extractFolderDialog = new FolderBrowserDialog();
+                extractFolderDialog.SelectedPath = "" + Folder_Extract + "";
+                if (extractFolderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Folder_Extract = "" + FolderBrowserDialog.SelectedPath + "";
+                    Folder_Extract = "" + extractFolderDialog.SelectedPath + "";
                     if (File.Exists("" + Folder_Extract + "\\sources\\install.wim"))
                     {
                         if ((File.GetAttributes("" + Folder_Extract + "\\sources\\install.wim") & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(1).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
 
@@ -278,23 +278,23 @@ namespace BelraTro
                     {
                         if (File.Exists("" + Folder_Extract + "\\sources\\install.esd"))
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error07")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error07")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                         }
                         else
                         {
-                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                            for (Int32 u = 0; u < XML_Data.Count; u++)
+                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                            for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                             {
-                                if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                                if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                                 {
-                                    MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                         }
@@ -324,12 +324,12 @@ namespace BelraTro
                 if (ExtractISO_Check.Checked == true)
                 {
                     MessageBox.Show("0");
-                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                    for (Int32 u = 0; u < XML_Data.Count; u++)
+                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                    for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                     {
-                        if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                        if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                         {
-                            Response = MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error);
+                            Response = MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(2).InnerText + "", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error);
 
                             if (Response == DialogResult.Yes)
                             {
@@ -348,12 +348,12 @@ namespace BelraTro
                                     Open_Open.Visible = false;
                                     Updates_Download_Progress.Visible = true;
 
-                                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                    for (Int32 w = 0; w < XML_Data.Count; w++)
+                                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                    for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                     {
-                                        if (XML_Data.Item(w).Attributes.Item(0).Name == "Wait")
+                                        if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Wait")
                                         {
-                                            ExtractISO_Text.Text = "" + XML_Data.Item(w).Attributes.Item(0).InnerText + " ...";
+                                            ExtractISO_Text.Text = "" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + " ...";
                                         }
                                     }
 
@@ -378,12 +378,12 @@ namespace BelraTro
                                     if (File.Exists("" + Folder_Extract + "\\sources\\install.esd"))
                                     {
                                         MessageBox.Show("3");
-                                        XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                        for (Int32 w = 0; w < XML_Data.Count; w++)
+                                        openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                        for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                         {
-                                            if (XML_Data.Item(w).Attributes.Item(0).Name == "Error07")
+                                            if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Error07")
                                             {
-                                                MessageBox.Show("" + XML_Data.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                MessageBox.Show("" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             }
                                         }
                                     }
@@ -392,12 +392,12 @@ namespace BelraTro
                                         if (File.Exists("" + Folder_Extract + "\\sources\\install.wim") == false)
                                         {
                                             MessageBox.Show("4");
-                                            XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                                            for (Int32 w = 0; w < XML_Data.Count; w++)
+                                            openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                                            for (Int32 w = 0; w < openFolderIsoNodes.Count; w++)
                                             {
-                                                if (XML_Data.Item(w).Attributes.Item(0).Name == "Error01")
+                                                if (openFolderIsoNodes.Item(w).Attributes.Item(0).Name == "Error01")
                                                 {
-                                                    MessageBox.Show("" + XML_Data.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                    MessageBox.Show("" + openFolderIsoNodes.Item(w).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 }
                                             }
                                         }
@@ -421,14 +421,14 @@ namespace BelraTro
         /// </summary>
         private void bGW_ExtractISO_DoWork(object sender, DoWorkEventArgs e)
         {
-            Process Processo = null;
+            Process cmdProcess = null;
 
             BGW = "1";
 
-            Processo = new Process();
-            Processo.StartInfo.FileName = "cmd.exe";
-            Processo.StartInfo.UseShellExecute = false;
-            Processo.StartInfo.CreateNoWindow = true;
+            cmdProcess = new Process();
+            cmdProcess.StartInfo.FileName = "cmd.exe";
+            cmdProcess.StartInfo.UseShellExecute = false;
+            cmdProcess.StartInfo.CreateNoWindow = true;
 
             // Cleanup runs only when a TEMP_Windows or TEMP_Boot folder is left in Folder_Mount
             // from an earlier session. Otherwise the worker goes straight to extraction.
@@ -436,34 +436,34 @@ namespace BelraTro
             {
                 // regedit is killed first because an open regedit window can hold keys of the
                 // loaded hives, and the REG UNLOAD calls after it would then fail.
-                Processo.StartInfo.Arguments = "/C TASKKILL /F /IM regedit.exe";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C TASKKILL /F /IM regedit.exe";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // Every HKLM key whose path contains /TEMP_Windows/ is unloaded in turn, so hives
                 // loaded from the mounted image are released. This runs before the /UNMOUNT below
                 // because a loaded hive keeps its file under the mount folder open.
-                Processo.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"HKLM\" /S /K /F \"*/TEMP_Windows/*\"') DO REG UNLOAD \"%X\"";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"HKLM\" /S /K /F \"*/TEMP_Windows/*\"') DO REG UNLOAD \"%X\"";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // The named hives are unloaded one by one. Each REG UNLOAD of a hive that is not
                 // loaded just fails inside cmd, and the sequence goes on.
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Default";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Default";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Software";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Software";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_System";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_System";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
                 // /UNMOUNT without /COMMIT discards any changes left in the earlier mounted image.
@@ -472,19 +472,19 @@ namespace BelraTro
 
                 // The boot image hives follow the same rule: they are unloaded before TEMP_Boot is
                 // unmounted.
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Default";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Default";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Software";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_Software";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
-                Processo.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_System";
-                Processo.Start();
-                Processo.WaitForExit();
+                cmdProcess.StartInfo.Arguments = "/C REG UNLOAD HKLM\\WR8_Boot_System";
+                cmdProcess.Start();
+                cmdProcess.WaitForExit();
                 bGW_ExtractISO.ReportProgress(totalCompo);
 
                 Tool_Run("ImageX.exe", "/UNMOUNT \"" + Folder_Mount + "\\TEMP_Boot\"");
@@ -508,8 +508,8 @@ namespace BelraTro
             // RunWorkerCompleted by which image file exists, not by the exit code.
             Tool_Run("7z.exe", "x \"" + ISO_Name + "\" -o\"" + Folder_Extract + "\" -r");
 
-            // If no cleanup ran, Processo was never started. Close is still called to release it.
-            Processo.Close();
+            // If no cleanup ran, cmdProcess was never started. Close is still called to release it.
+            cmdProcess.Close();
 
             BGW = "0";
         }
@@ -520,11 +520,11 @@ namespace BelraTro
         /// </summary>
         private void bGW_ExtractISO_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            XmlDocument XML_File_Language = null;
-            XmlNodeList XML_Data = null;
+            XmlDocument languageXml = null;
+            XmlNodeList openFolderIsoNodes = null;
 
-            XML_File_Language = new XmlDocument();
-            XML_File_Language.Load("" + File_Language + "");
+            languageXml = new XmlDocument();
+            languageXml.Load("" + File_Language + "");
 
             if (File.Exists("" + Folder_Extract + "\\sources\\install.wim"))
             {
@@ -537,23 +537,23 @@ namespace BelraTro
             {
                 if (File.Exists("" + Folder_Extract + "\\sources\\install.esd"))
                 {
-                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                    for (Int32 u = 0; u < XML_Data.Count; u++)
+                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                    for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                     {
-                        if (XML_Data.Item(u).Attributes.Item(0).Name == "Error07")
+                        if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error07")
                         {
-                            MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
                 else
                 {
-                    XML_Data = XML_File_Language.GetElementsByTagName("OpenFolderISO");
-                    for (Int32 u = 0; u < XML_Data.Count; u++)
+                    openFolderIsoNodes = languageXml.GetElementsByTagName("OpenFolderISO");
+                    for (Int32 u = 0; u < openFolderIsoNodes.Count; u++)
                     {
-                        if (XML_Data.Item(u).Attributes.Item(0).Name == "Error01")
+                        if (openFolderIsoNodes.Item(u).Attributes.Item(0).Name == "Error01")
                         {
-                            MessageBox.Show("" + XML_Data.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("" + openFolderIsoNodes.Item(u).Attributes.Item(0).InnerText + "", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
