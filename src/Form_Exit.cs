@@ -288,29 +288,29 @@ namespace BelraTro
             // Load Theme_File Settings
             if (File.Exists("" + File_Theme + "\\Theme.xml"))
             {
-                XmlDocument xml_File_Reader = new XmlDocument();
-                xml_File_Reader.Load("" + File_Theme + "\\Theme.xml");
-                XmlNodeList xnlf_Node;
+                XmlDocument themeXml = new XmlDocument();
+                themeXml.Load("" + File_Theme + "\\Theme.xml");
+                XmlNodeList themeNodes;
 
                 // File_Font
-                xnlf_Node = xml_File_Reader.GetElementsByTagName("Font");
-                for (int i11 = 0; i11 < xnlf_Node.Count; ++i11)
+                themeNodes = themeXml.GetElementsByTagName("Font");
+                for (int index = 0; index < themeNodes.Count; ++index)
                 {
                     // The first attribute of Font is used as the family name, whatever it is
                     // called.
-                    if (xnlf_Node.Item(i11).Attributes.Item(0).InnerText != "")
-                    { File_Font = "" + xnlf_Node.Item(i11).Attributes.Item(0).InnerText + ""; }
+                    if (themeNodes.Item(index).Attributes.Item(0).InnerText != "")
+                    { File_Font = "" + themeNodes.Item(index).Attributes.Item(0).InnerText + ""; }
                 }
                 // Form Colors
-                xnlf_Node = xml_File_Reader.GetElementsByTagName("Color");
+                themeNodes = themeXml.GetElementsByTagName("Color");
                 // The first three attributes of Color, in document order, are taken as red, green
                 // and blue whatever their names. They are stored in the hidden labels and parsed
                 // in LauncherText.
-                for (int i11 = 0; i11 < xnlf_Node.Count; ++i11)
+                for (int index = 0; index < themeNodes.Count; ++index)
                 {
-                    Form_Color_Red.Text = "" + xnlf_Node.Item(i11).Attributes.Item(0).InnerText + "";
-                    Form_Color_Green.Text = "" + xnlf_Node.Item(i11).Attributes.Item(1).InnerText + "";
-                    Form_Color_Blue.Text = "" + xnlf_Node.Item(i11).Attributes.Item(2).InnerText + "";
+                    Form_Color_Red.Text = "" + themeNodes.Item(index).Attributes.Item(0).InnerText + "";
+                    Form_Color_Green.Text = "" + themeNodes.Item(index).Attributes.Item(1).InnerText + "";
+                    Form_Color_Blue.Text = "" + themeNodes.Item(index).Attributes.Item(2).InnerText + "";
                 }
             }
         }
