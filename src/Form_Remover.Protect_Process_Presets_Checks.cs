@@ -15,10 +15,8 @@ namespace BelraTro {
 		/// are compared and written.
 		/// </summary>
 		private void Protect_Process() {
-			bool Is_True_Temp;
 			XmlDocument tempXml = null;
 			XmlNodeList tempElements;
-			Is_True_Temp = true;
 			tempElements = null;
 			// Load the file into a XML document.
 			tempXml = new XmlDocument();
@@ -32,7 +30,7 @@ namespace BelraTro {
 			tempElements = tempXml.GetElementsByTagName("Element");
 
 			// ProtectMetroUIApps
-			if ((Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == Is_True_Temp)) {
+			if (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked) {
 				// The list comes from the same document that is saved, so edits made in one preset
 				// loop are visible to the later loops and are kept in the saves.
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
@@ -96,7 +94,7 @@ namespace BelraTro {
 			}
 
 			// ProtectMSOffice
-			if ((Remover_Panel_Presets_ProtectMSOffice_Check.Checked == Is_True_Temp)) {
+			if (Remover_Panel_Presets_ProtectMSOffice_Check.Checked) {
 				// Only the font cache entry is protected here. The warning handler for this preset
 				// also checks "Tablet PC (Engine)", which this loop leaves marked.
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
@@ -109,7 +107,7 @@ namespace BelraTro {
 			}
 
 			// ProtectWindowsSearch
-			if ((Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == Is_True_Temp)) {
+			if (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					if (((tempElements.Item(i).Attributes.Item(0).InnerText == "Features") 
 								&& (tempElements.Item(i).Attributes.Item(1).InnerText == "Windows Search"))) {
@@ -165,8 +163,6 @@ namespace BelraTro {
 		/// follows this same pattern.
 		/// </summary>
 		private void Remover_Panel_Presets_ProtectImportantFiles_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -184,8 +180,8 @@ namespace BelraTro {
 			tempElements = tempXml.GetElementsByTagName("Element");
 			// Both the master ProtectStart box and this preset box must be checked. Unchecking
 			// either one skips every check, and no message is shown.
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectImportantFiles_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectImportantFiles_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Features")) {
 						// An item counts as selected for removal when its mark is "true" or "OK".
@@ -260,8 +256,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectMetroUIApps_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -276,8 +270,8 @@ namespace BelraTro {
 			tempElements = tempXml.GetElementsByTagName("Element");
 			// The checks here mirror the items that Protect_Process unmarks for this preset, plus
 			// the Internet Explorer engine, which Protect_Process leaves alone.
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectMetroUIApps_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Modern UI Apps")) {
 						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
@@ -352,8 +346,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectMSOffice_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -366,8 +358,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectMSOffice_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectMSOffice_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// The Office preset also warns about the Tablet PC engine, although
 					// Protect_Process does not unmark it for this preset.
@@ -408,8 +400,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectSysprep_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -422,8 +412,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectSysprep_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectSysprep_Check.Checked)) {
 				// The Sysprep preset has only this warning. Protect_Process does not change the
 				// selection for it.
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
@@ -456,8 +446,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectVirtualBox_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -470,8 +458,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectVirtualBox_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectVirtualBox_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// The VirtualBox preset only warns about the listed network drivers. Nothing
 					// is unmarked for it.
@@ -507,8 +495,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_WMwarePlayerandWorkstation_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -521,8 +507,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_WMwarePlayerandWorkstation_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Remove - Drivers")) {
 						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 
@@ -561,8 +547,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectWindowsActivationGUI_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -575,8 +559,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectWindowsActivationGUI_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					// Only the Action Center files entry is checked for the activation preset. The
 					// Action Center panel entry itself is not compared.
@@ -609,8 +593,6 @@ namespace BelraTro {
 		}
 		
 		private void Remover_Panel_Presets_ProtectWindowsSearch_Check_CheckedChanged(object sender, System.EventArgs e) {
-			bool Is_True_Temp;
-			Is_True_Temp = true;
 			XmlDocument tempXml = null;
 			XmlDocument Xml_Language = null;
 			XmlNodeList tempElements;
@@ -623,8 +605,8 @@ namespace BelraTro {
 			tempXml.XmlResolver = null;
 			tempXml.Load((Folder_Apps + @"\Temp.xml"));
 			tempElements = tempXml.GetElementsByTagName("Element");
-			if (((Remover_Panel_Presets_ProtectStart.Checked == Is_True_Temp) 
-						&& (Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked == Is_True_Temp))) {
+			if ((Remover_Panel_Presets_ProtectStart.Checked 
+						&& Remover_Panel_Presets_ProtectWindowsSearch_Check.Checked)) {
 				for (int i = 0; (i < tempElements.Count); i = (i + 1)) {
 					if ((tempElements.Item(i).Attributes.Item(0).InnerText == "Features")) {
 						if (((tempElements.Item(i).Attributes.Item(2).InnerText == "true") 

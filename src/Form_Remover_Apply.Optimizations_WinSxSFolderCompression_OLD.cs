@@ -11,10 +11,6 @@ namespace BelraTro
         #region InnerDef [Компиляция и выброс] (Old BelraTro)
         private void OLD()
         {
-            // With this set to true, the comparisons below just test whether the boot mount box is
-            // checked.
-            bool Activate_Boot_Mount;
-            Activate_Boot_Mount = true;
 
             // Удаление первое!
             if (Directory.Exists(WR8_MountFolder + @"\EXPERIMENTAL"))
@@ -126,7 +122,7 @@ namespace BelraTro
 
             // The boot image keeps only the common-controls folders and Manifests. The remaining
             // steps repeat the same collect, remove and rename order there.
-            if (ActivateBootMount.Checked == Activate_Boot_Mount)
+            if (ActivateBootMount.Checked)
             {
                 if (Directory.Exists(WR8_MountBootFolder + @"\EXPERIMENTAL"))
                 {
@@ -182,8 +178,6 @@ namespace BelraTro
 
         private void Optimizations_EXPERT_WinSxSFolderCompression()
         {
-            bool Activate_Boot_Mount;
-            Activate_Boot_Mount = true;
 
             string totalSteps; // Всего
             totalSteps = null;
@@ -196,7 +190,7 @@ namespace BelraTro
                 // This is the total step count shown in the status text: 7 for the install image,
                 // or 14 when the boot image is also processed.
                 totalSteps = "7";
-                if (ActivateBootMount.Checked == Activate_Boot_Mount)
+                if (ActivateBootMount.Checked)
                 {
                     totalSteps = "14";
                 }
@@ -254,7 +248,7 @@ namespace BelraTro
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                if (ActivateBootMount.Checked == Activate_Boot_Mount)
+                if (ActivateBootMount.Checked)
                 {
                     // Steps 8 to 14 repeat steps 1 to 7 on the boot image, in the same order and
                     // for the same reasons.

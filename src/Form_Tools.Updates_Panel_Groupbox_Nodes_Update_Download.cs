@@ -4,8 +4,6 @@ namespace BelraTro{public partial class Form_Tools : System.Windows.Forms.Form{
 /// attribute at position 1. There is no break, so the last match fills the panel.
 /// </summary>
 void Tools_Updates_Panel_Groupbox_Updates_NodeMouseHover(System.Object sender, System.Windows.Forms.TreeNodeMouseHoverEventArgs e){
-bool bool_true;
-bool_true=true;
 int i;
 System.Xml.XmlNodeList updateNodes;
 System.Xml.XmlDocument catalogXml;
@@ -20,10 +18,10 @@ Tools_Updates_Panel_Groupbox_Informations_Name_Text.Text=updateNodes.Item(i).Att
 Tools_Updates_Panel_Groupbox_Informations_Date_Text.Text=updateNodes.Item(i).Attributes.Item(2).InnerXml+"";
 // Size comes from the first child for 32-bit and the second for 64-bit. If neither option is
 // checked, the previous size stays shown.
-if(Tools_Updates_Panel_x86.Checked==bool_true){
+if(Tools_Updates_Panel_x86.Checked){
 Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=updateNodes.Item(i).ChildNodes[0].Attributes.Item(1).InnerXml+"";
 }
-else if(Tools_Updates_Panel_x64.Checked==bool_true){
+else if(Tools_Updates_Panel_x64.Checked){
 Tools_Updates_Panel_Groupbox_Informations_Size_Text.Text=updateNodes.Item(i).ChildNodes[1].Attributes.Item(1).InnerXml+"";
 }
 Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text=updateNodes.Item(i).Attributes.Item(3).InnerXml+"";
@@ -33,8 +31,6 @@ Tools_Updates_Panel_Groupbox_Informations_Link_Text.Text=updateNodes.Item(i).Att
 /// group cascades to every level below it.
 /// </summary>
 void Tools_Updates_Panel_Groupbox_Updates_AfterCheck(System.Object sender, System.Windows.Forms.TreeViewEventArgs e){
-bool bool_true;
-bool_true=true;
 int i;
 int j;
 System.Exception exc;
@@ -44,14 +40,14 @@ System.String errorMessage;
 errorMessage="";
 exc=null;
 try{
-if(e.Node.Checked==bool_true){
+if(e.Node.Checked){
 // The count covers every node in the tree, not just this node's children. Any exception is caught
 // here and is never shown to the user.
 x=Tools_Updates_Panel_Groupbox_Updates.GetNodeCount(true);
 for(j=0; j<=(x-1); j=j+1){
 e.Node.Nodes[j].Checked=true;
 }}
-if(!(e.Node.Checked)){
+if(!e.Node.Checked){
 a=Tools_Updates_Panel_Groupbox_Updates.GetNodeCount(true);
 for(i=0; i<=(a-1); i=i+1){
 e.Node.Nodes[i].Checked=false;
@@ -133,8 +129,6 @@ System.Windows.Forms.MessageBox.Show(nodes.Item(a).Attributes.Item(0).InnerText+
 }}}
 }
 void Tools_Updates_Panel_Update_Download_Click(System.Object sender, System.EventArgs e){
-bool bool_true;
-bool_true=true;
 int i;
 int j;
 int f;
@@ -169,39 +163,39 @@ System.IO.Directory.CreateDirectory(Folder_Integrate+"\\UPDATES\\x64\\Update_1")
 // under the second root gives 5.
 totalCompo=0;
 for(l=0; l<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].GetNodeCount(true)-1); l=l+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes[l].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[0].Nodes[l].Checked){
 totalCompo=totalCompo+1;
 }}
 for(p=0; p<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].GetNodeCount(true)-1); p=p+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes[p].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[1].Nodes[p].Checked){
 totalCompo=totalCompo+1;
 }}
 for(o=0; o<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].GetNodeCount(true)-1); o=o+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes[o].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[2].Nodes[o].Checked){
 totalCompo=totalCompo+1;
 }}
 for(s=0; s<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].GetNodeCount(true)-1); s=s+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes[s].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[3].Nodes[s].Checked){
 totalCompo=totalCompo+1;
 }}
 for(w=0; w<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].GetNodeCount(true)-1); w=w+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes[w].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[4].Nodes[w].Checked){
 totalCompo=totalCompo+1;
 }}
 for(q=0; q<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].GetNodeCount(true)-1); q=q+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes[q].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[5].Nodes[q].Checked){
 totalCompo=totalCompo+1;
 }}
 for(k=0; k<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].GetNodeCount(true)-1); k=k+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes[k].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[6].Nodes[k].Checked){
 totalCompo=totalCompo+1;
 }}
 for(f=0; f<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].GetNodeCount(true)-1); f=f+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes[f].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[0].Nodes[7].Nodes[f].Checked){
 totalCompo=totalCompo+1;
 }}
 for(j=0; j<=(Tools_Updates_Panel_Groupbox_Updates.Nodes[1].GetNodeCount(true)-1); j=j+1){
-if(Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes[j].Checked==bool_true){
+if(Tools_Updates_Panel_Groupbox_Updates.Nodes[1].Nodes[j].Checked){
 totalCompo=totalCompo+1;
 }}
 // The download button is hidden and disabled before the worker starts. RunWorkerAsync throws if
