@@ -416,7 +416,6 @@ namespace BelraTro
 			toolTip.InitialDelay = 500;
 			toolTip.ReshowDelay = 500;
 			toolTip.SetToolTip(Remover_Panel_Presets_ProtectImportantFiles, "- Program Files\\Internet Explorer\\ieproxy.dll\n- Windows\\System32\\ieframe.dll\n- Windows\\System32\\mshtml.dll\n- Windows\\Fonts\\marlett.ttf\n- Windows\\Fonts\\msgothic.ttc\n- Windows\\System32\\vssapi.dll\n- Windows\\System32\\vsstrace.dll\n- Windows\\System32\\wuapi.dll\n- Windows\\System32\\wmasf.dll\n- Windows\\System32\\WMVCORE.dll");
-			// tipFound plays the same found/not-found role as tipFound in the other hover handlers.
 			tipFound = "0";
 			languageXml = new XmlDocument();
 			languageXml.XmlResolver = null;
