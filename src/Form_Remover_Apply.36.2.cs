@@ -58,6 +58,7 @@ namespace BelraTro
                 // This launch is not awaited, so the manifest step below starts while this
                 // deletion may still be running.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // folder_Removed can be reassigned at once, because the previous command line was
                 // already built into Arguments before Start. Manifests are files, so WHERE is used
@@ -74,6 +75,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //Microsoft-Windows-TabletPC-Journal, Registry Branch Winners (X86 & X64)
@@ -117,6 +119,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -126,6 +129,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //windows-t..c-journal.resources, Registry Branch Winners (X86 & X64)
@@ -162,6 +166,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -171,6 +176,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //windows-t..c-journalnotewriter, Registry Branch Winners (X86 & X64)
@@ -201,6 +207,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -210,6 +217,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //windows-t..otewriter.resources, Registry Branch Winners (X86 & X64)
@@ -244,6 +252,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -253,6 +262,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //windows-t..ournalnotewriterqfe, Registry Branch Winners (X86 & X64)
@@ -283,6 +293,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments =
@@ -292,6 +303,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 //windows-t..writerqfe.resources, Registry Branch Winners (X86 & X64)
@@ -325,6 +337,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This is the second program tree of the image. If the folder is absent, DIR
                 // writes only to standard error, so the loop deletes nothing.
@@ -359,6 +372,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Program Files (x86)\\Microsoft Shared";
                 Remove_Process.StartInfo.Arguments =
@@ -409,6 +423,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Windows Journal.lnk, File Users\Default\AppData\Roaming\Microsoft\Windows\Start Menu\ (X86 & X64)
                 folder_Removed = "Users\\Default\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu";
@@ -419,6 +434,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //ServiceProfiles, Folders in Windows\ (X86 & X64)
                 folder_Removed = "Windows\\ServiceProfiles";
@@ -464,6 +480,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //.jnt, .jtp, jntfile, jtpfile (X86 & X64)
                 component_Removed = ".jnt";
@@ -489,6 +506,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // "*jntfile*" matches any key whose name contains "jntfile", at any depth of
@@ -513,6 +531,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion " Registry "
 
                 //-------
@@ -547,6 +566,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //F87CB264-80B7-4df8-9E62-ABC259074CF6, Rendering for Journal File Format Component Category, Component Category Registry (X86 & X64)
                 component_Removed = "F87CB264-80B7-4df8-9E62-ABC259074CF6";
@@ -576,6 +596,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //55DF5E87-078A-442F-A2DD-C1A7E40D0316, PowerPoint Importer, Component GUID Registry
                 component_Removed = "55DF5E87-078A-442F-A2DD-C1A7E40D0316";
@@ -599,6 +620,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //E3AFD7BF-BC1C-4318-A170-140548044563, NbDoc Viewer, Component GUID Registry
                 component_Removed = "E3AFD7BF-BC1C-4318-A170-140548044563";
@@ -630,6 +652,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //306F05ED-1019-42A4-B94F-88A057E6736A, Cassie Inkcollector, File Class Registry (X86 & X64)
                 component_Removed = "306F05ED-1019-42A4-B94F-88A057E6736A";
@@ -653,6 +676,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //901AB1E6-3EC9-4aae-AEE5-188013A5CC21, Shape Recognition, File Class Registry (X86 & X64)
                 component_Removed = "901AB1E6-3EC9-4aae-AEE5-188013A5CC21";
@@ -676,6 +700,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //InkSeg.RichInkSegment, File Class Registry (X86 & X64)
                 component_Removed = "InkSeg.RichInkSegment";
@@ -701,6 +726,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 #endregion " File Class Registry "
 
@@ -730,6 +756,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //4FDDEA74-513D-4454-90B4-4AB1011157AD, InkDataModel Importer, Class Extension Registry (X86 & X64)
                 component_Removed = "4FDDEA74-513D-4454-90B4-4AB1011157AD";
@@ -753,6 +780,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //76DC8129-0A40-45eb-B0DC-09E8C6CDDE9D, Markup, Class Extension Registry (X86 & X64)
                 component_Removed = "76DC8129-0A40-45eb-B0DC-09E8C6CDDE9D";
@@ -776,6 +804,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //8C24BE77-7E9E-4d5c-85F7-EFC393B5FEC4, Cassie Ink Serializer, Class Extension Registry (X86 & X64)
                 component_Removed = "8C24BE77-7E9E-4d5c-85F7-EFC393B5FEC4";
@@ -799,6 +828,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //FC138128-D766-4f2a-9EA6-6C88E3EC2301, Markup, Class Extension Registry (X86 & X64)
                 component_Removed = "FC138128-D766-4f2a-9EA6-6C88E3EC2301";
@@ -830,6 +860,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //Nbdoc.Stationery, Stationery Registry (X86 & X64)
                 component_Removed = "Nbdoc.Stationery";
@@ -853,6 +884,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //NbImage.Nb, NbImage Registry (X86 & X64)
                 component_Removed = "NbImage.Nb";
@@ -876,6 +908,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //5d8539fa-9e3b-459f-8118-020b5ef1796e, PLM Plugin, GUID Registry (X86 & X64)
                 component_Removed = "5d8539fa-9e3b-459f-8118-020b5ef1796e";
@@ -901,6 +934,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //JNTFilter.JNTFilter, JNTFilter Registry (X86 & X64)
                 component_Removed = "JNTFilter.JNTFilter";
@@ -924,6 +958,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 //3697C5FA-60DD-4B56-92D4-74A569205C16, Journal Will Be Service Registry (X86 & X64)
                 component_Removed = "3697C5FA-60DD-4B56-92D4-74A569205C16";

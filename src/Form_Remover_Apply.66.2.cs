@@ -81,6 +81,7 @@ namespace BelraTro
                 // Start is not followed by WaitForExit here, so the next step can begin while this
                 // command line is still running.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This runs on winsxs with the same component name. The directory pass here is
                 // separate from the file pass on winsxs\Manifests further down.
@@ -96,6 +97,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
                 // WHERE /r lists every file under the folder whose name matches *name*, with full
@@ -129,6 +131,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -142,6 +145,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Registry Delete
@@ -219,6 +223,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 // This is the same winsxs folder as the previous step. That step removed matching
@@ -248,6 +253,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -277,6 +283,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Registry Delete
@@ -293,6 +300,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Only ControlSet001 is searched. Keys under any other numbered control set are
                 // left untouched.
@@ -307,6 +315,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // DriverDatabase is searched with the same key-name pattern. Its string is split
                 // differently from the lines above, but it builds the same command shape.
@@ -347,6 +356,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -374,6 +384,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -401,6 +412,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
 
                 // Registry Delete
@@ -417,6 +429,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
                 Remove_Process.StartInfo.Arguments = "/C "
@@ -429,6 +442,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C "

@@ -45,6 +45,7 @@ namespace BelraTro
                 // component_Removed afterwards does not affect a command that has already
                 // launched.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
 
@@ -54,6 +55,7 @@ namespace BelraTro
                 // that have the archive attribute, and /F also deletes read-only ones.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Registry paths are absolute and are not joined to WR8_MountFolder. They find
                 // anything only when keys named WR8_Software and WR8_System exist under HKLM. If
@@ -66,6 +68,7 @@ namespace BelraTro
                 // without a confirmation prompt.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same key-name search, run against the DriverDatabase key of the WR8_System hive.
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -88,11 +91,13 @@ namespace BelraTro
                 // FileRepository.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" ^| findstr /C:" + (char)34 + component_Removed + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & RD /S /Q " + (char)34 + @"%X" + (char)34 + @" & RD /S /Q " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This search walks the whole DriverStore tree, FileRepository included.
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -136,16 +141,19 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" ^| findstr /C:" + (char)34 + component_Removed + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & RD /S /Q " + (char)34 + @"%X" + (char)34 + @" & RD /S /Q " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
@@ -163,11 +171,13 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" ^| findstr /C:" + (char)34 + component_Removed + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & RD /S /Q " + (char)34 + @"%X" + (char)34 + @" & RD /S /Q " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
 
@@ -280,16 +290,19 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" ^| findstr /C:" + (char)34 + component_Removed + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & RD /S /Q " + (char)34 + @"%X" + (char)34 + @" & RD /S /Q " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\WinSxS";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
@@ -306,11 +319,13 @@ namespace BelraTro
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" ^| findstr /C:" + (char)34 + component_Removed + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & RD /S /Q " + (char)34 + @"%X" + (char)34 + @" & RD /S /Q " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\Inf";
 
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + @"\" + folder_Removed + (char)34 + @" " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on " + (char)34 + @"%X" + (char)34 + @" -ot file -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + @"%X" + (char)34;
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
 
