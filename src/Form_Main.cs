@@ -1850,7 +1850,7 @@ namespace BelraTro
                     {
                         // An accepted value is copied as is, without a trailing backslash. Callers
                         // always add "\\" before any child name.
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Configuration = "" + list.Item(num).InnerText + "";
                         }
@@ -1871,7 +1871,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             // The Languages folder must be resolved before the Language loop
                             // below, which builds the language file path from it.
@@ -1894,7 +1894,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Presets = "" + list.Item(num).InnerText + "";
                         }
@@ -1917,7 +1917,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Apps = "" + list.Item(num).InnerText + "";
                         }
@@ -1938,7 +1938,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Themes = "" + list.Item(num).InnerText + "";
                         }
@@ -1959,7 +1959,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Work = "" + list.Item(num).InnerText + "";
                         }
@@ -1980,7 +1980,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Extract = "" + list.Item(num).InnerText + "";
                         }
@@ -2001,7 +2001,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Integrate = "" + list.Item(num).InnerText + "";
                         }
@@ -2022,7 +2022,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_ISO = "" + list.Item(num).InnerText + "";
                         }
@@ -2043,7 +2043,7 @@ namespace BelraTro
                 {
                     if (list.Item(num).InnerText != "")
                     {
-                        if (Directory.Exists("" + list.Item(num).InnerText + "") || !list.Item(num).InnerText.Contains(" "))
+                        if (Directory.Exists("" + list.Item(num).InnerText + "") && !list.Item(num).InnerText.Contains(" "))
                         {
                             this.Folder_Mount = "" + list.Item(num).InnerText + "";
                         }

@@ -139,6 +139,17 @@ namespace BelraTro.Tests
             Assert.Equal(dir, Setting("Mount"));
             Assert.True(main.Visible);
             main.Dispose();
+
+            // A configured folder that does not exist sends the next start to Options as well.
+            var settings = new XmlDocument();
+            settings.Load("BelraTro.xml");
+            settings.GetElementsByTagName("Mount").Item(0).InnerText = dir + "\\WORK\\GONE";
+            settings.Save("BelraTro.xml");
+            bool opened = false;
+            main = new Form_Main();
+            Run(main, null, options => { opened = true; options.Dispose(); });
+            Assert.True(opened);
+            main.Dispose();
         }
 
         [Fact]
