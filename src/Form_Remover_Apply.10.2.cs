@@ -676,9 +676,8 @@ namespace BelraTro
             }
 
             /// <summary>
-            /// Covers two features, WMISnmpProvider and SNMP. Enable runs WMISnmpProvider first,
-            /// while disable and remove run SNMP first. Keep the two orders mirrored if names are
-            /// added.
+            /// Covers two features, SNMP and its child WMISnmpProvider. Every action runs SNMP first,
+            /// as DISM enables a child feature only once its parent is on.
             /// </summary>
             private void Features_SNMP()
             {
@@ -687,11 +686,11 @@ namespace BelraTro
                     // Lecture / Enable / Disable
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "enable")
                     {
-                        Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:WMISnmpProvider";
+                        Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:SNMP";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
 
-                        Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:SNMP";
+                        Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:WMISnmpProvider";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();
                         Remove_Process.Close();
@@ -699,7 +698,7 @@ namespace BelraTro
 
                     if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "disable")
                     {
-                        // Starts with SNMP, the feature enabled last above.
+                        // Starts with SNMP, the parent feature.
                         Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /disable-feature /featurename:SNMP";
                         Remove_Process.Start();
                         Remove_Process.WaitForExit();

@@ -428,12 +428,12 @@ namespace BelraTro
         {
             if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(3).InnerText == "enable")
             {
-                // WMISnmpProvider goes in before SNMP, and the disable and remove branches take it
-                // out after SNMP. Keep these two orders mirror images.
-                Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:WMISnmpProvider";
+                // SNMP goes in before WMISnmpProvider, its child feature, which DISM enables only
+                // once its parent is on. The disable and remove branches take SNMP out first too.
+                Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:SNMP";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
-                Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:SNMP";
+                Remove_Process.StartInfo.Arguments = "/C DISM /Image:\"" + WR8_MountFolder + "\" /Enable-Feature /featurename:WMISnmpProvider";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 Remove_Process.Close();

@@ -215,7 +215,8 @@ namespace BelraTro.Tests
                 El("System", "Integrate - Updates", "true", "WORK\\UPDATES") + El("Remove - Fonts", "Gabriola", "true")
                 + El("Remove - Fonts", "Georgia", "false") + El("Services", "Beep Service", "OK", "5")
                 + El("Optimizations", "Windows - WinSXS Backup Folder Cleanup", "OK")
-                + El("Optimizations", "ISO - Windows - Unneeded Files Cleanup", "true"), "EX-TRACT");
+                + El("Optimizations", "ISO - Windows - Unneeded Files Cleanup", "true")
+                + El("Features", "Simple Network Management Protocol (SNMP)", "true", "enable"), "EX-TRACT");
             // The extracted ISO's folder has a dash in its name: of the folders in sources only those with a dash in their own name go.
             string sources = Path.Combine(dir, "WORK", "EX-TRACT", "sources");
             Directory.CreateDirectory(Path.Combine(sources, "en-us"));
@@ -235,6 +236,9 @@ namespace BelraTro.Tests
             // The updates folder lacks Update_1 and Updates: the entry is named in the log and the passes after it still ran.
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
             Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
+            // DISM enables WMISnmpProvider only once SNMP, its parent feature, is on.
+            string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
+            Assert.InRange(Array.FindIndex(log, line => line.EndsWith("/featurename:SNMP")), 0, Array.FindIndex(log, line => line.EndsWith("/featurename:WMISnmpProvider")));
         }
 
         [Fact]
