@@ -36,9 +36,9 @@ namespace BelraTro
                 // new owner can rewrite the access list, and both happen before RD, which would
                 // otherwise be refused on these folders.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -51,9 +51,9 @@ namespace BelraTro
 
                 // DEL /A:A selects only files that carry the archive attribute.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -68,9 +68,9 @@ namespace BelraTro
                 // prints becomes %X. -ot reg makes SetACL treat %X as a registry key rather than a
                 // file.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -80,9 +80,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -91,9 +91,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -102,9 +102,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -117,9 +117,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -128,9 +128,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -139,9 +139,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -155,9 +155,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -168,9 +168,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -182,9 +182,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -193,9 +193,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -205,9 +205,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -216,9 +216,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -231,9 +231,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -244,9 +244,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -257,9 +257,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -311,9 +311,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + " " + @"^| findstr /C:" + "\"" + component_Removed + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q " + "\"" + "%X" + "\"" + " & RD /S /Q " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -322,9 +322,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\winsxs\Manifests";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -333,9 +333,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -347,9 +347,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\System32";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -358,9 +358,9 @@ namespace BelraTro
                 folder_Removed = @"Windows\SysWOW64";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed +
-                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A:A " + "\"" + "%X" + "\"";
 
                 Remove_Process.Start();
@@ -374,9 +374,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -387,9 +387,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
@@ -400,9 +400,9 @@ namespace BelraTro
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed +
-                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO " + Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*" + "\"'" + ") DO \"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
-                Folder_Apps + @"\SetACL.exe -on " + "\"" + "%X" + "\"" +
+                "\"" + Folder_Apps + @"\SetACL.exe"" -on " + "\"" + "%X" + "\"" +
                 " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE " + "\"" + "%X" + "\"" + " /F";
 
                 Remove_Process.Start();
