@@ -42,8 +42,8 @@ namespace BelraTro
                 // step rewrite the DACL. -rec cont_obj applies both changes to every subfolder and
                 // file.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Each Start launches a new cmd instance on the same Process object. Nothing waits
-                // here, so this command and the next may run side by side.
+                // Each Start launches a new cmd instance on the same Process object. WaitForExit
+                // lets this command finish before the next one starts.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -227,7 +227,7 @@ namespace BelraTro
             catch (Exception ex)
             {
                 // An exception here usually comes from Process.Start, for example when cmd.exe
-                // cannot be started. Any command already running keeps running after the catch.
+                // cannot be started. Every command started before it has already been awaited.
                 e = ex;
                 @string = "" + e.Message + "";
                 // RemoverApply_Error runs before progress is reported, so the error is handled

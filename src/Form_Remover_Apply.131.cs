@@ -64,8 +64,8 @@ namespace BelraTro
                 // objects that deny access. S-1-5-32-544 is the well-known SID of the built-in
                 // Administrators group.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start does not wait. Commands launched before a WaitForExit may run at the same
-                // time, so no step in a batch may depend on another step in that batch.
+                // Start does not wait, so each Start is followed by WaitForExit and every step
+                // finishes before the next one starts.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = "Windows\\WinSxS\\Manifests";
@@ -94,7 +94,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // WaitForExit waits for the process this object started last, which marks the end
-                // of a batch.
+                // of this component's steps.
                 Remove_Process.WaitForExit();
                 component_Removed = "windows-mp43decd";
                 folder_Removed = "Windows\\WinSxS";

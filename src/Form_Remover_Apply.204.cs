@@ -12,8 +12,8 @@ namespace BelraTro
 
         /// <summary>
         /// Removes the MPEG-2 and AC-3 codec files, their winsxs folders and manifests, and their
-        /// registry keys from the mounted image. Work runs in groups: all commands of a group are
-        /// started, then the code waits before the next group starts. folder_Removed and
+        /// registry keys from the mounted image. Work runs in groups, and every command of a group
+        /// is awaited before the next one starts. folder_Removed and
         /// component_Removed are shared members and keep the last values set here.
         /// </summary>
         private void RemoveMultimedia_CodecMPEG2()
@@ -35,9 +35,9 @@ namespace BelraTro
                 // command and does not split the outer command line. findstr tests the whole path,
                 // WR8_MountFolder included, so the text matches anywhere in it.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & """ + Folder_Apps + @"\SetACL.exe"" -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-                // Start launches a new process on the same component without waiting for the one
-                // before it. The commands of a group can therefore run at the same time, and
-                // Remove_Process then refers only to the latest one.
+                // Start launches a new process on the same component and does not wait for it.
+                // WaitForExit after each Start lets every command finish before the next one
+                // starts.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 

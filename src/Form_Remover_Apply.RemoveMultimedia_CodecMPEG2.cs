@@ -46,9 +46,8 @@ namespace BelraTro
                 component_Removed +
                 "\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"" + "%X" + "\" & RD /S /Q \"" + "%X" + "\"";
-                // Start returns without waiting. All the commands launched between two WaitForExit
-                // calls can run at the same time, which is why each step only touches its own
-                // component name and location.
+                // Start returns without waiting. The WaitForExit after each Start lets every
+                // command finish before the next one is launched.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -344,8 +343,8 @@ namespace BelraTro
                 "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "%X" + "\" /F";
                 Remove_Process.Start();
 
-                // Queries are launched in batches of four and joined here, which keeps the number
-                // of concurrent cmd instances bounded.
+                // Each query is awaited before the next is launched, so only one cmd instance runs
+                // at a time.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "2D709E52-123F-49b5-9CBC-9AF5CDE28FB9";
@@ -472,7 +471,7 @@ namespace BelraTro
                 "\"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + "%X" + "\" /F";
                 Remove_Process.Start();
 
-                // Joins this batch before the last four identifiers are queried.
+                // Waits for this query before the last four identifiers are queried.
                 Remove_Process.WaitForExit();
 
                 component_Removed = "3AE86B20-7BE8-11D1-ABE6-00A0C905F375";

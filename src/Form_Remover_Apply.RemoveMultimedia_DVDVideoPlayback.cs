@@ -52,8 +52,8 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO \"", this.Folder_Apps, "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"", this.Folder_Apps, "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
                 this.Remove_Process.Start();
                 // WaitForExit waits only for the command started last on Remove_Process. The
-                // folder and manifest commands started just before it are not awaited, so commands
-                // within one group must not rely on each other's results.
+                // folder and manifest commands started just before it were each awaited, so
+                // every step of a group finishes before the next one starts.
                 this.Remove_Process.WaitForExit();
                 // The next three groups repeat the same folder, manifest and registry steps for
                 // further component names. Each name is matched as literal text, dots included.

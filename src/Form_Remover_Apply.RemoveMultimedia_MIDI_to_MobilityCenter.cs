@@ -38,7 +38,7 @@ namespace BelraTro
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                       Folder_Apps +
                                                       "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Start returns at once, so this cmd runs alongside the next ones. DEL /A:A
+                // Start returns at once, so it is awaited before the next cmd starts. DEL /A:A
                 // selects only files with the archive attribute set, so a matching file without
                 // that attribute is left in place.
                 Remove_Process.Start();
