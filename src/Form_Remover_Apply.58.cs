@@ -60,8 +60,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start returns at once. The file pass below is launched while this folder pass
-                // may still be running.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // This is the same tree as the folder pass. The next pass matches file names
@@ -84,10 +82,8 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 // Starting again binds Remove_Process to this new shell. The folder pass started
-                // above is no longer tracked by this object.
+                // above has already ended, because it was awaited.
                 Remove_Process.Start();
-                // This waits only for the WinSxS file pass. The folder pass started before it may
-                // still be running.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -100,7 +96,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited, so the Inf pass below may overlap it.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -111,14 +106,12 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting the Inf pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 // The DriverStore file pass covers the whole DriverStore, including
                 // FileRepository. It can therefore reach the same files as the folder pass above,
-                // which may still be running.
+                // which has already ended, so only what it left behind is found.
                 folder_Removed = @"Windows\System32\DriverStore";
                 // This is the same take-ownership, grant and DEL chain as the other file passes.
                 // Only files carrying the archive attribute are deleted.
@@ -126,7 +119,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited. The registry passes start immediately after it.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -143,8 +135,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting, so the three registry passes for one name can
-                // run at the same time.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // Only ControlSet001 is searched. Any other control set in the hive is not
@@ -156,7 +146,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is not awaited. The DriverDatabase pass starts right away.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // DriverDatabase is searched with the same key-name pattern.
@@ -165,10 +154,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // Starting this pass makes the two registry passes before it untracked.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only. After it, the next name begins
-                // while earlier registry passes may still be running.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -184,7 +170,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited, so it may overlap the file pass that follows.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -192,9 +177,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass of netk57 only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -206,7 +189,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -218,7 +200,6 @@ namespace BelraTro
                 // This is the Inf file pass for *netk57*, which also matches names containing
                 // netk57x.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -227,7 +208,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited. The registry passes start right after it.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -239,7 +219,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -247,7 +226,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -255,9 +233,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass of netk57 only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -273,7 +249,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -281,9 +256,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -295,7 +268,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -306,7 +278,6 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 // *netb57v* also matches file names containing netb57vx.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -314,7 +285,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited. The registry passes follow immediately.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -325,7 +295,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -333,7 +302,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -341,9 +309,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -360,7 +326,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -368,9 +333,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -380,7 +343,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -389,9 +351,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps +
                     "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -399,7 +359,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -409,7 +368,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -417,7 +375,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -425,9 +382,7 @@ namespace BelraTro
                      "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -443,7 +398,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -451,9 +405,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -463,7 +415,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -472,9 +423,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -482,7 +431,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -492,7 +440,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -500,7 +447,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -508,9 +454,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -526,7 +470,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -534,9 +477,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -546,7 +487,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -556,9 +496,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -566,7 +504,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -576,7 +513,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -584,7 +520,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -592,9 +527,7 @@ namespace BelraTro
                      "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -610,7 +543,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -618,9 +550,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -630,7 +560,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -640,9 +569,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                     "DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -650,7 +577,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -660,7 +586,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -668,7 +593,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -676,9 +600,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits for the DriverDatabase pass only.
                 Remove_Process.WaitForExit();
 
                 // --------------------------------
@@ -694,7 +616,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\WinSxS";
@@ -702,9 +623,7 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the folder pass above untracked.
                 Remove_Process.Start();
-                // This waits for the WinSxS file pass only.
                 Remove_Process.WaitForExit();
 
                 // DriverStore
@@ -715,7 +634,6 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -726,9 +644,7 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // Starting this pass makes the FileRepository folder pass untracked.
                 Remove_Process.Start();
-                // This waits for the Inf pass only.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\DriverStore";
@@ -738,7 +654,6 @@ namespace BelraTro
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     +
                     Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // This is not awaited.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -748,7 +663,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -756,7 +670,6 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
@@ -764,10 +677,9 @@ namespace BelraTro
                     "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                // This is launched without waiting.
                 Remove_Process.Start();
-                // This waits only for the last DriverDatabase pass. Shells started earlier without
-                // a wait may still be running when Close releases the object.
+                // This waits for the last DriverDatabase pass. Every earlier shell was awaited
+                // too, so none is still running when Close releases the object.
                 Remove_Process.WaitForExit();
 
                 // STOP!
@@ -793,7 +705,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited, so the WinSxS folder pass below may overlap it.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -804,9 +715,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     // The Inf file pass runs on the boot image with the case-insensitive *name*
@@ -816,7 +725,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -827,21 +735,17 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
                     // Manifests lies inside WinSxS, and its folder pass was awaited above. This
-                    // file pass therefore runs on what that pass left, even though the System32
-                    // passes may still be active.
+                    // file pass therefore runs on what that pass and the System32 passes left.
                     folder_Removed = @"Windows\WinSxS\Manifests";
                     Remove_Process.StartInfo.Arguments = "/C " +
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -852,7 +756,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // SideBySide\Winners is searched only on the boot image. Subkeys whose names
@@ -864,7 +767,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // Only ControlSet001 of the boot System hive is searched.
@@ -875,7 +777,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -885,9 +786,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits for the boot DriverDatabase pass only.
                     Remove_Process.WaitForExit();
 
                     // -------------------------------------
@@ -903,7 +802,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -912,9 +810,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\Inf";
@@ -922,7 +818,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -931,7 +826,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -940,9 +834,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the earlier System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -953,7 +845,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -963,7 +854,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -973,7 +863,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -983,9 +872,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits for the DriverDatabase pass only.
                     Remove_Process.WaitForExit();
 
                     // ------------------------------------
@@ -1001,7 +888,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1010,9 +896,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\Inf";
@@ -1020,7 +904,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1029,7 +912,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1038,9 +920,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -1051,7 +931,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -1061,7 +940,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -1071,7 +949,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -1081,9 +958,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits for the DriverDatabase pass only.
                     Remove_Process.WaitForExit();
 
                     // --------------------------------------
@@ -1098,7 +973,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1107,9 +981,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\Inf";
@@ -1117,7 +989,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1126,7 +997,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1135,9 +1005,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -1148,7 +1016,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -1158,7 +1025,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -1168,7 +1034,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -1178,9 +1043,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits for the DriverDatabase pass only.
                     Remove_Process.WaitForExit();
 
                     // --------------------------------------
@@ -1195,7 +1058,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1204,9 +1066,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\Inf";
@@ -1214,7 +1074,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1223,7 +1082,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1232,9 +1090,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -1245,7 +1101,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -1255,7 +1110,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -1265,7 +1119,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -1275,9 +1128,7 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits for the DriverDatabase pass only.
                     Remove_Process.WaitForExit();
 
                     // --------------------------------------
@@ -1293,7 +1144,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1302,9 +1152,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                    // Starting this pass makes the System32 folder pass untracked.
                     Remove_Process.Start();
-                    // This waits for the WinSxS folder pass only.
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\Inf";
@@ -1312,7 +1160,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1321,7 +1168,6 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // This is not awaited.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
 
@@ -1330,9 +1176,7 @@ namespace BelraTro
                         "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountBootFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                         Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                    // Starting this pass makes the System32 file pass untracked.
                     Remove_Process.Start();
-                    // This waits for the Manifests pass only.
                     Remove_Process.WaitForExit();
 
                     // Registry (Boot)
@@ -1343,7 +1187,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -1353,7 +1196,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -1363,7 +1205,6 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -1373,10 +1214,9 @@ namespace BelraTro
                         "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                         + Folder_Apps +
                         "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-                    // This is launched without waiting.
                     Remove_Process.Start();
-                    // This waits only for the last boot DriverDatabase pass. Earlier shells
-                    // started without a wait may still be running when the object is closed.
+                    // This waits for the last boot DriverDatabase pass. Every earlier shell was
+                    // awaited too, so none is still running when the object is closed.
                     Remove_Process.WaitForExit();
 
                     // full stop!
@@ -1391,8 +1231,8 @@ namespace BelraTro
                 // Concatenating with empty strings turns a null Message into an empty string, so
                 // exta is never null after this line.
                 exta = "" + ex.Message + "";
-                // Throwing ends the remaining steps of this method. Shells already started keep
-                // running on their own.
+                // Throwing ends the remaining steps of this method. Shells started by earlier steps
+                // have ended; only one whose wait threw may still be running.
                 RemoverApply_Error();
             }
             // This is reached after both success and failure, so progress is reported even when a

@@ -78,8 +78,6 @@ namespace BelraTro
                                                      " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start is not followed by WaitForExit here, so the next step can begin while this
-                // command line is still running.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -115,8 +113,6 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
-                // WaitForExit waits only for the process started last. Earlier Start calls in this
-                // method without a wait are not covered by it.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
@@ -267,8 +263,7 @@ namespace BelraTro
                                                      + Folder_Apps
                                                      + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
-                // This waits for the Inf pass before the DriverStore file pass starts. The
-                // DriverStore pass itself is not waited on before the registry steps begin.
+                // This waits for the Inf pass before the DriverStore file pass starts.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32\\DriverStore";
@@ -331,8 +326,7 @@ namespace BelraTro
                                                      +
                                                      "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
-                // This is the last wait before component_Removed switches to the next name. The
-                // earlier registry runs for this component are started without a wait.
+                // This is the last wait before component_Removed switches to the next name.
                 Remove_Process.WaitForExit();
 
 

@@ -43,10 +43,8 @@ namespace BelraTro
                 // reg for registry keys.
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start does not wait for the command to finish. Remove_Process now refers only to
-                // this newest cmd process, and the ones started before it keep running on their
-                // own. So every command started between two WaitForExit calls runs side by side
-                // with the others.
+                // Start does not wait for the command to finish; the WaitForExit after it does, so
+                // each command ends before the next one starts.
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
                 this.folder_Removed = "Windows\\winsxs";
@@ -58,11 +56,9 @@ namespace BelraTro
                 // in place.
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
-                // This blocks only until the most recently started process exits, here the winsxs
-                // file pass. The folder pass started just before it has no wait of its own and may
-                // still be running when the next commands start. The same holds for every wait in
-                // this method: it ends a batch of two or three starts without checking the earlier
-                // ones in that batch. There is no timeout, so a command that never exits stalls
+                // This blocks until the winsxs file pass exits. Each wait in this method follows
+                // the one Start before it, so each command ends before the next begins. There is
+                // no timeout, so a command that never exits stalls
                 // this method. The exit code is never read, so a command that fails inside cmd
                 // leaves no trace here.
                 this.Remove_Process.WaitForExit();
@@ -74,16 +70,14 @@ namespace BelraTro
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
                 // Inf gets only the file pass, so a folder under Inf whose path matches is not
-                // removed. This is the last start before the wait below, so the wait covers this
-                // pass and not the FileRepository pass.
+                // removed.
                 this.folder_Removed = "Windows\\Inf";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
                 // This file pass over all of DriverStore also walks FileRepository. The
-                // FileRepository folder pass started before the last wait may still be running, so
-                // a file listed here may already be gone when DEL reaches it, and then that DEL
-                // just fails.
+                // FileRepository folder pass has already finished, so files inside the folders it
+                // removed are no longer listed here.
                 this.folder_Removed = "Windows\\System32\\DriverStore";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 this.Remove_Process.Start();
@@ -106,19 +100,19 @@ namespace BelraTro
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
-                // Last start of this batch. The three REG loops run at the same time until the
-                // wait below, which covers only this one. Two of them, Services and
+                // The three REG loops for this name run one after another, since each is awaited
+                // before the next starts. Two of them, Services and
                 // DriverDatabase, work inside the same System hive.
                 this.folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
                 // This wait keeps the registry work for this name apart from the folder passes for
-                // the next name, as far as the last started process is concerned.
+                // the next name.
                 this.Remove_Process.WaitForExit();
-                // From here on, the same eight starts and three waits repeat for each remaining
+                // From here on, the same eight starts and eight waits repeat for each remaining
                 // name. Only component_Removed changes between blocks, and folder_Removed is set
                 // again before every command. A name added to this list needs all eight steps,
-                // including the closing wait, or its commands overlap the next name's.
+                // each followed by its wait, or its commands overlap the ones that follow.
                 this.component_Removed = "netk57a";
                 this.folder_Removed = "Windows\\winsxs";
                 this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
@@ -361,7 +355,7 @@ namespace BelraTro
                 // and a different set of passes. Folders are searched under all of System32 and
                 // winsxs instead of DriverStore\FileRepository. Files are searched by name in Inf,
                 // System32 and winsxs\Manifests. SideBySide\Winners keys are removed as well. Each
-                // name takes nine starts and three waits here, one start more than in the main
+                // name takes nine starts and nine waits here, one more of each than in the main
                 // image. When the box is unchecked, nothing in the boot image is touched.
                 if (this.ActivateBootMount.Checked)
                 {
@@ -387,9 +381,9 @@ namespace BelraTro
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountBootFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
-                    // File pass over all of System32. The System32 folder pass started at the top
-                    // of this block has no wait of its own, so it may have removed some of these
-                    // files already, and their DEL just fails.
+                    // File pass over all of System32. The System32 folder pass at the top of this
+                    // block has already finished, so files inside the folders it removed are not
+                    // listed here.
                     this.folder_Removed = "Windows\\System32";
                     this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountBootFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + this.Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     this.Remove_Process.Start();
@@ -611,7 +605,7 @@ namespace BelraTro
             }
             catch (Exception) {
                 // Reached on the first exception, so all steps after the failing one are skipped.
-                // Commands started before it may still be running when the error is reported.
+                // Earlier commands have ended; only one whose wait threw may still be running.
                 RemoverApply_Error();
             }
             // This runs after the normal path and after the error path alike, so progress moves on
