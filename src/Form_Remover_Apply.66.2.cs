@@ -12,8 +12,8 @@ namespace BelraTro
     public partial class Form_Remover_Apply : Form
     {
         /// <summary>
-        /// Folder holding SetACL.exe. It is inserted unquoted before "\SetACL.exe", so a space in
-        /// this path splits the command at that point.
+        /// Folder holding SetACL.exe. It is inserted inside quotes together with "\SetACL.exe", so
+        /// a space in this path does not split the command.
         /// </summary>
         private string Folder_Apps;
         /// <summary>
@@ -71,13 +71,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -87,13 +87,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -105,13 +105,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -119,13 +119,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -133,13 +133,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -156,12 +156,12 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed + "\" /S /K /F \"*"
-                                                     + component_Removed + "*\"') DO " + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner"
+                                                     + component_Removed + "*\"') DO \"" + Folder_Apps
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -211,13 +211,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -227,13 +227,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -241,13 +241,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -255,13 +255,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 // This waits for the Inf pass before the DriverStore file pass starts.
                 Remove_Process.WaitForExit();
@@ -270,13 +270,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -288,12 +288,12 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed + "\" /S /K /F \"*"
-                                                     + component_Removed + "*\"') DO " + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner"
+                                                     + component_Removed + "*\"') DO \"" + Folder_Apps
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -303,12 +303,12 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed + "\" /S /K /F \"*"
-                                                     + component_Removed + "*\"') DO " + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner"
+                                                     + component_Removed + "*\"') DO \"" + Folder_Apps
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -319,12 +319,12 @@ namespace BelraTro
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed
                                                      + "\" /S /K /F \"*" + component_Removed
-                                                     + "*\"') DO " + Folder_Apps
+                                                     + "*\"') DO \"" + Folder_Apps
                                                      +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
                                                      +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // This is the last wait before component_Removed switches to the next name.
                 Remove_Process.WaitForExit();
@@ -342,13 +342,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -356,13 +356,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -370,13 +370,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO "
+                                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -384,13 +384,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -398,13 +398,13 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                                                      + WR8_MountFolder + "\\" + folder_Removed
-                                                     + "\" \"*" + component_Removed + "*\"') DO "
+                                                     + "\" \"*" + component_Removed + "*\"') DO \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn setowner"
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -416,12 +416,12 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed + "\" /S /K /F \"*"
-                                                     + component_Removed + "*\"') DO " + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner"
+                                                     + component_Removed + "*\"') DO \"" + Folder_Apps
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -429,12 +429,12 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments = "/C "
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed + "\" /S /K /F \"*"
-                                                     + component_Removed + "*\"') DO " + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner"
+                                                     + component_Removed + "*\"') DO \"" + Folder_Apps
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner"
                                                      +
-                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     " -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
-                                                     + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -443,12 +443,12 @@ namespace BelraTro
                                                      + "FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
                                                      + folder_Removed
                                                      + "\" /S /K /F \"*" + component_Removed
-                                                     + "*\"') DO " + Folder_Apps
+                                                     + "*\"') DO \"" + Folder_Apps
                                                      +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \""
                                                      + Folder_Apps
                                                      +
-                                                     "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                                                     "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 

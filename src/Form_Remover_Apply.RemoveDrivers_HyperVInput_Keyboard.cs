@@ -31,11 +31,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -49,11 +49,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -68,11 +68,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 // Waits for the process started just above. The two directory passes started
@@ -87,11 +87,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -106,11 +106,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -124,11 +124,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -167,11 +167,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -184,11 +184,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" ^| findstr /C:\"",
                     component_Removed,
-                    "\"') DO ",
+                    "\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -201,11 +201,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -218,11 +218,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -235,11 +235,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+                    "\\SetACL.exe\" -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
@@ -252,11 +252,11 @@ namespace BelraTro
                     folder_Removed,
                     "\" /S /K /F \"*",
                     component_Removed,
-                    "*\"') DO ",
+                    "*\"') DO \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & ",
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"",
                     Folder_Apps,
-                    "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
+                    "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
