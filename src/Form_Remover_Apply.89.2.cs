@@ -28,7 +28,7 @@ namespace BelraTro
                 // %X takes a single percent sign because the text runs as a command line, not from
                 // a batch file.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start returns as soon as the command is launched and this step is not waited
+                // Start returns as soon as the command is launched, and this step is then waited
                 // for. The next Start runs on the same Process object with new Arguments.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();

@@ -114,7 +114,7 @@ namespace BelraTro
                 string e_Message_Main = @"" + e.Message + @"";
 
                 // Any exception skips the remaining steps of this method. Commands that have
-                // already started keep running in their own processes.
+                // already started have ended, unless the exception came from waiting on one.
                 RemoverApply_Error();
             }
 

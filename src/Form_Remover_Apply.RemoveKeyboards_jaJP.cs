@@ -42,8 +42,6 @@ namespace BelraTro
 				// FOR command rather than splitting the outer cmd line. With tokens=* and delims
 				// set to a space, paths containing spaces still arrive whole in %X.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-				// Not waited on, so this cmd instance can run at the same time as the next three
-				// started below.
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 				
@@ -67,8 +65,6 @@ namespace BelraTro
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
 				
-				// Waits only for the Winners pass started just above. The earlier passes in this
-				// group may still be running after this returns.
 				Remove_Process.WaitForExit();
 				
 				
@@ -169,7 +165,6 @@ namespace BelraTro
 
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-				// No WaitForExit follows, so this pass can overlap the kbdax2 pass started next.
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 				
@@ -198,8 +193,6 @@ namespace BelraTro
 				
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-				// Also not waited on. The next wait, after the kbd106 SysWOW64 pass, only covers
-				// that last start.
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
@@ -288,7 +281,7 @@ namespace BelraTro
 				Error_msg += e.Message + "";
 				
 				// Any exception from setting up or starting a step ends the remaining steps.
-				// Commands already launched keep running.
+				// Commands launched before it have already finished.
 				RemoverApply_Error();
 			}
 			
