@@ -349,15 +349,14 @@ namespace BelraTro
         }
 
         /// <summary>
-        /// This is the same sequence as the Standard routine, with the same mask and value name.
+        /// This is the same sequence as the Standard routine, with the mask of the large set.
         /// </summary>
         private void RemoveThemes_CursorsStandardL() //Remove Themes : Cursors : StandardL
         {
             try
             {
-                // The mask is passed to WHERE unchanged: names starting with "l" and ending in
-                // ".cur".
-                component_Removed = "l*.cur";
+                // The mask is passed to WHERE unchanged: names ending in "_m.cur".
+                component_Removed = "*_m.cur";
                 folder_Removed = "Windows\\Cursors";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
