@@ -85,8 +85,6 @@ namespace BelraTro
                 // the first pass already removed it, the second only reports that the path is
                 // missing.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"\') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // This Start is not followed by a wait. The folder deletion keeps running while
-                // the next command is set up and started on the same Process object.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // The key is looked up in the image's software hive, which must already be loaded
@@ -108,9 +106,7 @@ namespace BelraTro
                 folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"\') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
-                // WaitForExit waits only for the process started last on Remove_Process. Commands
-                // started earlier without a wait may still be running, so every second component
-                // pair runs with at most a few cmd instances at once.
+                // Every earlier command has already been waited on, so only this one is running.
                 Remove_Process.WaitForExit();
                 component_Removed = "windows-m..ge-shell-deployment";
                 folder_Removed = "Windows\\winsxs";
@@ -220,9 +216,8 @@ namespace BelraTro
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"\') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
-                // The class deletions are grouped in runs of a few commands, and each run ends
-                // with a wait on its last command. This keeps the number of REG and SetACL
-                // processes running at once small.
+                // Each class deletion finishes before the next one starts, so at most one REG or
+                // SetACL process runs at a time.
                 Remove_Process.WaitForExit();
                 component_Removed = "193E7729-AB6B-4b12-8617-7596E1BB191C";
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -318,7 +313,7 @@ namespace BelraTro
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // The Process object is released only after the last command has been waited on.
-                // Commands started earlier may still be running at this point.
+                // Every command started earlier has been waited on as well.
                 Remove_Process.Close();
             }
             catch (Exception ex2)

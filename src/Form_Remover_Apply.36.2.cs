@@ -55,8 +55,6 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
-                // This launch is not awaited, so the manifest step below starts while this
-                // deletion may still be running.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -96,7 +94,7 @@ namespace BelraTro
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // This blocks until the Winners deletion started just above exits. The winsxs and
-                // manifest launches before it are not waited on individually.
+                // manifest launches before it were each waited on already.
                 Remove_Process.WaitForExit();
 
                 #endregion " Files "
@@ -350,8 +348,7 @@ namespace BelraTro
                     + "RD /S /Q \"%X\" & "
                     + "RD /S /Q \"%X\"";
                 Remove_Process.Start();
-                // The wait covers only the x86 pass; the first Program Files pass was launched
-                // without one.
+                // This wait covers the x86 pass; the first Program Files pass had its own wait.
                 Remove_Process.WaitForExit();
 
 
@@ -552,8 +549,7 @@ namespace BelraTro
                     + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                     + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
-                // Launches alternate between unawaited and awaited, so at most two searches of
-                // Classes run at once within this method.
+                // Each search of Classes finishes before the next one starts.
                 Remove_Process.WaitForExit();
 
                 //EBDD6BF3-AF35-4bf1-9EE3-335A3F5DE0FF, Late Report Action for Journal File Format Component Category, Component Category Registry (X86 & X64)

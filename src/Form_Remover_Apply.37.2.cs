@@ -60,7 +60,7 @@ namespace BelraTro
                 // with any system language.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 Remove_Process.Start();
-                // WaitForExit blocks only until the process started last exits.
+                // WaitForExit blocks until the registry pass just started exits.
                 Remove_Process.WaitForExit();
                 #endregion
                 #region "Path 2"
