@@ -57,7 +57,7 @@ namespace BelraTro
                 folder_Removed = "Windows\\WinSxS\\FileMaps";
                 Files_Cleanup();
 
-                component_Removed = "$$_media_festival";
+                component_Removed = "$$_media_sonata";
                 folder_Removed = "Windows\\WinSxS\\FileMaps";
                 Files_Cleanup();
 

@@ -94,7 +94,7 @@ namespace BelraTro
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
 
-			component_Removed = @"$$_media_festival";
+			component_Removed = @"$$_media_sonata";
 			folder_Removed = @"Windows\WinSxS\FileMaps";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
 			Remove_Process.Start();
