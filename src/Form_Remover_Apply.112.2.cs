@@ -34,6 +34,7 @@ namespace BelraTro
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 // Start returns at once, so the winsxs search below may run alongside this one.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs";
 
@@ -60,6 +61,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\System32\Drivers";
 
@@ -68,6 +70,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This tree also holds FileRepository, whose matching folders were removed above.
                 // Here it catches files anywhere under DriverStore whose own name matches.
@@ -78,6 +81,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -101,6 +105,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 
@@ -109,6 +114,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // ControlSet001 is used because CurrentControlSet is a link Windows creates at
                 // boot, so a loaded offline hive does not have it.
@@ -119,6 +125,7 @@ namespace BelraTro
                                                      "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
@@ -150,6 +157,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\winsxs";
 
@@ -171,6 +179,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Files are likewise matched anywhere under System32, which covers Drivers and
                     // DriverStore in one pass.
@@ -181,6 +190,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -200,6 +210,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -208,6 +219,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
 
@@ -216,6 +228,7 @@ namespace BelraTro
                                                          "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                          Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
 
