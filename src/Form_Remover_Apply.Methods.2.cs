@@ -692,14 +692,14 @@ namespace BelraTro {
 		                    // Lockscreen Camera
 		                    //********************************
 					if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText=="Lockscreen Camera") {
-							RemoveAccessories_MetroUIMediaPlayReady();
+							RemoveAccessories_MetroUILockscreenCamera();
 					}
 
 						    //********************************
 		                    // Media Play Ready
 		                    //********************************
 					if (Xml_Temp_BelraTro_List.Item(i).Attributes.Item(1).InnerText=="Media Play Ready") {
-							RemoveAccessories_MetroUILockscreenCamera();
+							RemoveAccessories_MetroUIMediaPlayReady();
 					}
 
 						    //********************************
