@@ -32,7 +32,6 @@ namespace BelraTro
                                                      "\\" + folder_Removed + "\" ^| findstr /I /C:\"" + component_Removed + "\"') DO " + Folder_Apps +
                                                      "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-                // Start returns at once, so the winsxs search below may run alongside this one.
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -49,8 +48,6 @@ namespace BelraTro
 
                 Remove_Process.WaitForExit();
 
-                // This WaitForExit blocks only on the process started last, the winsxs search. The
-                // FileRepository sweep is not waited on.
                 folder_Removed = @"Windows\Inf";
 
                 // WHERE /r matches file names against the wildcard case-insensitively. With no
@@ -91,8 +88,6 @@ namespace BelraTro
                                                      Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
                 Remove_Process.Start();
 
-                // This blocks only on the Manifests search. The three file searches started before
-                // it are not waited on, and the registry steps start right after.
                 Remove_Process.WaitForExit();
 
                 // These keys exist only while a hive is loaded under HKLM as WR8_Software. If it

@@ -40,10 +40,8 @@ namespace BelraTro
 				// <mount>\Windows\System32\DriverStore\FileRepository.
 				folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-	            // Start launches the shell and returns at once without waiting. Starting again
-	            // with the same Process object binds it to the new shell, so from then on
-	            // WaitForExit and Close refer only to the most recent one. This FileRepository
-	            // pass can still be running while the passes below start.
+	            // Start launches the shell and returns at once; the WaitForExit after it lets this
+	            // FileRepository pass finish before the passes below start.
 	            Remove_Process.Start();
 	            Remove_Process.WaitForExit();
 				// The same directory search runs over the whole winsxs tree. This pass deletes
@@ -52,9 +50,8 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // This waits only for the winsxs pass, the last one started, so it finishes before
-	            // the Manifests file pass searches inside the same tree. The FileRepository shell
-	            // started above is not covered by this wait.
+	            // This waits for the winsxs pass, so it finishes before the Manifests file pass
+	            // searches inside the same tree.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -87,9 +84,8 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs\\Manifests";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 	            Remove_Process.Start();
-	            // Waits only for the Manifests pass, so the file stages have ended before the
-	            // registry stage starts. The Inf, Drivers and DriverStore shells started above are
-	            // not covered by this wait.
+	            // Waits for the Manifests pass, so the file stages have ended before the registry
+	            // stage starts.
 	            Remove_Process.WaitForExit();
 				// These paths are registry keys, not folders, and WR8_MountFolder is not
 				// prepended. HKLM\WR8_Software and HKLM\WR8_System must already hold the image's
@@ -116,15 +112,11 @@ namespace BelraTro
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 	            Remove_Process.Start();
 	            Remove_Process.WaitForExit();
-				// DriverDatabase is the last registry pass of the group and the one WaitForExit
-				// below waits on.
+				// DriverDatabase is the last registry pass of the group.
 				folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 	            Remove_Process.Start();
-	            // Waits only for the DriverDatabase shell, just before component_Removed changes.
-	            // The Winners, Setup and Services shells are not waited for. Their command lines
-	            // were fixed when they started, so changing the fields for the next group does not
-	            // alter what they run.
+	            // Waits for the DriverDatabase shell, just before component_Removed changes.
 	            Remove_Process.WaitForExit();
 
 	    		/** Reducción del archivo bthaudhid.inf_amd64 *******/
@@ -141,7 +133,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // As in the first group, this waits only for the winsxs directory pass before the
+	            // As in the first group, this waits for the winsxs directory pass before the
 	            // Manifests files are searched.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
@@ -179,8 +171,7 @@ namespace BelraTro
 				folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 	            Remove_Process.Start();
-	            // Waits for this group's DriverDatabase pass; the earlier registry shells of the
-	            // group are not waited for.
+	            // Waits for this group's DriverDatabase pass.
 	            Remove_Process.WaitForExit();
 
 	    		/** Reducción del archivo bthhfenum.inf_amd64 *******/
@@ -246,8 +237,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only; the FileRepository shell above may
-	            // still be running.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -296,7 +286,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -345,7 +335,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -393,7 +383,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -441,7 +431,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -492,7 +482,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -542,7 +532,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -593,7 +583,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";
@@ -642,7 +632,7 @@ namespace BelraTro
 				folder_Removed = "Windows\\winsxs";
 	            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 	            Remove_Process.Start();
-	            // Waits for the winsxs directory pass only.
+	            // Waits for the winsxs directory pass.
 	            Remove_Process.WaitForExit();
 				// remueve los archivos residuales y sus asociaciones en el registro
 				folder_Removed = "Windows\\Inf";

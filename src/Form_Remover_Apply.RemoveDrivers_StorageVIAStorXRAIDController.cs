@@ -32,9 +32,8 @@ namespace BelraTro
                 folder_Removed = "Windows\\WinSxS";
                 Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
                 Remove_Process.Start();
-                // Remove_Process starts a new cmd.exe on each Start(), and WaitForExit waits only
-                // for the one started last. Commands started earlier in the group may still be
-                // running when the next group begins.
+                // Remove_Process starts a new cmd.exe on each Start(), and WaitForExit waits for
+                // it to end, so each command finishes before the next one starts.
                 Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
