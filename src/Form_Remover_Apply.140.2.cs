@@ -55,23 +55,23 @@ namespace BelraTro
                 // Temp.xml must exist in Folder_Apps; otherwise the load throws and nothing below
                 // this point runs.
                 Doc_Temp.Load(Folder_Apps + "\\Temp.xml");
-                componentNode = Doc_Temp.GetElementsByTagName("Remove - Keyboards");
+                componentNode = Doc_Temp.GetElementsByTagName("Element");
                 for (i = 0; i < componentNode.Count; i++)
                 {
                     // Attribute 1 is compared with the language name and attribute 2 with "true",
-                    // which marks it as kept. An element with fewer than three attributes throws
-                    // here.
-                    if ((componentNode.Item(i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)") && (componentNode.Item(i).Attributes.Item(2).InnerXml == "true"))
+                    // which marks it as removed too. An element with fewer than three attributes
+                    // throws here.
+                    if ((componentNode.Item(i).Attributes.Item(1).InnerXml == "Slovenian") && (componentNode.Item(i).Attributes.Item(2).InnerXml == "true"))
                     {
                         DoC_Xml_Temp = "1";
                     }
                 }
 
                 // DoC_Xml_Temp stays null when no element matches, so the shared "kbdcr" layout is
-                // removed by default.
-                if (DoC_Xml_Temp != "1")
+                // kept by default.
+                if (DoC_Xml_Temp == "1")
                 {
-                    // Removing the shared keyboard layout unless Slovenian (Slovenia) is kept
+                    // Removing the shared keyboard layout when Slovenian is removed too
                     component_Removed = "kbdcr_";
                     folder_Removed = "Windows\\winsxs";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + Folder_Apps + "\\SetACL.exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";

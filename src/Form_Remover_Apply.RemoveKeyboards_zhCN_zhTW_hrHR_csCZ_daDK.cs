@@ -158,25 +158,26 @@ namespace BelraTro
 				component_Removed = "windows-i..onal-keyboard-kbdcr";
 				Manifests_Cleanup();
 				
-				// The kbdcr manifest and KBDCR.DLL are removed only when no "Remove - Keyboards"
-				// entry named "Slovenian (Slovenia)" has its third attribute set to "true". The
-				// manifest named just above is removed in every case.
+				// The kbdcr manifest and KBDCR.DLL are removed only when the "Slovenian" keyboard
+				// entry has its third attribute set to "true", that is when Slovenian, which uses
+				// the same layout, is removed too. The manifest named just above is removed in
+				// every case.
 				string slovenianKeyboardSelected = null;
 				XmlDocument tempXml = new XmlDocument();
 				tempXml.Load("" + Folder_Apps + @"\Temp.xml");
-				XmlNodeList nodes = tempXml.GetElementsByTagName("Remove - Keyboards");
+				XmlNodeList nodes = tempXml.GetElementsByTagName("Element");
 				for (int i = 0; i < nodes.Count; i++)
 				{
 					// Attributes are read by position, so each Temp.xml entry must keep the
 					// display name as its second attribute and the state as its third. An entry
 					// with fewer attributes gives a null item, and the exception that follows
 					// skips every remaining step of this method.
-					if (nodes.Item(i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes.Item(i).Attributes.Item(2).InnerXml == "true")
+					if (nodes.Item(i).Attributes.Item(1).InnerXml == "Slovenian" && nodes.Item(i).Attributes.Item(2).InnerXml == "true")
 					{
 						slovenianKeyboardSelected = "1";
 					}
 				}
-				if (slovenianKeyboardSelected != "1")
+				if (slovenianKeyboardSelected == "1")
 				{
 					component_Removed = "kbdcr_";
 					Manifests_Cleanup();
@@ -220,15 +221,15 @@ namespace BelraTro
 					// skipped.
 					XmlDocument bootTempXml = new XmlDocument();
 					bootTempXml.Load("" + Folder_Apps + @"\Temp.xml");
-					XmlNodeList nodes2 = bootTempXml.GetElementsByTagName("Remove - Keyboards");
+					XmlNodeList nodes2 = bootTempXml.GetElementsByTagName("Element");
 					for (int i = 0; i < nodes2.Count; i++)
 					{
-						if (nodes2.Item(i).Attributes.Item(1).InnerXml == "Slovenian (Slovenia)" && nodes2.Item(i).Attributes.Item(2).InnerXml == "true")
+						if (nodes2.Item(i).Attributes.Item(1).InnerXml == "Slovenian" && nodes2.Item(i).Attributes.Item(2).InnerXml == "true")
 						{
 							slovenianKeyboardSelected = "1";
 						}
 					}
-					if (slovenianKeyboardSelected != "1")
+					if (slovenianKeyboardSelected == "1")
 					{
 						component_Removed = "kbdcr_";
 						Boot_Manifests_Cleanup();
