@@ -571,6 +571,10 @@ namespace BelraTro
                 });
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
+                // The service key is named plain "arc", which the "arc." pattern does not match.
+                this.component_Removed = "HKLM\\WR8_System\\ControlSet001\\Services\\arc";
+                this.Registry_Cleanup();
+                this.component_Removed = "arc.";
                 this.folder_Removed = "HKLM\\WR8_" + "System\\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                 {
@@ -1200,6 +1204,10 @@ namespace BelraTro
                     });
                     this.Remove_Process.Start();
                     this.Remove_Process.WaitForExit();
+                    // The service key is named plain "arc", which the "arc." pattern does not match.
+                    this.component_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services\\arc";
+                    this.Boot_Registry_Cleanup();
+                    this.component_Removed = "arc.";
                     this.folder_Removed = "HKLM\\WR8_Boot_" + "System\\DriverDatabase";
                     this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
                     {
