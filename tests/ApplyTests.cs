@@ -212,13 +212,14 @@ namespace BelraTro.Tests
         public void TrueAndOkEntriesRunUnselectedOnesAreSkippedAndAFailingOneIsLogged()
         {
             string[] themes = { "Windows/Cursors/larrow.cur", "Windows/Cursors/arrow_m.cur", "Windows/WinSxS/FileMaps/$$_media_sonata_1.cdf-ms", "Windows/Cursors/arrow_im.cur" };
-            string dir = Setup(new[] { Gone[0], Kept[0], Gone[3], "Windows/WinSxS/Backup/backup.manifest" }.Concat(themes).ToArray(),
+            string dir = Setup(new[] { Gone[0], Kept[0], Gone[3], "Windows/WinSxS/Backup/backup.manifest", "Windows/System32/KBDCR.DLL" }.Concat(themes).ToArray(),
                 El("System", "Integrate - Updates", "true", "WORK\\UPDATES") + El("Remove - Fonts", "Gabriola", "true")
                 + El("Remove - Fonts", "Georgia", "false") + El("Services", "Beep Service", "OK", "5")
                 + El("Optimizations", "Windows - WinSXS Backup Folder Cleanup", "OK")
                 + El("Optimizations", "ISO - Windows - Unneeded Files Cleanup", "true")
                 + El("Features", "Simple Network Management Protocol (SNMP)", "true", "enable")
-                + El("Remove - Themes", "Cursors – Magnified", "true") + El("Remove - Themes", "Cursors – Standard (L)", "true") + El("Remove - Themes", "Sounds", "true"), "EX-TRACT");
+                + El("Remove - Themes", "Cursors – Magnified", "true") + El("Remove - Themes", "Cursors – Standard (L)", "true") + El("Remove - Themes", "Sounds", "true")
+                + El("Remove - Keyboards", "Croatian", "true") + El("Remove - Keyboards", "Slovenian", "false"), "EX-TRACT");
             // The extracted ISO's folder has a dash in its name: of the folders in sources only those with a dash in their own name go.
             string sources = Path.Combine(dir, "WORK", "EX-TRACT", "sources");
             Directory.CreateDirectory(Path.Combine(sources, "en-us"));
@@ -238,6 +239,8 @@ namespace BelraTro.Tests
             // Magnified (l*.cur), large standard (*_m.cur) and the Sonata sounds go; the large inverted cursors stay.
             Assert.Empty(themes.Take(3).Where(file => File.Exists(Path.Combine(mount, file))));
             Assert.True(File.Exists(Path.Combine(mount, themes[3])));
+            // The Croatian layout stays while Slovenian, which uses it too, is kept.
+            Assert.True(File.Exists(Path.Combine(mount, "Windows/System32/KBDCR.DLL")));
             // The updates folder lacks Update_1 and Updates: the entry is named in the log and the passes after it still ran.
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "BelraTro.log")), line => line.StartsWith("ERROR : ") && line.EndsWith(" ==> Integrate - Updates"));
             Assert.True(File.Exists(Path.Combine(dir, "HOME", "SOFTWARE", "ToolsISO")));
@@ -282,14 +285,17 @@ namespace BelraTro.Tests
             string konicaMinolta = "Windows/System32/DriverStore/FileRepository/prnkmcl.inf_amd64_28/prnkmcl.gpd";
             string mpeg4 = "Windows/WinSxS/amd64_microsoft-windows-mpg4decd_31bf3856ad364e35_6.3.9600.16384_none_29/mpg4decd.dll";
             string isdn = "Windows/Inf/rndiscmp.inf";
-            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker, czech, dutch, defrag, spooler, qwave, vmConnect, charMap, wlan, vss, wer, startMenu, konicaMinolta, mpeg4, isdn }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
+            string japanese = "Windows/WinSxS/amd64_microsoft-windows-i..l-keyboard-0411_31bf3856ad364e35_6.3.9600.16384_none_30/kbdjpn.dll";
+            string workspace = "Windows/WinSxS/amd64_microsoft-windows-t..lservices-workspace_31bf3856ad364e35_6.3.9600.16384_none_31/tsworkspace.dll";
+            string dir = Setup(new[] { upnp, iscsi, marvell, broadcom, intel, fujiXerox, adaptec, amdRaid, familySafety, korean, promise, via, mpeg2, dvd, sharing, remoteDesktop, icelandic, polish, bitLocker, czech, dutch, defrag, spooler, qwave, vmConnect, charMap, wlan, vss, wer, startMenu, konicaMinolta, mpeg4, isdn, japanese, workspace }, El("Services", "UPnP Device Host Service", "true", "5") + El("Remove - Drivers", "Support - iSCSI", "true") + El("Remove - Drivers", "Network - Wireless - Marvell", "true") + El("Remove - Drivers", "Network - Wireless - Broadcom", "true") + El("Remove - Drivers", "Network - Wireless - Intel", "true")
                 + El("Remove - Drivers", "Printer - Fuji Xerox", "true") + El("Remove - Drivers", "Storage - Adaptec SCSI Controller", "true") + El("Remove - Drivers", "Storage - AMD RAID Controller", "true") + El("Services", "Family Safety Service", "true", "5") + El("Remove - Languages", "Korea", "true") + El("Remove - Drivers", "Storage - Promise SuperTrak SAS and SATA RAID Controller", "true") + El("Remove - Drivers", "Storage - VIA RAID Controller", "true")
                 + El("Remove - Multimedia", "Codec - MPEG2", "true") + El("Remove - Multimedia", "DVD-Video Playback", "true")
                 + El("Remove - Network", "Sharing (Shell Extensions)", "true") + El("Remove - Network", "Remote Desktop Connection", "true") + El("Remove - Keyboards", "Icelandic", "true") + El("Remove - Keyboards", "Polish", "true")
                 + El("Services", "BitLocker Drive Encryption Service", "true", "5") + El("Remove - Languages", "Czech Republic", "true") + El("Remove - Languages", "Netherlands", "true")
                 + El("Services", "Optimize Drives Service", "true", "5") + El("Services", "Printer Support Services", "true", "5") + El("Services", "Quality Windows Audio Video Experience Service", "true", "5") + El("Services", "HyperV Services", "true", "5")
                 + El("Remove - Accessories", "Character Map", "true") + El("Services", "WLAN AutoConfig Service", "true", "5") + El("Services", "Volume Shadow Copy Service", "true", "5") + El("Services", "Windows Error Reporting Service", "true", "5")
-                + El("Remove - Drivers", "Printer - Konica Minolta", "true") + El("Remove - Multimedia", "Codec - MPEG4", "true") + El("Remove - Drivers", "Network - ISDN - Microsoft", "true"));
+                + El("Remove - Drivers", "Printer - Konica Minolta", "true") + El("Remove - Multimedia", "Codec - MPEG4", "true") + El("Remove - Drivers", "Network - ISDN - Microsoft", "true")
+                + El("Remove - Keyboards", "Japanese", "true") + El("Remove - Network", "Remote Applications", "true") + El("Remove - Drivers", "Storage - Adaptec RAID Controller", "true"));
             string software = Path.Combine(dir, "HOME", "SOFT WARE");
             Directory.Move(Path.Combine(dir, "HOME", "SOFTWARE"), software);
             var settings = new XmlDocument();
@@ -340,13 +346,18 @@ namespace BelraTro.Tests
             Assert.False(File.Exists(Path.Combine(mount, konicaMinolta)));
             Assert.False(File.Exists(Path.Combine(mount, mpeg4)));
             Assert.False(File.Exists(Path.Combine(mount, isdn)));
+            Assert.False(File.Exists(Path.Combine(mount, japanese)));
+            Assert.False(File.Exists(Path.Combine(mount, workspace)));
             // cmd reads the quoted path as one command, so SetACL.exe takes ownership of each matched folder first.
             string[] log = File.ReadAllLines(Path.Combine(dir, "cmd_stub.log"));
-            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup", "cs-CZ", "nl-NL", "windows-defrag", "windows-printing-spooler", "windows-qwave", "windows-charmap", "windows-wlansvc", "windows-vss", "prnkmcl.inf", "windows-mpg4decd", "rndiscmp" })
+            foreach (string match in new[] { "windows-upnpdevicehost", "msiscsi.inf", "mwlu97w8x64.inf", "netbc63.inf", "netwlv64.inf", "prnfxcl.inf", "adpu320.inf", "amdsbs.inf", "windows-parentalcontrols_", "ko-KR", "stexstor", "vsmraid.inf", "windows-msmpeg2", "windows-directshow-dvd", "windows-ntshrui", "minalservicesclient", "keyboard-040f_", "keyboard-0415_", "windows-securestartup", "cs-CZ", "nl-NL", "windows-defrag", "windows-printing-spooler", "windows-qwave", "windows-charmap", "windows-wlansvc", "windows-vss", "prnkmcl.inf", "windows-mpg4decd", "rndiscmp", "keyboard-0411_", "lservices-workspace" })
                 Assert.Contains(log, line => line.StartsWith("\"" + software + "/SetACL.exe\" -on ") && line.Contains(match));
             // The sharing handlers are looked up under the hive's Classes key, where the "*" (all files) and Drive keys are.
             Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\* /S /K /F *Sharing*", log);
             Assert.Contains("REG QUERY HKEY_LOCAL_MACHINE\\WR8_Software\\Classes\\Drive /S /K /F *Sharing*", log);
+            // The arc driver's own service key goes; of the Group Policy extensions only the printer connections one does.
+            Assert.Contains(log, line => line.StartsWith("REG DELETE HKLM\\WR8_System\\ControlSet001\\Services\\arc /F"));
+            Assert.Contains(log, line => line.Contains("GPExtensions") && line.Contains("{8A28E2C5-8D06-49A4-A08C-632DAA493E17}"));
         }
     }
 }
