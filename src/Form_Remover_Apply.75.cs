@@ -94,11 +94,11 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
 
-                // Remove records from registry hive DriveDatabase that contain string _prnlxcl
+                // Remove records from registry hive DriveDatabase that contain string prnlxcl
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
                 Remove_Process.StartInfo.Arguments =
-                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "
+                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
@@ -217,11 +217,11 @@ namespace BelraTro
                 Remove_Process.WaitForExit();
 
 
-                // Remove records from registry hive DriveDatabase that contain string _wialx00
+                // Remove records from registry hive DriveDatabase that contain string wialx00
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
                 Remove_Process.StartInfo.Arguments =
-                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "
+                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
@@ -433,11 +433,11 @@ namespace BelraTro
                 Remove_Process.Start();
 
 
-                // Remove records from registry hive DriveDatabase that contain string _prnokcl
+                // Remove records from registry hive DriveDatabase that contain string prnokcl
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
                 Remove_Process.StartInfo.Arguments =
-                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO "
+                    @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & "
                     + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 

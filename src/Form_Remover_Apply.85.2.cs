@@ -325,7 +325,8 @@ namespace BelraTro
         {
             // Removes the printer driver matched by "prnbrcl" from the main image only. The winsxs
             // entries and their registry keys are matched first, with the underscore-prefixed
-            // form. The driver store and Inf files follow, with the bare form.
+            // form (bare for DriverDatabase keys, which start with it). The driver store and Inf
+            // files follow, with the bare form.
             Exception e = null;
             string err = null;
             try
@@ -371,7 +372,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
                     folder_Removed +
-                    @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
+                    @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " +
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"REG DELETE ""%X"" /F";
@@ -430,7 +431,8 @@ namespace BelraTro
         {
             // Removes the scanner driver matched by "wiabr00b" from the main image only. It
             // follows the same order as the printer removal: underscored ".inf" form for winsxs
-            // and registry, then the bare name for the driver store and Inf.
+            // and registry (without the underscore for DriverDatabase), then the bare name for the
+            // driver store and Inf.
             Exception e = null;
             string err = null;
             try
@@ -474,7 +476,7 @@ namespace BelraTro
                 Remove_Process.StartInfo.Arguments =
                     @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
                     folder_Removed +
-                    @""" /S /K /F ""*" + component_Removed + @"*""') DO " +
+                    @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " +
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
                     Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " +
                     @"REG DELETE ""%X"" /F";

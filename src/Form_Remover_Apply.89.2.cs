@@ -7,7 +7,8 @@ namespace BelraTro
     {
         /// <summary>
         /// Removes one driver package from the mounted image in two rounds. The first round covers
-        /// winsxs and the SideBySide and DriverDatabase registry keys, matched on "_prnkmcl". The
+        /// winsxs and the SideBySide and DriverDatabase registry keys, matched on "_prnkmcl"
+        /// ("prnkmcl" for DriverDatabase, whose package keys start with that name). The
         /// second covers DriverStore and Inf, matched on "prnkmcl". Each step lists its targets,
         /// makes Administrators the owner with full control, then deletes.
         /// </summary>
@@ -57,7 +58,7 @@ namespace BelraTro
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 // WaitForExit covers only the process started last on Remove_Process. It holds the
                 // DriverStore steps back until the DriverDatabase deletion has ended.
@@ -65,7 +66,7 @@ namespace BelraTro
 
                 // The leading underscore is dropped here. Any directory or file in DriverStore and
                 // Inf whose name contains "prnkmcl" anywhere is matched, which is wider than the
-                // winsxs and registry steps above.
+                // winsxs and SideBySide steps above.
                 component_Removed = "prnkmcl";
                 folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 
@@ -116,7 +117,8 @@ namespace BelraTro
             try
             {
                 // ".inf" is part of the first-round match, so only winsxs entries and registry
-                // keys whose names contain "_prnkycl1.inf" are hit. The second round drops both
+                // keys whose names contain "_prnkycl1.inf" are hit ("prnkycl1.inf" for the
+                // DriverDatabase keys, which start with it). The second round drops both
                 // the underscore and ".inf".
                 component_Removed = "_prnkycl1.inf";
                 folder_Removed = "Windows\\winsxs";
@@ -139,7 +141,7 @@ namespace BelraTro
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -206,7 +208,7 @@ namespace BelraTro
 
                 folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & \"" + Folder_Apps + "\\SetACL.exe\" -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 

@@ -523,8 +523,9 @@ namespace BelraTro
 
 				Remove_Process.WaitForExit();
 
-				// Setup, both control sets' Services and DriverDatabase are searched with the same
-				// *_mdm* key pattern. A matching key is removed together with everything under it.
+				// Setup and both control sets' Services are searched with the same *_mdm* key
+				// pattern; DriverDatabase takes *mdm*, since its package keys start with the bare
+				// name. A matching key is removed together with everything under it.
 				folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed +
 					@""" /S /K /F """ + @"*" + component_Removed + @"*""') DO " +
@@ -562,7 +563,7 @@ namespace BelraTro
 
 				folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 				Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed +
-					@""" /S /K /F """ + @"*" + component_Removed + @"*""') DO " +
+					@""" /S /K /F """ + @"*" + component_Removed.TrimStart('_') + @"*""') DO " +
 					Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " +
 					Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 				Remove_Process.Start();

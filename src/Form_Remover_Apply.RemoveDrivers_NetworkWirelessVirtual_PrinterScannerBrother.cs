@@ -214,8 +214,8 @@ namespace BelraTro
 
         void RemoveDrivers_PrinterBrother()
         {
-            // Removes the printer driver in two passes. "_prnbrcl" covers WinSxS and the registry,
-            // and "prnbrcl" covers FileRepository, Inf and DriverStore.
+            // Removes the printer driver in two passes. "_prnbrcl" covers WinSxS and the Winners
+            // key, and "prnbrcl" covers DriverDatabase, FileRepository, Inf and DriverStore.
             string errorMessage = null;
             Exception e = null;
             try
@@ -250,8 +250,8 @@ namespace BelraTro
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 // DriverDatabase keys come from the hive at HKLM\WR8_System. Any key whose name
-                // holds "_prnbrcl" is taken over and deleted.
-                Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
+                // holds the bare "prnbrcl" is taken over and deleted.
+                Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
@@ -308,8 +308,8 @@ namespace BelraTro
         void RemoveDrivers_ScannerBrother()
         {
             // Removes the scanner driver the same way as the printer, in two passes.
-            // "_wiabr00b.inf" covers WinSxS and the registry, and "wiabr00b" covers
-            // FileRepository, Inf and DriverStore.
+            // "_wiabr00b.inf" covers WinSxS and the Winners key, "wiabr00b.inf" covers
+            // DriverDatabase, and "wiabr00b" covers FileRepository, Inf and DriverStore.
             string errorMessage = null;
             Exception e = null;
             try
@@ -340,7 +340,7 @@ namespace BelraTro
                 Remove_Process.Start();
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
+                Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F");
 
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();

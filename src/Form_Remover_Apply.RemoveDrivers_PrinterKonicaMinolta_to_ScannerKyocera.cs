@@ -23,9 +23,9 @@ namespace BelraTro
         {
             try
             {
-                // The leading underscore limits the WinSxS and registry matches to names where the
+                // The leading underscore limits WinSxS and Winners key matches to names where the
                 // token follows an underscore. Names that contain prnkmcl without it are left
-                // alone in this pass.
+                // alone there.
                 component_Removed = "_prnkmcl";
 
                 folder_Removed = @"Windows\WinSxS";
@@ -70,10 +70,11 @@ namespace BelraTro
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
-                // Same key-name search, run against the DriverDatabase key of the WR8_System hive.
+                // Same key-name search, run against the DriverDatabase key of the WR8_System hive,
+                // but with the bare token, since the driver package keys there start with it.
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed.TrimStart('_') + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
 
                 // Blocks until the cmd instance started last has exited, before the next group of
@@ -133,8 +134,8 @@ namespace BelraTro
             try
             {
                 // The first pass here includes .inf, so the WHERE pattern becomes *_prnkycl1.inf*.
-                // Only names that carry that whole fragment are removed from WinSxS and the
-                // registry.
+                // Only names that carry that whole fragment are removed from WinSxS and the Winners
+                // key. The DriverDatabase pattern drops only the underscore: *prnkycl1.inf*.
                 component_Removed = "_prnkycl1.inf";
 
                 folder_Removed = @"Windows\WinSxS";
@@ -157,7 +158,7 @@ namespace BelraTro
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed.TrimStart('_') + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
 
                 // Blocks until the cmd instance started last has exited.
@@ -209,7 +210,8 @@ namespace BelraTro
         {
             try
             {
-                // The WHERE and REG QUERY patterns built from this are *_wiahp00*.
+                // The WHERE and Winners REG QUERY patterns built from this are *_wiahp00*, and the
+                // DriverDatabase one is *wiahp00*, since its package keys start with the bare name.
                 component_Removed = "_wiahp00";
 
                 folder_Removed = @"Windows\WinSxS";
@@ -232,7 +234,7 @@ namespace BelraTro
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed.TrimStart('_') + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
 
                 // Blocks until the cmd instance started last has exited.
@@ -283,7 +285,8 @@ namespace BelraTro
         {
             try
             {
-                // The WHERE and REG QUERY patterns built from this are *_wiaky00*.
+                // The WHERE and Winners REG QUERY patterns built from this are *_wiaky00*, and the
+                // DriverDatabase one is *wiaky00*, since its package keys start with the bare name.
                 component_Removed = "_wiaky00";
 
                 folder_Removed = @"Windows\WinSxS";
@@ -306,7 +309,7 @@ namespace BelraTro
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F " + (char)34 + @"tokens=* delims= " + (char)34 + @" %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + @" /S /K /F " + (char)34 + @"*" + component_Removed.TrimStart('_') + @"*" + (char)34 + @"') DO " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn setowner -ownr " + (char)34 + @"n:S-1-5-32-544" + (char)34 + @" -rec cont_obj -silent & " + (char)34 + Folder_Apps + @"\SetACL.exe" + (char)34 + @" -on " + (char)34 + @"%X" + (char)34 + @" -ot reg -actn ace -ace " + (char)34 + @"n:S-1-5-32-544;p:full" + (char)34 + @" -rec cont_obj -silent & REG DELETE " + (char)34 + @"%X" + (char)34 + @" /F";
                 Remove_Process.Start();
 
                 // Blocks until the cmd instance started last has exited.

@@ -81,7 +81,7 @@ namespace BelraTro
 
                     // Remove Component Printer Canon - Registry - HKLM\WR8_System\DriverDatabase
                     folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
 
                     #endregion
@@ -154,7 +154,8 @@ namespace BelraTro
 
                 // Same two-phase removal as the Canon printer, for the Canon scanner driver. The
                 // first phase matches the literal string "_wiaca00j.inf", so in winsxs only paths
-                // and key names containing that exact text are removed.
+                // and Winners key names containing that exact text are removed. DriverDatabase
+                // takes "wiaca00j.inf", since its package keys start with the bare name.
                 Exception e = null;
                 String errorMessage = null;
 
@@ -184,7 +185,7 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
 
                     #endregion
@@ -247,7 +248,8 @@ namespace BelraTro
                 #region
 
                 // Same two-phase removal as the Canon printer, for the Dell printer, using
-                // "_prndlcl" in winsxs and the registry and "prndlcl" in the driver folders.
+                // "_prndlcl" in winsxs and Winners and "prndlcl" in DriverDatabase and the driver
+                // folders.
                 Exception e = null;
                 String errorMessage = null;
 
@@ -277,7 +279,7 @@ namespace BelraTro
 
                     // Remove Component Printer Dell - Registry - HKLM\WR8_System\DriverDatabase
                     folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
 
                     // Waits on the last command started, the DriverDatabase query, which ends the
@@ -322,8 +324,9 @@ namespace BelraTro
             }
             /// <summary>
             /// Same two-phase removal as the Canon printer, for the Dell scanner driver, using
-            /// "_wiadl00" in winsxs and the registry and "wiadl00" in the driver folders. findstr's
-            /// case-sensitive match applies to the winsxs and FileRepository folder searches.
+            /// "_wiadl00" in winsxs and Winners and "wiadl00" in DriverDatabase and the driver
+            /// folders. findstr's case-sensitive match applies to the winsxs and FileRepository
+            /// folder searches.
             /// </summary>
             private void RemoveDrivers_ScannerDell()
             {
@@ -359,7 +362,7 @@ namespace BelraTro
                     Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKLM\WR8_System\DriverDatabase";
-                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                    Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
                     #endregion
 

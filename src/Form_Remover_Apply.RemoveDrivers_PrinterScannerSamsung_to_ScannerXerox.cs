@@ -24,8 +24,8 @@ namespace BelraTro
         /// </summary>
         /// <summary>
         /// Scratch value that each step overwrites. The methods here first set it to a name with a
-        /// leading underscore for winsxs and the registry, then to the bare name for DriverStore
-        /// and Inf.
+        /// leading underscore for winsxs and the registry (the DriverDatabase query trims it), then
+        /// to the bare name for DriverStore and Inf.
         /// </summary>
         /// <summary>
         /// Despite its name, this holds a registry key path in the REG QUERY steps, not only
@@ -94,11 +94,12 @@ namespace BelraTro
                 this.Remove_Process.Start();
                 this.Remove_Process.WaitForExit();
                 // Same key search and deletion against the image's SYSTEM hive, which must already
-                // be loaded as HKLM\WR8_System.
+                // be loaded as HKLM\WR8_System. Here the name is matched without its underscore,
+                // since the driver package keys there start with the bare name.
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
-                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
@@ -107,8 +108,8 @@ namespace BelraTro
                 component_Removed = "prnsacl";
                 // Executing query into the target component
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
-                // From here on, the name without the underscore is used, to match the package
-                // folders under FileRepository.
+                // From here on, the name without the underscore, already used for DriverDatabase,
+                // is used, to match the package folders under FileRepository.
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" +
                 folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
@@ -155,8 +156,8 @@ namespace BelraTro
 
         /// <summary>
         /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "wiasa00"
-        /// scanner package: "_wiasa00" for winsxs and the registry, "wiasa00" for DriverStore and
-        /// Inf.
+        /// scanner package: "_wiasa00" for winsxs and Winners, "wiasa00" for DriverDatabase,
+        /// DriverStore and Inf.
         /// </summary>
         private void RemoveDrivers_ScannerSamsung()
         {
@@ -196,7 +197,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
-                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
@@ -244,8 +245,8 @@ namespace BelraTro
 
         /// <summary>
         /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "prntscl"
-        /// printer package: "_prntscl" for winsxs and the registry, "prntscl" for DriverStore and
-        /// Inf.
+        /// printer package: "_prntscl" for winsxs and Winners, "prntscl" for DriverDatabase,
+        /// DriverStore and Inf.
         /// </summary>
         private void RemoveDrivers_PrinterToshiba()
         {
@@ -285,7 +286,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
-                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
@@ -333,8 +334,8 @@ namespace BelraTro
 
         /// <summary>
         /// Same sequence and rules as RemoveDrivers_PrinterSamsung, applied to the "prnxxcl"
-        /// printer package: "_prnxxcl" for winsxs and the registry, "prnxxcl" for DriverStore and
-        /// Inf.
+        /// printer package: "_prnxxcl" for winsxs and Winners, "prnxxcl" for DriverDatabase,
+        /// DriverStore and Inf.
         /// </summary>
         private void RemoveDrivers_PrinterXerox()
         {
@@ -374,7 +375,7 @@ namespace BelraTro
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 this.Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
-                "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
+                "\" /S /K /F \"*" + component_Removed.TrimStart('_') + "*\"') DO " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 Folder_Apps + "\\SetACL.exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 this.Remove_Process.Start();
@@ -436,9 +437,9 @@ namespace BelraTro
                 Files_Cleanup_Recursive();
                 folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Registry_Cleanup_Recursive();
+                component_Removed = "prnms001";
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
                 Registry_Cleanup_Recursive();
-                component_Removed = "prnms001";
                 folder_Removed = @"Windows\System32\DriverStore\FileRepository";
                 Folders_Cleanup_Recursive();
                 folder_Removed = @"Windows\Inf";
@@ -527,7 +528,7 @@ namespace BelraTro
 
                 folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 
-                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
+                Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed.TrimStart('_') + @"*""') DO " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + Folder_Apps + @"\SetACL.exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 
                 Remove_Process.Start();
                 // WaitForExit applies to the process started most recently on Remove_Process. The
