@@ -358,6 +358,9 @@ namespace BelraTro.Tests
             // The arc driver's own service key goes; of the Group Policy extensions only the printer connections one does.
             Assert.Contains(log, line => line.StartsWith("REG DELETE HKLM\\WR8_System\\ControlSet001\\Services\\arc /F"));
             Assert.Contains(log, line => line.Contains("GPExtensions") && line.Contains("{8A28E2C5-8D06-49A4-A08C-632DAA493E17}"));
+            // Driver package keys start with the bare driver name, so the driver database is searched without the underscore.
+            foreach (string driver in new[] { "prnfxcl", "prnkmcl" })
+                Assert.Contains("REG QUERY HKLM\\WR8_System\\DriverDatabase /S /K /F *" + driver + "*", log);
         }
     }
 }
